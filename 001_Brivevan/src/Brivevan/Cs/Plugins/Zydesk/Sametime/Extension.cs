@@ -1,0 +1,24 @@
+using Brivevan.Cs.Lib.Configuration;
+
+namespace Brivevan.Cs.Plugins.Zydesk.Sametime
+{
+    public static class Extension
+    {
+        #region Switch config
+        static ConfSection<ConfSametime> switchconfsection;
+
+
+        /// <summary>
+        /// Reads the "sametime.presence" section once and caches it statically, so later calls
+        /// ignore the reader passed in.
+        /// </summary>
+        public static ConfSection<ConfSametime> GetSametimeConfig(this ConfReader reader)
+        {
+            if (switchconfsection == null)
+                switchconfsection = reader.Read<ConfSametime>("sametime.presence", true);
+
+            return switchconfsection;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,269 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Brivevan.Cs.Lib.Data;
+using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
+using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Events;
+
+namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
+{
+    /// <summary>
+    /// Entry point for the "contactcenter" service. It holds the Get and Set helpers, the
+    /// pushed-event dispatcher and the enums shared by the service's data types.
+    /// </summary>
+    public class Agent : Service
+    {
+        #region constants
+        /// <summary>
+        /// Fixed service name handed to the base Service. Changing this literal changes what the
+        /// base receives.
+        /// </summary>
+        protected override string ServiceName => "contactcenter";
+        #endregion
+        #region properties
+        /// <summary>
+        /// Each helper is created once in the constructor and cannot be replaced from outside the
+        /// class.
+        /// </summary>
+        public AgentGet Get { get; private set; }
+        public AgentSet Set { get; private set; }
+        public AgentEvent AgentEvents { get; private set; }
+        public SpyAgentEvent SpyAgentEvents { get; private set; }
+        #endregion
+        #region constructor  
+        /// <summary>
+        /// Get, Set and AgentEvents are built on the same gatekeeper that is passed to the base.
+        /// SpyAgentEvents is created without one.
+        /// </summary>
+        public Agent(global::Brivevan.Cs.Lib.Net.GateKeeper.GateKeeper gatekeeper) : base(gatekeeper)
+        {
+            Get = new AgentGet(gatekeeper);
+            Set = new AgentSet(gatekeeper);
+            AgentEvents = new AgentEvent(gatekeeper);
+            SpyAgentEvents = new SpyAgentEvent();
+        }
+        #endregion
+        #region internal types
+        /// <summary>
+        /// Members of these enums take implicit values from 0 in declared order, and Unknown comes
+        /// first so an unset field reads as Unknown. Inserting a member anywhere but at the end
+        /// renumbers every member after it.
+        /// </summary>
+        public enum ActiveLineState
+        {
+            Unknown,
+            Inactive,
+            Trying,
+            Ringing,
+            Active,
+            Bridged,
+            Parked,
+            ClosePending,
+            Closing
+        }
+        public enum AgentDevice
+        {
+            Unknown,
+            BroadTouch,
+            BroadWorks,
+            InternalBroadWorks,
+            InternalBrivevanMediaServer,
+            Cisco,
+            Lync,
+            Mobile,
+            SIP,
+            None
+        }
+        public enum AgentScope
+        {
+            Unknown,
+            All,
+            SameQueues,
+            SameQueueLoggedIn,
+            LoggedIn
+        }
+        public enum AgentState
+        {
+            Unknown,
+            Idle,
+            Unavailable,
+            WrapUp,
+            Active,
+            Busy,
+            Offline
+        }
+        public enum ChannelResult
+        {
+            Unknown,
+            Success,
+            Busy,
+            NoAnswer,
+            None,
+            Other,
+            Nonexistent
+        }
+        public enum ChannelState
+        {
+            Unknown,
+            Queued,
+            OutboundDialingAgent,
+            TransferringToAgent,
+            TransferringAutomaticCallDistribution,
+            Transferring,
+            Alerting,
+            Announcing,
+            Ringing,
+            Accepted,
+            Handling,
+            Spying,
+            Held,
+            Parked,
+            Camped,
+            Transient,
+            Handled,
+            Offering,
+            Removed
+        }
+        public enum ChannelType
+        {
+            Unknown,
+            Asterisk,
+            Callback,
+            Chat,
+            Email,
+            Social,
+            Broadworks,
+            Xmpp,
+            CustomChat
+        }
+        public enum ChatType
+        {
+            Unknown,
+            LyncChat,
+            Xmpp,
+            CustomChat
+        }
+        public enum ClientBusyReason
+        {
+            Unknown,
+            BusyReasonSupervisor,
+            BusyReasonRecording,
+            ReceiveMoreChats
+        }
+        public enum ClientFeatures
+        {
+            Unknown,
+            Reasoncodes,
+            Callbacks,
+            LyncChat,
+            Xmpp,
+            Mail,
+            Social,
+            CustomChat
+        }
+        public enum DistributionMode
+        {
+            Unknown,
+            Automatic,
+            Manual
+        }
+        public enum HistoricalState
+        {
+            Unknown,
+            New,
+            Removed,
+            Camped,
+            CampFailed,
+            CampReturned,
+            CampSuccess,
+            CampTimedOut,
+            CampWithdrawn,
+            Transferring,
+            TransferFailed,
+            TransferFailedBusy,
+            TransferFailedCongestion,
+            TransferFailedNonExistent,
+            TransferFailedUnavailable,
+            TransferFailedTimeout,
+            TransferFailedDoNotDisturb,
+            TransferSuccess,
+            TransferWithdrawn,
+            ParkRetrieved,
+            MovedQueue,
+            Forwarded
+        }
+        public enum QueueScope
+        {
+            Unknown,
+            All,
+            MyCurrentQueues,
+            MyQueues
+        }
+        public enum QueueType
+        {
+            Unknown,
+            Voice,
+            Chat,
+            Mail,
+            Social
+        }
+        public enum SocialType
+        {
+            Unknown,
+            Facebook,
+            Twitter,
+            LinkedIn
+        }
+        public enum SpyAgentScope
+        {
+            Unknown,
+            All,
+            SameQueues,
+            SameQueuesLoggedIn,
+            LoggedIn
+        }
+        public enum SpyMode
+        {
+            Unknown,
+            Listen,
+            Whisper,
+            Barge
+        }
+        public enum StatusType
+        {
+            Unknown,
+            ContactCenter,
+            Lync,
+            MobilePhone,
+            OfficePhoneCucm,
+            OfficePhoneBroadWorks,
+            OfficePhone,
+            Calendar,
+            Sametime,
+            Huntgroup,
+            Cup,
+            Activity
+        }
+        public enum SubscriptionType
+        {
+            /// <summary>
+            /// Unknown is pinned to -1, so Primary is 0. An unset SubscriptionType field therefore
+            /// defaults to Primary, not Unknown.
+            /// </summary>
+            Unknown = -1,
+            Primary,
+            Secondary,
+            Backup,
+            Backup_Ready
+        }
+        public enum WorkState
+        {
+            Unknown,
+            Active,
+            Inactive,
+            Standby,
+            Monitor,
+            InactiveQc
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,17 @@
+namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Data
+{
+    /// <summary>
+    /// Line state of a call. Unknown = 0 covers an unset value.
+    /// </summary>
+    public enum CallState
+    {
+        Unknown = 0,
+        OnHook = 1,
+        OffHook = 2,
+        Alerting = 3,
+        Dialing = 4,
+        Talking = 5,
+        Held = 6,
+        Bridged = 7
+    }
+}

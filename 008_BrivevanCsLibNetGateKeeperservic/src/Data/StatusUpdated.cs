@@ -1,0 +1,10 @@
+using Brivevan.Cs.Lib.Net.GateKeeper.services.Entities;
+
+namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Data
+{
+    /// <summary>
+    /// Delegate for Status updates that can be subscribed to
+    /// </summary>
+    /// <param name="status"></param>
+    public delegate void StatusUpdated(UserStatus status);
+}

@@ -1,0 +1,20 @@
+namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
+{
+    public class ForwardSetRequest : CUXRequests
+    {
+        public ForwardSetRequest()
+            : base(CUXRequestType.ForwardSet)
+        {
+        }
+
+        public override string Request
+        {
+            get { return User + Destination + SourceAddress; }
+        }
+
+        public override string Key
+        {
+            get { return CalculateHashKey(Action.Get(requestType) + UserKey + DestinationKey + SourceAddressKey); }
+        }
+    }
+}

@@ -1,0 +1,21 @@
+namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
+{
+    public class TransferDirectUserRequest : CUXRequests
+    {
+	    public TransferDirectUserRequest()
+		    : base(CUXRequestType.TransferDirectUser)
+	    {
+	    }
+
+        public override string Request
+        {
+            get { return User + CallId + Destination; }
+        }
+
+        public override string Key
+        {
+            get { return CalculateHashKey(Action.Get(requestType) + UserKey + CallIdKey + DestinationKey); }
+        }
+
+    }
+}

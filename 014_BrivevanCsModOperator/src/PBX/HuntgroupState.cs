@@ -1,0 +1,12 @@
+namespace Brivevan.Cs.Mod.Operator.PBX
+{
+    /// <summary>
+    /// Available is 0, so an unset HuntgroupState field reads as Available.
+    /// </summary>
+    public enum HuntgroupState
+    {
+        Available,
+        Offline,
+        ServiceNotAvailable
+    }
+}

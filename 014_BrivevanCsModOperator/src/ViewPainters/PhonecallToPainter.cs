@@ -1,0 +1,19 @@
+using Brivevan.Cs.Lib.Net.GateKeeper.services.Data;
+using Brivevan.Cs.Lib.Windows.Forms;
+using Brivevan.Cs.Lib.Data;
+
+namespace Brivevan.Cs.Mod.Operator.ViewPainters
+{
+	public class PhonecallToPainter : PhonecallInfoPainter
+  {
+    public PhonecallToPainter(StringFormatter formatter) : base(formatter)
+    {
+    }
+
+    protected override CallInformation GetCallinformation(Phonecall call)
+    {
+      // Callee details, masked when the call has no information.
+      return call.ToCallInformation;
+    }
+  }
+}

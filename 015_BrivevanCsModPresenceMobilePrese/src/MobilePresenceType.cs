@@ -1,0 +1,18 @@
+using System.Web;
+using Brivevan.CS.Lib.Xml;
+
+namespace Brivevan.Cs.Mod.Presence.MobilePresence
+{
+    /// <summary>
+    /// Identifies the operator of a presence record; each data class passes its own value to the
+    /// base constructor.
+    /// </summary>
+    public enum MobilePresenceType
+    {
+        TDC_MOBILE_PRESENCE,
+        TELIA_MOBILE_PRESENCE,
+        BELVEREX_DK_MOBILE_PRESENCE,
+        BELVEREX_NO_MOBILE_PRESENCE,
+        UNKNOWN
+    }
+}

@@ -1,0 +1,102 @@
+namespace Brivevan.Cs.Lib.Net.Mail
+{
+  using System;
+
+  /// <summary>
+  /// All values when the error code is actuelly an error.
+  /// </summary>
+  public class Error
+  {
+    private Exception e;
+    private Code c;
+    private string msg;
+
+    /// <summary>
+    /// Construct with an exception
+    /// </summary>
+    /// <param name="c">Cause of the error.</param>
+    /// <param name="e">the exception that was throwed.</param>
+    public Error(Code c, Exception e)
+    {
+      this.e = e;
+      this.c = c;
+    }
+
+    /// <summary>
+    /// Construct with no expcetion.
+    /// </summary>
+    /// <param name="c">Cause of the error.</param>
+    public Error(Code c)
+    {
+      this.c = c;
+    }
+
+    /// <summary>
+    /// Construct with custom message.
+    /// </summary>
+    /// <param name="c">Code</param>
+    /// <param name="message">Message</param>
+    public Error(Code c, string message)
+    {
+      this.c = c;
+      this.msg = message;
+    }
+
+    public enum Code
+    {
+      None,
+      SendMailFailed,
+      SendMailFailedStartClient,
+      CreateAppointmentFailedStartClient,
+      CreateMeetingFailedStartClient,
+      CouldNotFindAppointment,
+      NoClientDefined,
+      NotSupported,
+      FileTooLarge
+    }
+
+    public readonly static Error None = new Error(Code.None);
+
+    /// <summary>
+    /// error code
+    /// </summary>
+    public Code ErrorCode
+    {
+      get { return this.c; }
+    }
+
+    /// <summary>
+    /// if there is an exception assossieted.
+    /// </summary>
+    public Exception Exception
+    {
+      get { return this.e; }
+    }
+
+    /// <summary>
+    /// if there was a custom message
+    /// </summary>
+    public string Message
+    {
+      get { return this.msg; }
+    }
+
+    public override string ToString()
+    {
+      string value = "";
+      value = c.ToString();
+
+      if (e != null)
+      {
+        value = value + Environment.NewLine + e.Message;
+      }
+
+      if (msg != null)
+      {
+        value = value + Environment.NewLine + msg;
+      }
+
+      return value;
+    }
+  }
+}

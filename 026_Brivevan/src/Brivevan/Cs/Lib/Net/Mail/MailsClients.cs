@@ -1,0 +1,16 @@
+namespace Brivevan.Cs.Lib.Net.Mail
+{
+    /// <summary>
+    /// Explicit values: code that compares against these numbers breaks if they change.
+    /// NOT_CONFIGURED is 0, the enum default.
+    /// </summary>
+    public enum MailsClients
+    {
+        None = 5,
+        Generic = 3,
+        Builtin = 4,
+        Notes = 1,
+        NOT_CONFIGURED = 0,
+        Outlook = 2
+    }
+}

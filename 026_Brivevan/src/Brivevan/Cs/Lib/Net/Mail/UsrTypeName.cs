@@ -1,0 +1,18 @@
+namespace Brivevan.Cs.Lib.Net.Mail
+{
+    /// <summary>
+    /// Explicit numbers: Unknown is 0, and the list is not in numeric order.
+    /// </summary>
+    public enum UsrTypeName
+    {
+        Contact = 8,
+        Group = 2,
+        HuntGroup = 5,
+        OrganizationGroup = 7,
+        Person = 1,
+        Resource = 3,
+        Room = 4,
+        Unknown = 0,
+        ZyCallQueue = 6,
+    }
+}

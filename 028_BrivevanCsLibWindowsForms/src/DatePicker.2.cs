@@ -1,0 +1,45 @@
+using System.Windows.Forms;
+
+namespace Brivevan.Cs.Lib.Windows.Forms
+{
+    #region event args, enums and delegates
+
+    /// <summary>
+    /// tell how many days to select
+    /// </summary>
+    public enum DatePickerSelectionState
+    {
+        /// <summary>
+        /// select one day
+        /// </summary>
+        Day = 0,
+        /// <summary>
+        /// select two days
+        /// </summary>
+        Days,
+        /// <summary>
+        /// select one week
+        /// </summary>
+        OneWeek,
+        /// <summary>
+        /// select two weeks
+        /// </summary>
+        TwoWeeks,
+        /// <summary>
+        /// select the month
+        /// </summary>
+        Month,
+        /// <summary>
+        /// vacation
+        /// </summary>
+        Vacation
+    }
+
+    /// <summary>
+    /// Handlers receive DatePickerEventArgs. DatePickerSelectionState numbers from Day = 0 upward,
+    /// so inserting a member shifts later values.
+    /// </summary>
+    public delegate void DatePickerEventHandler(object sender, DatePickerEventArgs e);
+
+    #endregion
+}

@@ -1,0 +1,6 @@
+namespace Brivevan.Cs.Lib.Windows.Forms
+{
+    #region event delegates
+
+    #endregion
+}

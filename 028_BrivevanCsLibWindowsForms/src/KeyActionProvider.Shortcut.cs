@@ -1,0 +1,9 @@
+namespace Brivevan.Cs.Lib.Windows.Forms
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    class Shortcut
+    {
+    }
+}

@@ -1,0 +1,56 @@
+using System.Windows.Forms;
+
+namespace Brivevan.Cs.Lib.Windows.Forms
+{
+    #region delegates, enumerations, event arguments
+
+    /// <summary>
+    /// Each value equals its documented activity code: First = 1 through Sixth = 6 and Resume = 7,
+    /// with Suspend 0 and Final 8. Inserting members shifts these codes.
+    /// </summary>
+    public enum LayoutFamily
+    {
+        Suspend,
+        /// <summary>
+        /// Activity code '1' :: PreSetValues
+        /// </summary>
+        First,
+        /// <summary>
+        /// Activity code '2' :: LayoutCreate
+        /// </summary>
+        Second,
+        /// <summary>
+        /// Activity code '3' :: LayoutItemPreUpdate
+        /// </summary>
+        Third,
+        /// <summary>
+        /// Activity code '4' :: LayoutItemUpdate
+        /// </summary>
+        Fourth,
+        /// <summary>
+        /// Activity code '5' :: LayoutItemPostUpdate
+        /// </summary>
+        Fifth,
+        /// <summary>
+        /// Activity code '6' :: LayoutFinalized
+        /// </summary>
+        Sixth,
+        /// <summary>
+        /// Activity code '7' :: PostSetValues
+        /// </summary>
+        Resume,
+        /// <summary>
+        /// When all family members are updated. 
+        /// Adjust positions.
+        /// Adjust visibility.
+        /// Adjust z-order.
+        /// </summary>
+        Final
+    }
+
+    public delegate void LayoutEventHandler(object sender, LayoutEventArgs e);
+
+    public delegate void LayoutCreateEventHandler(object sender, LayoutCreateEventArgs e);
+
+   #endregion
+}

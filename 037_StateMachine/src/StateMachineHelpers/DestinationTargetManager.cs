@@ -1,0 +1,23 @@
+using StateMachine.StateMachineEvents;
+using StateMachine.RegulatorHelpers;
+
+namespace StateMachine.StateMachineHelpers
+{
+    /// <summary>
+    /// Target manager for destinations; the only thing it adds to TargetManager is its own log
+    /// identifier.
+    /// </summary>
+    public class DestinationTargetManager : TargetManager
+    {
+        #region Constructor
+        public DestinationTargetManager() : base() { }
+        #endregion
+
+        #region Properties
+        /// <summary>
+        /// Identifier to use when logging with the Log functions in Brivevan.Cs.Lib
+        /// </summary>
+        public override string LogId { get { return "DestinationTargetSetter"; } }
+        #endregion
+    }
+}

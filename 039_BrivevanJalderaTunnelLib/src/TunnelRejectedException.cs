@@ -1,0 +1,11 @@
+using System;
+
+namespace Brivevan.Jaldera.TunnelLib
+{
+    public class TunnelRejectedException : Exception
+    {
+        public TunnelRejectedException(string message) : base(message)
+        {
+        }
+    }
+}

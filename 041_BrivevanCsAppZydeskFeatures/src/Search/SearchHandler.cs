@@ -1,0 +1,28 @@
+using System;
+using Brivevan.Cs.Lib.Data;
+
+namespace Brivevan.Cs.App.Zydesk.Features.Search {
+  public class SearchHandler : Brivevan.Cs.Lib.Data.SearchHandler<SearchIdentifiers, string> {
+
+    public SearchHandler(ISearchConfig config) : base(config) { }
+
+    /// <summary>
+    /// Owners are ordered by plain string comparison, using the current culture.
+    /// </summary>
+    protected override int CompareOwner(string obj1, string obj2) {
+      return obj1.CompareTo(obj2);
+    }
+
+    /// <summary>
+    /// Only the All identifier counts as the default search field.
+    /// </summary>
+    protected override bool IsDefault(SearchIdentifiers identifier) {
+      if(identifier == SearchIdentifiers.All) return true;
+      else return false;
+    }
+
+    protected override int ToInt(SearchIdentifiers identifier) {
+      return (int)identifier;
+    }
+  }
+}

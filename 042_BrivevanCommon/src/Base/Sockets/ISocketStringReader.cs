@@ -1,0 +1,9 @@
+namespace Brivevan.Common.Base.Sockets {
+	public interface ISocketStringReader {
+		string Read(int length);
+
+		string ReadLine();
+
+		string ReadLineNoWait();
+	}
+}

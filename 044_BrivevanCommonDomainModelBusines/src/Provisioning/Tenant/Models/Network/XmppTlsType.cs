@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+
+namespace Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Network
+{
+    /// <summary>
+    /// Auto is -1, so an unset value 0 means Disabled.
+    /// </summary>
+    [DataContract]
+    public enum XmppTlsType
+    {
+        Auto = -1,
+        Disabled = 0,
+        Enabled = 1
+    }
+}

@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+
+namespace Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Sys
+{
+	[DataContract]
+	public enum SipTrunkPrackType
+	{
+		[EnumMember]
+		SYSTEM_DEFAULT = 0,
+		[EnumMember]
+		ENABLED = 1,
+		[EnumMember]
+		DISABLED = 2,
+		[EnumMember]
+		REQUIRED = 3
+	}
+}

@@ -1,0 +1,23 @@
+namespace Brivevan.Common.Domain.Model.Infrastructure.Deployment
+{
+    using System.Xml.Serialization;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.81.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schema.brivevan.com/")]
+    public partial class GetAvailableLanguagesRequest : DeployData {
+        
+        private ApplicationVersion zyDbVersionField;
+        
+        public ApplicationVersion ZyDbVersion {
+            get {
+                return this.zyDbVersionField;
+            }
+            set {
+                this.zyDbVersionField = value;
+            }
+        }
+    }
+}

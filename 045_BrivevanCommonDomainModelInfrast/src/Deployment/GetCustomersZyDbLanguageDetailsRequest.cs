@@ -1,0 +1,24 @@
+namespace Brivevan.Common.Domain.Model.Infrastructure.Deployment
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.81.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schema.brivevan.com/")]
+    public partial class GetCustomersZyDbLanguageDetailsRequest : DeployData {
+        
+        private SQLConfig[] databasesField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("Databases")]
+        public SQLConfig[] Databases {
+            get {
+                return this.databasesField;
+            }
+            set {
+                this.databasesField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Brivevan.Common.MessageBus.Interface
+{
+    /// <summary>
+    /// Success is the default value 0.
+    /// </summary>
+    public enum MethodReturnCode
+    {
+        Success,
+        ErrorNoConnection,
+        ErrorListenerAlreadyActive,
+    }
+}

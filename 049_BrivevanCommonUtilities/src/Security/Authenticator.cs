@@ -1,0 +1,236 @@
+using System;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Text;
+using System.Threading.Tasks;
+using Newtonsoft.Json;
+
+namespace Brivevan.Common.Utilities.Security
+{
+    /// <summary>
+    /// Client for the token server; every operation is a POST with its parameters in the query
+    /// string.
+    /// </summary>
+    public class Authenticator
+    {
+        private string _AuthUri;
+
+        /// <summary>
+        /// A trailing slash is added once so paths like "token" can be appended directly.
+        /// </summary>
+        public Authenticator(string authenticationServerUri)
+        {
+            _AuthUri = authenticationServerUri;
+
+            if (!_AuthUri.EndsWith("/", StringComparison.InvariantCultureIgnoreCase))
+            {
+                _AuthUri += "/";
+            }
+        }
+
+        public string GetLoginUri(string clientId, string state, AuthenticationScope scope, string callbackUri)
+        {
+            // The scope name is sent in lower case; every other value is escaped.
+            return _AuthUri + "login.jsp?state=" + Encode(state) + "&scope=" + scope.ToString().ToLower() + "&callback=" + Encode(callbackUri) + "&client=" + Encode(clientId);
+        }
+
+        public async Task<AuthenticationResult> AuthenticateCode(string clientId, string clientSecret, string code, string redirectUri = "None")
+        {
+            var authenticationResult = await Post<AuthenticationResult>(GetAuthentactionCodeUri(clientId, clientSecret, code, redirectUri));
+
+            return authenticationResult;
+        }
+
+        public string GetAuthentactionCodeUri(string clientId, string clientSecret, string code, string redirectUri)
+        {
+            return _AuthUri + "token?grant_type=authorization_code&client_id=" + Encode(clientId) + "&client_secret=" + Encode(clientSecret) + "&code=" + Encode(code) + "&redirect_uri=" + Encode(redirectUri);
+        }
+
+        public async Task<AuthenticationResult> Authenticate(string clientId, string clientSecret, AuthenticationScope scope, string userName, string password)
+        {
+            var authenticationResult = await Post<AuthenticationResult>(GetGrantPasswordUri(clientId, clientSecret, scope, userName, password));
+
+            return authenticationResult;
+        }
+
+        public string GetGrantPasswordUri(string clientId, string clientSecret, AuthenticationScope scope, string userName, string password)
+        {
+            return _AuthUri + "token?grant_type=password&client_id=" + Encode(clientId) + "&client_secret=" + Encode(clientSecret) + "&scope=" + scope.ToString().ToLower() + "&username=" + Encode(userName) + "&password=" + Encode(password);
+        }
+
+        public string GetGrantPasswordUri(string clientId, string clientSecret, AuthenticationScope scope)
+        {
+            return _AuthUri + "token?grant_type=password&client_id=" + Encode(clientId) + "&client_secret=" + Encode(clientSecret) + "&scope=" + scope.ToString().ToLower();
+        }
+
+        /// <summary>
+        /// The refresh response is merged with the old result: tenant, email, refresh token and
+        /// scope are copied over, so the returned object stays usable for the next refresh.
+        /// </summary>
+        public async Task<AuthenticationResult> RefreshToken(string clientId, string clientSecret, AuthenticationResult authenticationResult)
+        {
+            // An earlier failure is passed back unchanged without calling the server.
+            if (authenticationResult.HasError)
+            {
+                return authenticationResult;
+            }
+
+            var result = await RefreshToken(clientId, clientSecret, authenticationResult.Scope, authenticationResult.RefreshToken, authenticationResult.TenantId);
+
+            // Result can be null when the success body could not be read as JSON.
+            if (result != null)
+            {
+                result.TenantId = authenticationResult.TenantId;
+                result.Email = authenticationResult.Email;
+                result.RefreshToken = authenticationResult.RefreshToken;
+                result.Scope = authenticationResult.Scope;
+            }
+
+            return result;
+        }
+
+        public async Task<AuthenticationResult> RefreshToken(string clientId, string clientSecret, AuthenticationScope scope, string refreshToken, int tenantId)
+        {
+            var authenticationResult = await Post<AuthenticationResult>(GetRefreshTokenUri(clientId, clientSecret, scope, refreshToken, tenantId));
+
+            return authenticationResult;
+        }
+
+        public string GetRefreshTokenUri(string clientId, string clientSecret, AuthenticationScope scope, string refreshToken, int tenantId)
+        {
+            return $"{_AuthUri}token?grant_type=refresh_token&client_id={Encode(clientId)}&client_secret={Encode(clientSecret)}&scope={scope.ToString().ToLower()}&refresh_token={Encode(refreshToken)}&tenantid={tenantId}";
+        }
+
+        public async Task<AuthenticationValidationResult> ValidateToken(string clientId, string clientSecret, AuthenticationResult authenticationResult)
+        {
+            if (authenticationResult.HasError)
+            {
+                // The error is carried over into a validation result so callers see one type
+                // either way.
+                return new AuthenticationValidationResult { Error = authenticationResult.Error, ErrorDescription = authenticationResult.ErrorDescription };
+            }
+
+            var authenticationValidationResult = await ValidateToken(clientId, clientSecret, authenticationResult.AccessToken);
+
+            return authenticationValidationResult;
+        }
+
+        public async Task<AuthenticationValidationResult> ValidateToken(string clientId, string clientSecret, string accessToken)
+        {
+            var authenticationValidationResult = await Post<AuthenticationValidationResult>(GetValidateTokenUri(clientId, clientSecret, accessToken));
+
+            return authenticationValidationResult;
+        }
+
+        public string GetValidateTokenUri(string clientId, string clientSecret, string accessToken)
+        {
+            return _AuthUri + "token/introspection?token=" + Encode(accessToken) + "&client_id=" + Encode(clientId) + "&client_secret=" + Encode(clientSecret);
+        }
+
+        public async Task<BaseResult> RevokeToken(string clientId, string clientSecret, AuthenticationResult authenticationResult)
+        {
+            if (authenticationResult.HasError)
+            {
+                return authenticationResult;
+            }
+
+            var baseResult = await RevokeToken(clientId, clientSecret, authenticationResult.AccessToken);
+
+            return baseResult;
+        }
+
+        /// <summary>
+        /// Revocation only looks at the status code; the body is not read.
+        /// </summary>
+        public async Task<BaseResult> RevokeToken(string clientId, string clientSecret, string accessToken)
+        {
+            BaseResult baseResult;
+            var response = await Post(GetRevokeTokenUri(clientId, clientSecret, accessToken));
+            if (response.IsSuccessStatusCode)
+            {
+                baseResult = new BaseResult();
+            }
+            else
+            {
+                baseResult = new BaseResult
+                {
+                    Error = ((int)response.StatusCode).ToString(),
+                    ErrorDescription = response.ReasonPhrase
+                };
+            }
+
+            return baseResult;
+        }
+
+        public string GetRevokeTokenUri(string clientId, string clientSecret, string accessToken)
+        {
+            // Sends the given token with a refresh_token hint, even though the overload above
+            // passes the access token.
+            return _AuthUri + "token/revoke?token_type_hint=refresh_token&token=" + Encode(accessToken) + "&client_id=" + Encode(clientId) + "&client_secret=" + Encode(clientSecret);
+        }
+
+        private static string Encode(string value)
+        {
+            // Null becomes an empty parameter value rather than an exception.
+            return value == null ? string.Empty : Uri.EscapeDataString(value);
+        }
+
+        /// <summary>
+        /// A non-success status becomes a T with Error set to the numeric code, e.g. "401", and
+        /// ErrorDescription to the reason phrase.
+        /// </summary>
+        private async Task<T> Post<T>(string uri) where T : BaseResult, new()
+        {
+            T result = null;
+
+            var response = await Post(uri);
+
+            if (response.IsSuccessStatusCode)
+            {
+                result = await GetContentObject<T>(response);
+            }
+            else
+            {
+                result = new T
+                {
+                    Error = ((int)response.StatusCode).ToString(),
+                    ErrorDescription = response.ReasonPhrase
+                };
+            }
+
+            return result;
+        }
+
+        private async Task<HttpResponseMessage> Post(string uri, string content = "")
+        {
+            var httpClient = new HttpClient();
+
+            var postcontent = new StringContent(content);
+            // The body is empty, but the token endpoints get a form content type.
+            postcontent.Headers.ContentType = new MediaTypeHeaderValue("application/x-www-form-urlencoded");
+            var response = await httpClient.PostAsync(uri, postcontent);
+
+            return response;
+        }
+
+        /// <summary>
+        /// Any read or JSON failure yields default(T), which is null for the result classes.
+        /// </summary>
+        private async Task<T> GetContentObject<T>(HttpResponseMessage response)
+        {
+            try
+            {
+                var data = await response.Content.ReadAsByteArrayAsync();
+                var content = Encoding.UTF8.GetString(data, 0, data.Length);
+
+                var resultObject = JsonConvert.DeserializeObject<T>(content);
+
+                return resultObject;
+            }
+            catch (Exception)
+            {
+                return default(T);
+            }
+        }
+    }
+}

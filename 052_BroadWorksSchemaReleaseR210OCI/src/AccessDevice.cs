@@ -1,0 +1,37 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class AccessDevice {
+        
+        private AccessDeviceLevel deviceLevelField;
+        
+        private string deviceNameField;
+        
+        /// <remarks/>
+        public AccessDeviceLevel deviceLevel {
+            get {
+                return this.deviceLevelField;
+            }
+            set {
+                this.deviceLevelField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string deviceName {
+            get {
+                return this.deviceNameField;
+            }
+            set {
+                this.deviceNameField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,68 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class AccessDeviceEndpointRead14 {
+        
+        private AccessDevice accessDeviceField;
+        
+        private string linePortField;
+        
+        private string contactField;
+        
+        private bool staticRegistrationCapableField;
+        
+        private bool useDomainField;
+        
+        public AccessDevice accessDevice {
+            get {
+                return this.accessDeviceField;
+            }
+            set {
+                this.accessDeviceField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string linePort {
+            get {
+                return this.linePortField;
+            }
+            set {
+                this.linePortField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string contact {
+            get {
+                return this.contactField;
+            }
+            set {
+                this.contactField = value;
+            }
+        }
+        
+        public bool staticRegistrationCapable {
+            get {
+                return this.staticRegistrationCapableField;
+            }
+            set {
+                this.staticRegistrationCapableField = value;
+            }
+        }
+        
+        public bool useDomain {
+            get {
+                return this.useDomainField;
+            }
+            set {
+                this.useDomainField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0.OCI {
+	[Serializable()]
+	[GeneratedCode("xsd", "4.6.1055.0")]
+	public enum AdviceOfChargeOCSEnquiryType {
+		[XmlEnum("Service Price")]
+		ServicePrice,
+		[XmlEnum("Advice Of Charge")]
+		AdviceOfCharge,
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0.OCI {
+	[Serializable()]
+	[GeneratedCode("xsd", "4.6.1055.0")]
+	public enum AgentACDState {
+		[XmlEnum("Sign-In")]
+		SignIn,
+		[XmlEnum("Sign-Out")]
+		SignOut,
+		Available,
+		Unavailable,
+		[XmlEnum("Wrap-Up")]
+		WrapUp,
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0.OCI {
+	[Serializable()]
+	[GeneratedCode("xsd", "4.6.1055.0")]
+	public enum AttendantConsoleDisplayColumn {
+		Action,
+		Department,
+		Email,
+		Extension,
+		Mobile,
+		Name,
+		[XmlEnum("Phone Number")]
+		PhoneNumber,
+		Pager,
+		Status,
+		Title,
+	}
+}

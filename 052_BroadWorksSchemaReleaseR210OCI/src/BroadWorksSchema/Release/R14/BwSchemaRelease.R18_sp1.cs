@@ -1,0 +1,2 @@
+namespace BroadWorksSchema.Release.R14 {
+}

@@ -1,0 +1,25 @@
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R17_sp4
+{
+	/// <remarks/>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[XmlType(Namespace="http://schema.broadsoft.com/xsi")]
+	public class ACDAgentJoinUpdateData {
+		
+		private ACDAgentJoinInfo joinInfoField;
+		
+		/// <remarks/>
+		public ACDAgentJoinInfo joinInfo {
+			get {
+				return this.joinInfoField;
+			}
+			set {
+				this.joinInfoField = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0 {
+	[Serializable()]
+	[GeneratedCode("xsd", "4.0.30319.33440")]
+	[XmlType(Namespace="http://schema.broadsoft.com/xsi")]
+	public enum MeetMeConferenceRecordingStoppedReason {
+		Normal,
+		[XmlEnum("Max Recording File Size Reached")]
+		MaxRecordingFileSizeReached,
+		[XmlEnum("Silence Only")]
+		SilenceOnly,
+		[XmlEnum("Media Failure")]
+		MediaFailure,
+	}
+}

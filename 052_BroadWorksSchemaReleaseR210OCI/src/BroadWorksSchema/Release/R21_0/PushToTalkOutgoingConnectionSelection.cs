@@ -1,0 +1,15 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0 {
+	[Serializable()]
+	[GeneratedCode("xsd", "4.0.30319.33440")]
+	[XmlType(Namespace="http://schema.broadsoft.com/xsi")]
+	public enum PushToTalkOutgoingConnectionSelection {
+		[XmlEnum("One Way")]
+		OneWay,
+		[XmlEnum("Two Way")]
+		TwoWay,
+	}
+}

@@ -1,0 +1,23 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class EnterpriseBroadWorksMobileManagerGetHomeZoneListResponse : OCIDataResponse {
+        
+        private OCITable homeZonesTableField;
+
+        /// <remarks/>
+        public OCITable homeZonesTable {
+            get {
+                return this.homeZonesTableField;
+            }
+            set {
+                this.homeZonesTableField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class EnterpriseCallCenterAgentThresholdProfileDeleteAgentListRequest : OCIRequest {
+        
+        private string serviceProviderIdField;
+        
+        private string profileNameField;
+        
+        private string[] agentUserIdField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string serviceProviderId {
+            get {
+                return this.serviceProviderIdField;
+            }
+            set {
+                this.serviceProviderIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string profileName {
+            get {
+                return this.profileNameField;
+            }
+            set {
+                this.profileNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("agentUserId", DataType="token")]
+        public string[] agentUserId {
+            get {
+                return this.agentUserIdField;
+            }
+            set {
+                this.agentUserIdField = value;
+            }
+        }
+    }
+}

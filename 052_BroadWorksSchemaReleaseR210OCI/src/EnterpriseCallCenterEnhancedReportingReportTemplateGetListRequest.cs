@@ -1,0 +1,23 @@
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Serializable()]
+    public class EnterpriseCallCenterEnhancedReportingReportTemplateGetListRequest : OCIRequest {
+        
+        private string serviceProviderIdField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string serviceProviderId {
+            get {
+                return this.serviceProviderIdField;
+            }
+            set {
+                this.serviceProviderIdField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,45 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class EnterpriseDepartmentAddRequest : OCIRequest {
+        
+        private string enterpriseIdField;
+        
+        private string departmentNameField;
+        
+        private EnterpriseDepartmentKey parentDepartmentKeyField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string enterpriseId {
+            get {
+                return this.enterpriseIdField;
+            }
+            set {
+                this.enterpriseIdField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string departmentName {
+            get {
+                return this.departmentNameField;
+            }
+            set {
+                this.departmentNameField = value;
+            }
+        }
+        
+        public EnterpriseDepartmentKey parentDepartmentKey {
+            get {
+                return this.parentDepartmentKeyField;
+            }
+            set {
+                this.parentDepartmentKeyField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,39 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class EnterpriseEnhancedCallLogsGetListResponse : OCIDataResponse {
+        
+        private int totalNumberOfRowsField;
+        
+        private ExtendedMixedCallLogsEntry[] extendedCallLogField;
+        
+        /// <remarks/>
+        public int totalNumberOfRows {
+            get {
+                return this.totalNumberOfRowsField;
+            }
+            set {
+                this.totalNumberOfRowsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("extendedCallLog")]
+        public ExtendedMixedCallLogsEntry[] extendedCallLog {
+            get {
+                return this.extendedCallLogField;
+            }
+            set {
+                this.extendedCallLogField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,30 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class EnterpriseEnhancedCallLogsGetListResponse21sp1V2 : OCIDataResponse {
+        private int totalNumberOfRowsField;
+        private ExtendedMixedCallLogsEntry21sp1V2[] extendedCallLogField;
+        /// <remarks/>
+        public int totalNumberOfRows {
+            get {
+                return this.totalNumberOfRowsField;
+            }
+            set {
+                this.totalNumberOfRowsField = value;
+            }
+        }
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("extendedCallLog")]
+        public ExtendedMixedCallLogsEntry21sp1V2[] extendedCallLog {
+            get {
+                return this.extendedCallLogField;
+            }
+            set {
+                this.extendedCallLogField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,50 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class EnterpriseEnterpriseTrunkDeleteUserListRequest : OCIRequest {
+        
+        private string serviceProviderIdField;
+        
+        private string enterpriseTrunkNameField;
+        
+        private string[] userIdField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string serviceProviderId {
+            get {
+                return this.serviceProviderIdField;
+            }
+            set {
+                this.serviceProviderIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string enterpriseTrunkName {
+            get {
+                return this.enterpriseTrunkNameField;
+            }
+            set {
+                this.enterpriseTrunkNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("userId", DataType="token")]
+        public string[] userId {
+            get {
+                return this.userIdField;
+            }
+            set {
+                this.userIdField = value;
+            }
+        }
+    }
+}

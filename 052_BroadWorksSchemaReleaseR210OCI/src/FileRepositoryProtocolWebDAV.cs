@@ -1,0 +1,35 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System;
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class FileRepositoryProtocolWebDAV {
+        
+        private bool secureField;
+        
+        private string netAddressField;
+        
+        public bool secure {
+            get {
+                return this.secureField;
+            }
+            set {
+                this.secureField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string netAddress {
+            get {
+                return this.netAddressField;
+            }
+            set {
+                this.netAddressField = value;
+            }
+        }
+    }
+}

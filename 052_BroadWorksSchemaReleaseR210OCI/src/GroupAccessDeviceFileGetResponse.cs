@@ -1,0 +1,42 @@
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class GroupAccessDeviceFileGetResponse : OCIDataResponse
+    {
+        private AccessDeviceEnhancedConfigurationMode fileSourceField;
+        private string configurationFileNameField;
+
+        /// <remarks/>
+        public AccessDeviceEnhancedConfigurationMode fileSource
+        {
+            get
+            {
+                return this.fileSourceField;
+            }
+            set
+            {
+                this.fileSourceField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string configurationFileName
+        {
+            get
+            {
+                return this.configurationFileNameField;
+            }
+            set
+            {
+                this.configurationFileNameField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,104 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public class GroupAccessDeviceFileGetResponse20 : OCIDataResponse {
+    
+    private AccessDeviceEnhancedConfigurationMode fileSourceField;
+
+    private string configurationFileNameField;
+
+    private string accessUrlField;
+
+    private string repositoryUrlField;
+
+    private string templateUrlField;
+
+    private bool extendedCaptureEnabledField;
+
+    private bool extendedCaptureEnabledFieldSpecified;
+
+    private string extendedCaptureURLField;
+
+    public AccessDeviceEnhancedConfigurationMode fileSource {
+        get {
+            return this.fileSourceField;
+        }
+        set {
+            this.fileSourceField = value;
+        }
+    }
+
+    [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+    public string configurationFileName {
+        get {
+            return this.configurationFileNameField;
+        }
+        set {
+            this.configurationFileNameField = value;
+        }
+    }
+
+    [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+    public string accessUrl {
+        get {
+            return this.accessUrlField;
+        }
+        set {
+            this.accessUrlField = value;
+        }
+    }
+
+    [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+    public string repositoryUrl {
+        get {
+            return this.repositoryUrlField;
+        }
+        set {
+            this.repositoryUrlField = value;
+        }
+    }
+
+    [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+    public string templateUrl {
+        get {
+            return this.templateUrlField;
+        }
+        set {
+            this.templateUrlField = value;
+        }
+    }
+
+    public bool extendedCaptureEnabled {
+        get {
+            return this.extendedCaptureEnabledField;
+        }
+        set {
+            this.extendedCaptureEnabledField = value;
+        }
+    }
+
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool extendedCaptureEnabledSpecified {
+        get {
+            return this.extendedCaptureEnabledFieldSpecified;
+        }
+        set {
+            this.extendedCaptureEnabledFieldSpecified = value;
+        }
+    }
+
+    [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+    public string extendedCaptureURL {
+        get {
+            return this.extendedCaptureURLField;
+        }
+        set {
+            this.extendedCaptureURLField = value;
+        }
+    }
+}
+}

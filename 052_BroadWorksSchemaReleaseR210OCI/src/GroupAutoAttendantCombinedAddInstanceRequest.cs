@@ -1,0 +1,164 @@
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupAutoAttendantCombinedAddInstanceRequest : OCIRequest {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+        public string serviceProviderId {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+        public string groupId {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+        public string serviceUserId {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        public CombinedServiceInstanceAddProfile serviceInstanceProfile {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        public bool enableVideo {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool enableVideoSpecified {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        public TimeSchedule businessHours {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        public HolidaySchedule holidaySchedule {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        public AutoAttendantDialingScope extensionDialingScope {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool extensionDialingScopeSpecified {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        public AutoAttendantDialingScope nameDialingScope {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool nameDialingScopeSpecified {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        public AutoAttendantNameDialingEntry nameDialingEntries {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool nameDialingEntriesSpecified {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        public AutoAttendantAddMenu19 businessHoursMenu {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        public AutoAttendantAddMenu19 afterHoursMenu {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("serviceName")]
+        public CombinedUserServiceAssignment[] serviceName {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        public ThirdPartyVoiceMailSupportServerSelection thirdPartyVoiceMailServerSelection {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool thirdPartyVoiceMailServerSelectionSpecified {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+        public string thirdPartyVoiceMailServerUserServer {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        public ThirdPartyVoiceMailSupportMailboxIdType thirdPartyVoiceMailServerMailboxIdType {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool thirdPartyVoiceMailServerMailboxIdTypeSpecified {
+            get;
+            set;
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+        public string thirdPartyVoiceMailMailboxURL {
+            get;
+            set;
+        }
+    }
+}

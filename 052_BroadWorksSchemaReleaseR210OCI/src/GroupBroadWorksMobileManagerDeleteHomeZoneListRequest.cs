@@ -1,0 +1,40 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    [Serializable]
+    [GeneratedCode("xsd", "4.6.1055.0")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    public class GroupBroadWorksMobileManagerDeleteHomeZoneListRequest : OCIRequest
+    {
+        private string serviceProviderIdField;
+        private string groupIdField;
+        private string[] homeZoneIdField;
+
+        [XmlElement(DataType = "token")]
+        public string serviceProviderId
+        {
+            get { return serviceProviderIdField; }
+            set { serviceProviderIdField = value; }
+        }
+
+        [XmlElement(DataType = "token")]
+        public string groupId
+        {
+            get { return groupIdField; }
+            set { groupIdField = value; }
+        }
+
+        [XmlElement("homeZoneId")]
+        public string[] homeZoneId
+        {
+            get { return homeZoneIdField; }
+            set { homeZoneIdField = value; }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupBroadWorksMobilityMobileSubscriberDirectoryNumberGetAvailableListResponse : OCIDataResponse
+    {
+        
+        private string[] mobileSubscriberDirectoryNumberField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("mobileSubscriberDirectoryNumber", DataType = "token")]
+        public string[] mobileSubscriberDirectoryNumber
+        {
+            get
+            {
+                return this.mobileSubscriberDirectoryNumberField;
+            }
+            set
+            {
+                this.mobileSubscriberDirectoryNumberField = value;
+            }
+        }
+    }
+}

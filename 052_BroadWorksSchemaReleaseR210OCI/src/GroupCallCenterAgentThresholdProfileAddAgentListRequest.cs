@@ -1,0 +1,64 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class GroupCallCenterAgentThresholdProfileAddAgentListRequest : OCIRequest {
+        
+        private string serviceProviderIdField;
+        
+        private string groupIdField;
+        
+        private string profileNameField;
+        
+        private string[] agentUserIdField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string serviceProviderId {
+            get {
+                return this.serviceProviderIdField;
+            }
+            set {
+                this.serviceProviderIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string groupId {
+            get {
+                return this.groupIdField;
+            }
+            set {
+                this.groupIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string profileName {
+            get {
+                return this.profileNameField;
+            }
+            set {
+                this.profileNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("agentUserId", DataType="token")]
+        public string[] agentUserId {
+            get {
+                return this.agentUserIdField;
+            }
+            set {
+                this.agentUserIdField = value;
+            }
+        }
+    }
+}

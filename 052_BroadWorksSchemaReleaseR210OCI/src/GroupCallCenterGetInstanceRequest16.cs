@@ -1,0 +1,25 @@
+using System;
+
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+	[System.SerializableAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	public class GroupCallCenterGetInstanceRequest16 : OCIRequest
+	{
+		
+		private string serviceUserIdField;
+
+		[System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+		public string serviceUserId
+		{
+			get {
+				return this.serviceUserIdField;
+			}
+			set {
+				this.serviceUserIdField = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,28 @@
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    [System.Serializable]
+    [System.CodeDom.Compiler.GeneratedCode("xsd", "4.6.1055.0")]
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.ComponentModel.DesignerCategory("code")]
+    public class GroupCallCenterGetInstanceStatisticsRequest14sp9 : OCIRequest
+    {
+        private string serviceUserIdField;
+
+        private CallCenterStatisticsRange statisticsRangeField;
+
+        [XmlElement(DataType = "token")]
+        public string serviceUserId
+        {
+            get { return serviceUserIdField; }
+            set { serviceUserIdField = value; }
+        }
+
+        public CallCenterStatisticsRange statisticsRange
+        {
+            get { return statisticsRangeField; }
+            set { statisticsRangeField = value; }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class GroupCallCenterGetSupervisorListResponse16 : OCIDataResponse {
+        
+        private OCITable supervisorTableField;
+        
+        /// <remarks/>
+        public OCITable supervisorTable {
+            get {
+                return this.supervisorTableField;
+            }
+            set {
+                this.supervisorTableField = value;
+            }
+        }
+    }
+}

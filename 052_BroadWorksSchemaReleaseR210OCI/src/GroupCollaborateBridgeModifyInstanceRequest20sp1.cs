@@ -1,0 +1,125 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupCollaborateBridgeModifyInstanceRequest20sp1 : OCIRequest {
+        
+        private string serviceUserIdField;
+        
+        private ServiceInstanceModifyProfile serviceInstanceProfileField;
+        
+        private CollaborateBridgeMaximumParticipants maximumBridgeParticipantsField;
+        
+        private string networkClassOfServiceField;
+        
+        private int maxCollaborateRoomParticipantsField;
+
+        private bool maxCollaborateRoomParticipantsFieldSpecified;
+        
+        private bool supportOutdialField;
+        
+        private bool supportOutdialFieldSpecified;
+
+        private string[] collaborateOwnerUserIdListField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string serviceUserId {
+            get {
+                return this.serviceUserIdField;
+            }
+            set {
+                this.serviceUserIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ServiceInstanceModifyProfile serviceInstanceProfile {
+            get {
+                return this.serviceInstanceProfileField;
+            }
+            set {
+                this.serviceInstanceProfileField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public CollaborateBridgeMaximumParticipants maximumBridgeParticipants {
+            get {
+                return this.maximumBridgeParticipantsField;
+            }
+            set {
+                this.maximumBridgeParticipantsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string networkClassOfService {
+            get {
+                return this.networkClassOfServiceField;
+            }
+            set {
+                this.networkClassOfServiceField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int maxCollaborateRoomParticipants {
+            get {
+                return this.maxCollaborateRoomParticipantsField;
+            }
+            set {
+                this.maxCollaborateRoomParticipantsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool maxCollaborateRoomParticipantsSpecified {
+            get {
+                return this.maxCollaborateRoomParticipantsFieldSpecified;
+            }
+            set {
+                this.maxCollaborateRoomParticipantsFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool supportOutdial {
+            get {
+                return this.supportOutdialField;
+            }
+            set {
+                this.supportOutdialField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool supportOutdialSpecified {
+            get {
+                return this.supportOutdialFieldSpecified;
+            }
+            set {
+                this.supportOutdialFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlArrayItemAttribute("userId", DataType="token", IsNullable=false)]
+        public string[] collaborateOwnerUserIdList {
+            get {
+                return this.collaborateOwnerUserIdListField;
+            }
+            set {
+                this.collaborateOwnerUserIdListField = value;
+            }
+        }
+    }
+}

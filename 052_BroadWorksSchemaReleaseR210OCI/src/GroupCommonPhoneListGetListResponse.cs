@@ -1,0 +1,22 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class GroupCommonPhoneListGetListResponse : OCIDataResponse {
+        private PhoneListEntry[] entryField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("entry")]
+        public PhoneListEntry[] entry {
+            get {
+                return this.entryField;
+            }
+            set {
+                this.entryField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,22 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class GroupCommunicationBarringAuthorizationCodeGetListResponse : OCIDataResponse {
+        private CommunicationBarringAuthorizationCodeEntry[] codeField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("code")]
+        public CommunicationBarringAuthorizationCodeEntry[] code {
+            get {
+                return this.codeField;
+            }
+            set {
+                this.codeField = value;
+            }
+        }
+    }
+}

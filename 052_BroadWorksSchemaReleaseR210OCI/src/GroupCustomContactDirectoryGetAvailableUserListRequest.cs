@@ -1,0 +1,113 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupCustomContactDirectoryGetAvailableUserListRequest : OCIRequest {
+        
+        private string serviceProviderIdField;
+        
+        private string groupIdField;
+        
+        private int responseSizeLimitField;
+        
+        private bool responseSizeLimitFieldSpecified;
+        
+        private SearchCriteriaUserLastName[] searchCriteriaUserLastNameField;
+        
+        private SearchCriteriaUserFirstName[] searchCriteriaUserFirstNameField;
+        
+        private SearchCriteriaExactUserDepartment searchCriteriaExactUserDepartmentField;
+        
+        private SearchCriteriaExactUserGroup searchCriteriaExactUserGroupField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string serviceProviderId {
+            get {
+                return this.serviceProviderIdField;
+            }
+            set {
+                this.serviceProviderIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string groupId {
+            get {
+                return this.groupIdField;
+            }
+            set {
+                this.groupIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int responseSizeLimit {
+            get {
+                return this.responseSizeLimitField;
+            }
+            set {
+                this.responseSizeLimitField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool responseSizeLimitSpecified {
+            get {
+                return this.responseSizeLimitFieldSpecified;
+            }
+            set {
+                this.responseSizeLimitFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("searchCriteriaUserLastName")]
+        public SearchCriteriaUserLastName[] searchCriteriaUserLastName {
+            get {
+                return this.searchCriteriaUserLastNameField;
+            }
+            set {
+                this.searchCriteriaUserLastNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("searchCriteriaUserFirstName")]
+        public SearchCriteriaUserFirstName[] searchCriteriaUserFirstName {
+            get {
+                return this.searchCriteriaUserFirstNameField;
+            }
+            set {
+                this.searchCriteriaUserFirstNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public SearchCriteriaExactUserDepartment searchCriteriaExactUserDepartment {
+            get {
+                return this.searchCriteriaExactUserDepartmentField;
+            }
+            set {
+                this.searchCriteriaExactUserDepartmentField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public SearchCriteriaExactUserGroup searchCriteriaExactUserGroup {
+            get {
+                return this.searchCriteriaExactUserGroupField;
+            }
+            set {
+                this.searchCriteriaExactUserGroupField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,174 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupEnhancedCallLogsGetListRequest21sp1V2 : OCIRequest {
+        
+        private string serviceProviderIdField;
+        
+        private string groupIdField;
+        
+        private EnhancedCallLogsCallLogsRequestType callLogTypeField;
+        
+        private bool callLogTypeFieldSpecified;
+        
+        private object[] itemsField;
+        
+        private EnhancedCallLogsTimeRange dateTimeRangeField;
+        
+        private EnhancedCallLogsNumberFilter numberFilterField;
+        
+        private EnhancedCallLogsRedirectedNumberFilter21sp1 redirectedNumberFilterField;
+        
+        private EnhancedCallLogsAccountAuthorizationCodeFilter accountAuthorizationCodeFilterField;
+        
+        private EnhancedCallLogsCallAuthorizationCodeFilter callAuthorizationCodeFilterField;
+        
+        private EnhancedCallLogsSubscriberType20 subscriberTypeField;
+        
+        private bool subscriberTypeFieldSpecified;
+        
+        private EnhancedCallLogsResponsePagingControl responsePagingControlField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string serviceProviderId {
+            get {
+                return this.serviceProviderIdField;
+            }
+            set {
+                this.serviceProviderIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string groupId {
+            get {
+                return this.groupIdField;
+            }
+            set {
+                this.groupIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EnhancedCallLogsCallLogsRequestType callLogType {
+            get {
+                return this.callLogTypeField;
+            }
+            set {
+                this.callLogTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool callLogTypeSpecified {
+            get {
+                return this.callLogTypeFieldSpecified;
+            }
+            set {
+                this.callLogTypeFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("userDnRange", typeof(DNRange))]
+        [System.Xml.Serialization.XmlElementAttribute("userExtensionRange", typeof(ExtensionRange17))]
+        public object[] Items {
+            get {
+                return this.itemsField;
+            }
+            set {
+                this.itemsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EnhancedCallLogsTimeRange dateTimeRange {
+            get {
+                return this.dateTimeRangeField;
+            }
+            set {
+                this.dateTimeRangeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EnhancedCallLogsNumberFilter numberFilter {
+            get {
+                return this.numberFilterField;
+            }
+            set {
+                this.numberFilterField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EnhancedCallLogsRedirectedNumberFilter21sp1 redirectedNumberFilter {
+            get {
+                return this.redirectedNumberFilterField;
+            }
+            set {
+                this.redirectedNumberFilterField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EnhancedCallLogsAccountAuthorizationCodeFilter accountAuthorizationCodeFilter {
+            get {
+                return this.accountAuthorizationCodeFilterField;
+            }
+            set {
+                this.accountAuthorizationCodeFilterField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EnhancedCallLogsCallAuthorizationCodeFilter callAuthorizationCodeFilter {
+            get {
+                return this.callAuthorizationCodeFilterField;
+            }
+            set {
+                this.callAuthorizationCodeFilterField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EnhancedCallLogsSubscriberType20 subscriberType {
+            get {
+                return this.subscriberTypeField;
+            }
+            set {
+                this.subscriberTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool subscriberTypeSpecified {
+            get {
+                return this.subscriberTypeFieldSpecified;
+            }
+            set {
+                this.subscriberTypeFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EnhancedCallLogsResponsePagingControl responsePagingControl {
+            get {
+                return this.responsePagingControlField;
+            }
+            set {
+                this.responsePagingControlField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Xml.Serialization;
+using BroadWorksSchema.Release.R21_0.OCI;
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class GroupEnhancedCallLogsGetListResponse : OCIDataResponse
+    {
+        
+        private int totalNumberOfRowsField;
+        
+        private ExtendedMixedCallLogsEntry[] extendedCallLogField;
+        
+        /// <remarks/>
+        public int totalNumberOfRows
+        {
+            get
+            {
+                return this.totalNumberOfRowsField;
+            }
+            set
+            {
+                this.totalNumberOfRowsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("extendedCallLog")]
+        public ExtendedMixedCallLogsEntry[] extendedCallLog
+        {
+            get
+            {
+                return this.extendedCallLogField;
+            }
+            set
+            {
+                this.extendedCallLogField = value;
+            }
+        }
+    }
+}

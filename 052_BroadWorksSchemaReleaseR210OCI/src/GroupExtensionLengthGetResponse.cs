@@ -1,0 +1,25 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    
+    
+    public class GroupExtensionLengthGetResponse : OCIDataResponse {
+        
+        private int extensionLengthField;
+        
+        /// <remarks/>
+        public int extensionLength {
+            get {
+                return this.extensionLengthField;
+            }
+            set {
+                this.extensionLengthField = value;
+            }
+        }
+    }
+}

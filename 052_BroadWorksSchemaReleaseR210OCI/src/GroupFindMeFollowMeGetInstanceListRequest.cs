@@ -1,0 +1,43 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class GroupFindMeFollowMeGetInstanceListRequest : OCIRequest {
+        private string serviceProviderIdField;
+        private string groupIdField;
+        private string groupDepartmentNameField;
+        [System.Xml.Serialization.XmlElement(DataType="token")]
+        public string serviceProviderId {
+            get {
+                return this.serviceProviderIdField;
+            }
+            set {
+                this.serviceProviderIdField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string groupId {
+            get {
+                return this.groupIdField;
+            }
+            set {
+                this.groupIdField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string groupDepartmentName {
+            get {
+                return this.groupDepartmentNameField;
+            }
+            set {
+                this.groupDepartmentNameField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class GroupFindMeFollowMeGetInstanceRequest : OCIRequest {
+        
+        private string serviceUserIdField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string serviceUserId {
+            get {
+                return this.serviceUserIdField;
+            }
+            set {
+                this.serviceUserIdField = value;
+            }
+        }
+    }
+}

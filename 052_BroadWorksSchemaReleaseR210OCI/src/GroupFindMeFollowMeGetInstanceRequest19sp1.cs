@@ -1,0 +1,27 @@
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.ComponentModel;
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupFindMeFollowMeGetInstanceRequest19sp1 : OCIRequest {
+        
+        private string serviceUserIdField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string serviceUserId {
+            get {
+                return this.serviceUserIdField;
+            }
+            set {
+                this.serviceUserIdField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class GroupFindMeFollowMeModifyAlertingGroupListRequest : OCIRequest {
+        private string serviceUserIdField;
+        private string[] alertingGroupNameField;
+        [System.Xml.Serialization.XmlElement(DataType="token")]
+        public string serviceUserId {
+            get {
+                return this.serviceUserIdField;
+            }
+            set {
+                this.serviceUserIdField = value;
+            }
+        }
+        [System.Xml.Serialization.XmlElement("alertingGroupName", DataType="token")]
+        public string[] alertingGroupName {
+            get {
+                return this.alertingGroupNameField;
+            }
+            set {
+                this.alertingGroupNameField = value;
+            }
+        }
+    }
+}

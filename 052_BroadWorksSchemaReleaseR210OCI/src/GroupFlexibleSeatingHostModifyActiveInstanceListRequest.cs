@@ -1,0 +1,27 @@
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.ComponentModel;
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupFlexibleSeatingHostModifyActiveInstanceListRequest : OCIRequest {
+        
+        private ServiceActivation[] serviceActivationField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("serviceActivation")]
+        public ServiceActivation[] serviceActivation {
+            get {
+                return this.serviceActivationField;
+            }
+            set {
+                this.serviceActivationField = value;
+            }
+        }
+    }
+}

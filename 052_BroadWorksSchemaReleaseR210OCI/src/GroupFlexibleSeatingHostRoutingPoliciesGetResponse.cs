@@ -1,0 +1,35 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupFlexibleSeatingHostRoutingPoliciesGetResponse : OCIDataResponse {
+        private bool allowEmergencyCallsField;
+        
+        private bool allowCallsToVoicePortalField;
+        
+        /// <remarks/>
+        public bool allowEmergencyCalls {
+            get {
+                return this.allowEmergencyCallsField;
+            }
+            set {
+                this.allowEmergencyCallsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool allowCallsToVoicePortal {
+            get {
+                return this.allowCallsToVoicePortalField;
+            }
+            set {
+                this.allowCallsToVoicePortalField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,90 @@
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupGroupPagingGetInstanceResponse19sp1 : OCIDataResponse
+    {
+        
+        private ServiceInstanceReadProfile19sp1 serviceInstanceProfileField;
+        
+        private int confirmationToneTimeoutSecondsField;
+        
+        private bool deliverOriginatorCLIDInsteadField;
+        
+        private string originatorCLIDPrefixField;
+        
+        private string networkClassOfServiceField;
+
+        /// <remarks/>
+        public ServiceInstanceReadProfile19sp1 serviceInstanceProfile
+        {
+            get
+            {
+                return this.serviceInstanceProfileField;
+            }
+            set
+            {
+                this.serviceInstanceProfileField = value;
+            }
+        }
+
+        /// <remarks/>
+        public int confirmationToneTimeoutSeconds
+        {
+            get
+            {
+                return this.confirmationToneTimeoutSecondsField;
+            }
+            set
+            {
+                this.confirmationToneTimeoutSecondsField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool deliverOriginatorCLIDInstead
+        {
+            get
+            {
+                return this.deliverOriginatorCLIDInsteadField;
+            }
+            set
+            {
+                this.deliverOriginatorCLIDInsteadField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+        public string originatorCLIDPrefix
+        {
+            get
+            {
+                return this.originatorCLIDPrefixField;
+            }
+            set
+            {
+                this.originatorCLIDPrefixField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+        public string networkClassOfService
+        {
+            get
+            {
+                return this.networkClassOfServiceField;
+            }
+            set
+            {
+                this.networkClassOfServiceField = value;
+            }
+        }
+    }
+}

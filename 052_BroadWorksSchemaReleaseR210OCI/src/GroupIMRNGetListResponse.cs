@@ -1,0 +1,23 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class GroupIMRNGetListResponse : OCIDataResponse {
+        
+        private string[] imrnField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("imrn", DataType="token")]
+        public string[] imrn {
+            get {
+                return this.imrnField;
+            }
+            set {
+                this.imrnField = value;
+            }
+        }
+    }
+}

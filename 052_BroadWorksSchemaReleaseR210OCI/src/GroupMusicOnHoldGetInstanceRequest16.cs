@@ -1,0 +1,45 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupMusicOnHoldGetInstanceRequest16 : OCIRequest {
+        private string serviceProviderIdField;
+        
+        private string groupIdField;
+        
+        private DepartmentKey departmentField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string serviceProviderId {
+            get {
+                return this.serviceProviderIdField;
+            }
+            set {
+                this.serviceProviderIdField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string groupId {
+            get {
+                return this.groupIdField;
+            }
+            set {
+                this.groupIdField = value;
+            }
+        }
+        
+        public DepartmentKey department {
+            get {
+                return this.departmentField;
+            }
+            set {
+                this.departmentField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    
+    
+    public class GroupPhoneDirectoryGetListResponse : OCIDataResponse {
+        
+        private OCITable directoryTableField;
+        
+        /// <remarks/>
+        public OCITable directoryTable {
+            get {
+                return this.directoryTableField;
+            }
+            set {
+                this.directoryTableField = value;
+            }
+        }
+    }
+}

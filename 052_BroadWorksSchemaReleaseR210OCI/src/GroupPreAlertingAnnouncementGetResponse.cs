@@ -1,0 +1,163 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupPreAlertingAnnouncementGetResponse : OCIDataResponse {
+        
+        private PreAlertingAnnouncementInterrupt announcementInterruptionField;
+        
+        private string interruptionDigitSequenceField;
+        
+        private ExtendedFileResourceSelection audioSelectionField;
+        
+        private string audioFileDescriptionField;
+        
+        private MediaFileType audioMediaTypeField;
+        
+        private bool audioMediaTypeFieldSpecified;
+        
+        private string audioFileUrlField;
+        
+        private ExtendedFileResourceSelection videoSelectionField;
+        
+        private string videoFileDescriptionField;
+        
+        private MediaFileType videoMediaTypeField;
+        
+        private bool videoMediaTypeFieldSpecified;
+        
+        private string videoFileUrlField;
+        
+        /// <remarks/>
+        public PreAlertingAnnouncementInterrupt announcementInterruption {
+            get {
+                return this.announcementInterruptionField;
+            }
+            set {
+                this.announcementInterruptionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string interruptionDigitSequence {
+            get {
+                return this.interruptionDigitSequenceField;
+            }
+            set {
+                this.interruptionDigitSequenceField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ExtendedFileResourceSelection audioSelection {
+            get {
+                return this.audioSelectionField;
+            }
+            set {
+                this.audioSelectionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string audioFileDescription {
+            get {
+                return this.audioFileDescriptionField;
+            }
+            set {
+                this.audioFileDescriptionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public MediaFileType audioMediaType {
+            get {
+                return this.audioMediaTypeField;
+            }
+            set {
+                this.audioMediaTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool audioMediaTypeSpecified {
+            get {
+                return this.audioMediaTypeFieldSpecified;
+            }
+            set {
+                this.audioMediaTypeFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string audioFileUrl {
+            get {
+                return this.audioFileUrlField;
+            }
+            set {
+                this.audioFileUrlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ExtendedFileResourceSelection videoSelection {
+            get {
+                return this.videoSelectionField;
+            }
+            set {
+                this.videoSelectionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string videoFileDescription {
+            get {
+                return this.videoFileDescriptionField;
+            }
+            set {
+                this.videoFileDescriptionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public MediaFileType videoMediaType {
+            get {
+                return this.videoMediaTypeField;
+            }
+            set {
+                this.videoMediaTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool videoMediaTypeSpecified {
+            get {
+                return this.videoMediaTypeFieldSpecified;
+            }
+            set {
+                this.videoMediaTypeFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string videoFileUrl {
+            get {
+                return this.videoFileUrlField;
+            }
+            set {
+                this.videoFileUrlField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    /// <summary>
+    /// Request to delete a Group Call Center service in the Group Call Center page.
+    /// The response is either a GroupRoutePointDeleteInstanceResponse or an ErrorResponse.
+    /// 
+    /// Replaced By:GroupRoutePointDeleteInstanceRequest17sp2
+    /// </summary>
+    [Serializable()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class GroupRoutePointDeleteInstanceRequest : BroadWorksSchema.Release.R21_0.OCI.OCIRequest
+    {
+        private string serviceUserIdField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string serviceUserId
+        {
+            get
+            {
+                return this.serviceUserIdField;
+            }
+            set
+            {
+                this.serviceUserIdField = value;
+            }
+        }
+    }
+}

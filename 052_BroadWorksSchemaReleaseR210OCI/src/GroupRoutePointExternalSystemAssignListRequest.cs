@@ -1,0 +1,51 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupRoutePointExternalSystemAssignListRequest : OCIRequest {
+        
+        private string serviceProviderIdField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string serviceProviderId {
+            get {
+                return this.serviceProviderIdField;
+            }
+            set {
+                this.serviceProviderIdField = value;
+            }
+        }
+        
+        private string groupIdField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string groupId {
+            get {
+                return this.groupIdField;
+            }
+            set {
+                this.groupIdField = value;
+            }
+        }
+        
+        private string[] routePointExternalSystemField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("routePointExternalSystem", DataType="token")]
+        public string[] routePointExternalSystem {
+            get {
+                return this.routePointExternalSystemField;
+            }
+            set {
+                this.routePointExternalSystemField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    /// <summary>
+    /// Retrieve Call Center DNIS announcement settings from the server.
+    /// The response is either a GroupRoutePointGetDNISAnnouncementResponse or an ErrorResponse.
+    /// </summary>
+    [Serializable()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class GroupRoutePointGetDNISAnnouncementRequest19 : BroadWorksSchema.Release.R21_0.OCI.OCIRequest
+    {
+        private DNISKey dnisKeyField;
+
+        public DNISKey dnisKey
+        {
+            get
+            {
+                return this.dnisKeyField;
+            }
+            set
+            {
+                this.dnisKeyField = value;
+            }
+        }
+    }
+}

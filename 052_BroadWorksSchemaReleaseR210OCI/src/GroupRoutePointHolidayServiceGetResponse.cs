@@ -1,0 +1,198 @@
+using System;
+using System.Xml.Serialization;
+using BroadWorksSchema.Release.R21_0.OCI;
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class GroupRoutePointHolidayServiceGetResponse : OCIDataResponse
+    {
+        
+        private CallCenterScheduledServiceAction actionField;
+        
+        private string holidayScheduleField;
+        
+        private string transferPhoneNumberField;
+        
+        private bool playAnnouncementBeforeActionField;
+        
+        private ExtendedFileResourceSelection audioMessageSelectionField;
+        
+        private CallCenterAnnouncementURLList audioUrlListField;
+        
+        private CallCenterAnnouncementDescriptionList audioFileListField;
+        
+        private CallCenterAnnouncementMediaFileTypeList audioMediaTypeListField;
+        
+        private ExtendedFileResourceSelection videoMessageSelectionField;
+        
+        private CallCenterAnnouncementURLList videoUrlListField;
+        
+        private CallCenterAnnouncementDescriptionList videoFileListField;
+        
+        private CallCenterAnnouncementMediaFileTypeList videoMediaTypeListField;
+        
+        /// <remarks/>
+        public CallCenterScheduledServiceAction action
+        {
+            get
+            {
+                return this.actionField;
+            }
+            set
+            {
+                this.actionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string holidaySchedule
+        {
+            get
+            {
+                return this.holidayScheduleField;
+            }
+            set
+            {
+                this.holidayScheduleField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string transferPhoneNumber
+        {
+            get
+            {
+                return this.transferPhoneNumberField;
+            }
+            set
+            {
+                this.transferPhoneNumberField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool playAnnouncementBeforeAction
+        {
+            get
+            {
+                return this.playAnnouncementBeforeActionField;
+            }
+            set
+            {
+                this.playAnnouncementBeforeActionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ExtendedFileResourceSelection audioMessageSelection
+        {
+            get
+            {
+                return this.audioMessageSelectionField;
+            }
+            set
+            {
+                this.audioMessageSelectionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public CallCenterAnnouncementURLList audioUrlList
+        {
+            get
+            {
+                return this.audioUrlListField;
+            }
+            set
+            {
+                this.audioUrlListField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public CallCenterAnnouncementDescriptionList audioFileList
+        {
+            get
+            {
+                return this.audioFileListField;
+            }
+            set
+            {
+                this.audioFileListField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public CallCenterAnnouncementMediaFileTypeList audioMediaTypeList
+        {
+            get
+            {
+                return this.audioMediaTypeListField;
+            }
+            set
+            {
+                this.audioMediaTypeListField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ExtendedFileResourceSelection videoMessageSelection
+        {
+            get
+            {
+                return this.videoMessageSelectionField;
+            }
+            set
+            {
+                this.videoMessageSelectionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public CallCenterAnnouncementURLList videoUrlList
+        {
+            get
+            {
+                return this.videoUrlListField;
+            }
+            set
+            {
+                this.videoUrlListField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public CallCenterAnnouncementDescriptionList videoFileList
+        {
+            get
+            {
+                return this.videoFileListField;
+            }
+            set
+            {
+                this.videoFileListField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public CallCenterAnnouncementMediaFileTypeList videoMediaTypeList
+        {
+            get
+            {
+                return this.videoMediaTypeListField;
+            }
+            set
+            {
+                this.videoMediaTypeListField = value;
+            }
+        }
+    }
+}

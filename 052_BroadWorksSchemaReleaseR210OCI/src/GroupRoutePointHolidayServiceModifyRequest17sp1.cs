@@ -1,0 +1,232 @@
+using System;
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    /// <summary>
+    /// Request to modify Holiday Service in the Group &gt; Call Center &gt; Call Center &gt; Holiday Service page.
+    /// </summary>
+    [Serializable()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class GroupRoutePointHolidayServiceModifyRequest17sp1 : BroadWorksSchema.Release.R21_0.OCI.OCIRequest
+    {
+        private string serviceUserIdField;
+
+        private CallCenterScheduledServiceAction actionField;
+
+        private bool actionFieldSpecified;
+
+        private HolidaySchedule holidayScheduleField;
+
+        private string transferPhoneNumberField;
+
+        private bool playAnnouncementBeforeActionField;
+
+        private bool playAnnouncementBeforeActionFieldSpecified;
+
+        private ExtendedFileResourceSelection audioMessageSelectionField;
+
+        private bool audioMessageSelectionFieldSpecified;
+
+        private CallCenterAnnouncementURLListModify audioUrlListField;
+
+        private CallCenterAnnouncementFileListModify audioFileListField;
+
+        private ExtendedFileResourceSelection videoMessageSelectionField;
+
+        private bool videoMessageSelectionFieldSpecified;
+
+        private CallCenterAnnouncementURLListModify videoUrlListField;
+
+        private CallCenterAnnouncementFileListModify videoFileListField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string serviceUserId
+        {
+            get
+            {
+                return this.serviceUserIdField;
+            }
+            set
+            {
+                this.serviceUserIdField = value;
+            }
+        }
+        
+        public CallCenterScheduledServiceAction action
+        {
+            get
+            {
+                return this.actionField;
+            }
+            set
+            {
+                this.actionField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool actionSpecified
+        {
+            get
+            {
+                return this.actionFieldSpecified;
+            }
+            set
+            {
+                this.actionFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public HolidaySchedule holidaySchedule
+        {
+            get
+            {
+                return this.holidayScheduleField;
+            }
+            set
+            {
+                this.holidayScheduleField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", IsNullable=true)]
+        public string transferPhoneNumber
+        {
+            get
+            {
+                return this.transferPhoneNumberField;
+            }
+            set
+            {
+                this.transferPhoneNumberField = value;
+            }
+        }
+        
+        public bool playAnnouncementBeforeAction
+        {
+            get
+            {
+                return this.playAnnouncementBeforeActionField;
+            }
+            set
+            {
+                this.playAnnouncementBeforeActionField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool playAnnouncementBeforeActionSpecified
+        {
+            get
+            {
+                return this.playAnnouncementBeforeActionFieldSpecified;
+            }
+            set
+            {
+                this.playAnnouncementBeforeActionFieldSpecified = value;
+            }
+        }
+
+        public ExtendedFileResourceSelection audioMessageSelection
+        {
+            get
+            {
+                return this.audioMessageSelectionField;
+            }
+            set
+            {
+                this.audioMessageSelectionField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool audioMessageSelectionSpecified
+        {
+            get
+            {
+                return this.audioMessageSelectionFieldSpecified;
+            }
+            set
+            {
+                this.audioMessageSelectionFieldSpecified = value;
+            }
+        }
+        
+        public CallCenterAnnouncementURLListModify audioUrlList
+        {
+            get
+            {
+                return this.audioUrlListField;
+            }
+            set
+            {
+                this.audioUrlListField = value;
+            }
+        }
+        
+        public CallCenterAnnouncementFileListModify audioFileList
+        {
+            get
+            {
+                return this.audioFileListField;
+            }
+            set
+            {
+                this.audioFileListField = value;
+            }
+        }
+        
+        public ExtendedFileResourceSelection videoMessageSelection
+        {
+            get
+            {
+                return this.videoMessageSelectionField;
+            }
+            set
+            {
+                this.videoMessageSelectionField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool videoMessageSelectionSpecified
+        {
+            get
+            {
+                return this.videoMessageSelectionFieldSpecified;
+            }
+            set
+            {
+                this.videoMessageSelectionFieldSpecified = value;
+            }
+        }
+        
+        public CallCenterAnnouncementURLListModify videoUrlList
+        {
+            get
+            {
+                return this.videoUrlListField;
+            }
+            set
+            {
+                this.videoUrlListField = value;
+            }
+        }
+        
+        public CallCenterAnnouncementFileListModify videoFileList
+        {
+            get
+            {
+                return this.videoFileListField;
+            }
+            set
+            {
+                this.videoFileListField = value;
+            }
+        }
+    }
+}

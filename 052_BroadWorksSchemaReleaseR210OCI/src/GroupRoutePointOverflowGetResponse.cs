@@ -1,0 +1,213 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+
+    # pragma warning disable 1591
+
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class GroupRoutePointOverflowGetResponse : OCIDataResponse
+    {
+
+        private CallCenterOverflowProcessingAction actionField;
+
+        private string transferPhoneNumberField;
+
+        private bool overflowAfterTimeoutField;
+
+        private int timeoutSecondsField;
+
+        private bool playAnnouncementBeforeOverflowProcessingField;
+
+        private ExtendedFileResourceSelection audioMessageSelectionField;
+
+        private CallCenterAnnouncementURLList audioUrlListField;
+
+        private CallCenterAnnouncementDescriptionList audioFileListField;
+
+        private CallCenterAnnouncementMediaFileTypeList audioMediaTypeListField;
+
+        private ExtendedFileResourceSelection videoMessageSelectionField;
+
+        private bool videoMessageSelectionFieldSpecified;
+
+        private CallCenterAnnouncementURLList videoUrlListField;
+
+        private CallCenterAnnouncementDescriptionList videoFileListField;
+
+        private CallCenterAnnouncementMediaFileTypeList videoMediaTypeListField;
+
+        public CallCenterOverflowProcessingAction action
+        {
+            get
+            {
+                return this.actionField;
+            }
+            set
+            {
+                this.actionField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string transferPhoneNumber
+        {
+            get
+            {
+                return this.transferPhoneNumberField;
+            }
+            set
+            {
+                this.transferPhoneNumberField = value;
+            }
+        }
+
+        public bool overflowAfterTimeout
+        {
+            get
+            {
+                return this.overflowAfterTimeoutField;
+            }
+            set
+            {
+                this.overflowAfterTimeoutField = value;
+            }
+        }
+
+        public int timeoutSeconds
+        {
+            get
+            {
+                return this.timeoutSecondsField;
+            }
+            set
+            {
+                this.timeoutSecondsField = value;
+            }
+        }
+
+        public bool playAnnouncementBeforeOverflowProcessing
+        {
+            get
+            {
+                return this.playAnnouncementBeforeOverflowProcessingField;
+            }
+            set
+            {
+                this.playAnnouncementBeforeOverflowProcessingField = value;
+            }
+        }
+
+        public ExtendedFileResourceSelection audioMessageSelection
+        {
+            get
+            {
+                return this.audioMessageSelectionField;
+            }
+            set
+            {
+                this.audioMessageSelectionField = value;
+            }
+        }
+
+        public CallCenterAnnouncementURLList audioUrlList
+        {
+            get
+            {
+                return this.audioUrlListField;
+            }
+            set
+            {
+                this.audioUrlListField = value;
+            }
+        }
+
+        public CallCenterAnnouncementDescriptionList audioFileList
+        {
+            get
+            {
+                return this.audioFileListField;
+            }
+            set
+            {
+                this.audioFileListField = value;
+            }
+        }
+
+        public CallCenterAnnouncementMediaFileTypeList audioMediaTypeList
+        {
+            get
+            {
+                return this.audioMediaTypeListField;
+            }
+            set
+            {
+                this.audioMediaTypeListField = value;
+            }
+        }
+
+        public ExtendedFileResourceSelection videoMessageSelection
+        {
+            get
+            {
+                return this.videoMessageSelectionField;
+            }
+            set
+            {
+                this.videoMessageSelectionField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool videoMessageSelectionSpecified
+        {
+            get
+            {
+                return this.videoMessageSelectionFieldSpecified;
+            }
+            set
+            {
+                this.videoMessageSelectionFieldSpecified = value;
+            }
+        }
+
+        public CallCenterAnnouncementURLList videoUrlList
+        {
+            get
+            {
+                return this.videoUrlListField;
+            }
+            set
+            {
+                this.videoUrlListField = value;
+            }
+        }
+
+        public CallCenterAnnouncementDescriptionList videoFileList
+        {
+            get
+            {
+                return this.videoFileListField;
+            }
+            set
+            {
+                this.videoFileListField = value;
+            }
+        }
+
+        public CallCenterAnnouncementMediaFileTypeList videoMediaTypeList
+        {
+            get
+            {
+                return this.videoMediaTypeListField;
+            }
+            set
+            {
+                this.videoMediaTypeListField = value;
+            }
+        }
+    }
+
+    # pragma warning restore 1591
+}

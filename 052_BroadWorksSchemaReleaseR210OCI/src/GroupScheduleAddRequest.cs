@@ -1,0 +1,63 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupScheduleAddRequest : OCIRequest {
+        
+        private string serviceProviderIdField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string serviceProviderId {
+            get {
+                return this.serviceProviderIdField;
+            }
+            set {
+                this.serviceProviderIdField = value;
+            }
+        }
+        
+        private string groupIdField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string groupId {
+            get {
+                return this.groupIdField;
+            }
+            set {
+                this.groupIdField = value;
+            }
+        }
+        
+        private string scheduleNameField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string scheduleName {
+            get {
+                return this.scheduleNameField;
+            }
+            set {
+                this.scheduleNameField = value;
+            }
+        }
+        
+        private ScheduleType scheduleTypeField;
+
+        /// <remarks/>
+        public ScheduleType scheduleType {
+            get {
+                return this.scheduleTypeField;
+            }
+            set {
+                this.scheduleTypeField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,48 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class GroupServiceInstancePrivacyGetResponse17sp4 : OCIDataResponse {
+        
+        private bool enableDirectoryPrivacyField;
+        
+        private bool enableAutoAttendantExtensionDialingPrivacyField;
+        
+        private bool enableAutoAttendantNameDialingPrivacyField;
+        
+        /// <remarks/>
+        public bool enableDirectoryPrivacy {
+            get {
+                return this.enableDirectoryPrivacyField;
+            }
+            set {
+                this.enableDirectoryPrivacyField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool enableAutoAttendantExtensionDialingPrivacy {
+            get {
+                return this.enableAutoAttendantExtensionDialingPrivacyField;
+            }
+            set {
+                this.enableAutoAttendantExtensionDialingPrivacyField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool enableAutoAttendantNameDialingPrivacy {
+            get {
+                return this.enableAutoAttendantNameDialingPrivacyField;
+            }
+            set {
+                this.enableAutoAttendantNameDialingPrivacyField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,760 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupTrunkGroupGetInstanceResponse17sp4V2 : OCIDataResponse {
+        
+        private string pilotUserIdField;
+        
+        private DepartmentKey departmentField;
+        
+        private AccessDevice accessDeviceField;
+        
+        private int maxActiveCallsField;
+        
+        private int maxIncomingCallsField;
+        
+        private bool maxIncomingCallsFieldSpecified;
+        
+        private int maxOutgoingCallsField;
+        
+        private bool maxOutgoingCallsFieldSpecified;
+        
+        private bool enableBurstingField;
+        
+        private int burstingMaxActiveCallsField;
+        
+        private bool burstingMaxActiveCallsFieldSpecified;
+        
+        private int burstingMaxIncomingCallsField;
+        
+        private bool burstingMaxIncomingCallsFieldSpecified;
+        
+        private int burstingMaxOutgoingCallsField;
+        
+        private bool burstingMaxOutgoingCallsFieldSpecified;
+        
+        private TrunkGroupCapacityExceededAction capacityExceededActionField;
+        
+        private bool capacityExceededActionFieldSpecified;
+        
+        private string capacityExceededForwardAddressField;
+        
+        private TrunkGroupKey capacityExceededRerouteTrunkGroupKeyField;
+        
+        private int capacityExceededTrapInitialCallsField;
+        
+        private int capacityExceededTrapOffsetCallsField;
+        
+        private TrunkGroupUnreachableDestinationAction unreachableDestinationActionField;
+        
+        private bool unreachableDestinationActionFieldSpecified;
+        
+        private string unreachableDestinationForwardAddressField;
+        
+        private TrunkGroupKey unreachableDestinationRerouteTrunkGroupKeyField;
+        
+        private int invitationTimeoutField;
+        
+        private bool requireAuthenticationField;
+        
+        private string sipAuthenticationUserNameField;
+        
+        private OCITable hostedUserTableField;
+        
+        private string trunkGroupIdentityField;
+        
+        private string otgDtgIdentityField;
+        
+        private bool allowTerminationToTrunkGroupIdentityField;
+        
+        private bool allowTerminationToDtgIdentityField;
+        
+        private bool includeTrunkGroupIdentityField;
+        
+        private bool includeDtgIdentityField;
+        
+        private bool includeTrunkGroupIdentityForNetworkCallsField;
+        
+        private bool includeOtgIdentityForNetworkCallsField;
+        
+        private bool enableNetworkAddressIdentityField;
+        
+        private bool allowUnscreenedCallsField;
+        
+        private bool allowUnscreenedEmergencyCallsField;
+        
+        private TrunkGroupPilotUserCallingLineIdentityUsagePolicy pilotUserCallingLineIdentityPolicyField;
+        
+        private TrunkGroupPilotUserChargeNumberUsagePolicy pilotUserChargeNumberPolicyField;
+        
+        private TrunkGroupCallForwardingAlwaysAction callForwardingAlwaysActionField;
+        
+        private bool callForwardingAlwaysActionFieldSpecified;
+        
+        private string callForwardingAlwaysForwardAddressField;
+        
+        private TrunkGroupKey callForwardingAlwaysRerouteTrunkGroupKeyField;
+        
+        private string peeringDomainField;
+
+        private bool routeToPeeringDomainField;
+        
+        private bool prefixEnabledField;
+        
+        private string prefixField;
+
+        private bool statefulReroutingEnabledField;
+        
+        private bool sendContinuousOptionsMessageField;
+        
+        private int continuousOptionsSendingIntervalSecondsField;
+        
+        private int failureOptionsSendingIntervalSecondsField;
+        
+        private int failureThresholdCounterField;
+        
+        private int successThresholdCounterField;
+        
+        private int inviteFailureThresholdCounterField;
+        
+        private int inviteFailureThresholdWindowSecondsField;
+        
+        private TrunkGroupState trunkGroupStateField;
+        
+        private TrunkGroupPilotUserCallingLineAssertedIdentityUsagePolicy pilotUserCallingLineAssertedIdentityPolicyField;
+        
+        private bool useSystemCallingLineAssertedIdentityPolicyField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string pilotUserId {
+            get {
+                return this.pilotUserIdField;
+            }
+            set {
+                this.pilotUserIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public DepartmentKey department {
+            get {
+                return this.departmentField;
+            }
+            set {
+                this.departmentField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public AccessDevice accessDevice {
+            get {
+                return this.accessDeviceField;
+            }
+            set {
+                this.accessDeviceField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int maxActiveCalls {
+            get {
+                return this.maxActiveCallsField;
+            }
+            set {
+                this.maxActiveCallsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int maxIncomingCalls {
+            get {
+                return this.maxIncomingCallsField;
+            }
+            set {
+                this.maxIncomingCallsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool maxIncomingCallsSpecified {
+            get {
+                return this.maxIncomingCallsFieldSpecified;
+            }
+            set {
+                this.maxIncomingCallsFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int maxOutgoingCalls {
+            get {
+                return this.maxOutgoingCallsField;
+            }
+            set {
+                this.maxOutgoingCallsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool maxOutgoingCallsSpecified {
+            get {
+                return this.maxOutgoingCallsFieldSpecified;
+            }
+            set {
+                this.maxOutgoingCallsFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool enableBursting {
+            get {
+                return this.enableBurstingField;
+            }
+            set {
+                this.enableBurstingField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int burstingMaxActiveCalls {
+            get {
+                return this.burstingMaxActiveCallsField;
+            }
+            set {
+                this.burstingMaxActiveCallsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool burstingMaxActiveCallsSpecified {
+            get {
+                return this.burstingMaxActiveCallsFieldSpecified;
+            }
+            set {
+                this.burstingMaxActiveCallsFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int burstingMaxIncomingCalls {
+            get {
+                return this.burstingMaxIncomingCallsField;
+            }
+            set {
+                this.burstingMaxIncomingCallsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool burstingMaxIncomingCallsSpecified {
+            get {
+                return this.burstingMaxIncomingCallsFieldSpecified;
+            }
+            set {
+                this.burstingMaxIncomingCallsFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int burstingMaxOutgoingCalls {
+            get {
+                return this.burstingMaxOutgoingCallsField;
+            }
+            set {
+                this.burstingMaxOutgoingCallsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool burstingMaxOutgoingCallsSpecified {
+            get {
+                return this.burstingMaxOutgoingCallsFieldSpecified;
+            }
+            set {
+                this.burstingMaxOutgoingCallsFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TrunkGroupCapacityExceededAction capacityExceededAction {
+            get {
+                return this.capacityExceededActionField;
+            }
+            set {
+                this.capacityExceededActionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool capacityExceededActionSpecified {
+            get {
+                return this.capacityExceededActionFieldSpecified;
+            }
+            set {
+                this.capacityExceededActionFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string capacityExceededForwardAddress {
+            get {
+                return this.capacityExceededForwardAddressField;
+            }
+            set {
+                this.capacityExceededForwardAddressField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TrunkGroupKey capacityExceededRerouteTrunkGroupKey {
+            get {
+                return this.capacityExceededRerouteTrunkGroupKeyField;
+            }
+            set {
+                this.capacityExceededRerouteTrunkGroupKeyField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int capacityExceededTrapInitialCalls {
+            get {
+                return this.capacityExceededTrapInitialCallsField;
+            }
+            set {
+                this.capacityExceededTrapInitialCallsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int capacityExceededTrapOffsetCalls {
+            get {
+                return this.capacityExceededTrapOffsetCallsField;
+            }
+            set {
+                this.capacityExceededTrapOffsetCallsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TrunkGroupUnreachableDestinationAction unreachableDestinationAction {
+            get {
+                return this.unreachableDestinationActionField;
+            }
+            set {
+                this.unreachableDestinationActionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool unreachableDestinationActionSpecified {
+            get {
+                return this.unreachableDestinationActionFieldSpecified;
+            }
+            set {
+                this.unreachableDestinationActionFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string unreachableDestinationForwardAddress {
+            get {
+                return this.unreachableDestinationForwardAddressField;
+            }
+            set {
+                this.unreachableDestinationForwardAddressField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TrunkGroupKey unreachableDestinationRerouteTrunkGroupKey {
+            get {
+                return this.unreachableDestinationRerouteTrunkGroupKeyField;
+            }
+            set {
+                this.unreachableDestinationRerouteTrunkGroupKeyField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int invitationTimeout {
+            get {
+                return this.invitationTimeoutField;
+            }
+            set {
+                this.invitationTimeoutField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool requireAuthentication {
+            get {
+                return this.requireAuthenticationField;
+            }
+            set {
+                this.requireAuthenticationField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string sipAuthenticationUserName {
+            get {
+                return this.sipAuthenticationUserNameField;
+            }
+            set {
+                this.sipAuthenticationUserNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public OCITable hostedUserTable {
+            get {
+                return this.hostedUserTableField;
+            }
+            set {
+                this.hostedUserTableField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string trunkGroupIdentity {
+            get {
+                return this.trunkGroupIdentityField;
+            }
+            set {
+                this.trunkGroupIdentityField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string otgDtgIdentity {
+            get {
+                return this.otgDtgIdentityField;
+            }
+            set {
+                this.otgDtgIdentityField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool allowTerminationToTrunkGroupIdentity {
+            get {
+                return this.allowTerminationToTrunkGroupIdentityField;
+            }
+            set {
+                this.allowTerminationToTrunkGroupIdentityField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool allowTerminationToDtgIdentity {
+            get {
+                return this.allowTerminationToDtgIdentityField;
+            }
+            set {
+                this.allowTerminationToDtgIdentityField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool includeTrunkGroupIdentity {
+            get {
+                return this.includeTrunkGroupIdentityField;
+            }
+            set {
+                this.includeTrunkGroupIdentityField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool includeDtgIdentity {
+            get {
+                return this.includeDtgIdentityField;
+            }
+            set {
+                this.includeDtgIdentityField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool includeTrunkGroupIdentityForNetworkCalls {
+            get {
+                return this.includeTrunkGroupIdentityForNetworkCallsField;
+            }
+            set {
+                this.includeTrunkGroupIdentityForNetworkCallsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool includeOtgIdentityForNetworkCalls {
+            get {
+                return this.includeOtgIdentityForNetworkCallsField;
+            }
+            set {
+                this.includeOtgIdentityForNetworkCallsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool enableNetworkAddressIdentity {
+            get {
+                return this.enableNetworkAddressIdentityField;
+            }
+            set {
+                this.enableNetworkAddressIdentityField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool allowUnscreenedCalls {
+            get {
+                return this.allowUnscreenedCallsField;
+            }
+            set {
+                this.allowUnscreenedCallsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool allowUnscreenedEmergencyCalls {
+            get {
+                return this.allowUnscreenedEmergencyCallsField;
+            }
+            set {
+                this.allowUnscreenedEmergencyCallsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TrunkGroupPilotUserCallingLineIdentityUsagePolicy pilotUserCallingLineIdentityPolicy {
+            get {
+                return this.pilotUserCallingLineIdentityPolicyField;
+            }
+            set {
+                this.pilotUserCallingLineIdentityPolicyField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TrunkGroupPilotUserChargeNumberUsagePolicy pilotUserChargeNumberPolicy {
+            get {
+                return this.pilotUserChargeNumberPolicyField;
+            }
+            set {
+                this.pilotUserChargeNumberPolicyField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TrunkGroupCallForwardingAlwaysAction callForwardingAlwaysAction {
+            get {
+                return this.callForwardingAlwaysActionField;
+            }
+            set {
+                this.callForwardingAlwaysActionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool callForwardingAlwaysActionSpecified {
+            get {
+                return this.callForwardingAlwaysActionFieldSpecified;
+            }
+            set {
+                this.callForwardingAlwaysActionFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string callForwardingAlwaysForwardAddress {
+            get {
+                return this.callForwardingAlwaysForwardAddressField;
+            }
+            set {
+                this.callForwardingAlwaysForwardAddressField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TrunkGroupKey callForwardingAlwaysRerouteTrunkGroupKey {
+            get {
+                return this.callForwardingAlwaysRerouteTrunkGroupKeyField;
+            }
+            set {
+                this.callForwardingAlwaysRerouteTrunkGroupKeyField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string peeringDomain {
+            get {
+                return this.peeringDomainField;
+            }
+            set {
+                this.peeringDomainField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool routeToPeeringDomain {
+            get {
+                return this.routeToPeeringDomainField;
+            }
+            set {
+                this.routeToPeeringDomainField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool prefixEnabled {
+            get {
+                return this.prefixEnabledField;
+            }
+            set {
+                this.prefixEnabledField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string prefix {
+            get {
+                return this.prefixField;
+            }
+            set {
+                this.prefixField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool statefulReroutingEnabled {
+            get {
+                return this.statefulReroutingEnabledField;
+            }
+            set {
+                this.statefulReroutingEnabledField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool sendContinuousOptionsMessage {
+            get {
+                return this.sendContinuousOptionsMessageField;
+            }
+            set {
+                this.sendContinuousOptionsMessageField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int continuousOptionsSendingIntervalSeconds {
+            get {
+                return this.continuousOptionsSendingIntervalSecondsField;
+            }
+            set {
+                this.continuousOptionsSendingIntervalSecondsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int failureOptionsSendingIntervalSeconds {
+            get {
+                return this.failureOptionsSendingIntervalSecondsField;
+            }
+            set {
+                this.failureOptionsSendingIntervalSecondsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int failureThresholdCounter {
+            get {
+                return this.failureThresholdCounterField;
+            }
+            set {
+                this.failureThresholdCounterField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int successThresholdCounter {
+            get {
+                return this.successThresholdCounterField;
+            }
+            set {
+                this.successThresholdCounterField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int inviteFailureThresholdCounter {
+            get {
+                return this.inviteFailureThresholdCounterField;
+            }
+            set {
+                this.inviteFailureThresholdCounterField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int inviteFailureThresholdWindowSeconds {
+            get {
+                return this.inviteFailureThresholdWindowSecondsField;
+            }
+            set {
+                this.inviteFailureThresholdWindowSecondsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TrunkGroupState trunkGroupState {
+            get {
+                return this.trunkGroupStateField;
+            }
+            set {
+                this.trunkGroupStateField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TrunkGroupPilotUserCallingLineAssertedIdentityUsagePolicy pilotUserCallingLineAssertedIdentityPolicy {
+            get {
+                return this.pilotUserCallingLineAssertedIdentityPolicyField;
+            }
+            set {
+                this.pilotUserCallingLineAssertedIdentityPolicyField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool useSystemCallingLineAssertedIdentityPolicy {
+            get {
+                return this.useSystemCallingLineAssertedIdentityPolicyField;
+            }
+            set {
+                this.useSystemCallingLineAssertedIdentityPolicyField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupTrunkGroupGetResponse : OCIDataResponse {
+        private UnboundedNonNegativeInt maxActiveCallsField;
+        
+        private UnboundedNonNegativeInt maxAvailableActiveCallsField;
+        
+        /// <remarks/>
+        public UnboundedNonNegativeInt maxActiveCalls {
+            get {
+                return this.maxActiveCallsField;
+            }
+            set {
+                this.maxActiveCallsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public UnboundedNonNegativeInt maxAvailableActiveCalls {
+            get {
+                return this.maxAvailableActiveCallsField;
+            }
+            set {
+                this.maxAvailableActiveCallsField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,22 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupTrunkGroupUserCreationTaskGetListResponse : OCIDataResponse {
+        private OCITable taskTableField;
+        
+        /// <remarks/>
+        public OCITable taskTable {
+            get {
+                return this.taskTableField;
+            }
+            set {
+                this.taskTableField = value;
+            }
+        }
+    }
+}

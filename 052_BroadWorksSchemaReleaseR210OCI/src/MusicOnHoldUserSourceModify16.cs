@@ -1,0 +1,55 @@
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class MusicOnHoldUserSourceModify16
+    {
+
+        private MusicOnHoldUserMessageSelection messageSourceSelectionField;
+
+        private bool messageSourceSelectionFieldSpecified;
+
+        private MusicOnHoldUserSourceModify16CustomSource customSourceField;
+
+        public MusicOnHoldUserMessageSelection messageSourceSelection
+        {
+            get
+            {
+                return this.messageSourceSelectionField;
+            }
+            set
+            {
+                this.messageSourceSelectionField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool messageSourceSelectionSpecified
+        {
+            get
+            {
+                return this.messageSourceSelectionFieldSpecified;
+            }
+            set
+            {
+                this.messageSourceSelectionFieldSpecified = value;
+            }
+        }
+
+        public MusicOnHoldUserSourceModify16CustomSource customSource
+        {
+            get
+            {
+                return this.customSourceField;
+            }
+            set
+            {
+                this.customSourceField = value;
+            }
+        }
+    }
+}

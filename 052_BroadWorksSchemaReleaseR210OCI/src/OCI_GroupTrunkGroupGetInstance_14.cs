@@ -1,0 +1,1217 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupTrunkGroupGetInstanceResponse14sp9 : OCIDataResponse {
+        
+        private string pilotUserIdField;
+        
+        private DepartmentKey departmentField;
+        
+        private AccessDevice accessDeviceField;
+        
+        private int maxActiveCallsField;
+        
+        private int maxIncomingCallsField;
+        
+        private bool maxIncomingCallsFieldSpecified;
+        
+        private int maxOutgoingCallsField;
+        
+        private bool maxOutgoingCallsFieldSpecified;
+        
+        private bool enableBurstingField;
+        
+        private int burstingMaxActiveCallsField;
+        
+        private bool burstingMaxActiveCallsFieldSpecified;
+        
+        private int burstingMaxIncomingCallsField;
+        
+        private bool burstingMaxIncomingCallsFieldSpecified;
+        
+        private int burstingMaxOutgoingCallsField;
+        
+        private bool burstingMaxOutgoingCallsFieldSpecified;
+        
+        private TrunkGroupCapacityExceededAction capacityExceededActionField;
+        
+        private bool capacityExceededActionFieldSpecified;
+        
+        private string capacityExceededForwardAddressField;
+        
+        private TrunkGroupKey capacityExceededRerouteTrunkGroupKeyField;
+        
+        private int capacityExceededTrapInitialCallsField;
+        
+        private int capacityExceededTrapOffsetCallsField;
+        
+        private TrunkGroupUnreachableDestinationAction unreachableDestinationActionField;
+        
+        private bool unreachableDestinationActionFieldSpecified;
+        
+        private string unreachableDestinationForwardAddressField;
+        
+        private TrunkGroupKey unreachableDestinationRerouteTrunkGroupKeyField;
+        
+        private int unreachableDestinationTrapInitialCallsField;
+        
+        private int unreachableDestinationTrapOffsetCallsField;
+        
+        private int invitationTimeoutField;
+        
+        private bool requireAuthenticationField;
+        
+        private string sipAuthenticationUserNameField;
+        
+        private OCITable hostedUserTableField;
+        
+        private string trunkGroupIdentityField;
+        
+        private string otgDtgIdentityField;
+        
+        private bool includeTrunkGroupIdentityField;
+        
+        private bool includeDtgIdentityField;
+        
+        private bool enableNetworkAddressIdentityField;
+        
+        private bool allowUnscreenedCallsField;
+        
+        private bool allowUnscreenedEmergencyCallsField;
+        
+        private bool usePilotUserCallingLineIdentityField;
+        
+        private bool usePilotUserChargeNumberField;
+        
+        private TrunkGroupCallForwardingAlwaysAction callForwardingAlwaysActionField;
+        
+        private bool callForwardingAlwaysActionFieldSpecified;
+        
+        private string callForwardingAlwaysForwardAddressField;
+        
+        private TrunkGroupKey callForwardingAlwaysRerouteTrunkGroupKeyField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string pilotUserId {
+            get {
+                return this.pilotUserIdField;
+            }
+            set {
+                this.pilotUserIdField = value;
+            }
+        }
+        
+        public DepartmentKey department {
+            get {
+                return this.departmentField;
+            }
+            set {
+                this.departmentField = value;
+            }
+        }
+        
+        public AccessDevice accessDevice {
+            get {
+                return this.accessDeviceField;
+            }
+            set {
+                this.accessDeviceField = value;
+            }
+        }
+        
+        public int maxActiveCalls {
+            get {
+                return this.maxActiveCallsField;
+            }
+            set {
+                this.maxActiveCallsField = value;
+            }
+        }
+        
+        public int maxIncomingCalls {
+            get {
+                return this.maxIncomingCallsField;
+            }
+            set {
+                this.maxIncomingCallsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool maxIncomingCallsSpecified {
+            get {
+                return this.maxIncomingCallsFieldSpecified;
+            }
+            set {
+                this.maxIncomingCallsFieldSpecified = value;
+            }
+        }
+        
+        public int maxOutgoingCalls {
+            get {
+                return this.maxOutgoingCallsField;
+            }
+            set {
+                this.maxOutgoingCallsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool maxOutgoingCallsSpecified {
+            get {
+                return this.maxOutgoingCallsFieldSpecified;
+            }
+            set {
+                this.maxOutgoingCallsFieldSpecified = value;
+            }
+        }
+        
+        public bool enableBursting {
+            get {
+                return this.enableBurstingField;
+            }
+            set {
+                this.enableBurstingField = value;
+            }
+        }
+        
+        public int burstingMaxActiveCalls {
+            get {
+                return this.burstingMaxActiveCallsField;
+            }
+            set {
+                this.burstingMaxActiveCallsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool burstingMaxActiveCallsSpecified {
+            get {
+                return this.burstingMaxActiveCallsFieldSpecified;
+            }
+            set {
+                this.burstingMaxActiveCallsFieldSpecified = value;
+            }
+        }
+        
+        public int burstingMaxIncomingCalls {
+            get {
+                return this.burstingMaxIncomingCallsField;
+            }
+            set {
+                this.burstingMaxIncomingCallsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool burstingMaxIncomingCallsSpecified {
+            get {
+                return this.burstingMaxIncomingCallsFieldSpecified;
+            }
+            set {
+                this.burstingMaxIncomingCallsFieldSpecified = value;
+            }
+        }
+        
+        public int burstingMaxOutgoingCalls {
+            get {
+                return this.burstingMaxOutgoingCallsField;
+            }
+            set {
+                this.burstingMaxOutgoingCallsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool burstingMaxOutgoingCallsSpecified {
+            get {
+                return this.burstingMaxOutgoingCallsFieldSpecified;
+            }
+            set {
+                this.burstingMaxOutgoingCallsFieldSpecified = value;
+            }
+        }
+        
+        public TrunkGroupCapacityExceededAction capacityExceededAction {
+            get {
+                return this.capacityExceededActionField;
+            }
+            set {
+                this.capacityExceededActionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool capacityExceededActionSpecified {
+            get {
+                return this.capacityExceededActionFieldSpecified;
+            }
+            set {
+                this.capacityExceededActionFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string capacityExceededForwardAddress {
+            get {
+                return this.capacityExceededForwardAddressField;
+            }
+            set {
+                this.capacityExceededForwardAddressField = value;
+            }
+        }
+        
+        public TrunkGroupKey capacityExceededRerouteTrunkGroupKey {
+            get {
+                return this.capacityExceededRerouteTrunkGroupKeyField;
+            }
+            set {
+                this.capacityExceededRerouteTrunkGroupKeyField = value;
+            }
+        }
+        
+        public int capacityExceededTrapInitialCalls {
+            get {
+                return this.capacityExceededTrapInitialCallsField;
+            }
+            set {
+                this.capacityExceededTrapInitialCallsField = value;
+            }
+        }
+        
+        public int capacityExceededTrapOffsetCalls {
+            get {
+                return this.capacityExceededTrapOffsetCallsField;
+            }
+            set {
+                this.capacityExceededTrapOffsetCallsField = value;
+            }
+        }
+        
+        public TrunkGroupUnreachableDestinationAction unreachableDestinationAction {
+            get {
+                return this.unreachableDestinationActionField;
+            }
+            set {
+                this.unreachableDestinationActionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool unreachableDestinationActionSpecified {
+            get {
+                return this.unreachableDestinationActionFieldSpecified;
+            }
+            set {
+                this.unreachableDestinationActionFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string unreachableDestinationForwardAddress {
+            get {
+                return this.unreachableDestinationForwardAddressField;
+            }
+            set {
+                this.unreachableDestinationForwardAddressField = value;
+            }
+        }
+        
+        public TrunkGroupKey unreachableDestinationRerouteTrunkGroupKey {
+            get {
+                return this.unreachableDestinationRerouteTrunkGroupKeyField;
+            }
+            set {
+                this.unreachableDestinationRerouteTrunkGroupKeyField = value;
+            }
+        }
+        
+        public int unreachableDestinationTrapInitialCalls {
+            get {
+                return this.unreachableDestinationTrapInitialCallsField;
+            }
+            set {
+                this.unreachableDestinationTrapInitialCallsField = value;
+            }
+        }
+        
+        public int unreachableDestinationTrapOffsetCalls {
+            get {
+                return this.unreachableDestinationTrapOffsetCallsField;
+            }
+            set {
+                this.unreachableDestinationTrapOffsetCallsField = value;
+            }
+        }
+        
+        public int invitationTimeout {
+            get {
+                return this.invitationTimeoutField;
+            }
+            set {
+                this.invitationTimeoutField = value;
+            }
+        }
+        
+        public bool requireAuthentication {
+            get {
+                return this.requireAuthenticationField;
+            }
+            set {
+                this.requireAuthenticationField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string sipAuthenticationUserName {
+            get {
+                return this.sipAuthenticationUserNameField;
+            }
+            set {
+                this.sipAuthenticationUserNameField = value;
+            }
+        }
+        
+        public OCITable hostedUserTable {
+            get {
+                return this.hostedUserTableField;
+            }
+            set {
+                this.hostedUserTableField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string trunkGroupIdentity {
+            get {
+                return this.trunkGroupIdentityField;
+            }
+            set {
+                this.trunkGroupIdentityField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string otgDtgIdentity {
+            get {
+                return this.otgDtgIdentityField;
+            }
+            set {
+                this.otgDtgIdentityField = value;
+            }
+        }
+        
+        public bool includeTrunkGroupIdentity {
+            get {
+                return this.includeTrunkGroupIdentityField;
+            }
+            set {
+                this.includeTrunkGroupIdentityField = value;
+            }
+        }
+        
+        public bool includeDtgIdentity {
+            get {
+                return this.includeDtgIdentityField;
+            }
+            set {
+                this.includeDtgIdentityField = value;
+            }
+        }
+        
+        public bool enableNetworkAddressIdentity {
+            get {
+                return this.enableNetworkAddressIdentityField;
+            }
+            set {
+                this.enableNetworkAddressIdentityField = value;
+            }
+        }
+        
+        public bool allowUnscreenedCalls {
+            get {
+                return this.allowUnscreenedCallsField;
+            }
+            set {
+                this.allowUnscreenedCallsField = value;
+            }
+        }
+        
+        public bool allowUnscreenedEmergencyCalls {
+            get {
+                return this.allowUnscreenedEmergencyCallsField;
+            }
+            set {
+                this.allowUnscreenedEmergencyCallsField = value;
+            }
+        }
+        
+        public bool usePilotUserCallingLineIdentity {
+            get {
+                return this.usePilotUserCallingLineIdentityField;
+            }
+            set {
+                this.usePilotUserCallingLineIdentityField = value;
+            }
+        }
+        
+        public bool usePilotUserChargeNumber {
+            get {
+                return this.usePilotUserChargeNumberField;
+            }
+            set {
+                this.usePilotUserChargeNumberField = value;
+            }
+        }
+        
+        public TrunkGroupCallForwardingAlwaysAction callForwardingAlwaysAction {
+            get {
+                return this.callForwardingAlwaysActionField;
+            }
+            set {
+                this.callForwardingAlwaysActionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool callForwardingAlwaysActionSpecified {
+            get {
+                return this.callForwardingAlwaysActionFieldSpecified;
+            }
+            set {
+                this.callForwardingAlwaysActionFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string callForwardingAlwaysForwardAddress {
+            get {
+                return this.callForwardingAlwaysForwardAddressField;
+            }
+            set {
+                this.callForwardingAlwaysForwardAddressField = value;
+            }
+        }
+        
+        public TrunkGroupKey callForwardingAlwaysRerouteTrunkGroupKey {
+            get {
+                return this.callForwardingAlwaysRerouteTrunkGroupKeyField;
+            }
+            set {
+                this.callForwardingAlwaysRerouteTrunkGroupKeyField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupTrunkGroupGetInstanceResponse14sp5 : OCIDataResponse {
+        
+        private string pilotUserIdField;
+        
+        private DepartmentKey departmentField;
+        
+        private AccessDevice accessDeviceField;
+        
+        private int maxActiveCallsField;
+        
+        private int maxIncomingCallsField;
+        
+        private bool maxIncomingCallsFieldSpecified;
+        
+        private int maxOutgoingCallsField;
+        
+        private bool maxOutgoingCallsFieldSpecified;
+        
+        private bool enableBurstingField;
+        
+        private int burstingMaxActiveCallsField;
+        
+        private bool burstingMaxActiveCallsFieldSpecified;
+        
+        private int burstingMaxIncomingCallsField;
+        
+        private bool burstingMaxIncomingCallsFieldSpecified;
+        
+        private int burstingMaxOutgoingCallsField;
+        
+        private bool burstingMaxOutgoingCallsFieldSpecified;
+        
+        private TrunkGroupCapacityExceededAction capacityExceededActionField;
+        
+        private bool capacityExceededActionFieldSpecified;
+        
+        private string capacityExceededForwardAddressField;
+        
+        private TrunkGroupKey capacityExceededRerouteTrunkGroupKeyField;
+        
+        private int capacityExceededTrapInitialCallsField;
+        
+        private int capacityExceededTrapOffsetCallsField;
+        
+        private TrunkGroupUnreachableDestinationAction unreachableDestinationActionField;
+        
+        private bool unreachableDestinationActionFieldSpecified;
+        
+        private string unreachableDestinationForwardAddressField;
+        
+        private TrunkGroupKey unreachableDestinationRerouteTrunkGroupKeyField;
+        
+        private int unreachableDestinationTrapInitialCallsField;
+        
+        private int unreachableDestinationTrapOffsetCallsField;
+        
+        private int invitationTimeoutField;
+        
+        private bool requireAuthenticationField;
+        
+        private string sipAuthenticationUserNameField;
+        
+        private OCITable hostedUserTableField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string pilotUserId {
+            get {
+                return this.pilotUserIdField;
+            }
+            set {
+                this.pilotUserIdField = value;
+            }
+        }
+        
+        public DepartmentKey department {
+            get {
+                return this.departmentField;
+            }
+            set {
+                this.departmentField = value;
+            }
+        }
+        
+        public AccessDevice accessDevice {
+            get {
+                return this.accessDeviceField;
+            }
+            set {
+                this.accessDeviceField = value;
+            }
+        }
+        
+        public int maxActiveCalls {
+            get {
+                return this.maxActiveCallsField;
+            }
+            set {
+                this.maxActiveCallsField = value;
+            }
+        }
+        
+        public int maxIncomingCalls {
+            get {
+                return this.maxIncomingCallsField;
+            }
+            set {
+                this.maxIncomingCallsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool maxIncomingCallsSpecified {
+            get {
+                return this.maxIncomingCallsFieldSpecified;
+            }
+            set {
+                this.maxIncomingCallsFieldSpecified = value;
+            }
+        }
+        
+        public int maxOutgoingCalls {
+            get {
+                return this.maxOutgoingCallsField;
+            }
+            set {
+                this.maxOutgoingCallsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool maxOutgoingCallsSpecified {
+            get {
+                return this.maxOutgoingCallsFieldSpecified;
+            }
+            set {
+                this.maxOutgoingCallsFieldSpecified = value;
+            }
+        }
+        
+        public bool enableBursting {
+            get {
+                return this.enableBurstingField;
+            }
+            set {
+                this.enableBurstingField = value;
+            }
+        }
+        
+        public int burstingMaxActiveCalls {
+            get {
+                return this.burstingMaxActiveCallsField;
+            }
+            set {
+                this.burstingMaxActiveCallsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool burstingMaxActiveCallsSpecified {
+            get {
+                return this.burstingMaxActiveCallsFieldSpecified;
+            }
+            set {
+                this.burstingMaxActiveCallsFieldSpecified = value;
+            }
+        }
+        
+        public int burstingMaxIncomingCalls {
+            get {
+                return this.burstingMaxIncomingCallsField;
+            }
+            set {
+                this.burstingMaxIncomingCallsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool burstingMaxIncomingCallsSpecified {
+            get {
+                return this.burstingMaxIncomingCallsFieldSpecified;
+            }
+            set {
+                this.burstingMaxIncomingCallsFieldSpecified = value;
+            }
+        }
+        
+        public int burstingMaxOutgoingCalls {
+            get {
+                return this.burstingMaxOutgoingCallsField;
+            }
+            set {
+                this.burstingMaxOutgoingCallsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool burstingMaxOutgoingCallsSpecified {
+            get {
+                return this.burstingMaxOutgoingCallsFieldSpecified;
+            }
+            set {
+                this.burstingMaxOutgoingCallsFieldSpecified = value;
+            }
+        }
+        
+        public TrunkGroupCapacityExceededAction capacityExceededAction {
+            get {
+                return this.capacityExceededActionField;
+            }
+            set {
+                this.capacityExceededActionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool capacityExceededActionSpecified {
+            get {
+                return this.capacityExceededActionFieldSpecified;
+            }
+            set {
+                this.capacityExceededActionFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string capacityExceededForwardAddress {
+            get {
+                return this.capacityExceededForwardAddressField;
+            }
+            set {
+                this.capacityExceededForwardAddressField = value;
+            }
+        }
+        
+        public TrunkGroupKey capacityExceededRerouteTrunkGroupKey {
+            get {
+                return this.capacityExceededRerouteTrunkGroupKeyField;
+            }
+            set {
+                this.capacityExceededRerouteTrunkGroupKeyField = value;
+            }
+        }
+        
+        public int capacityExceededTrapInitialCalls {
+            get {
+                return this.capacityExceededTrapInitialCallsField;
+            }
+            set {
+                this.capacityExceededTrapInitialCallsField = value;
+            }
+        }
+        
+        public int capacityExceededTrapOffsetCalls {
+            get {
+                return this.capacityExceededTrapOffsetCallsField;
+            }
+            set {
+                this.capacityExceededTrapOffsetCallsField = value;
+            }
+        }
+        
+        public TrunkGroupUnreachableDestinationAction unreachableDestinationAction {
+            get {
+                return this.unreachableDestinationActionField;
+            }
+            set {
+                this.unreachableDestinationActionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool unreachableDestinationActionSpecified {
+            get {
+                return this.unreachableDestinationActionFieldSpecified;
+            }
+            set {
+                this.unreachableDestinationActionFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string unreachableDestinationForwardAddress {
+            get {
+                return this.unreachableDestinationForwardAddressField;
+            }
+            set {
+                this.unreachableDestinationForwardAddressField = value;
+            }
+        }
+        
+        public TrunkGroupKey unreachableDestinationRerouteTrunkGroupKey {
+            get {
+                return this.unreachableDestinationRerouteTrunkGroupKeyField;
+            }
+            set {
+                this.unreachableDestinationRerouteTrunkGroupKeyField = value;
+            }
+        }
+        
+        public int unreachableDestinationTrapInitialCalls {
+            get {
+                return this.unreachableDestinationTrapInitialCallsField;
+            }
+            set {
+                this.unreachableDestinationTrapInitialCallsField = value;
+            }
+        }
+        
+        public int unreachableDestinationTrapOffsetCalls {
+            get {
+                return this.unreachableDestinationTrapOffsetCallsField;
+            }
+            set {
+                this.unreachableDestinationTrapOffsetCallsField = value;
+            }
+        }
+        
+        public int invitationTimeout {
+            get {
+                return this.invitationTimeoutField;
+            }
+            set {
+                this.invitationTimeoutField = value;
+            }
+        }
+        
+        public bool requireAuthentication {
+            get {
+                return this.requireAuthenticationField;
+            }
+            set {
+                this.requireAuthenticationField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string sipAuthenticationUserName {
+            get {
+                return this.sipAuthenticationUserNameField;
+            }
+            set {
+                this.sipAuthenticationUserNameField = value;
+            }
+        }
+        
+        public OCITable hostedUserTable {
+            get {
+                return this.hostedUserTableField;
+            }
+            set {
+                this.hostedUserTableField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupTrunkGroupGetInstanceResponse14sp4 : OCIDataResponse {
+        
+        private string pilotUserIdField;
+        
+        private DepartmentKey departmentField;
+        
+        private AccessDevice accessDeviceField;
+        
+        private int maxActiveCallsField;
+        
+        private int maxIncomingCallsField;
+        
+        private bool maxIncomingCallsFieldSpecified;
+        
+        private int maxOutgoingCallsField;
+        
+        private bool maxOutgoingCallsFieldSpecified;
+        
+        private bool enableBurstingField;
+        
+        private int burstingMaxActiveCallsField;
+        
+        private bool burstingMaxActiveCallsFieldSpecified;
+        
+        private int burstingMaxIncomingCallsField;
+        
+        private bool burstingMaxIncomingCallsFieldSpecified;
+        
+        private int burstingMaxOutgoingCallsField;
+        
+        private bool burstingMaxOutgoingCallsFieldSpecified;
+        
+        private TrunkGroupCapacityExceededAction capacityExceededActionField;
+        
+        private bool capacityExceededActionFieldSpecified;
+        
+        private string capacityExceededForwardAddressField;
+        
+        private TrunkGroupKey capacityExceededRerouteTrunkGroupKeyField;
+        
+        private int capacityExceededTrapInitialCallsField;
+        
+        private int capacityExceededTrapOffsetCallsField;
+        
+        private TrunkGroupUnreachableDestinationAction unreachableDestinationActionField;
+        
+        private bool unreachableDestinationActionFieldSpecified;
+        
+        private string unreachableDestinationForwardAddressField;
+        
+        private TrunkGroupKey unreachableDestinationRerouteTrunkGroupKeyField;
+        
+        private int unreachableDestinationTrapInitialCallsField;
+        
+        private int unreachableDestinationTrapOffsetCallsField;
+        
+        private int invitationTimeoutField;
+        
+        private bool requireAuthenticationField;
+        
+        private string sipAuthenticationUserNameField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string pilotUserId {
+            get {
+                return this.pilotUserIdField;
+            }
+            set {
+                this.pilotUserIdField = value;
+            }
+        }
+        
+        public DepartmentKey department {
+            get {
+                return this.departmentField;
+            }
+            set {
+                this.departmentField = value;
+            }
+        }
+        
+        public AccessDevice accessDevice {
+            get {
+                return this.accessDeviceField;
+            }
+            set {
+                this.accessDeviceField = value;
+            }
+        }
+        
+        public int maxActiveCalls {
+            get {
+                return this.maxActiveCallsField;
+            }
+            set {
+                this.maxActiveCallsField = value;
+            }
+        }
+        
+        public int maxIncomingCalls {
+            get {
+                return this.maxIncomingCallsField;
+            }
+            set {
+                this.maxIncomingCallsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool maxIncomingCallsSpecified {
+            get {
+                return this.maxIncomingCallsFieldSpecified;
+            }
+            set {
+                this.maxIncomingCallsFieldSpecified = value;
+            }
+        }
+        
+        public int maxOutgoingCalls {
+            get {
+                return this.maxOutgoingCallsField;
+            }
+            set {
+                this.maxOutgoingCallsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool maxOutgoingCallsSpecified {
+            get {
+                return this.maxOutgoingCallsFieldSpecified;
+            }
+            set {
+                this.maxOutgoingCallsFieldSpecified = value;
+            }
+        }
+        
+        public bool enableBursting {
+            get {
+                return this.enableBurstingField;
+            }
+            set {
+                this.enableBurstingField = value;
+            }
+        }
+        
+        public int burstingMaxActiveCalls {
+            get {
+                return this.burstingMaxActiveCallsField;
+            }
+            set {
+                this.burstingMaxActiveCallsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool burstingMaxActiveCallsSpecified {
+            get {
+                return this.burstingMaxActiveCallsFieldSpecified;
+            }
+            set {
+                this.burstingMaxActiveCallsFieldSpecified = value;
+            }
+        }
+        
+        public int burstingMaxIncomingCalls {
+            get {
+                return this.burstingMaxIncomingCallsField;
+            }
+            set {
+                this.burstingMaxIncomingCallsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool burstingMaxIncomingCallsSpecified {
+            get {
+                return this.burstingMaxIncomingCallsFieldSpecified;
+            }
+            set {
+                this.burstingMaxIncomingCallsFieldSpecified = value;
+            }
+        }
+        
+        public int burstingMaxOutgoingCalls {
+            get {
+                return this.burstingMaxOutgoingCallsField;
+            }
+            set {
+                this.burstingMaxOutgoingCallsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool burstingMaxOutgoingCallsSpecified {
+            get {
+                return this.burstingMaxOutgoingCallsFieldSpecified;
+            }
+            set {
+                this.burstingMaxOutgoingCallsFieldSpecified = value;
+            }
+        }
+        
+        public TrunkGroupCapacityExceededAction capacityExceededAction {
+            get {
+                return this.capacityExceededActionField;
+            }
+            set {
+                this.capacityExceededActionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool capacityExceededActionSpecified {
+            get {
+                return this.capacityExceededActionFieldSpecified;
+            }
+            set {
+                this.capacityExceededActionFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string capacityExceededForwardAddress {
+            get {
+                return this.capacityExceededForwardAddressField;
+            }
+            set {
+                this.capacityExceededForwardAddressField = value;
+            }
+        }
+        
+        public TrunkGroupKey capacityExceededRerouteTrunkGroupKey {
+            get {
+                return this.capacityExceededRerouteTrunkGroupKeyField;
+            }
+            set {
+                this.capacityExceededRerouteTrunkGroupKeyField = value;
+            }
+        }
+        
+        public int capacityExceededTrapInitialCalls {
+            get {
+                return this.capacityExceededTrapInitialCallsField;
+            }
+            set {
+                this.capacityExceededTrapInitialCallsField = value;
+            }
+        }
+        
+        public int capacityExceededTrapOffsetCalls {
+            get {
+                return this.capacityExceededTrapOffsetCallsField;
+            }
+            set {
+                this.capacityExceededTrapOffsetCallsField = value;
+            }
+        }
+        
+        public TrunkGroupUnreachableDestinationAction unreachableDestinationAction {
+            get {
+                return this.unreachableDestinationActionField;
+            }
+            set {
+                this.unreachableDestinationActionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool unreachableDestinationActionSpecified {
+            get {
+                return this.unreachableDestinationActionFieldSpecified;
+            }
+            set {
+                this.unreachableDestinationActionFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string unreachableDestinationForwardAddress {
+            get {
+                return this.unreachableDestinationForwardAddressField;
+            }
+            set {
+                this.unreachableDestinationForwardAddressField = value;
+            }
+        }
+        
+        public TrunkGroupKey unreachableDestinationRerouteTrunkGroupKey {
+            get {
+                return this.unreachableDestinationRerouteTrunkGroupKeyField;
+            }
+            set {
+                this.unreachableDestinationRerouteTrunkGroupKeyField = value;
+            }
+        }
+        
+        public int unreachableDestinationTrapInitialCalls {
+            get {
+                return this.unreachableDestinationTrapInitialCallsField;
+            }
+            set {
+                this.unreachableDestinationTrapInitialCallsField = value;
+            }
+        }
+        
+        public int unreachableDestinationTrapOffsetCalls {
+            get {
+                return this.unreachableDestinationTrapOffsetCallsField;
+            }
+            set {
+                this.unreachableDestinationTrapOffsetCallsField = value;
+            }
+        }
+        
+        public int invitationTimeout {
+            get {
+                return this.invitationTimeoutField;
+            }
+            set {
+                this.invitationTimeoutField = value;
+            }
+        }
+        
+        public bool requireAuthentication {
+            get {
+                return this.requireAuthenticationField;
+            }
+            set {
+                this.requireAuthenticationField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string sipAuthenticationUserName {
+            get {
+                return this.sipAuthenticationUserNameField;
+            }
+            set {
+                this.sipAuthenticationUserNameField = value;
+            }
+        }
+    }
+}

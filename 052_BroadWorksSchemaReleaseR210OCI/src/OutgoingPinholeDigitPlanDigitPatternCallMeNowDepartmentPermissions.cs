@@ -1,0 +1,48 @@
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+   /// <remarks/>
+   [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+   [System.SerializableAttribute()]
+   [System.Diagnostics.DebuggerStepThroughAttribute()]
+   [System.ComponentModel.DesignerCategoryAttribute("code")]
+   public partial class OutgoingPinholeDigitPlanDigitPatternCallMeNowDepartmentPermissions {
+       
+       private DepartmentKey departmentKeyField;
+       
+       private string departmentNameField;
+       
+       private OutgoingPinholeDigitPlanDigitPatternCallMeNowPermission[] permissionsField;
+       
+       /// <remarks/>
+       public DepartmentKey departmentKey {
+           get {
+               return this.departmentKeyField;
+           }
+           set {
+               this.departmentKeyField = value;
+           }
+       }
+       
+       /// <remarks/>
+       [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+       public string departmentName {
+           get {
+               return this.departmentNameField;
+           }
+           set {
+               this.departmentNameField = value;
+           }
+       }
+       
+       /// <remarks/>
+       [System.Xml.Serialization.XmlArrayItemAttribute("digitPatternPermissions", IsNullable=false)]
+       public OutgoingPinholeDigitPlanDigitPatternCallMeNowPermission[] permissions {
+           get {
+               return this.permissionsField;
+           }
+           set {
+               this.permissionsField = value;
+           }
+       }
+   }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class ServiceProviderAccessDeviceFileGetListResponse : OCIDataResponse {
+        
+        private OCITable deviceFilesTableField;
+
+        public OCITable deviceFilesTable {
+            get {
+                return this.deviceFilesTableField;
+            }
+            set {
+                this.deviceFilesTableField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class ServiceProviderAccessDeviceFileGetResponse14sp8 : OCIDataResponse
+    {
+
+        private AccessDeviceEnhancedConfigurationMode fileSourceField;
+
+        private string configurationFileNameField;
+
+        public AccessDeviceEnhancedConfigurationMode fileSource
+        {
+            get
+            {
+                return this.fileSourceField;
+            }
+            set
+            {
+                this.fileSourceField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string configurationFileName
+        {
+            get
+            {
+                return this.configurationFileNameField;
+            }
+            set
+            {
+                this.configurationFileNameField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,43 @@
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class ServiceProviderAccessDeviceGetRequest14 : OCIRequest
+    {
+        
+        private string serviceProviderIdField;
+        
+        private string deviceNameField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string serviceProviderId
+        {
+            get
+            {
+                return this.serviceProviderIdField;
+            }
+            set
+            {
+                this.serviceProviderIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string deviceName
+        {
+            get
+            {
+                return this.deviceNameField;
+            }
+            set
+            {
+                this.deviceNameField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+        [System.SerializableAttribute()]
+        [System.Diagnostics.DebuggerStepThroughAttribute()]
+        [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class ServiceProviderDeviceManagementEventGetListResponse : OCIDataResponse {
+
+            private OCITable eventTableField;
+
+            public OCITable eventTable {
+                get {
+                    return this.eventTableField;
+                }
+                set {
+                    this.eventTableField = value;
+                }
+            }
+        }
+}

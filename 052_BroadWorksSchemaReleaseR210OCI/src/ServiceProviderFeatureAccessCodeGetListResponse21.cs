@@ -1,0 +1,20 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+        [System.SerializableAttribute()]
+        [System.Diagnostics.DebuggerStepThroughAttribute()]
+        [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class ServiceProviderFeatureAccessCodeGetListResponse21 : OCIDataResponse {
+            
+            private FeatureAccessCodeReadEntry[] featureAccessCodeField;
+            
+            [System.Xml.Serialization.XmlElementAttribute("featureAccessCode")]
+            public FeatureAccessCodeReadEntry[] featureAccessCode {
+                get {
+                    return this.featureAccessCodeField;
+                }
+                set {
+                    this.featureAccessCodeField = value;
+                }
+            }
+        }
+}

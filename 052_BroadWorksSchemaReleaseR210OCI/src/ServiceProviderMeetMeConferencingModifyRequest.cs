@@ -1,0 +1,37 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class ServiceProviderMeetMeConferencingModifyRequest : OCIRequest {
+
+        private string serviceProviderIdField;
+        
+        private MeetMeConferencingConferencePorts allocatedPortsField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+        public string serviceProviderId {
+            get {
+                return this.serviceProviderIdField;
+            }
+            set {
+                this.serviceProviderIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public MeetMeConferencingConferencePorts allocatedPorts {
+            get {
+                return this.allocatedPortsField;
+            }
+            set {
+                this.allocatedPortsField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class ServiceProviderScheduleGetEventDetailListRequest : OCIRequest {
+
+        private string serviceProviderIdField;
+
+        private ScheduleKey scheduleKeyField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string serviceProviderId {
+            get {
+                return this.serviceProviderIdField;
+            }
+            set {
+                this.serviceProviderIdField = value;
+            }
+        }
+
+        /// <remarks/>
+        public ScheduleKey scheduleKey {
+            get {
+                return this.scheduleKeyField;
+            }
+            set {
+                this.scheduleKeyField = value;
+            }
+        }
+    }
+}

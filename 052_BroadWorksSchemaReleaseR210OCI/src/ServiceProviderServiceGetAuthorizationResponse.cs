@@ -1,0 +1,64 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+        [System.SerializableAttribute()]
+        [System.Diagnostics.DebuggerStepThroughAttribute()]
+        [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class ServiceProviderServiceGetAuthorizationResponse : OCIDataResponse {
+            
+            private bool authorizedField;
+            
+            private UnboundedNonNegativeInt authorizedQuantityField;
+            
+            private UnboundedNonNegativeInt usedQuantityField;
+            
+            private bool authorizableField;
+            
+            private bool authorizableFieldSpecified;
+            
+            public bool authorized {
+                get {
+                    return this.authorizedField;
+                }
+                set {
+                    this.authorizedField = value;
+                }
+            }
+            
+            public UnboundedNonNegativeInt authorizedQuantity {
+                get {
+                    return this.authorizedQuantityField;
+                }
+                set {
+                    this.authorizedQuantityField = value;
+                }
+            }
+
+            public UnboundedNonNegativeInt usedQuantity {
+                get {
+                    return this.usedQuantityField;
+                }
+                set {
+                    this.usedQuantityField = value;
+                }
+            }
+            
+            public bool authorizable {
+                get {
+                    return this.authorizableField;
+                }
+                set {
+                    this.authorizableField = value;
+                }
+            }
+            
+            [System.Xml.Serialization.XmlIgnoreAttribute()]
+            public bool authorizableSpecified {
+                get {
+                    return this.authorizableFieldSpecified;
+                }
+                set {
+                    this.authorizableFieldSpecified = value;
+                }
+            }
+        }
+}

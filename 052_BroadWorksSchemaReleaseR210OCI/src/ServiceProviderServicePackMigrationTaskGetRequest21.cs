@@ -1,0 +1,35 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class ServiceProviderServicePackMigrationTaskGetRequest21 : OCIRequest {
+
+        private string serviceProviderIdField;
+
+        private string taskNameField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string serviceProviderId {
+            get {
+                return this.serviceProviderIdField;
+            }
+            set {
+                this.serviceProviderIdField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string taskName {
+            get {
+                return this.taskNameField;
+            }
+            set {
+                this.taskNameField = value;
+            }
+        }
+    }
+}

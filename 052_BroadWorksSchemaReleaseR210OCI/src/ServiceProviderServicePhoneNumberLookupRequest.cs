@@ -1,0 +1,47 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class ServiceProviderServicePhoneNumberLookupRequest : OCIRequest {
+
+        private string serviceProviderIdField;
+
+        private NumberLookupServiceType serviceTypeField;
+
+        private string phoneNumberField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string serviceProviderId {
+            get {
+                return this.serviceProviderIdField;
+            }
+            set {
+                this.serviceProviderIdField = value;
+            }
+        }
+
+        /// <remarks/>
+        public NumberLookupServiceType serviceType {
+            get {
+                return this.serviceTypeField;
+            }
+            set {
+                this.serviceTypeField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string phoneNumber {
+            get {
+                return this.phoneNumberField;
+            }
+            set {
+                this.phoneNumberField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,56 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class ServiceProviderVoiceMessagingGroupGetVoicePortalBrandingResponse : OCIDataResponse {
+        
+        private VoiceMessagingBrandingSelection voicePortalGreetingSelectionField;
+        
+        private string voicePortalGreetingFileDescriptionField;
+        
+        private VoiceMessagingBrandingSelection voiceMessagingGreetingSelectionField;
+        
+        private string voiceMessagingGreetingFileDescriptionField;
+        
+        public VoiceMessagingBrandingSelection voicePortalGreetingSelection {
+            get {
+                return this.voicePortalGreetingSelectionField;
+            }
+            set {
+                this.voicePortalGreetingSelectionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string voicePortalGreetingFileDescription {
+            get {
+                return this.voicePortalGreetingFileDescriptionField;
+            }
+            set {
+                this.voicePortalGreetingFileDescriptionField = value;
+            }
+        }
+        
+        public VoiceMessagingBrandingSelection voiceMessagingGreetingSelection {
+            get {
+                return this.voiceMessagingGreetingSelectionField;
+            }
+            set {
+                this.voiceMessagingGreetingSelectionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string voiceMessagingGreetingFileDescription {
+            get {
+                return this.voiceMessagingGreetingFileDescriptionField;
+            }
+            set {
+                this.voiceMessagingGreetingFileDescriptionField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,22 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupCallCenterGetDNISAnnouncementRequest20 : OCIRequest {
+        
+        private DNISKey dnisKeyField;
+        
+        public DNISKey dnisKey {
+            get {
+                return this.dnisKeyField;
+            }
+            set {
+                this.dnisKeyField = value;
+            }
+        }
+    }
+}

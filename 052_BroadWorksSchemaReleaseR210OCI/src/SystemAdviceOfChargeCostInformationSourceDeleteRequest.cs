@@ -1,0 +1,23 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SystemAdviceOfChargeCostInformationSourceDeleteRequest : OCIRequest {
+        
+        private string peerIdentityField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string peerIdentity {
+            get {
+                return this.peerIdentityField;
+            }
+            set {
+                this.peerIdentityField = value;
+            }
+        }
+    }
+}

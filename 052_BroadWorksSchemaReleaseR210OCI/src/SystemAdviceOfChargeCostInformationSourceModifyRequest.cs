@@ -1,0 +1,35 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SystemAdviceOfChargeCostInformationSourceModifyRequest : OCIRequest {
+        
+        private string peerIdentityField;
+        
+        private int priorityField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string peerIdentity {
+            get {
+                return this.peerIdentityField;
+            }
+            set {
+                this.peerIdentityField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int priority {
+            get {
+                return this.priorityField;
+            }
+            set {
+                this.priorityField = value;
+            }
+        }
+    }
+}

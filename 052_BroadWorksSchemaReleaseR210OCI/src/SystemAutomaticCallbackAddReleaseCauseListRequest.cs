@@ -1,0 +1,20 @@
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SystemAutomaticCallbackAddReleaseCauseListRequest : OCIRequest {
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("releaseCause")]
+        public AutomaticCallbackReleaseCause[] releaseCause {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,29 @@
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SystemBroadWorksMobilityGetMobileNetworkIMRNListResponse : OCIDataResponse
+    {
+        
+        private string[] imrnNumberField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("imrnNumber", DataType = "token")]
+        public string[] imrnNumber
+        {
+            get
+            {
+                return this.imrnNumberField;
+            }
+            set
+            {
+                this.imrnNumberField = value;
+            }
+        }
+    }
+}

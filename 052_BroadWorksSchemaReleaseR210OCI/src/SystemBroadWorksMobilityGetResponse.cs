@@ -1,0 +1,121 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class SystemBroadWorksMobilityGetResponse : OCIDataResponse {
+        
+        private bool enableLocationServicesField;
+        
+        private bool enableMSRNLookupField;
+        
+        private bool enableMobileStateCheckingField;
+        
+        private bool denyCallOriginationsField;
+        
+        private bool denyCallTerminationsField;
+        
+        private int imrnTimeoutMillisecndsField;
+        
+        private string scfSignalingIPAddressField;
+        
+        private int scfSignalingPortField;
+        
+        private bool scfSignalingPortFieldSpecified;
+        
+        /// <remarks/>
+        public bool enableLocationServices {
+            get {
+                return this.enableLocationServicesField;
+            }
+            set {
+                this.enableLocationServicesField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool enableMSRNLookup {
+            get {
+                return this.enableMSRNLookupField;
+            }
+            set {
+                this.enableMSRNLookupField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool enableMobileStateChecking {
+            get {
+                return this.enableMobileStateCheckingField;
+            }
+            set {
+                this.enableMobileStateCheckingField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool denyCallOriginations {
+            get {
+                return this.denyCallOriginationsField;
+            }
+            set {
+                this.denyCallOriginationsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool denyCallTerminations {
+            get {
+                return this.denyCallTerminationsField;
+            }
+            set {
+                this.denyCallTerminationsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int imrnTimeoutMillisecnds {
+            get {
+                return this.imrnTimeoutMillisecndsField;
+            }
+            set {
+                this.imrnTimeoutMillisecndsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string scfSignalingIPAddress {
+            get {
+                return this.scfSignalingIPAddressField;
+            }
+            set {
+                this.scfSignalingIPAddressField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int scfSignalingPort {
+            get {
+                return this.scfSignalingPortField;
+            }
+            set {
+                this.scfSignalingPortField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool scfSignalingPortSpecified {
+            get {
+                return this.scfSignalingPortFieldSpecified;
+            }
+            set {
+                this.scfSignalingPortFieldSpecified = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+
+
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+
+    /// <remarks/>
+    [DesignerCategory("code")]
+    [DebuggerStepThrough()]
+    [GeneratedCode("xsd", "4.6.1055.0")]
+    [Serializable()]
+    public partial class SystemCallProcessingPolicyProfileGroupPagingProfileGetRequest : OCIRequest {
+        
+        private string callProcessingPolicyProfileNameField;
+        
+        /// <remarks/>
+        [XmlElement(DataType="token")]
+        public string callProcessingPolicyProfileName {
+            get {
+                return this.callProcessingPolicyProfileNameField;
+            }
+            set {
+                this.callProcessingPolicyProfileNameField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,42 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    /// <summary>
+    ///Modify system call type settings.
+    ///
+    ///The response is either a SuccessResponse or an ErrorResponse.
+    ///</summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SystemCommunicationBarringCallTypeModifyRequest : OCIRequest {
+        
+        private string callTypeField;
+        
+        private string networkServerCallTypeField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string callType {
+            get {
+                return this.callTypeField;
+            }
+            set {
+                this.callTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string networkServerCallType {
+            get {
+                return this.networkServerCallTypeField;
+            }
+            set {
+                this.networkServerCallTypeField = value;
+            }
+        }
+    }
+}

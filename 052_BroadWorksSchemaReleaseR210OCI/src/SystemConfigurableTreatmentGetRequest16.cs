@@ -1,0 +1,23 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SystemConfigurableTreatmentGetRequest16 : OCIRequest {
+        
+        private string treatmentIdField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string treatmentId {
+            get {
+                return this.treatmentIdField;
+            }
+            set {
+                this.treatmentIdField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    /// <remarks/>
+    [System.Serializable()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class SystemDeviceManagementAutoRebuildConfigGetListRequest : OCIRequest {
+    }
+}

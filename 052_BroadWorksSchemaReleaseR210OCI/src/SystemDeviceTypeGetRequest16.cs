@@ -1,0 +1,28 @@
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    using System.Xml.Serialization;
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SystemDeviceTypeGetRequest16 : OCIRequest
+    {
+        
+        private string deviceTypeField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string deviceType
+        {
+            get
+            {
+                return this.deviceTypeField;
+            }
+            set
+            {
+                this.deviceTypeField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SystemExpensiveCallTypeDeleteRequest : OCIRequest {
+        
+        private string alternateCallIndicatorField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string alternateCallIndicator {
+            get {
+                return this.alternateCallIndicatorField;
+            }
+            set {
+                this.alternateCallIndicatorField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,31 @@
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    using System.Xml.Serialization;
+
+    /// <summary>
+    /// Response to SystemFeatureAccessCodeGetListRequest21.
+    ///         Contains an entry for each Feature Access Code.
+    ///         
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class SystemFeatureAccessCodeGetListResponse21 : OCIDataResponse
+    {
+        private FeatureAccessCodeReadEntry[] featureAccessCodeField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("featureAccessCode")]
+        public FeatureAccessCodeReadEntry[] featureAccessCode
+        {
+            get
+            {
+                return this.featureAccessCodeField;
+            }
+            set
+            {
+                this.featureAccessCodeField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    using System.Xml.Serialization;
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SystemHolidayScheduleGetRequest : OCIRequest
+    {
+        
+        private string holidayScheduleNameField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string holidayScheduleName
+        {
+            get
+            {
+                return this.holidayScheduleNameField;
+            }
+            set
+            {
+                this.holidayScheduleNameField = value;
+            }
+        }
+    }
+}

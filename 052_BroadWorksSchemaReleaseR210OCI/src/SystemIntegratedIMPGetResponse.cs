@@ -1,0 +1,61 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class SystemIntegratedIMPGetResponse : OCIDataResponse {
+        
+        private string serviceDomainField;
+        
+        private int servicePortField;
+
+        private bool servicePortFieldSpecified;
+        
+        private bool addServiceProviderInIMPUserIdField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string serviceDomain {
+            get {
+                return this.serviceDomainField;
+            }
+            set {
+                this.serviceDomainField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int servicePort {
+            get {
+                return this.servicePortField;
+            }
+            set {
+                this.servicePortField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool servicePortSpecified {
+            get {
+                return this.servicePortFieldSpecified;
+            }
+            set {
+                this.servicePortFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool addServiceProviderInIMPUserId {
+            get {
+                return this.addServiceProviderInIMPUserIdField;
+            }
+            set {
+                this.addServiceProviderInIMPUserIdField = value;
+            }
+        }
+    }
+}

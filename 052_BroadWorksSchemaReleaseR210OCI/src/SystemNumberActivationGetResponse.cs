@@ -1,0 +1,23 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class SystemNumberActivationGetResponse : OCIDataResponse {
+        
+        private bool useNumberActivationField;
+
+        /// <remarks/>
+        public bool useNumberActivation {
+            get {
+                return this.useNumberActivationField;
+            }
+            set {
+                this.useNumberActivationField = value;
+            }
+        }
+    }
+}

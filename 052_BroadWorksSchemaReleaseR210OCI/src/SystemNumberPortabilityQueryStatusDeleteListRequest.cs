@@ -1,0 +1,25 @@
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SystemNumberPortabilityQueryStatusDeleteListRequest : OCIRequest {
+        
+        private string[] statusField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("status", DataType="token")]
+        public string[] status {
+            get {
+                return this.statusField;
+            }
+            set {
+                this.statusField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+#pragma warning disable 1591
+
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SystemRoutePointExternalSystemGetRoutePointListResponse : OCIDataResponse {
+        
+        private string[] serviceUserIdField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("serviceUserId", DataType="token")]
+        public string[] serviceUserId {
+            get {
+                return this.serviceUserIdField;
+            }
+            set {
+                this.serviceUserIdField = value;
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

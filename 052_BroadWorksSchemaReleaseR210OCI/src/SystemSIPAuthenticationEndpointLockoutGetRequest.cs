@@ -1,0 +1,138 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class SystemSIPAuthenticationEndpointLockoutGetRequest : OCIRequest {
+        private int responseSizeLimitField;
+        
+        private bool responseSizeLimitFieldSpecified;
+        
+        private SearchCriteriaServiceProviderId[] searchCriteriaServiceProviderIdField;
+        
+        private SearchCriteriaExactOrganizationType searchCriteriaExactOrganizationTypeField;
+        
+        private SearchCriteriaGroupId[] searchCriteriaGroupIdField;
+        
+        private SearchCriteriaLinePortUserPart[] searchCriteriaLinePortUserPartField;
+        
+        private SearchCriteriaLinePortDomain[] searchCriteriaLinePortDomainField;
+        
+        private SearchCriteriaUserLastName[] searchCriteriaUserLastNameField;
+        
+        private SearchCriteriaUserFirstName[] searchCriteriaUserFirstNameField;
+        
+        private SearchCriteriaUserId[] searchCriteriaUserIdField;
+
+        /// <remarks/>
+        public int responseSizeLimit {
+            get {
+                return this.responseSizeLimitField;
+            }
+            set {
+                this.responseSizeLimitField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool responseSizeLimitSpecified {
+            get {
+                return this.responseSizeLimitFieldSpecified;
+            }
+            set {
+                this.responseSizeLimitFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("searchCriteriaServiceProviderId")]
+        public SearchCriteriaServiceProviderId[] searchCriteriaServiceProviderId {
+            get {
+                return this.searchCriteriaServiceProviderIdField;
+            }
+            set {
+                this.searchCriteriaServiceProviderIdField = value;
+            }
+        }
+
+        /// <remarks/>
+        public SearchCriteriaExactOrganizationType searchCriteriaExactOrganizationType {
+            get {
+                return this.searchCriteriaExactOrganizationTypeField;
+            }
+            set {
+                this.searchCriteriaExactOrganizationTypeField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("searchCriteriaGroupId")]
+        public SearchCriteriaGroupId[] searchCriteriaGroupId {
+            get {
+                return this.searchCriteriaGroupIdField;
+            }
+            set {
+                this.searchCriteriaGroupIdField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("searchCriteriaLinePortUserPart")]
+        public SearchCriteriaLinePortUserPart[] searchCriteriaLinePortUserPart {
+            get {
+                return this.searchCriteriaLinePortUserPartField;
+            }
+            set {
+                this.searchCriteriaLinePortUserPartField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("searchCriteriaLinePortDomain")]
+        public SearchCriteriaLinePortDomain[] searchCriteriaLinePortDomain {
+            get {
+                return this.searchCriteriaLinePortDomainField;
+            }
+            set {
+                this.searchCriteriaLinePortDomainField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("searchCriteriaUserLastName")]
+        public SearchCriteriaUserLastName[] searchCriteriaUserLastName {
+            get {
+                return this.searchCriteriaUserLastNameField;
+            }
+            set {
+                this.searchCriteriaUserLastNameField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("searchCriteriaUserFirstName")]
+        public SearchCriteriaUserFirstName[] searchCriteriaUserFirstName {
+            get {
+                return this.searchCriteriaUserFirstNameField;
+            }
+            set {
+                this.searchCriteriaUserFirstNameField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("searchCriteriaUserId")]
+        public SearchCriteriaUserId[] searchCriteriaUserId {
+            get {
+                return this.searchCriteriaUserIdField;
+            }
+            set {
+                this.searchCriteriaUserIdField = value;
+            }
+        }
+    }
+}

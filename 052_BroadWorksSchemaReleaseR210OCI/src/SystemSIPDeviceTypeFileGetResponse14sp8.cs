@@ -1,0 +1,146 @@
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SystemSIPDeviceTypeFileGetResponse14sp8 : OCIDataResponse
+    {
+        private string remoteFileFormatField;
+        private DeviceManagementFileCategory fileCategoryField;
+        private bool allowFileCustomizationField;
+        private DeviceTypeFileEnhancedConfigurationMode fileSourceField;
+        private string configurationFileNameField;
+        private bool useHttpDigestAuthenticationField;
+        private bool macBasedFileAuthenticationField;
+        private bool userNamePasswordFileAuthenticationField;
+        private bool macInNonRequestURIField;
+        private string macFormatInNonRequestURIField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+        public string remoteFileFormat
+        {
+            get
+            {
+                return this.remoteFileFormatField;
+            }
+            set
+            {
+                this.remoteFileFormatField = value;
+            }
+        }
+
+        public DeviceManagementFileCategory fileCategory
+        {
+            get
+            {
+                return this.fileCategoryField;
+            }
+            set
+            {
+                this.fileCategoryField = value;
+            }
+        }
+
+        public bool allowFileCustomization
+        {
+            get
+            {
+                return this.allowFileCustomizationField;
+            }
+            set
+            {
+                this.allowFileCustomizationField = value;
+            }
+        }
+
+        public DeviceTypeFileEnhancedConfigurationMode fileSource
+        {
+            get
+            {
+                return this.fileSourceField;
+            }
+            set
+            {
+                this.fileSourceField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+        public string configurationFileName
+        {
+            get
+            {
+                return this.configurationFileNameField;
+            }
+            set
+            {
+                this.configurationFileNameField = value;
+            }
+        }
+
+        public bool useHttpDigestAuthentication
+        {
+            get
+            {
+                return this.useHttpDigestAuthenticationField;
+            }
+            set
+            {
+                this.useHttpDigestAuthenticationField = value;
+            }
+        }
+
+        public bool macBasedFileAuthentication
+        {
+            get
+            {
+                return this.macBasedFileAuthenticationField;
+            }
+            set
+            {
+                this.macBasedFileAuthenticationField = value;
+            }
+        }
+
+        public bool userNamePasswordFileAuthentication
+        {
+            get
+            {
+                return this.userNamePasswordFileAuthenticationField;
+            }
+            set
+            {
+                this.userNamePasswordFileAuthenticationField = value;
+            }
+        }
+
+        public bool macInNonRequestURI
+        {
+            get
+            {
+                return this.macInNonRequestURIField;
+            }
+            set
+            {
+                this.macInNonRequestURIField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+        public string macFormatInNonRequestURI
+        {
+            get
+            {
+                return this.macFormatInNonRequestURIField;
+            }
+            set
+            {
+                this.macFormatInNonRequestURIField = value;
+            }
+        }
+    }
+}

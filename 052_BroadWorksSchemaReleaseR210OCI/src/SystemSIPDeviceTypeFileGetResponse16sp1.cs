@@ -1,0 +1,172 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SystemSIPDeviceTypeFileGetResponse16sp1 : OCIDataResponse {
+        private string remoteFileFormatField;
+
+        private DeviceManagementFileCategory fileCategoryField;
+
+        private DeviceManagementFileCustomization fileCustomizationField;
+
+        private DeviceTypeFileEnhancedConfigurationMode fileSourceField;
+
+        private string configurationFileNameField;
+
+        private bool useHttpDigestAuthenticationField;
+
+        private bool macBasedFileAuthenticationField;
+
+        private bool userNamePasswordFileAuthenticationField;
+
+        private bool macInNonRequestURIField;
+
+        private string macFormatInNonRequestURIField;
+
+        private string accessUrlField;
+
+        private string repositoryUrlField;
+
+        private string templateUrlField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string remoteFileFormat {
+            get {
+                return this.remoteFileFormatField;
+            }
+            set {
+                this.remoteFileFormatField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public DeviceManagementFileCategory fileCategory {
+            get {
+                return this.fileCategoryField;
+            }
+            set {
+                this.fileCategoryField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public DeviceManagementFileCustomization fileCustomization {
+            get {
+                return this.fileCustomizationField;
+            }
+            set {
+                this.fileCustomizationField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public DeviceTypeFileEnhancedConfigurationMode fileSource {
+            get {
+                return this.fileSourceField;
+            }
+            set {
+                this.fileSourceField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string configurationFileName {
+            get {
+                return this.configurationFileNameField;
+            }
+            set {
+                this.configurationFileNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool useHttpDigestAuthentication {
+            get {
+                return this.useHttpDigestAuthenticationField;
+            }
+            set {
+                this.useHttpDigestAuthenticationField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool macBasedFileAuthentication {
+            get {
+                return this.macBasedFileAuthenticationField;
+            }
+            set {
+                this.macBasedFileAuthenticationField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool userNamePasswordFileAuthentication {
+            get {
+                return this.userNamePasswordFileAuthenticationField;
+            }
+            set {
+                this.userNamePasswordFileAuthenticationField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool macInNonRequestURI {
+            get {
+                return this.macInNonRequestURIField;
+            }
+            set {
+                this.macInNonRequestURIField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string macFormatInNonRequestURI {
+            get {
+                return this.macFormatInNonRequestURIField;
+            }
+            set {
+                this.macFormatInNonRequestURIField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string accessUrl {
+            get {
+                return this.accessUrlField;
+            }
+            set {
+                this.accessUrlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string repositoryUrl {
+            get {
+                return this.repositoryUrlField;
+            }
+            set {
+                this.repositoryUrlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string templateUrl {
+            get {
+                return this.templateUrlField;
+            }
+            set {
+                this.templateUrlField = value;
+            }
+        }
+    }
+}

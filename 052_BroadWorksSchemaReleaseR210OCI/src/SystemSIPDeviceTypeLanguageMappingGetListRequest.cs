@@ -1,0 +1,28 @@
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class SystemSIPDeviceTypeLanguageMappingGetListRequest : OCIRequest
+    {
+        private string deviceTypeField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string deviceType
+        {
+            get
+            {
+                return this.deviceTypeField;
+            }
+            set
+            {
+                this.deviceTypeField = value;
+            }
+        }
+    }
+}

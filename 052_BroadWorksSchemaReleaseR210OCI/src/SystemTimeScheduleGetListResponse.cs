@@ -1,0 +1,27 @@
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SystemTimeScheduleGetListResponse : OCIDataResponse
+    {
+        private string[] timeScheduleField;
+
+        [System.Xml.Serialization.XmlElementAttribute("timeSchedule", DataType = "token")]
+        public string[] timeSchedule
+        {
+            get
+            {
+                return this.timeScheduleField;
+            }
+            set
+            {
+                this.timeScheduleField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SystemVirtualOnNetCallTypeDeleteRequest : OCIRequest {
+        
+        private string virtualOnNetCallTypeNameField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string virtualOnNetCallTypeName {
+            get {
+                return this.virtualOnNetCallTypeNameField;
+            }
+            set {
+                this.virtualOnNetCallTypeNameField = value;
+            }
+        }
+    }
+}

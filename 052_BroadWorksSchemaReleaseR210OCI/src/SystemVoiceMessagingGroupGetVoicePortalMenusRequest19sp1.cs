@@ -1,0 +1,27 @@
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SystemVoiceMessagingGroupGetVoicePortalMenusRequest19sp1 : OCIRequest
+    {
+        private bool getDefaultMenuKeysField;
+
+        /// <remarks/>
+        public bool getDefaultMenuKeys
+        {
+            get
+            {
+                return this.getDefaultMenuKeysField;
+            }
+            set
+            {
+                this.getDefaultMenuKeysField = value;
+            }
+        }
+    }
+}

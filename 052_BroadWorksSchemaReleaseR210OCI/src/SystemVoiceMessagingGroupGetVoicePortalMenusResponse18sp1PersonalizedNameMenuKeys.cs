@@ -1,0 +1,71 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SystemVoiceMessagingGroupGetVoicePortalMenusResponse18sp1PersonalizedNameMenuKeys {
+        
+        private string recordNewPersonalizedNameField;
+        
+        private string listenToCurrentPersonalizedNameField;
+        
+        private string deletePersonalizedNameField;
+        
+        private string returnToPreviousMenuField;
+        
+        private string repeatMenuField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string recordNewPersonalizedName {
+            get {
+                return this.recordNewPersonalizedNameField;
+            }
+            set {
+                this.recordNewPersonalizedNameField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string listenToCurrentPersonalizedName {
+            get {
+                return this.listenToCurrentPersonalizedNameField;
+            }
+            set {
+                this.listenToCurrentPersonalizedNameField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string deletePersonalizedName {
+            get {
+                return this.deletePersonalizedNameField;
+            }
+            set {
+                this.deletePersonalizedNameField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string returnToPreviousMenu {
+            get {
+                return this.returnToPreviousMenuField;
+            }
+            set {
+                this.returnToPreviousMenuField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string repeatMenu {
+            get {
+                return this.repeatMenuField;
+            }
+            set {
+                this.repeatMenuField = value;
+            }
+        }
+    }
+}

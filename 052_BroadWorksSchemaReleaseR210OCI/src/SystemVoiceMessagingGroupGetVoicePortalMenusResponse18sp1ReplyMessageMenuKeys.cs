@@ -1,0 +1,95 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SystemVoiceMessagingGroupGetVoicePortalMenusResponse18sp1ReplyMessageMenuKeys {
+        
+        private string sendReplyToCallerField;
+        
+        private string changeCurrentReplyField;
+        
+        private string listenToCurrentReplyField;
+        
+        private string setOrClearUrgentIndicatorField;
+        
+        private string setOrClearConfidentialIndicatorField;
+        
+        private string returnToPreviousMenuField;
+        
+        private string repeatMenuField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string sendReplyToCaller {
+            get {
+                return this.sendReplyToCallerField;
+            }
+            set {
+                this.sendReplyToCallerField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string changeCurrentReply {
+            get {
+                return this.changeCurrentReplyField;
+            }
+            set {
+                this.changeCurrentReplyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string listenToCurrentReply {
+            get {
+                return this.listenToCurrentReplyField;
+            }
+            set {
+                this.listenToCurrentReplyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string setOrClearUrgentIndicator {
+            get {
+                return this.setOrClearUrgentIndicatorField;
+            }
+            set {
+                this.setOrClearUrgentIndicatorField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string setOrClearConfidentialIndicator {
+            get {
+                return this.setOrClearConfidentialIndicatorField;
+            }
+            set {
+                this.setOrClearConfidentialIndicatorField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string returnToPreviousMenu {
+            get {
+                return this.returnToPreviousMenuField;
+            }
+            set {
+                this.returnToPreviousMenuField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string repeatMenu {
+            get {
+                return this.repeatMenuField;
+            }
+            set {
+                this.repeatMenuField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,93 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public partial class SystemVoiceMessagingGroupModifyVoicePortalMenusRequest19FaxMessagingMenuKeys {
+        
+        private string saveFaxMessageAndSkipToNextField;
+        
+        private string previousFaxMessageField;
+        
+        private string playEnvelopeField;
+        
+        private string nextFaxMessageField;
+        
+        private string deleteFaxMessageField;
+        
+        private string printFaxMessageField;
+        
+        private string returnToPreviousMenuField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", IsNullable=true)]
+        public string saveFaxMessageAndSkipToNext {
+            get {
+                return this.saveFaxMessageAndSkipToNextField;
+            }
+            set {
+                this.saveFaxMessageAndSkipToNextField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", IsNullable=true)]
+        public string previousFaxMessage {
+            get {
+                return this.previousFaxMessageField;
+            }
+            set {
+                this.previousFaxMessageField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", IsNullable=true)]
+        public string playEnvelope {
+            get {
+                return this.playEnvelopeField;
+            }
+            set {
+                this.playEnvelopeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", IsNullable=true)]
+        public string nextFaxMessage {
+            get {
+                return this.nextFaxMessageField;
+            }
+            set {
+                this.nextFaxMessageField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", IsNullable=true)]
+        public string deleteFaxMessage {
+            get {
+                return this.deleteFaxMessageField;
+            }
+            set {
+                this.deleteFaxMessageField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", IsNullable=true)]
+        public string printFaxMessage {
+            get {
+                return this.printFaxMessageField;
+            }
+            set {
+                this.printFaxMessageField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", IsNullable=true)]
+        public string returnToPreviousMenu {
+            get {
+                return this.returnToPreviousMenuField;
+            }
+            set {
+                this.returnToPreviousMenuField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,64 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public partial class SystemVoiceMessagingGroupModifyVoicePortalMenusRequest19GreetingsMenuKeys {
+        
+        private string personalizedNameField;
+        
+        private string conferenceGreetingField;
+        
+        private string returnToPreviousMenuField;
+        
+        private string repeatMenuField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", IsNullable=true)]
+        public string personalizedName {
+            get {
+                return this.personalizedNameField;
+            }
+            set {
+                this.personalizedNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", IsNullable=true)]
+        public string conferenceGreeting {
+            get {
+                return this.conferenceGreetingField;
+            }
+            set {
+                this.conferenceGreetingField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string returnToPreviousMenu {
+            get {
+                return this.returnToPreviousMenuField;
+            }
+            set {
+                this.returnToPreviousMenuField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", IsNullable=true)]
+        public string repeatMenu {
+            get {
+                return this.repeatMenuField;
+            }
+            set {
+                this.repeatMenuField = value;
+            }
+        }
+    }
+}

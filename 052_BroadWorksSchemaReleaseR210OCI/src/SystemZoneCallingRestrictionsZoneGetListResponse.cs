@@ -1,0 +1,23 @@
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SystemZoneCallingRestrictionsZoneGetListResponse : OCIDataResponse
+    {
+        private OCITable zoneTableField;
+
+        public OCITable zoneTable
+        {
+            get
+            {
+                return this.zoneTableField;
+            }
+            set
+            {
+                this.zoneTableField = value;
+            }
+        }
+    }
+}

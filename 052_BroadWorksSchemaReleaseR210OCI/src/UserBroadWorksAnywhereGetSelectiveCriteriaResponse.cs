@@ -1,0 +1,32 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class UserBroadWorksAnywhereGetSelectiveCriteriaResponse : OCIDataResponse {
+        
+        private TimeSchedule timeScheduleField;
+        
+        private CriteriaFromDn fromDnCriteriaField;
+        
+        public TimeSchedule timeSchedule {
+            get {
+                return this.timeScheduleField;
+            }
+            set {
+                this.timeScheduleField = value;
+            }
+        }
+        
+        public CriteriaFromDn fromDnCriteria {
+            get {
+                return this.fromDnCriteriaField;
+            }
+            set {
+                this.fromDnCriteriaField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class UserCallCenterAgentDetailsGetRequest : OCIRequest {
+        
+        private string agentUserIdField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string agentUserId {
+            get {
+                return this.agentUserIdField;
+            }
+            set {
+                this.agentUserIdField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class UserCallNotifyGetCriteriaRequest21 : OCIRequest {
+        private string userIdField;
+        
+        private string criteriaNameField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string userId {
+            get {
+                return this.userIdField;
+            }
+            set {
+                this.userIdField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string criteriaName {
+            get {
+                return this.criteriaNameField;
+            }
+            set {
+                this.criteriaNameField = value;
+            }
+        }
+    }
+}

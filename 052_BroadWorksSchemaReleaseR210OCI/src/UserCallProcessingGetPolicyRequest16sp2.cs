@@ -1,0 +1,28 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    /// <comment>
+    /// Get the user level call processing policy for a user.
+    /// The response is either a UserCallProcessingGetPolicyResponse16sp2 or an ErrorResponse.
+    /// Replaced by: UserCallProcessingGetPolicyRequest17sp4
+    /// </comment>
+    [System.Serializable()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    public partial class UserCallProcessingGetPolicyRequest16sp2 : OCIRequest {
+        
+        private string userIdField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string userId {
+            get {
+                return this.userIdField;
+            }
+            set {
+                this.userIdField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,39 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class UserCollaborateInstantRoomParametersGetResponse : OCIDataResponse {
+        private CollaborateRoomAttendeeNotification attendeeNotificationField;
+        private bool endCollaborateRoomSessionOnOwnerExitField;
+        private bool ownerRequiredField;
+        /// <remarks/>
+        public CollaborateRoomAttendeeNotification attendeeNotification {
+            get {
+                return this.attendeeNotificationField;
+            }
+            set {
+                this.attendeeNotificationField = value;
+            }
+        }
+        /// <remarks/>
+        public bool endCollaborateRoomSessionOnOwnerExit {
+            get {
+                return this.endCollaborateRoomSessionOnOwnerExitField;
+            }
+            set {
+                this.endCollaborateRoomSessionOnOwnerExitField = value;
+            }
+        }
+        /// <remarks/>
+        public bool ownerRequired {
+            get {
+                return this.ownerRequiredField;
+            }
+            set {
+                this.ownerRequiredField = value;
+            }
+        }
+    }
+}

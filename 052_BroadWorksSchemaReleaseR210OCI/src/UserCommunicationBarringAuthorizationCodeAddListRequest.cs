@@ -1,0 +1,46 @@
+using System.Xml.Serialization;
+using System;
+
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class UserCommunicationBarringAuthorizationCodeAddListRequest : OCIRequest
+    {
+
+        private string userIdField;
+
+        private CommunicationBarringAuthorizationCodeEntry[] codeField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+        public string userId
+        {
+            get
+            {
+                return this.userIdField;
+            }
+            set
+            {
+                this.userIdField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("code")]
+        public CommunicationBarringAuthorizationCodeEntry[] code
+        {
+            get
+            {
+                return this.codeField;
+            }
+            set
+            {
+                this.codeField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Xml.Serialization;
+using System;
+
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class UserDeleteRequest : OCIRequest
+    {
+
+        private string userIdField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+        public string userId
+        {
+            get
+            {
+                return this.userIdField;
+            }
+            set
+            {
+                this.userIdField = value;
+            }
+        }
+    }
+}

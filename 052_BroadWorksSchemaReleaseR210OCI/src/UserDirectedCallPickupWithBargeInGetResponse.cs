@@ -1,0 +1,27 @@
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+	using System.Xml.Serialization;
+
+	/// <remarks/>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	public partial class UserDirectedCallPickupWithBargeInGetResponse : OCIDataResponse
+	{
+		private bool enableBargeInWarningToneField;
+
+		/// <remarks/>
+		public bool enableBargeInWarningTone
+		{
+			get
+			{
+				return this.enableBargeInWarningToneField;
+			}
+			set
+			{
+				this.enableBargeInWarningToneField = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,35 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class UserEnhancedCallLogsGetListResponse20 : OCIDataResponse {
+        
+        private int totalNumberOfRowsField;
+        
+        private object itemField;
+        
+        public int totalNumberOfRows {
+            get {
+                return this.totalNumberOfRowsField;
+            }
+            set {
+                this.totalNumberOfRowsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("extendedEntry", typeof(UserEnhancedCallLogsGetListResponse20ExtendedEntry))]
+        [System.Xml.Serialization.XmlElementAttribute("legacyEntry", typeof(UserEnhancedCallLogsGetListResponse20LegacyEntry))]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+            }
+        }
+    }
+}

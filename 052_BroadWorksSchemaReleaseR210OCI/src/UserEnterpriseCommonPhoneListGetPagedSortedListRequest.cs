@@ -1,0 +1,106 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class UserEnterpriseCommonPhoneListGetPagedSortedListRequest : OCIRequest {
+        
+        private string userIdField;
+        
+        private ResponsePagingControl responsePagingControlField;
+        
+        private SortCriteria itemField;
+        
+        private bool searchCriteriaModeOrField;
+        
+        private bool searchCriteriaModeOrFieldSpecified;
+        
+        private SearchCriteriaEnterpriseCommonPhoneListName[] searchCriteriaEnterpriseCommonPhoneListNameField;
+        
+        private SearchCriteriaEnterpriseCommonPhoneListNumber[] searchCriteriaEnterpriseCommonPhoneListNumberField;
+        
+        public UserEnterpriseCommonPhoneListGetPagedSortedListRequest() {
+            this.searchCriteriaModeOrField = true;
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string userId {
+            get {
+                return this.userIdField;
+            }
+            set {
+                this.userIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ResponsePagingControl responsePagingControl {
+            get {
+                return this.responsePagingControlField;
+            }
+            set {
+                this.responsePagingControlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("sortByEnterpriseCommonPhoneListName", typeof(SortByEnterpriseCommonPhoneListName))]
+        [System.Xml.Serialization.XmlElementAttribute("sortByEnterpriseCommonPhoneListNumber", typeof(SortByEnterpriseCommonPhoneListNumber))]
+        public SortCriteria Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool searchCriteriaModeOr {
+            get {
+                return this.searchCriteriaModeOrField;
+            }
+            set {
+                this.searchCriteriaModeOrField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool searchCriteriaModeOrSpecified {
+            get {
+                return this.searchCriteriaModeOrFieldSpecified;
+            }
+            set {
+                this.searchCriteriaModeOrFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("searchCriteriaEnterpriseCommonPhoneListName")]
+        public SearchCriteriaEnterpriseCommonPhoneListName[] searchCriteriaEnterpriseCommonPhoneListName {
+            get {
+                return this.searchCriteriaEnterpriseCommonPhoneListNameField;
+            }
+            set {
+                this.searchCriteriaEnterpriseCommonPhoneListNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("searchCriteriaEnterpriseCommonPhoneListNumber")]
+        public SearchCriteriaEnterpriseCommonPhoneListNumber[] searchCriteriaEnterpriseCommonPhoneListNumber {
+            get {
+                return this.searchCriteriaEnterpriseCommonPhoneListNumberField;
+            }
+            set {
+                this.searchCriteriaEnterpriseCommonPhoneListNumberField = value;
+            }
+        }
+    }
+}

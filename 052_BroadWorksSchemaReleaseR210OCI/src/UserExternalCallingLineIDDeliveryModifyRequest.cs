@@ -1,0 +1,40 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class UserExternalCallingLineIDDeliveryModifyRequest : OCIRequest {
+        private string userIdField;
+        private bool isActiveField;
+        private bool isActiveFieldSpecified;
+        [System.Xml.Serialization.XmlElement(DataType="token")]
+        public string userId {
+            get {
+                return this.userIdField;
+            }
+            set {
+                this.userIdField = value;
+            }
+        }
+        public bool isActive {
+            get {
+                return this.isActiveField;
+            }
+            set {
+                this.isActiveField = value;
+            }
+        }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool isActiveSpecified {
+            get {
+                return this.isActiveFieldSpecified;
+            }
+            set {
+                this.isActiveFieldSpecified = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    /// <comment>
+    /// Get a user's Fax Messaging settings.
+    /// The response is either UserFaxMessagingGetResponse or ErrorResponse.
+    /// </comment>
+    [System.Serializable()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    public partial class UserFaxMessagingGetRequest : OCIRequest {
+        
+        private string userIdField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string userId {
+            get {
+                return this.userIdField;
+            }
+            set {
+                this.userIdField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class UserFaxMessagingGetRequest17sp1 : OCIRequest {
+        private string userIdField;
+        [System.Xml.Serialization.XmlElement(DataType="token")]
+        public string userId {
+            get {
+                return this.userIdField;
+            }
+            set {
+                this.userIdField = value;
+            }
+        }
+    }
+}

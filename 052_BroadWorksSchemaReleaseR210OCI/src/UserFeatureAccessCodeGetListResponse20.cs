@@ -1,0 +1,23 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class UserFeatureAccessCodeGetListResponse20 : OCIDataResponse {
+        
+        private FeatureAccessCodeEntry[] featureAccessCodeField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("featureAccessCode")]
+        public FeatureAccessCodeEntry[] featureAccessCode {
+            get {
+                return this.featureAccessCodeField;
+            }
+            set {
+                this.featureAccessCodeField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class UserFeatureAccessCodeModifyListRequest : OCIRequest {
+        
+        private string userIdField;
+        
+        private UserFeatureAccessCodeModifyEntry[] featureAccessCodeField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string userId {
+            get {
+                return this.userIdField;
+            }
+            set {
+                this.userIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("featureAccessCode")]
+        public UserFeatureAccessCodeModifyEntry[] featureAccessCode {
+            get {
+                return this.featureAccessCodeField;
+            }
+            set {
+                this.featureAccessCodeField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,291 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    /// <comment>
+    /// Modify a holiday schedule.
+    /// The response is either SuccessResponse or ErrorResponse.
+    /// </comment>
+    [System.Serializable()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    public partial class UserHolidayScheduleModifyRequest : OCIRequest {
+        
+        private string userIdField;
+        
+        private string holidayScheduleNameField;
+        
+        private string newHolidayScheduleNameField;
+        
+        private Holiday holiday01Field;
+        
+        private Holiday holiday02Field;
+        
+        private Holiday holiday03Field;
+        
+        private Holiday holiday04Field;
+        
+        private Holiday holiday05Field;
+        
+        private Holiday holiday06Field;
+        
+        private Holiday holiday07Field;
+        
+        private Holiday holiday08Field;
+        
+        private Holiday holiday09Field;
+        
+        private Holiday holiday10Field;
+        
+        private Holiday holiday11Field;
+        
+        private Holiday holiday12Field;
+        
+        private Holiday holiday13Field;
+        
+        private Holiday holiday14Field;
+        
+        private Holiday holiday15Field;
+        
+        private Holiday holiday16Field;
+        
+        private Holiday holiday17Field;
+        
+        private Holiday holiday18Field;
+        
+        private Holiday holiday19Field;
+        
+        private Holiday holiday20Field;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string userId {
+            get {
+                return this.userIdField;
+            }
+            set {
+                this.userIdField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string holidayScheduleName {
+            get {
+                return this.holidayScheduleNameField;
+            }
+            set {
+                this.holidayScheduleNameField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string newHolidayScheduleName {
+            get {
+                return this.newHolidayScheduleNameField;
+            }
+            set {
+                this.newHolidayScheduleNameField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public Holiday holiday01 {
+            get {
+                return this.holiday01Field;
+            }
+            set {
+                this.holiday01Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public Holiday holiday02 {
+            get {
+                return this.holiday02Field;
+            }
+            set {
+                this.holiday02Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public Holiday holiday03 {
+            get {
+                return this.holiday03Field;
+            }
+            set {
+                this.holiday03Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public Holiday holiday04 {
+            get {
+                return this.holiday04Field;
+            }
+            set {
+                this.holiday04Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public Holiday holiday05 {
+            get {
+                return this.holiday05Field;
+            }
+            set {
+                this.holiday05Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public Holiday holiday06 {
+            get {
+                return this.holiday06Field;
+            }
+            set {
+                this.holiday06Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public Holiday holiday07 {
+            get {
+                return this.holiday07Field;
+            }
+            set {
+                this.holiday07Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public Holiday holiday08 {
+            get {
+                return this.holiday08Field;
+            }
+            set {
+                this.holiday08Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public Holiday holiday09 {
+            get {
+                return this.holiday09Field;
+            }
+            set {
+                this.holiday09Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public Holiday holiday10 {
+            get {
+                return this.holiday10Field;
+            }
+            set {
+                this.holiday10Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public Holiday holiday11 {
+            get {
+                return this.holiday11Field;
+            }
+            set {
+                this.holiday11Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public Holiday holiday12 {
+            get {
+                return this.holiday12Field;
+            }
+            set {
+                this.holiday12Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public Holiday holiday13 {
+            get {
+                return this.holiday13Field;
+            }
+            set {
+                this.holiday13Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public Holiday holiday14 {
+            get {
+                return this.holiday14Field;
+            }
+            set {
+                this.holiday14Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public Holiday holiday15 {
+            get {
+                return this.holiday15Field;
+            }
+            set {
+                this.holiday15Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public Holiday holiday16 {
+            get {
+                return this.holiday16Field;
+            }
+            set {
+                this.holiday16Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public Holiday holiday17 {
+            get {
+                return this.holiday17Field;
+            }
+            set {
+                this.holiday17Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public Holiday holiday18 {
+            get {
+                return this.holiday18Field;
+            }
+            set {
+                this.holiday18Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public Holiday holiday19 {
+            get {
+                return this.holiday19Field;
+            }
+            set {
+                this.holiday19Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public Holiday holiday20 {
+            get {
+                return this.holiday20Field;
+            }
+            set {
+                this.holiday20Field = value;
+            }
+        }
+    }
+}

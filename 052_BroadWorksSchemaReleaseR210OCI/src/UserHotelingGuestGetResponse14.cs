@@ -1,0 +1,99 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class UserHotelingGuestGetResponse14 : OCIDataResponse {
+        
+        private bool isActiveField;
+        
+        private int associationLimitHoursField;
+        
+        private string hostUserIdField;
+        
+        private string hostLastNameField;
+        
+        private string hostFirstNameField;
+        
+        private System.DateTime hostAssociationDateTimeField;
+
+        private bool hostAssociationDateTimeFieldSpecified;
+
+        /// <remarks/>
+        public bool isActive {
+            get {
+                return this.isActiveField;
+            }
+            set {
+                this.isActiveField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int associationLimitHours {
+            get {
+                return this.associationLimitHoursField;
+            }
+            set {
+                this.associationLimitHoursField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string hostUserId {
+            get {
+                return this.hostUserIdField;
+            }
+            set {
+                this.hostUserIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string hostLastName {
+            get {
+                return this.hostLastNameField;
+            }
+            set {
+                this.hostLastNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string hostFirstName {
+            get {
+                return this.hostFirstNameField;
+            }
+            set {
+                this.hostFirstNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public System.DateTime hostAssociationDateTime {
+            get {
+                return this.hostAssociationDateTimeField;
+            }
+            set {
+                this.hostAssociationDateTimeField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool hostAssociationDateTimeSpecified {
+            get {
+                return this.hostAssociationDateTimeFieldSpecified;
+            }
+            set {
+                this.hostAssociationDateTimeFieldSpecified = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,149 @@
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class UserHotelingHostModifyRequest : OCIRequest {
+        private string userIdField;
+
+        private bool isActiveField;
+
+        private bool isActiveFieldSpecified;
+
+        private bool enforceAssociationLimitField;
+
+        private bool enforceAssociationLimitFieldSpecified;
+
+        private int associationLimitHoursField;
+
+        private bool associationLimitHoursFieldSpecified;
+
+        private HotelingHostAccessLevel accessLevelField;
+
+        private bool accessLevelFieldSpecified;
+
+        private bool removeGuestAssociationField;
+
+        private bool removeGuestAssociationFieldSpecified;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string userId {
+            get {
+                return this.userIdField;
+            }
+            set {
+                this.userIdField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool isActive {
+            get {
+                return this.isActiveField;
+            }
+            set {
+                this.isActiveField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool isActiveSpecified {
+            get {
+                return this.isActiveFieldSpecified;
+            }
+            set {
+                this.isActiveFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool enforceAssociationLimit {
+            get {
+                return this.enforceAssociationLimitField;
+            }
+            set {
+                this.enforceAssociationLimitField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool enforceAssociationLimitSpecified {
+            get {
+                return this.enforceAssociationLimitFieldSpecified;
+            }
+            set {
+                this.enforceAssociationLimitFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        public int associationLimitHours {
+            get {
+                return this.associationLimitHoursField;
+            }
+            set {
+                this.associationLimitHoursField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool associationLimitHoursSpecified {
+            get {
+                return this.associationLimitHoursFieldSpecified;
+            }
+            set {
+                this.associationLimitHoursFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        public HotelingHostAccessLevel accessLevel {
+            get {
+                return this.accessLevelField;
+            }
+            set {
+                this.accessLevelField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool accessLevelSpecified {
+            get {
+                return this.accessLevelFieldSpecified;
+            }
+            set {
+                this.accessLevelFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool removeGuestAssociation {
+            get {
+                return this.removeGuestAssociationField;
+            }
+            set {
+                this.removeGuestAssociationField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool removeGuestAssociationSpecified {
+            get {
+                return this.removeGuestAssociationFieldSpecified;
+            }
+            set {
+                this.removeGuestAssociationFieldSpecified = value;
+            }
+        }
+    }
+}

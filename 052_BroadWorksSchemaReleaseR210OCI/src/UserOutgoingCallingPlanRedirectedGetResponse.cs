@@ -1,0 +1,36 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class UserOutgoingCallingPlanRedirectedGetResponse : OCIDataResponse {
+        
+        private bool useCustomSettingsField;
+        
+        private OutgoingCallingPlanRedirectedPermissions userPermissionsField;
+        
+        /// <remarks/>
+        public bool useCustomSettings {
+            get {
+                return this.useCustomSettingsField;
+            }
+            set {
+                this.useCustomSettingsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public OutgoingCallingPlanRedirectedPermissions userPermissions {
+            get {
+                return this.userPermissionsField;
+            }
+            set {
+                this.userPermissionsField = value;
+            }
+        }
+    }
+}

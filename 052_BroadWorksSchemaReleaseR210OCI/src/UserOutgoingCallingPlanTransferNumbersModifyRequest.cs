@@ -1,0 +1,75 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0.OCI
+{
+/**
+ * Modify the user's interface settings to control which numbers are allowed when an 
+ * outgoing call is placed or redirected.
+ * This command only works for Department Administrators and users.
+ * A Department Administrator is allowed to adjust the settings for all users
+ * in any department that they manage.
+ * Regular users are only allowed to change their own settings; they are not
+ * allowed to identify a different user. When a regular user issues this 
+ * command, the system applies it to the user associated with the current login
+ * session.
+ *
+ * The response is either a SuccessResponse or an ErrorResponse.
+ *
+ * Contains the following elements:
+ *
+ */
+[Serializable()]
+[DesignerCategory("code")]
+[DebuggerStepThrough()]
+[System.CodeDom.Compiler.GeneratedCode("xsd", "4.6.1055.0")]
+public partial class UserOutgoingCallingPlanTransferNumbersModifyRequest : OCIRequest
+{
+	private string userIdField;
+	private bool useCustomSettingsField;
+	private bool useCustomSettingsFieldSpecified;
+	private OutgoingCallingPlanTransferNumbersModify userNumbersField;
+
+[XmlElement(DataType = "token")]
+public string userId {
+		get {
+			return this.userIdField;
+		}
+		set {
+			this.userIdField = value;
+		}
+	}
+
+public bool useCustomSettings {
+		get {
+			return this.useCustomSettingsField;
+		}
+		set {
+			this.useCustomSettingsField = value;
+		}
+	}
+
+[XmlIgnore]
+public bool useCustomSettingsSpecified {
+		get {
+			return this.useCustomSettingsFieldSpecified;
+		}
+		set {
+			this.useCustomSettingsFieldSpecified = value;
+		}
+	}
+
+public OutgoingCallingPlanTransferNumbersModify userNumbers {
+		get {
+			return this.userNumbersField;
+		}
+		set {
+			this.userNumbersField = value;
+		}
+	}
+}
+}

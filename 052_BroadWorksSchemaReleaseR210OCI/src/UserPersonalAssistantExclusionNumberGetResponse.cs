@@ -1,0 +1,25 @@
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0.OCI {
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public partial class UserPersonalAssistantExclusionNumberGetResponse : OCIDataResponse {
+    
+    private string descriptionField;
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute(DataType="token", IsNullable=true)]
+    public string description {
+        get {
+            return this.descriptionField;
+        }
+        set {
+            this.descriptionField = value;
+        }
+    }
+}
+}

@@ -1,0 +1,38 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+	using System.Xml.Serialization;
+
+
+	/// <remarks/>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	public class UserPersonalPhoneListAddListRequest : OCIRequest {
+
+		private string userIdField;
+
+		private PhoneListEntry[] entryField;
+
+		/// <remarks/>
+		[System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+		public string userId {
+			get {
+				return this.userIdField;
+			}
+			set {
+				this.userIdField = value;
+			}
+		}
+
+		/// <remarks/>
+		[System.Xml.Serialization.XmlElementAttribute("entry")]
+		public PhoneListEntry[] entry {
+			get {
+				return this.entryField;
+			}
+			set {
+				this.entryField = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,35 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class UserScheduleGetEventDetailListRequest : OCIRequest {
+        
+        private string userIdField;
+        
+        private ScheduleGlobalKey scheduleGlobalKeyField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string userId {
+            get {
+                return this.userIdField;
+            }
+            set {
+                this.userIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ScheduleGlobalKey scheduleGlobalKey {
+            get {
+                return this.scheduleGlobalKeyField;
+            }
+            set {
+                this.scheduleGlobalKeyField = value;
+            }
+        }
+    }
+}

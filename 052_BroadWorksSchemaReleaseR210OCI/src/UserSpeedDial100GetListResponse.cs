@@ -1,0 +1,34 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class UserSpeedDial100GetListResponse : OCIDataResponse {
+        
+        private string prefixField;
+        
+        private SpeedDial100Entry[] speedDialEntryField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string prefix {
+            get {
+                return this.prefixField;
+            }
+            set {
+                this.prefixField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("speedDialEntry")]
+        public SpeedDial100Entry[] speedDialEntry {
+            get {
+                return this.speedDialEntryField;
+            }
+            set {
+                this.speedDialEntryField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,36 @@
+namespace BroadWorksSchema.Release.R21_0.OCI {
+    using System.Xml.Serialization;
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class UserTerminatingAlternateTrunkIdentityModifyRequest : OCIRequest {
+        
+        private string userIdField;
+        
+        private string terminatingTrunkIdentityField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string userId {
+            get {
+                return this.userIdField;
+            }
+            set {
+                this.userIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token", IsNullable=true)]
+        public string terminatingTrunkIdentity {
+            get {
+                return this.terminatingTrunkIdentityField;
+            }
+            set {
+                this.terminatingTrunkIdentityField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System.Xml.Serialization;
+
+namespace BroadWorksSchema.Release.R21_0.OCI {
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class UserVoiceMessagingUserGetDistributionListResponse : OCIDataResponse {
+
+        private string descriptionField;
+
+        private string[] phoneNumberField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("phoneNumber", DataType="token")]
+        public string[] phoneNumber {
+            get {
+                return this.phoneNumberField;
+            }
+            set {
+                this.phoneNumberField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Windows.Forms;
+using Brivevan.Cs.Lib.Model;
+using Brivevan.Cs.Lib.Utility;
+using Brivevan.Cs.Mod.CallAction.action;
+using Brivevan.Cs.Mod.CallAction.action.callaction;
+
+namespace Brivevan.Cs.Mod.CallAction.action
+{
+    public class ProgramActivation : BaseAction
+    {
+        public ProgramActivation()
+            : base()
+        {
+
+        }
+
+        /// <summary>
+        /// Nothing runs for this action; the call data passed in is left unused.
+        /// </summary>
+        protected override void Process(ActionData actionData)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brivevan.Cs.Mod.CallAction.device.events
+{
+    /// <summary>
+    /// Holds no data; only its type carries meaning.
+    /// </summary>
+    public class SwitchParkMessage
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using System.Diagnostics;
+using System.Net.NetworkInformation;
+using System.Windows.Forms;
+using Brivevan.Cs.Mod.UserInterfaceWindow;
+using Brivevan.Cs.Mod.UserInterfaceWindow.BindableComponents;
+
+namespace Brivevan.Cs.Mod.Switch.ActiveChannelView.ViewModels {
+    /// <summary>
+    /// Has the same name as the delegate in NewTransferWindow.ViewModels, so code importing both
+    /// must qualify it.
+    /// </summary>
+    public delegate void RequiresAttention(bool attention);
+
+}

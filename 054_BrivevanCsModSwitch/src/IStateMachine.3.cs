@@ -1,0 +1,7 @@
+namespace Brivevan.Cs.Mod.Switch
+{
+	public interface IStateMachine : ICore, IQueueManager, IConnectionManager, ICallManager
+	{
+
+	}
+}

@@ -1,0 +1,23 @@
+using System.Windows;
+
+namespace Brivevan.Cs.Mod.Switch.ReasonCodes.ViewModels
+{
+    public class Extensions
+    {
+        /// <summary>
+        /// Attached flag that is false unless set; AffectsRender makes WPF re-render the element
+        /// when the value changes.
+        /// </summary>
+        public static readonly DependencyProperty MultiSelectProperty = DependencyProperty.RegisterAttached(
+            "MultiSelect", typeof(bool), typeof(Extensions), new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.AffectsRender));
+
+        public static void SetMultiSelect(UIElement element, bool value)
+        {
+            element.SetValue(MultiSelectProperty, value);
+        }
+        public static bool GetMultiSelect(UIElement element)
+        {
+            return (bool)element.GetValue(MultiSelectProperty);
+        }
+    }
+}

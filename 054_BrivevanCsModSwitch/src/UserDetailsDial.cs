@@ -1,0 +1,6 @@
+namespace Brivevan.Cs.Mod.Switch
+{
+    public class UserDetailsDial
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace Brivevan.Cs.Mod.User.InnerTypes
+{
+
+    /// <summary>
+    /// AD is 0 and so is the default of an unset SourceType.
+    /// </summary>
+    public enum SourceType
+    {
+        AD,
+        Custom
+    }
+}

@@ -1,0 +1,17 @@
+namespace Brivevan.Cs.Mod.User.InnerTypes
+{
+    /// <summary>
+    /// Members are numbered from 0 in declaration order, so inserting or reordering changes their
+    /// numbers.
+    /// </summary>
+    public enum SyncName
+    {
+        BroadWork,
+        Custom,
+        CustomGroup,
+        Domino,
+        Exchange,
+        NA,
+        ZyDesk
+    }
+}
