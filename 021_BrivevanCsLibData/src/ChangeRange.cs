@@ -8,6 +8,9 @@ namespace Brivevan.Cs.Lib.Data {
 	public enum ChangeRange {
 		None,
 		SenderOnly,
-		All
+		All,
+		Local,
+		Global,
+		CallerData
 	}
 }

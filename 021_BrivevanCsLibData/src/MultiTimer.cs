@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Timers;
-using Brivevan.Cs.Lib.Error;
 
 namespace Brivevan.Cs.Lib.Data
 {

@@ -107,7 +107,7 @@ namespace Brivevan.Common.Utilities.Threading
             }
         }
 
-        internal static void SetStackTrace(bool monitorenter, object monitorobj)
+        public static void SetStackTrace(bool monitorenter, object monitorobj)
         {
             if (monitorenter)
             {

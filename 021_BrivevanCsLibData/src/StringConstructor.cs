@@ -4,7 +4,7 @@ using System.Threading;
 using NLog;
 using Brivevan.Common.Utilities.Threading;
 
-namespace Brivevan.Common.Base.Sockets {
+namespace Brivevan.Cs.Lib.Data {
 	public class StringConstructor {
 		private static readonly NLog.Logger _logger = NLog.LogManager.GetCurrentClassLogger();
 

@@ -1,0 +1,99 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Brivevan.Cs.Lib.Data;
+using Brivevan.Common.Utilities.Threading;
+using Xunit;
+using ZyLock = Brivevan.Cs.Lib.Data.ZyLock;
+
+namespace Zydesk.Tests
+{
+    public class LibDataTests
+    {
+        private enum Field { Any, Name, Number }
+
+        private class Config : ISearchConfig
+        {
+            public bool UseAndOr { get; set; }
+            public bool ShowAllWhenEmpty => true;
+            public bool HideFavoritesWhenSearch => false;
+            public bool UseWhitespaceAsWordDelimiter => true;
+            public bool UseSoundex => false;
+        }
+
+        [Fact]
+        public void LogWritesItsFileAndRaisesTheMessage()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "zylog" + Guid.NewGuid().ToString("N"));
+            LogMessage? seen = null;
+            LogEventHandler handler = e => seen = e.LogMessage;
+            Log.LogMessage += handler;
+            try
+            {
+                Log.Init(dir, "main", true, false, true, true);
+                Log.LogWarningTopLevel("Test", "line one\nline two");
+                Log.Stop();
+            }
+            finally
+            {
+                Log.LogMessage -= handler;
+            }
+            Assert.Equal(LogType.WARN, seen.Value.LogType);
+            string text = File.ReadAllText(Log.Filename);
+            Assert.Contains("Test\tWARN\tTop\tline one[nl]line two", text);
+        }
+
+        [Fact]
+        public void SoundexMatchesNamesThatSoundAlike()
+        {
+            Assert.Equal(Soundex.ToSoundexCode("Robert"), Soundex.ToSoundexCode("Rupert"));
+            Assert.NotEqual(Soundex.ToSoundexCode("Robert"), Soundex.ToSoundexCode("Hansen"));
+        }
+
+        [Fact]
+        public void SearchTreeSplitsAndsOnCommasAndOrsOnSpaces()
+        {
+            SearchTree<Field> tree = SearchTree<Field>.FromString("Peter, Hansen Jens", new Config { UseAndOr = true });
+            Assert.Equal(2, tree.Ands.Length);
+            Assert.Equal("peter", tree.Ands[0].Ors.Single().Token);
+            Assert.Equal(new[] { "hansen", "jens" }, tree.Ands[1].Ors.Select(o => o.Token).ToArray());
+        }
+
+        [Fact]
+        public void ZyLockHoldsTheMonitorUntilDisposed()
+        {
+            object gate = new object();
+            bool blockedWhileHeld;
+            using (ZyLock.Lock(gate, "test"))
+            {
+                blockedWhileHeld = !TryEnterElsewhere(gate);
+            }
+            Assert.True(blockedWhileHeld);
+            Assert.True(TryEnterElsewhere(gate));
+        }
+
+        private static bool TryEnterElsewhere(object gate)
+        {
+            bool entered = false;
+            Thread t = new Thread(() => { entered = Monitor.TryEnter(gate, 100); if (entered) Monitor.Exit(gate); });
+            t.Start();
+            t.Join();
+            return entered;
+        }
+
+        [Fact]
+        public void TaskQueueRunsASequentialTaskAfterEarlierOnes()
+        {
+            TaskQueue queue = new TaskQueue();
+            int parallelDone = 0;
+            int seenBySequential = -1;
+            ManualResetEvent done = new ManualResetEvent(false);
+            for (int i = 0; i < 4; i++)
+                queue.Queue(true, () => { Thread.Sleep(50); Interlocked.Increment(ref parallelDone); });
+            queue.Queue(false, () => { seenBySequential = parallelDone; done.Set(); });
+            Assert.True(done.WaitOne(5000));
+            Assert.Equal(4, seenBySequential);
+        }
+    }
+}
