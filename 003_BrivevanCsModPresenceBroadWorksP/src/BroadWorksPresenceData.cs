@@ -1218,3 +1218,66 @@ namespace Brivevan.Cs.Mod.Presence.BroadWorksPresence
         }
     }
 }
+
+namespace Brivevan.Cs.Mod.Presence.BroadWorksPresence
+{
+    /// <summary>
+    /// The state of one BroadWorks user as the presence feed sends it: calls, forwarding,
+    /// do-not-disturb, call-centre agent and services. Any part may be missing.
+    /// </summary>
+    [Serializable]
+    public class BroadWorksPresenceData
+    {
+        /// <summary>
+        /// The forward levels of the proxy requests, and the upper-case ones the presence feed
+        /// reports.
+        /// </summary>
+        public enum ForwardingLevel
+        {
+            None,
+            Normal,
+            Calendar,
+            Permanent,
+            Unknown,
+            external,
+            UNKNOWN,
+            NORMAL,
+            CALENDAR,
+            PERMANENT
+        }
+
+        public string BroadWorksUserID { get; set; }
+        public CallData Calls { get; set; }
+        public CallForwardingAlways CallForwardingAlways { get; set; }
+        public DoNotDisturb DoNotDisturb { get; set; }
+        public CallCenterAgent CallCenterAgent { get; set; }
+        public CallServices CallServices { get; set; }
+
+        public string AsBody()
+        {
+            return SerializeManager.SerializeObject(this, typeof(BroadWorksPresenceData), Encoding.UTF8);
+        }
+
+        /// <summary>
+        /// Returns null for a null or empty body (the last state of a user who went offline) and
+        /// for a body that does not parse.
+        /// </summary>
+        public static BroadWorksPresenceData FromBody(string body)
+        {
+            if (string.IsNullOrEmpty(body))
+            {
+                return null;
+            }
+
+            try
+            {
+                return (BroadWorksPresenceData) SerializeManager.DeserializeObject(body,
+                    typeof(BroadWorksPresenceData), Encoding.UTF8, null);
+            }
+            catch
+            {
+                return null;
+            }
+        }
+    }
+}

@@ -11,6 +11,7 @@ namespace Brivevan.Cs.Lib.Net.Sockets
     {
         Encoding Encoding { get; }
         string SocketLineSeperator { get; }
+        KeepAliveSettings KeepAliveSettings { get; }
         /// <summary>
         /// Creates a streamreader. 
         /// </summary>

@@ -25,6 +25,8 @@ namespace Brivevan.Cs.Lib.Net.Sockets
       }
     }
 
+    public KeepAliveSettings KeepAliveSettings { get; set; }
+
     public void CreateMessagingBuffer(out StringConstructor messageBuffer, out SocketStringReader socketReader)
     {
       messageBuffer = new XMLStringConstructor(this.Encoding);

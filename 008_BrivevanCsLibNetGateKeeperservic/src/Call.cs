@@ -21,7 +21,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
 			{
 				gatekeeper.SendMessage(
 					message: RecordCreate(callId),
-					messageHandler: message => callback(ParseSet(message)));
+					callback: message => callback(ParseSet(message)));
 			}
 			else
 			{

@@ -17,7 +17,9 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
         {
             Unknown,
             MyHuntGroups,
-            AllHuntGroups
+            AllHuntGroups,
+            MyHuntGroup = MyHuntGroups,
+            AllHuntGroup = AllHuntGroups
         }
 
         private const string LogId = "HuntGroups/GateKeeper";

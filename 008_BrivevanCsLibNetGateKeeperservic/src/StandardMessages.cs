@@ -11,6 +11,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
 
         Chat = 2,
 
-        Social = 3
+        Social = 3,
+        ProfileEmail = Mail
     }
 }

@@ -22,7 +22,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
 			{
 				gatekeeper.SendMessage(
 					message: SubscribeStatusCreate(dns),
-					messageHandler: message => callback(ParseSet(message)));
+					callback: message => callback(ParseSet(message)));
 			}
 			else
 			{
@@ -62,7 +62,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
 			{
 				gatekeeper.SendMessage(
 					message: GetCurrentStatusCreate(subscriptions),
-					messageHandler: message =>
+					callback: message =>
 					{
 						GateKeeperResult result = ParseGetCurrentStatus(message, out List<UserStatus> statuses);
 						callback(result, statuses);

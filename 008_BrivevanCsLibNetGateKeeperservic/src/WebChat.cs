@@ -18,7 +18,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
 			{
 				gatekeeper.SendMessage(
 					message: BanCreate(userId),
-					messageHandler: message => callback(ParseSet(message)));
+					callback: message => callback(ParseSet(message)));
 			}
 			else
 			{

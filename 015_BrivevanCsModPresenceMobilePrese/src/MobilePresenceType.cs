@@ -1,5 +1,4 @@
 using System.Web;
-using Brivevan.CS.Lib.Xml;
 
 namespace Brivevan.Cs.Mod.Presence.MobilePresence
 {

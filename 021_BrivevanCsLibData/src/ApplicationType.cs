@@ -82,7 +82,8 @@ namespace Brivevan.Cs.Lib.Data
 		Authentication,
 		Jar,
 		ActivityServer,
-		ResourceProxy
+		ResourceProxy,
+		PrintStation
 	}
 
 	// Don't like using extension methods, but supports unit testing.

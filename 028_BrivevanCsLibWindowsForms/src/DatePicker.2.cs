@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace Brivevan.Cs.Lib.Windows.Forms
@@ -42,4 +44,17 @@ namespace Brivevan.Cs.Lib.Windows.Forms
     public delegate void DatePickerEventHandler(object sender, DatePickerEventArgs e);
 
     #endregion
+
+    /// <summary>
+    /// The dates selected after the change.
+    /// </summary>
+    public class DatePickerEventArgs : System.EventArgs
+    {
+        public readonly DateTime[] DateTimes;
+
+        public DatePickerEventArgs(IEnumerable<DateTime> dateTimes)
+        {
+            DateTimes = new List<DateTime>(dateTimes).ToArray();
+        }
+    }
 }

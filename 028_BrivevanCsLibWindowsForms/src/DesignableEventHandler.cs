@@ -9,4 +9,14 @@ namespace Brivevan.Cs.Lib.Windows.Forms
     public delegate void DesignableEventHandler<T>(object sender, DesignableEventArgs<T> e)
         where T:IDesignable;
     #endregion
+
+    public class DesignableEventArgs<T> : System.EventArgs where T : IDesignable
+    {
+        public readonly T Designable;
+
+        public DesignableEventArgs(T designable)
+        {
+            Designable = designable;
+        }
+    }
 }

@@ -114,7 +114,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
   {
    Designer2DSplitter newSplitter;
    // horizontal location
-   if (Orientation == Designer2DOrientation.Horizontal)
+   if (Orientation == Orientation.Horizontal)
     newSplitter = new Designer2DSplitter(Orientation, e.First, e.Second, e.SplitArea.Width)
      {
       Size = e.SplitArea.Size,

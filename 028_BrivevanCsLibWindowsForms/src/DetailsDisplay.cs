@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Brivevan.Cs.Lib.Design;
-using BaseHookLib;
 
 namespace Brivevan.Cs.Lib.Windows.Forms
 {

@@ -32,7 +32,23 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         /// <summary>
         /// no dock position, default left/top
         /// </summary>
-        None
+        None,
+        /// <summary>
+        /// a window of its own, dragged out of its container
+        /// </summary>
+        Undocked,
+        /// <summary>
+        /// pinned to the main form's left, right or bottom dock strip
+        /// </summary>
+        LeftStrip,
+        RightStrip,
+        BottomStrip,
+        /// <summary>
+        /// a window of its own, shown by its menu item
+        /// </summary>
+        Documents,
+        Float = Undocked,
+        Centered = Center
     }
 
     #endregion

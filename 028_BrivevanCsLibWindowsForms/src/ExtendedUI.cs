@@ -244,4 +244,28 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             this.configText = "--" + configText + "--";
         }
     }
+
+    /// <summary>
+    /// Button carrying an item id and an admin flag, exposed through IExtendedToolStripItem.
+    /// </summary>
+    public class ExtendedToolStripButton : ToolStripButton, IExtendedToolStripItem
+    {
+        public string ItemID { get; set; }
+
+        public bool IsAdmin { get; set; }
+
+        public ToolStripItem ToolStripItem
+        {
+            get { return this; }
+        }
+
+        public ExtendedToolStripButton() : base()
+        {
+        }
+
+        public ExtendedToolStripButton(string itemId) : base()
+        {
+            ItemID = itemId;
+        }
+    }
 }

@@ -33,7 +33,8 @@ namespace Brivevan.Cs.Lib.Windows.Forms
     {
         Unlocked,
         Locked,
-        EventsLocked
+        EventsLocked,
+        Normal = Unlocked
     }
 
     public delegate void GridColumnEventHandler<T>(object sender, GridColumnEventArgs<T> e);

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Lib.Data.Extensions;
 
 namespace Brivevan.Cs.Lib.Windows.Forms
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Lib.Data.Collection;
+using static Brivevan.Cs.Lib.Data.Collection;
 
 namespace Brivevan.Cs.Lib.Windows.Forms
 {

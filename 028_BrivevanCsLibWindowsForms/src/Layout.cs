@@ -45,7 +45,15 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         /// Adjust visibility.
         /// Adjust z-order.
         /// </summary>
-        Final
+        Final,
+        /// <summary>
+        /// Choice of the main view; it comes first, so windows dock into the chosen view.
+        /// </summary>
+        VIEW = First,
+        /// <summary>
+        /// Child windows: docking, the step LoadState reports for Second.
+        /// </summary>
+        Form = Second
     }
 
     public delegate void LayoutEventHandler(object sender, LayoutEventArgs e);

@@ -130,7 +130,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             KeyAction[] array = e.KeyCollection.TrimmedArray;
             if (array.Length == 1)
             {
-                if (array[0].Action == DownUp.Down)
+                if (array[0].Action == KeyActionType.Down)
                 {
                     switch (array[0].Args.KeyCode)
                     {

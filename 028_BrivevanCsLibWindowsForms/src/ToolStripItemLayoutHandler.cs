@@ -1,4 +1,3 @@
-using Brivevan.Cs.Lib.Data.Layout;
 
 namespace Brivevan.Cs.Lib.Windows.Forms
 {

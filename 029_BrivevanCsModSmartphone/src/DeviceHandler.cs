@@ -36,20 +36,20 @@ namespace Brivevan.Cs.Mod.Smartphone
 		{
             this.headsetDriver = headsetDriver;
 			// Any state not mapped below is treated as idle, which clears the call list.
-			DeviceState callState = DeviceState.IDLE;
+			DeviceState callState = DeviceState.Idle;
 			switch (state)
 			{
-				case Devices.Devices.PhoneState.IDLE:
-					callState = DeviceState.IDLE;
+				case Devices.Devices.PhoneState.Idle:
+					callState = DeviceState.Idle;
 					break;
-				case Devices.Devices.PhoneState.ALERTING:
-					callState = DeviceState.ALERTING;
+				case Devices.Devices.PhoneState.Ringing:
+					callState = DeviceState.Ringing;
 					break;
-				case Devices.Devices.PhoneState.BUSY:
-					callState = DeviceState.BUSY;
+				case Devices.Devices.PhoneState.Talking:
+					callState = DeviceState.Talking;
 					break;
 			}
-			if (callState == DeviceState.IDLE)
+			if (callState == DeviceState.Idle)
 			{
 				this.calls = new DeviceCall[] { };
 			}
@@ -79,14 +79,14 @@ namespace Brivevan.Cs.Mod.Smartphone
 				{
 					// An UNKNOWN status falls through as IDLE here, yet still produces a call
 					// entry, unlike the IDLE case above.
-					DeviceState callState = DeviceState.IDLE;
+					DeviceState callState = DeviceState.Idle;
 					switch (ev.PhoneState)
 					{
 						case SmartphoneEvent.State.ALERTING:
-							callState = DeviceState.ALERTING;
+							callState = DeviceState.Ringing;
 							break;
 						case SmartphoneEvent.State.BUSY:
-							callState = DeviceState.BUSY;
+							callState = DeviceState.Talking;
 							break;
 					}
 					// The remote number serves as both call ID and number, so it never matches the

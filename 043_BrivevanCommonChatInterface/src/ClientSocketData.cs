@@ -53,7 +53,7 @@ namespace Brivevan.Common.Chat.Interface
                         ChatRequest request;
                         // The 3 s block lets the loop recheck _run at least every 3 s even when no
                         // requests arrive.
-                        if (!ChatRequestQueue.TryDequeue(request: out request, blockPeriod: TimeSpan.FromSeconds(3))) 
+                        if (!ChatRequestQueue.TryDequeue(TimeSpan.FromSeconds(3), out request)) 
                             continue;
                         // Handle requests in a different thread
                         ThreadPool.QueueUserWorkItem(x => Dispatcher.Dispatch(socketConnection, request, getTenantChatManager));

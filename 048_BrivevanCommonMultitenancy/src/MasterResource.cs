@@ -18,6 +18,7 @@ using Brivevan.Common.Multitenancy.Utils;
 using Brivevan.Common.Multitenancy.Zygo;
 using Brivevan.Common.Utilities;
 using Timer = System.Timers.Timer;
+using ApplicationType = Brivevan.Cs.Lib.Data.ApplicationType;
 
 namespace Brivevan.Common.Multitenancy
 {
@@ -102,7 +103,7 @@ namespace Brivevan.Common.Multitenancy
         /// <summary>
         /// Utilizes default application data path to where the configuration file should be.
         /// </summary>
-        public MasterResource(bool enableStatDatabase = false, bool asyncTenantStart = false): this(null, null, enableStatDatabase, asyncTenantStart)
+        public MasterResource(bool enableStatDatabase = false, bool asyncTenantStart = false): this((string)null, null, enableStatDatabase, asyncTenantStart)
         {
             
         }

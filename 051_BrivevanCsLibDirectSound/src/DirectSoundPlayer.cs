@@ -6,6 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.WpfControls;
+using Task = System.Threading.Tasks.Task;
 
 namespace Brivevan.Cs.Lib.DirectSound
 {
@@ -109,7 +110,7 @@ namespace Brivevan.Cs.Lib.DirectSound
                         if (!task3.Wait(time))
                         {
                             WarningControl ed = new WarningControl("Close ZyDesk", "", "");
-                            ed.SetControl(Brivevan.Cs.Lib.WpfControls.WarningControl.MessageBoxType.Ok,
+                            ed.SetControl(Brivevan.Cs.Lib.WpfControls.WarningControl.MessageBoxType.Standard,
                                 "Critical Error While Reading Sound Devices",
                                 "Failed to access sound devices on the PC. \nShutting down ZyDesk",
                                 false, false, true);

@@ -58,7 +58,16 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             Bridged,
             Parked,
             ClosePending,
-            Closing
+            Closing,
+            DISABLED,
+            NOT_ESTABLISHED,
+            BEING_ESTABLISHED_BY_ANY,
+            BEING_ESTABLISHED_BY_SELF,
+            ESTABLISHED_BY_ANY,
+            ESTABLISHED_BY_SELF,
+            ESTABLISHED_BY_UNKNOWN,
+            WAITING_CALL_END_FOR_ALL,
+            WAITING_CALL_END_FOR_SELF
         }
         public enum AgentDevice
         {
@@ -79,7 +88,10 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             All,
             SameQueues,
             SameQueueLoggedIn,
-            LoggedIn
+            LoggedIn,
+            ALL = All,
+            None = Unknown,
+            NONE = Unknown
         }
         public enum AgentState
         {
@@ -89,7 +101,27 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             WrapUp,
             Active,
             Busy,
-            Offline
+            Offline,
+            NotReady,
+            Ready,
+            InWork,
+            Logout,
+            Releasing,
+            RequestReady,
+            Transitioning,
+            Break,
+            LoggedOut,
+            Free,
+            InCall,
+            Ringing,
+            Virtual,
+            CallNotReady,
+            CallReady,
+            On,
+            NOT_READY = NotReady,
+            READY = Ready,
+            UNAVAILABLE = Unavailable,
+            WRAPUP = WrapUp
         }
         public enum ChannelResult
         {
@@ -99,7 +131,8 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             NoAnswer,
             None,
             Other,
-            Nonexistent
+            Nonexistent,
+            Failed
         }
         public enum ChannelState
         {
@@ -121,7 +154,41 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             Transient,
             Handled,
             Offering,
-            Removed
+            Removed,
+            Controlling,
+            Dialing,
+            Destroyed,
+            Engaged,
+            HandlingMail,
+            Invalid,
+            Offered,
+            PreEstablished,
+            Paused,
+            Preview,
+            PreviewCall,
+            Redirecting,
+            StatusWindow,
+            StatusWindowDisabled,
+            StatusWindowlRestricted,
+            Talking,
+            Transfer,
+            TransferHeld,
+            TransferringAcw,
+            TransferringBusy,
+            Completed,
+            Connected,
+            Departed,
+            Ready,
+            Recording,
+            ALERTING = Alerting,
+            DIALING = Dialing,
+            ENGAGED = Engaged,
+            INQUEUE = Queued,
+            PREESTBL = PreEstablished,
+            RINGING = Ringing,
+            SPY_CALL = Spying,
+            Camp = Camped,
+            Park = Parked
         }
         public enum ChannelType
         {
@@ -147,7 +214,8 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             Unknown,
             BusyReasonSupervisor,
             BusyReasonRecording,
-            ReceiveMoreChats
+            ReceiveMoreChats,
+            CallRecording = BusyReasonRecording
         }
         public enum ClientFeatures
         {
@@ -158,13 +226,20 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             Xmpp,
             Mail,
             Social,
-            CustomChat
+            CustomChat,
+            XmppChat = Xmpp
         }
         public enum DistributionMode
         {
             Unknown,
             Automatic,
-            Manual
+            Manual,
+            Closed,
+            Enterprise,
+            RepeatLeast,
+            Simultaneous,
+            REPEAT_LEAST = RepeatLeast,
+            SIMULTANEOUS = Simultaneous
         }
         public enum HistoricalState
         {
@@ -189,14 +264,32 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             TransferWithdrawn,
             ParkRetrieved,
             MovedQueue,
-            Forwarded
+            Forwarded,
+            CampCancelledByTransferer,
+            CampTransferConnectionError,
+            CampTransferError,
+            TransferCancelledByTransferer,
+            TransferTransferConnectionError,
+            TransferTransferError,
+            Connected,
+            Ringing,
+            Transferred,
+            CampSucceeded = CampSuccess,
+            CampTimeoutError = CampTimedOut,
+            TransferSucceeded = TransferSuccess,
+            TransferTimeoutError = TransferFailedTimeout
         }
         public enum QueueScope
         {
             Unknown,
             All,
             MyCurrentQueues,
-            MyQueues
+            MyQueues,
+            MyQueueMembership,
+            Subscribed,
+            ALL = All,
+            None = Unknown,
+            NONE = Unknown
         }
         public enum QueueType
         {
@@ -204,7 +297,8 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             Voice,
             Chat,
             Mail,
-            Social
+            Social,
+            Inbound
         }
         public enum SocialType
         {
@@ -219,14 +313,17 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             All,
             SameQueues,
             SameQueuesLoggedIn,
-            LoggedIn
+            LoggedIn,
+            Include
         }
         public enum SpyMode
         {
             Unknown,
             Listen,
             Whisper,
-            Barge
+            Barge,
+            None = Unknown,
+            NONE = Unknown
         }
         public enum StatusType
         {
@@ -241,7 +338,10 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             Sametime,
             Huntgroup,
             Cup,
-            Activity
+            Activity,
+            None = Unknown,
+            AgentDesktop,
+            Presence
         }
         public enum SubscriptionType
         {
@@ -253,7 +353,11 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             Primary,
             Secondary,
             Backup,
-            Backup_Ready
+            Backup_Ready,
+            NotSubscribed,
+            Standby,
+            Undefined,
+            Virtual
         }
         public enum WorkState
         {
@@ -262,7 +366,18 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             Inactive,
             Standby,
             Monitor,
-            InactiveQc
+            InactiveQc,
+            Available,
+            Unavailable,
+            Neutral,
+            Break,
+            Inuse,
+            Meeting,
+            PostCall,
+            LoggedOff,
+            NotReady,
+            NEUTRAL = Neutral,
+            UNKNOWN = Unknown
         }
         #endregion
     }

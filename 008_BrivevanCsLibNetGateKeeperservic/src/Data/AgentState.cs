@@ -18,7 +18,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Data
         /// status
         [JsonProperty("status")]
         [JsonConverter(typeof(StatusConverter<Status.StatusValue>))]
-        public Status.StatusValue Status { get; set; } = Status.StatusValue.Unknown;
+        public Status.StatusValue Status { get; set; } = Data.Status.StatusValue.Unknown;
 
         /// Age of the status in seconds
         [JsonProperty("age_in_seconds")]
@@ -38,7 +38,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Data
 
         /// The unified agent state
         [JsonProperty("unified_agent_state")]
-        public Status.UnifiedAgentState UnifiedState { get; set; } = Status.UnifiedAgentState.Unknown;
+        public Status.UnifiedAgentState UnifiedState { get; set; } = Data.Status.UnifiedAgentState.Unknown;
 
         /// The agent reason code
         [JsonProperty("code")]

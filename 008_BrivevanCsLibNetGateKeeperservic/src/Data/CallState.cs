@@ -12,6 +12,14 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Data
         Dialing = 4,
         Talking = 5,
         Held = 6,
-        Bridged = 7
+        Bridged = 7,
+        NotInUse = 8,
+        Received = 9,
+        OneSidedCall = 10,
+        Idle = NotInUse,
+        Ringing = Alerting,
+        Calling = Dialing,
+        TwoSidedCall = Talking,
+        OnHoldCall = Held
     }
 }

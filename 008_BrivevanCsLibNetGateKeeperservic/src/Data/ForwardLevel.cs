@@ -8,6 +8,9 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Data
         Unknown = 0,
         Normal = 1,
         Calendar = 2,
-        Permanent = 3
+        Permanent = 3,
+        Always = 4,
+        Queued = 5,
+        PERMANENT = Permanent
     }
 }

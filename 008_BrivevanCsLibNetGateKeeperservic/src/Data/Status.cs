@@ -27,7 +27,10 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Data
             Calendar,
             Huntgroup,
             Activity,
-            All
+            All,
+            Custom,
+            AgentState = Agent,
+            Jabber = CUP
         }
 
         public enum StatusValue
@@ -40,7 +43,22 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Data
             ExtendedAway,
             DoNotDisturb,
             Busy,
-            NotOffline
+            NotOffline,
+            Absent,
+            Idle,
+            LoggedOut,
+            Lunch,
+            Meeting,
+            NotLoggedIn,
+            OnThePhone,
+            Ready,
+            Requesting,
+            Ringing,
+            Unavailable,
+            WorkFromHome,
+            DND = DoNotDisturb,
+            On_The_Phone = OnThePhone,
+            Work_From_Home = WorkFromHome
         }
 
         public enum LyncStatus
@@ -76,7 +94,11 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Data
             ActiveMobile,
             DontCare,
             Unknown,
-            Other
+            Other,
+            Undefined,
+            Available = Active,
+            AvailableMobile = ActiveMobile,
+            DoNotDisturb = Dnd
         }
 
         public enum SutStatus
@@ -100,7 +122,12 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Data
             Inactive,
             Unavailable,
             Offline,
-            Unknown
+            Unknown,
+            BusyChat,
+            InactiveQc,
+            SeatReservationPassive,
+            SeatReservationActive,
+            Wrapup = WrapUp
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Entities;
 
 namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Data
 {

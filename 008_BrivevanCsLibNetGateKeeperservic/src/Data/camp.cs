@@ -20,7 +20,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Data
         /// status
         [JsonProperty("status")]
         [JsonConverter(typeof(StatusConverter<Status.StatusValue>))]
-        public Status.StatusValue Status { get; set; } = Status.StatusValue.Unknown;
+        public Status.StatusValue Status { get; set; } = Data.Status.StatusValue.Unknown;
 
         /// <summary>
         /// Array of calls

@@ -10,5 +10,6 @@ namespace Brivevan.Cs.Lib.Data.Device
         External = 2,
         LyncVoicemail = 3,
         Unknown = 4,
+        HEADNET = 5,
     }
 }

@@ -1,7 +1,6 @@
 namespace Brivevan.Common.Domain.Model.Business.ContactCenter
 {
   using System.Runtime.Serialization;
-  using Brivevan.Common.Domain.Model.Business.ContactCenter.Devices;
 
   /// <summary>
   /// Each member maps to the DeviceType named in its summary. When you add a member here, keep both

@@ -10,7 +10,8 @@ namespace Brivevan.Common.Domain.Model.Infrastructure.Chat
         Away,
         Busy,
         Dnd,
-        Offline
+        Offline,
+        None
     }
     /// <summary>
     /// If the chat command could not be executed this enum provide details about the detected error. 
@@ -28,7 +29,14 @@ namespace Brivevan.Common.Domain.Model.Infrastructure.Chat
         UserDidNotAcceptChat,
         UserNotFound,
         MethodNotSupported,
-        TenantNotFound
+        TenantNotFound,
+        Authorization,
+        UnknownTenant,
+        UnknownException,
+        InvalidBody,
+        NotSupported,
+        InvalidLogin,
+        InvalidRequest
     }
 
     /// <summary>
@@ -54,7 +62,10 @@ namespace Brivevan.Common.Domain.Model.Infrastructure.Chat
         /// <summary>
         /// A group chat with possible more than two participants.
         /// </summary>
-        Group
+        Group,
+        None,
+        ChatMessage,
+        Channel
     }
 
     /// <summary>
@@ -64,7 +75,9 @@ namespace Brivevan.Common.Domain.Model.Infrastructure.Chat
     {
         Unknown,
         Joined,
-        Left
+        Left,
+        Add,
+        Remove
     }
 
     public enum ParticipantRole

@@ -1,4 +1,5 @@
 using System;
+using Brivevan.Cs.Lib.Data;
 
 namespace Brivevan.Common.Domain.Model.Infrastructure.Datatypes
 {

@@ -1,4 +1,5 @@
 using System;
+using Brivevan.Cs.Lib.Data.Device;
 
 namespace Brivevan.Common.Domain.Model.Infrastructure.Device
 {

@@ -9,6 +9,7 @@ namespace Brivevan.Common.Multitenancy.Config
         /// Defaults to true in every constructor.
         /// </summary>
         public readonly bool LogValue;
+        public readonly bool Mandatory;
 
         private string _configLower;
 
@@ -91,12 +92,18 @@ namespace Brivevan.Common.Multitenancy.Config
             LogValue = logValue;
         }
 
-        public ConfigEntry(string config, ConfigColumn section, string key, bool logValue = true)
-            : this(new ConfigColumn(config), section, new ConfigColumn(key), logValue)
-        { }
+        /// <summary>
+        /// The entry list names the key column as columnName and marks entries a service cannot
+        /// run without as mandatory.
+        /// </summary>
+        public ConfigEntry(string config, ConfigColumn section, string columnName, bool logValue = true, bool mandatory = false)
+            : this(new ConfigColumn(config), section, new ConfigColumn(columnName), logValue)
+        {
+            Mandatory = mandatory;
+        }
 
-        public ConfigEntry(string config, string section, string key, bool logValue = true)
-            : this(config, new ConfigColumn(section), key, logValue)
+        public ConfigEntry(string config, string section, string columnName, bool logValue = true, bool mandatory = false)
+            : this(config, new ConfigColumn(section), columnName, logValue, mandatory)
         { }
 
         public static string CreateDictionaryKey(ConfigEntry configEntry)

@@ -225,7 +225,7 @@ namespace Brivevan.Common.Multitenancy.Config
             {
                 switch (addedConfigEntry.SectionColumn.Type)
                 {
-                    case ConfigColumnType.Value:
+                    case ConfigColumnType.Named:
                         var valueFromDb = GetString(addedConfigEntry); ;
                         if (!string.IsNullOrEmpty(valueFromDb))
                         {

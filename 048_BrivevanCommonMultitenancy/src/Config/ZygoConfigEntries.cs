@@ -1,4 +1,3 @@
-using Brivevan.Common.MultiTenancy.Config;
 
 namespace Brivevan.Common.Multitenancy.Config
 {

@@ -22,7 +22,7 @@ namespace Brivevan.Common.Multitenancy.Utils
             // otherwise an empty prefix is used. The separating space is always added, so a
             // message "started" becomes " started" for non-master or null identifiers, and
             // "<Identifier> started" for master tenants. logIdentifier is not used here.
-            Log.Write(LogSeverity.MessageNormal,
+            Log.Write(LogSeverity.Info,
                 (tenantIdentifier != null && tenantIdentifier.Type==TenantDatabaseType.Master ? tenantIdentifier.Identifier : string.Empty) + " " + message);
         }
 
@@ -66,7 +66,7 @@ namespace Brivevan.Common.Multitenancy.Utils
             // Although this method carries an exception, it writes at MessageNormal severity, the
             // same level as LogOk, and the exception object goes to Log.Write alongside the text.
             // logIdentifier is accepted but never written.
-            Log.Write(LogSeverity.MessageNormal,
+            Log.Write(LogSeverity.Info,
                 (tenantIdentifier != null && tenantIdentifier.Type==TenantDatabaseType.Master ? tenantIdentifier.Identifier : string.Empty) + " " + message, exception);
         }
         

@@ -6,6 +6,7 @@ using Brivevan.Common.Multitenancy.Utils;
 using NLog;
 using Brivevan.Common.MessageBus.Interface;
 using Brivevan.Common.Utilities;
+using Brivevan.Common.Utilities.Threading;
 
 namespace Brivevan.Common.Multitenancy.Zygo
 {

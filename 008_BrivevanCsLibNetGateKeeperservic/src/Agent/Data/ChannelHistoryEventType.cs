@@ -34,6 +34,8 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data
         QueueRefuseOOverflow = 25,
         Spy = 26,
         Transfer = 27,
-        Park = 28
+        Park = 28,
+        OutgoingTransfer,
+        QueueMissed
     }
 }

@@ -23,6 +23,11 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data
         Incompatiable = 15,
         Trying = 16,
         Timeout = 17,
-        Abort = 18
+        Abort = 18,
+        MissedCall = 19,
+        RouteFailed = 20,
+        TargetFailedToRespond = 21,
+        Cancelled = Cancel,
+        TargetBusy = Busy
     }
 }

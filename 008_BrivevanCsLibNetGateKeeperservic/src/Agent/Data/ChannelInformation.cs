@@ -1,6 +1,5 @@
 using System;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.core;
 
 namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data
 {

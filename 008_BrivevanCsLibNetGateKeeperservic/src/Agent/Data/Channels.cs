@@ -4,6 +4,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Linq;
 using System.Text;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
 
 namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data
 {

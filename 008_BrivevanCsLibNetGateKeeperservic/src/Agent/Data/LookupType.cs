@@ -10,6 +10,11 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data
         Dll = 2,
         Command = 3,
         Url = 4,
-        Zendesk = 5
+        Zendesk = 5,
+        DDE_BASED_LOOKUP = Dde,
+        DLL_BASED_LOOKUP = Dll,
+        CMD_BASED_LOOKUP = Command,
+        URL_BASED_LOOKUP = Url,
+        ZENDESK_LOOKUP = Zendesk
     }
 }

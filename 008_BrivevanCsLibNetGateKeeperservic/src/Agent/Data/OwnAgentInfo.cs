@@ -1,4 +1,3 @@
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.core.packets;
 
 namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data
 {

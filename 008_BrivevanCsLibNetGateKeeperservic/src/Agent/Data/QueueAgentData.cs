@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
 
 namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data
 {

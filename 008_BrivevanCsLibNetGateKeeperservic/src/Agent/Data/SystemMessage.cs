@@ -28,7 +28,17 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data
             DialFailed = 6,
             Invalidate = 7,
             BreakThrough = 8,
-            AcceptRequest = 9
+            AcceptRequest = 9,
+            Error = 10,
+            Warning = 11,
+            BROADCAST = Broadcast,
+            MULTILOGIN = MultiLogin,
+            SUPERVISORLOGIN = SupervisorLogin,
+            SUPERVISORLOGOUT = SupervisorLogout,
+            DIALFAILED = DialFailed,
+            BREAKTHROUGH = BreakThrough,
+            ERROR = Error,
+            WARNING = Warning
         }
 
         [JsonProperty("type")]

@@ -1,4 +1,3 @@
-using Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Serialization;
 
 namespace Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Enums
 {

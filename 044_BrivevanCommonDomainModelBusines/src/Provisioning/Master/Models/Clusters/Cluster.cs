@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Brivevan.Common.Domain.Model.Business.Provisioning.Master.Models.Administration;
-using Brivevan.Common.Domain.Model.Business.Provisioning.Master.Serialization;
 
 namespace Brivevan.Common.Domain.Model.Business.Provisioning.Master.Models.Clusters
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 using Brivevan.Common.Domain.Model.Business.Provisioning.Master.Models.Administration;
 using Brivevan.Common.Domain.Model.Business.Provisioning.Master.Models.Clusters;
-using Brivevan.Common.Domain.Model.Business.Provisioning.Master.Serialization;
 
 namespace Brivevan.Common.Domain.Model.Business.Provisioning.Master.Models.Tenants
 {

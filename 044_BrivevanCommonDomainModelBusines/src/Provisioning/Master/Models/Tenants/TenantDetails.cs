@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Brivevan.Common.Domain.Model.Business.Provisioning.Master.Serialization;
 
 namespace Brivevan.Common.Domain.Model.Business.Provisioning.Master.Models.Tenants
 {

@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Common;
-using Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Serialization;
 
 namespace Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Agents
 {

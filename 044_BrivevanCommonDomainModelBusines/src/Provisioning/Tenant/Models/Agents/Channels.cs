@@ -2,7 +2,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
 using Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Enums;
 using Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Enums.Common;
-using Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Serialization;
 
 namespace Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Agents
 {

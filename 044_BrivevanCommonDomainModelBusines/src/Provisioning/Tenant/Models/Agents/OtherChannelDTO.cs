@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Serialization;
 
 namespace Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Agents
 {

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
-using Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Serialization;
 
 namespace Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Agents
 {

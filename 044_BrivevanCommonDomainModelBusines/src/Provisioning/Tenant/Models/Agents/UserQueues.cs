@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Enums.Queue;
-using Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Serialization;
 
 namespace Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Agents
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Serialization;
 
 namespace Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Audio
 {

@@ -1,4 +1,4 @@
-using Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Enums.OpeningHourExceptionEnums;
+using static Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Enums.OpeningHourExceptionEnums;
 using Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Enums.Queue;
 using System;
 using System.ComponentModel.DataAnnotations;

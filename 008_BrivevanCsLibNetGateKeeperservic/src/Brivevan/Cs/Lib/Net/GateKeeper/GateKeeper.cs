@@ -7,7 +7,6 @@ using Brivevan.Cs.Lib.Net.GateKeeper.services.Events;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent;
 using Brivevan.Cs.Lib.Net.GateKeeper.services;
 using Newtonsoft.Json.Linq;
-using Brivevan.Cs.Lib.Net.GateKeeper.jsonModel;
 using System.Threading;
 using System.Web;
 

@@ -44,6 +44,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper
         AgentAlreadyLoggedIn = 34,
         ParseError = 1000,
         NotConnected = 1001,
-        Unknown = 2000
+        Unknown = 2000,
+        Timeout_VZ
     }
 }

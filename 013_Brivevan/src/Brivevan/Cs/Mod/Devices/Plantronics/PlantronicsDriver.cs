@@ -78,7 +78,7 @@ namespace Brivevan.Cs.Mod.Devices.Plantronics
 	    {
 		// A mobile call that ends always reports incoming as true, because these event args carry
 		// no direction.
-		MobileCallStateChanged(this, true, Devices.Devices.PhoneState.Idle);
+		MobileCallStateChanged(this, true, Devices.PhoneState.Idle);
 	    }
 	}
 
@@ -92,13 +92,13 @@ namespace Brivevan.Cs.Mod.Devices.Plantronics
 		switch (e.State)
 		{
 		    case MobileCallState.Idle:
-			MobileCallStateChanged(this, e.Incoming, Devices.Devices.PhoneState.Idle);
+			MobileCallStateChanged(this, e.Incoming, Devices.PhoneState.Idle);
 			break;
 		    case MobileCallState.OnCall:
-			MobileCallStateChanged(this, e.Incoming, Devices.Devices.PhoneState.Talking);
+			MobileCallStateChanged(this, e.Incoming, Devices.PhoneState.Talking);
 			break;
 		    case MobileCallState.Ringing:
-			MobileCallStateChanged(this, e.Incoming, Devices.Devices.PhoneState.Ringing);
+			MobileCallStateChanged(this, e.Incoming, Devices.PhoneState.Ringing);
 			break;
 		}
 	    }

@@ -2,32 +2,10 @@ using System;
 using System.Collections.Generic;
 using Brivevan.Cs.Lib.Net.Mail.Notes;
 using Brivevan.Cs.Lib.Net.Mail.Outlook;
+using DateTime = System.DateTime;
 
 namespace Brivevan.Cs.Lib.Net.Mail
 {
-  /// <summary>
-  /// All values that can be used to identify a mail library.
-  /// </summary>
-  public enum MailsClients
-  {
-    /// <summary>
-    /// No client active.
-    /// </summary>
-    None,
-    /// <summary>
-    /// using notes as mail client.
-    /// </summary>
-    Notes,
-    /// <summary>
-    /// using outlook as mail client.
-    /// </summary>
-    Outlook,
-    /// <summary>
-    /// Using a generic client, shell command opening "mailto:".
-    /// </summary>
-    Generic
-  }
-
   /// <summary>
   /// An generic object that implements the IMailClient interface
   /// but also gives static functions to create and retrive UserID xeidlongs.

@@ -1,7 +1,7 @@
 using System;
 
 using Brivevan.Cs.Mod.BroadWorks.Com;
-using Brivevan.Cs.Lib.Net.Sockets.HTTPProtocolManager;
+using static Brivevan.Cs.Lib.Net.Sockets.HTTPProtocolManager;
 
 namespace Brivevan.Cs.Mod.BroadWorks.Action
 {

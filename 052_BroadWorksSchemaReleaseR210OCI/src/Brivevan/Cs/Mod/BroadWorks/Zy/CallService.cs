@@ -4,7 +4,7 @@ using Brivevan.Cs.Mod.BroadWorks.Com;
 using Brivevan.Cs.Mod.BroadWorks.Zy.Requests.CallServiceRequests;
 using Brivevan.Cs.Mod.BroadWorks.Zy.Responses.CallServiceResponses;
 using Brivevan.Cs.Mod.Presence.BroadWorksPresence;
-using Brivevan.Cs.Mod.Presence.BroadWorksPresence.SimultaneousRinging;
+using static Brivevan.Cs.Mod.Presence.BroadWorksPresence.SimultaneousRinging;
 
 namespace Brivevan.Cs.Mod.BroadWorks.Zy {
   /// <summary>

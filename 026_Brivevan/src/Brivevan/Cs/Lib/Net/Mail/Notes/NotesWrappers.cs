@@ -59,6 +59,10 @@ namespace Brivevan.Cs.Lib.Net.Mail.Notes
             set { this.SetProperty("SaveMessageOnSend", value); }
         }
         internal Document(object o) : base(o) { }
+        /// <summary>
+        /// The wrapped Notes object; null when the lookup found no document.
+        /// </summary>
+        public object Handle { get { return this.o; } }
         public Item GetFirstItem(string pName) { return new Item(this.InvokeMethod("GetFirstItem", new Object[] { pName })); }
         public Item ReplaceItemValue(string pName, object Value) { return new Item(this.InvokeMethod("ReplaceItemValue", new object[] { pName, Value })); }
         public object GetItemValue(string pName) { return this.InvokeMethod("GetItemValue", new object[] { pName }); }

@@ -8,6 +8,8 @@ using Microsoft.Win32;
 
 namespace Brivevan.Cs.Lib.Net.Mail.Outlook
 {
+    using MailItem = Microsoft.Office.Interop.Outlook.MailItem;
+
     /// <summary>
     /// Enables creating mails in user machines' outlook client.
     /// </summary>

@@ -7,7 +7,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy.Requests.DoNotDisturbRequests
     /// Adds the target user id to the shared DoNotDisturb data so that the whole object can be
     /// posted as the body.
     /// </summary>
-    public class UserDoNotDisturb : DoNotDisturb
+    public class UserDoNotDisturb : Presence.BroadWorksPresence.DoNotDisturb
     {
         public string UserID { get; set; }
         public UserDoNotDisturb() { }

@@ -1,0 +1,13 @@
+namespace Brivevan.Cs.Mod.BroadWorks.Data
+{
+    /// <summary>
+    /// The parts of a user's Profile.
+    /// </summary>
+    public class UserDetails
+    {
+    }
+
+    public class UserAdditionalDetails
+    {
+    }
+}
