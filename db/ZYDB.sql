@@ -760,7 +760,7 @@ FROM zydesk_layout WHERE profile_id = @pid AND layout_id = @orig_lid
 GO
 CREATE PROCEDURE zydesk_layout_del_user_inherited_set @pid INT, @userid VARCHAR(32)
 AS
-DELETE FROM zydesk_layout WHERE profile_id = @pid AND user_id = @userid AND layout_name LIKE '%[_]HIDDEN[_]%'
+DELETE FROM zydesk_layout WHERE profile_id = @pid AND user_id = @userid AND CHARINDEX('_HIDDEN_', layout_name) > 0
 GO
 -- Removes items whose set no longer exists.
 CREATE PROCEDURE zydesk_layout_cleanup @pid INT, @userid VARCHAR(32)

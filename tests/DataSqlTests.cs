@@ -8,12 +8,20 @@ using Xunit;
 
 namespace Zydesk.Tests
 {
-    public class DataSqlTests
+    public class DataSqlTests : IDisposable
     {
-        private static SQLiteConnectionHandler NewStore()
+        private readonly string file = Path.Combine(Path.GetTempPath(), "zymisc" + Guid.NewGuid().ToString("N") + ".db");
+        private SQLiteConnectionHandler handler;
+
+        public void Dispose()
         {
-            string file = Path.Combine(Path.GetTempPath(), "zymisc" + Guid.NewGuid().ToString("N") + ".db");
-            var handler = SQLiteConnectionHandler.FromStringBuilder(new SQLiteConnectionStringBuilder("Data Source=" + file), true);
+            handler?.Dispose();
+            File.Delete(file);
+        }
+
+        private SQLiteConnectionHandler NewStore()
+        {
+            handler = SQLiteConnectionHandler.FromStringBuilder(new SQLiteConnectionStringBuilder("Data Source=" + file), true);
             handler.Request(new Statement("CREATE TABLE IF NOT EXISTS [misc] ([misc_key] [varchar](256) NOT NULL, [misc_value] [varchar](256) NOT NULL, CONSTRAINT PK_misc_key PRIMARY KEY ([misc_key] ASC));"));
             return handler;
         }

@@ -5,7 +5,6 @@ using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Numerics;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
@@ -28,17 +27,17 @@ namespace Zydesk.Tests
     /// The GateKeeper client against the server side of one connection played in the test: it
     /// reads the client's framed blocks on a loopback socket and writes framed replies.
     /// </summary>
-    public class GateKeeperTests : IDisposable
+    public abstract class GateKeeperLoopback : IDisposable
     {
         // Transport key of the test's server side (the client needs 4096 bits for its login).
         const string KeyXml = "<RSAKeyValue><Modulus>tFQfOD6L5szg6BY+aAP/AOte70uAjXIp3me7yqB0RLfwsK0VsSPOTJkDsndcEO6JA+7Kv523AJwns7W/trtb4V55fWPQehsBFHkVGjnLzEzu4o7EafpZJt9F3rkymvh5ebWoYOlXua2KBOhRidbNQOO8fq7lD546h879Pj8dSmiBvdH9SmI6xlvuTtGygXsskxObZzhh1bCYomfB12SyKf1zjA27AKuZSScJd7LKCukn2A7PVF3C1qHxduCCQzP3h1hqfCuy4x1ioksouLCqwdy+WwpRuRQYFrbYUTAV3UY+op0FJwmigx3Tie7gTzVmJZCxZ7mD8vbWJhmHGzanu7QpQWAHMlJowIzKHCBMKb5DmFvcx2sh8BVGi0acMTWPoL36+RgKYoc5HhbV66OPBrsFQ6kB0rAwx5NODahEMZBRehWB3y93azslIThTRuINKBLhFnT0Bkb1lulsCVbDfCnvEVmyM8jKiKh/iD5Hb5OISN3GlcPPdjS5NPFpIVRc4rOHQx5ycgQW3S/1rmH5gA3PK9wxOh2d5EEvYEzBzDplSXJo6U9HT7G6Kv5hoPRqTnUqIHbjMqfmlwmA7CDKs3eprztP/o/gR7f2ZHZP9eGek3+ylK7ttdznfNNZ8U50/43NATuRYr7Kel+J6Ig/D2n1PEuZc2NxfsdRkZuzeS8=</Modulus><Exponent>AQAB</Exponent><P>tcGI7UlASe0ieeVcWj550VY/rd8h5DOx+B5rfYP+uK5kg1V0iykywtyjina5WJCYMLAHm74rSeDypSUnqvf1oUqOZGC1qKwHTQezpkeRgceZiTnYxozbo+oFxv3qrraTonTCB2jTgpDRdyuhlja+nBLaomCL9GOVS+M85QNpHComdk9WKYtcA5NjVRodClLERx+Q7v7z7p6eMk7KI1ibqV1n2H5qIzf16CGYrjjs/ILOMMUuBUkCemFocNEURfgYJgpl7svUJnxNbJSN3AKKI/Ide5H9W/nQkMGpD1C2XJGFpNmwi7LIuTKeTrBNKxt9PPE0lMKMKShbGVNcgtFQow==</P><Q>/f1SlH03XSG19/FL+c43yS0TpApuuhg2FPPwdDXCeyEXLe6bJEpes6mex+H7tHd85yB3KzU/68dawZdTm7GQVK2PxvUogKieyL8hoAl4/yUldp0Aw2DaT+pmrC2+ktyDm04alYZ2klnkkvcABMIfiZL5vZn/SIYpl8+3wQuIQQeZ5kiJNCtJG6kArGyrhi+SxrAAXqB810OntQENGi5H+faYYDi2Ev/4/9j4Aer90QTMKnMiBjPnowLgJ58o41RcMVufpIBDKPXDPvvLwFnGfANtgfml1+0cLCPJgXhv54Bk85AxSy6vHFOAmfOAc/yff0hdvAiO28Ya4FHgl6/iBQ==</Q><DP>jfYf8NYp9JPXPcY7n/D0TOFE05VYb1lBRD7eTibuqWjs8PeqE5eWIkUbJ2cb1WT6ueyDxM2AGjAs1Xhzx0HtBJGrLhOrT5cuDKhbVSDJMcioz1nzSwFx/FEpOgfRaa0JGvZ/JjJmIbDjKmVVzHHt5xGC2xj1t2igj6lpQqarTmhNqlLFRaWntNNF3o6K6ClFTRgGp+VSuaoCfeC0WW84Bc0C80GpvOBUnX7ANjQYRhIU4lrgWxhvaw7x+EwVvaDNm8i7XQyvI3ArOQe+1XzWUMUm6gFZFqHEmYvpdCDijuLKs7uj/TkjNiOnKmbhny3VX+g13Ysm1m7C2MEXnMXIaQ==</DP><DQ>w0iDtuGzsKqbs6BWTyJsKAS9hjHzQqgc5O1OIru25V7i6JD9veBkgfTXvU2WbwI0Ca0fkxwlIo6rzA8i3KGgnEq6MjoKwylitGyoWNkPq/UOoe1DSfVsxWcvPBEL5vUfR0i9DdxNzGbLZOf+nqn2/5r+4/XEnylwT2YJHadVQtKqVLHOtErXsim199yx4MExNAzcq+TvN7+v8W52eXu+IYWlUM4px+ABvg0/WpIoRw5OQBE3xtcfsWkjmbM5B9iz7ctJqnxnptWXIhUNar5b6rvj9bxR8/w93f5CD4bfW3qPo+lozSp+vuPBDB151TQWGhI0578YwAfIYFLzwQ0dVQ==</DQ><InverseQ>DzXebJaN3fVQbagjwtU+RKzaeJHg+GyVtZtcXF6yse/1arolZSJBggIxrL0wBMYMxdVsAWP8hfRP5OYExjdupZ8l5TScIAnse97W3AErts4Ntnilib80DzY9jOCJ5itvqPFxVwUtOwNAbc83IKOlChnIhTaBvVwV9rLJg5A5lAxkH0pTuC9t5l0RJMa6HShpNT5/v3zZ10WiredBfeGG18URAWhAf50tilosheIwM5HiopRfodHHW9mk4oiknxsP3+Fl7wrJYM+FQSjNS3M7vF/57kKJ8JLaiQOenMJ3bQCw2W/x0k1dbqyz2JHs180Az3Os21FMS+nq57/l8oxEpA==</InverseQ><D>S+Et9ePTyL2jUeWyQuCTmBZyryzNHjfQyGZMDhpwck4YOK/MdeqEL5UfiiRRmEpXW1FK/VBnJhmPVz5+Om0iX3X6lzm+CvN8A9pjd9KkIAaraqf6nEGc7A99fhfd5Hnz27QF8ymdIWOVtTTwwpiha9GoioIbnvPM20LNKzkxoRLSrUZEV913r+oVIBN7EqL7AbR5avi9qkaSI5yXY4Rat/KPgXpxmvmaGb8Ua8rO28J6Yp7wvSZrCxe/3G7iQVcHrGsW+8MDli/SRkpsCzND1ymE7BguhTugW0Z7RcZ/HMonJxP9jAyw1o1hayQaPRpSLjJxhBz7Geyl9gg94sSf1VPBcbYQ9LuPrGxSzwI+HtakXCiwr/mHgn+5PcVxNwJ1kOGFwjehZr2pFXLb4XF7vQgY91PMDdzwusAwTTFG/TiIq3WhKJklXmG4CSr/p9qS4cQCRdn7oScpyI1Tz1p7L6x1eYeIWQC4iQ7cNqy3LdjYNn6Msk1LMlUk1T8f5xkRjHSabRY3sCMIj39raMc4Zgc6zhV54QhKyXo15p2DA0Y2HuLpHZ6u6uJZ/ps3uoMoV/Km3zWiJ5oo9Mr84zL/a56u+h/Z7KAfAIj2E1DdBkfX0d26d1h2ZYFTem/CL73iLXqISDh9EdMwUXB5qQ88tVdHpWIFHAhBCR5KipCG0Ek=</D></RSAKeyValue>";
 
         static readonly RSACryptoServiceProvider Rsa = Key();
-        readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-        GateKeeper gk;
+        protected readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        protected GateKeeper gk;
         TcpClient peer;
-        StreamReader reader;
-        StreamWriter writer;
+        protected StreamReader reader;
+        protected StreamWriter writer;
         byte[] aesKey, aesIv;
 
         class Lang : GateKeeper.Lang
@@ -54,15 +53,26 @@ namespace Zydesk.Tests
             return rsa;
         }
 
-        static string Decimal(byte[] bigEndian) => new BigInteger(bigEndian.Reverse().Concat(new byte[] { 0 }).ToArray()).ToString();
+        // Big-endian bytes as the decimal string the client's constructor takes.
+        static string Decimal(byte[] bigEndian)
+        {
+            var digits = new List<int> { 0 };
+            foreach (byte b in bigEndian)
+            {
+                int carry = b;
+                for (int i = 0; i < digits.Count; i++) { int v = digits[i] * 256 + carry; digits[i] = v % 10; carry = v / 10; }
+                for (; carry > 0; carry /= 10) digits.Add(carry % 10);
+            }
+            return string.Concat(Enumerable.Reverse(digits));
+        }
 
-        public GateKeeperTests()
+        protected GateKeeperLoopback()
         {
             listener.Start();
             gk = Client(true);
         }
 
-        GateKeeper Client(bool skipSsl)
+        protected GateKeeper Client(bool skipSsl)
         {
             var p = Rsa.ExportParameters(false);
             return new GateKeeper(new Lang(), "tcp://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/cm", Decimal(p.Exponent), Decimal(p.Modulus), skipSsl, null, null);
@@ -76,7 +86,7 @@ namespace Zydesk.Tests
         }
 
         // Connects the client and reads its opening line and login block.
-        JObject Accept()
+        protected JObject Accept()
         {
             Assert.True(gk.Connect("agent@example.org", "zydesk", "6.0.0", "en", new List<LicenseProfile> { LicenseProfile.Switch, LicenseProfile.Contact_Center }, 7, out _));
             peer = listener.AcceptTcpClient();
@@ -92,7 +102,7 @@ namespace Zydesk.Tests
             return (JObject)login["auth"];
         }
 
-        void LogIn()
+        protected void LogIn()
         {
             Accept();
             var loggedIn = new ManualResetEventSlim();
@@ -116,7 +126,7 @@ namespace Zydesk.Tests
         }
 
         // Reads one request of the client: its Request-Id and its JSON, AES-GCM opened.
-        JObject ReadRequest(out string id)
+        protected JObject ReadRequest(out string id)
         {
             var (headers, body) = ReadBlock();
             id = headers["Request-Id"];
@@ -124,7 +134,7 @@ namespace Zydesk.Tests
             return JObject.Parse(Unzip(Gcm(false, Convert.FromBase64String(body))));
         }
 
-        void Write(string id, string body, bool encrypted)
+        protected void Write(string id, string body, bool encrypted)
         {
             if (encrypted)
                 body = Convert.ToBase64String(Gcm(true, Zip(body)));
@@ -151,7 +161,7 @@ namespace Zydesk.Tests
 
         // Sends one request through a service, answers it with reply and returns what the
         // service hands to its callback.
-        T Exchange<T>(Action<Action<T>> call, string reply, out JObject request)
+        protected T Exchange<T>(Action<Action<T>> call, string reply, out JObject request)
         {
             T result = default(T);
             var done = new ManualResetEventSlim();
@@ -162,6 +172,10 @@ namespace Zydesk.Tests
             return result;
         }
 
+    }
+
+    public class GateKeeperTests : GateKeeperLoopback
+    {
         const string SetOk = "{\"set\":[{\"result\":{\"message\":\"ok\"}}]}";
 
         [Fact]

@@ -1253,11 +1253,6 @@ namespace Brivevan.Cs.Mod.Presence.BroadWorksPresence
         public CallCenterAgent CallCenterAgent { get; set; }
         public CallServices CallServices { get; set; }
 
-        public string AsBody()
-        {
-            return SerializeManager.SerializeObject(this, typeof(BroadWorksPresenceData), Encoding.UTF8);
-        }
-
         /// <summary>
         /// Returns null for a null or empty body (the last state of a user who went offline) and
         /// for a body that does not parse.

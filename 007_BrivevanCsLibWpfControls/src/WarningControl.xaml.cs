@@ -21,7 +21,12 @@ namespace Brivevan.Cs.Lib.WpfControls
             Unknown,
             Standard,
             Question,
-            Warning
+            Warning,
+            OkOnly = Standard,
+            YesNoQuestion = Question,
+            WarningOkCancel = Warning,
+            AcceptCancelReject = Question,
+            Radio = Question
         }
 
         /// <summary>
@@ -32,7 +37,12 @@ namespace Brivevan.Cs.Lib.WpfControls
         {
             Yes = 1,
             No = 2,
-            Cancel = 3
+            Cancel = 3,
+            Ok = Yes,
+            OK = Yes,
+            CANCEL = Cancel,
+            None = 0,
+            Reject = No
         }
         #endregion
 

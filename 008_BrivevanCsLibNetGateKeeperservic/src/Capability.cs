@@ -83,6 +83,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
         SimultaneousRingPersonal = 24,
         VisualVoiceMail = 25,
         CallTransfer = 26,
-        CallRecording = 27
+        CallRecording = 27,
+        rulemode = 28
     }
 }

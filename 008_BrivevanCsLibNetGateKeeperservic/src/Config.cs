@@ -234,6 +234,8 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
                     return Capability.CallTransfer;
                 case "callRecording":
                     return Capability.CallRecording;
+                case "rulemode":
+                    return Capability.rulemode;
             }
             return Capability.Unknown;
         }

@@ -184,7 +184,7 @@ namespace Brivevan.Cs.Mod.Form {
 		bool abortFadeInactive = false, abortFadeActive = false, closing = false;
 		delegate void AbortFadeInactiveDelegate();
 		delegate void AbortFadeActiveDelegate();
-		Range dockstripRange;
+		Range dockstripRange = new Range(-1, -1);
 
 		//shortcut string that should be shown at MdiTabstrip (if striped)
 		string shortcutString = "";

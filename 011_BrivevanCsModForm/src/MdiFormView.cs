@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Brivevan.Cs.Lib.Windows.Forms;
+using View = Brivevan.Cs.Lib.Windows.Forms.View;
 namespace Brivevan.Cs.Mod.Form {
 	/// <summary>
 	/// Lays the MDI children area inside its parent with a margin and shows a target frame where a
@@ -47,7 +48,7 @@ namespace Brivevan.Cs.Mod.Form {
 			// Recomputes the target only when the pointer leaves the current target rectangle,
 			// avoiding repeated lookups while it moves inside it.
 			if (!(this.targetRectangle != Rectangle.Empty) || !this.targetRectangle.Contains(point)) {
-				base.LocateTarget(point, new Rectangle(base.Location, base.Size), ref this.targetContainer, ref this.targetRectangle, ref this.targetIndex);
+				base.LocateTarget(point, new Rectangle(base.Location, base.Size), out this.targetContainer, out this.targetRectangle, out this.targetIndex);
 				this.ShowTargetBorders();
 			}
 		}

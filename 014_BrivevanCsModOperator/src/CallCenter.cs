@@ -707,7 +707,7 @@ namespace Brivevan.Cs.Mod.Operator
             return true;
         }
 
-        public bool Pick(OfficePhone officePhone, Call call)
+        public bool Pick(OfficePhone officePhone, Lib.Net.GateKeeper.services.Data.Call call)
         {
             try
             {
@@ -1844,13 +1844,13 @@ namespace Brivevan.Cs.Mod.Operator
         /// Turns domain objects into labelled tags for the picker dialogs.
         /// </summary>
         public delegate IEnumerable<Tag<T>> ToTargetsHandler<T>(List<T> targets);
-        private delegate DialogResult BeginShowDialogHandler(Form f);
+        private delegate DialogResult BeginShowDialogHandler(System.Windows.Forms.Form f);
 
         /// <summary>
         /// Every picker and prompt dialog is shown through this method, so the caller can be on any
         /// thread. A null form counts as Cancel.
         /// </summary>
-        private DialogResult BeginShowDialog(Form f)
+        private DialogResult BeginShowDialog(System.Windows.Forms.Form f)
         {
             if (f == null)
                 return DialogResult.Cancel;

@@ -3,7 +3,6 @@ using System;
 namespace Brivevan.Cs.Mod.Operator
 {
     using Lib.Data;
-    using Lib.Net.GateKeeper.status;
     using Lib.Net.Sockets;
 
     /// <summary>

@@ -1,4 +1,3 @@
-using Brivevan.Cs.Lib.Net.GateKeeper.status;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Net.Sockets;
 

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using Brivevan.Cs.Lib.Data;
+using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.User;
 
 using Brivevan.Cs.Mod.Form.DockStripPainters;

@@ -182,7 +182,7 @@ namespace Brivevan.Cs.Mod.Operator
           return UserPhoneState.OnHold;
         case CallState.OffHook:
           return UserPhoneState.OffHook;
-        case CallState.RingingIn:
+        case CallState.Alerting:
           if (call.CanAnswer)
           {
             return UserPhoneState.Ringing;
@@ -191,15 +191,12 @@ namespace Brivevan.Cs.Mod.Operator
           {
             return UserPhoneState.RingingNoAnswer;
           }
-        case CallState.SeizedTrunk:
+        case CallState.Dialing:
 
           return UserPhoneState.Dialing;
-        case CallState.Connected:
+        case CallState.Talking:
 
           return UserPhoneState.Talking;
-        case CallState.Hold:
-
-          return UserPhoneState.OnHold;
         default:
           return UserPhoneState.Unknown;
       }

@@ -8,6 +8,9 @@ namespace Brivevan.Cs.Mod.ID
 		InternalDB,	// Interactions
 		CentralDB,	// central_data
 		External,	// Gatekeeper
-		ExternalZap	// Zap server
+		ExternalZap,	// Zap server
+		cti_cache,
+		preCache,
+		SWITCH
 	}
 }

@@ -35,11 +35,20 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         /// </summary>
         private void ShowInactiveTopmost(Form frm)
         {
-            if (!this.Visible)
-                ShowWindow(frm.Handle, SW_SHOWNOACTIVATE);
-            SetWindowPos(frm.Handle.ToInt32(), HWND_TOPMOST,
-            frm.Left, frm.Top, frm.Width, frm.Height,
-            SWP_NOACTIVATE);
+            try
+            {
+                if (!this.Visible)
+                    ShowWindow(frm.Handle, SW_SHOWNOACTIVATE);
+                SetWindowPos(frm.Handle.ToInt32(), HWND_TOPMOST,
+                frm.Left, frm.Top, frm.Width, frm.Height,
+                SWP_NOACTIVATE);
+            }
+            catch (DllNotFoundException)
+            {
+                // No user32 (Mono on Linux): the managed calls do the same.
+                frm.TopMost = true;
+                frm.Visible = true;
+            }
         }
 
         public event System.Windows.Forms.MouseEventHandler MouseSelect;

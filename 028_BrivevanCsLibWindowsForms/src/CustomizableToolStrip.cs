@@ -20,6 +20,11 @@ namespace Brivevan.Cs.Lib.Windows.Forms
 
         public static bool IsCustomizable { get; set; }
 
+        /// <summary>
+        /// The caption of the customizing menu.
+        /// </summary>
+        public static string AddRemoveButtons = "Add or remove buttons";
+
         public static bool IsMovable
         {
             get { return isMovable; }
@@ -54,6 +59,15 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         public bool ToolStripIsVisible
         {
             get { return !hideToolStrip && Items.Count > 0; }
+        }
+
+        /// <summary>
+        /// Lays the items out again, after their sizes changed.
+        /// </summary>
+        public void RebuildToolStrip()
+        {
+            PerformLayout();
+            Invalidate();
         }
 
         public bool IsHidden(string itemId)
@@ -101,6 +115,8 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             if (!IsCustomizable || mea.Button != MouseButtons.Right)
                 return;
             ContextMenuStrip menu = new ContextMenuStrip();
+            ToolStripMenuItem root = new ToolStripMenuItem(AddRemoveButtons);
+            menu.Items.Add(root);
             foreach (IExtendedToolStripItem item in Items.OfType<IExtendedToolStripItem>().Where(i => i.ItemID != null))
             {
                 IExtendedToolStripItem current = item;
@@ -113,7 +129,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
                         hidden.Add(current.ItemID);
                     current.ToolStripItem.Visible = entry.Checked;
                 };
-                menu.Items.Add(entry);
+                root.DropDownItems.Add(entry);
             }
             menu.Show(this, mea.Location);
         }

@@ -21,5 +21,14 @@ namespace Brivevan.Cs.Lib.Windows.Forms
   {
    return instance.Invoke(del, args);
   }
+
+  /// <summary>
+  /// Places control in parent, filling it.
+  /// </summary>
+  public static void DockToControl(this Control control, Control parent)
+  {
+   control.Dock = DockStyle.Fill;
+   parent.Controls.Add(control);
+  }
  }
 }

@@ -34,7 +34,9 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         Unlocked,
         Locked,
         EventsLocked,
-        Normal = Unlocked
+        Normal = Unlocked,
+        Continuous = Unlocked,
+        LayoutHandlerLoading = EventsLocked
     }
 
     public delegate void GridColumnEventHandler<T>(object sender, GridColumnEventArgs<T> e);

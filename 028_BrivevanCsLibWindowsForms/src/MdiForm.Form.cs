@@ -27,6 +27,10 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         private readonly FixPointPanel bottomBorder = new FixPointPanel();
         private readonly FixPointPanel leftBorder = new FixPointPanel();
         private readonly FixPointPanel rightBorder = new FixPointPanel();
+        private readonly FixPointPanel cornerTopLeft = new FixPointPanel();
+        private readonly FixPointPanel cornerTopRight = new FixPointPanel();
+        private readonly FixPointPanel cornerBottomLeft = new FixPointPanel();
+        private readonly FixPointPanel cornerBottomRight = new FixPointPanel();
 
         private MdiForm mdiParent;
         private MdiForm dockTarget;
@@ -58,7 +62,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         public MdiForm()
         {
             FormBorderStyle = FormBorderStyle.None;
-            foreach (FixPointPanel border in new[] { topBorder, bottomBorder, leftBorder, rightBorder })
+            foreach (FixPointPanel border in Borders)
             {
                 border.BackColor = borderColor;
                 border.FixPointMove += Border_FixPointMove;
@@ -66,6 +70,9 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             }
             topBorder.Cursor = bottomBorder.Cursor = Cursors.SizeNS;
             leftBorder.Cursor = rightBorder.Cursor = Cursors.SizeWE;
+            cornerTopLeft.Cursor = cornerBottomRight.Cursor = Cursors.SizeNWSE;
+            cornerTopRight.Cursor = cornerBottomLeft.Cursor = Cursors.SizeNESW;
+            header.ContextMenuStrip = HeaderMenu();
             header.ForeColor = Color.White;
             header.BackColorDark = headerBackDarkColor;
             header.BackColorLight = headerBackLightColor;
@@ -102,6 +109,12 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         {
             get { return activeMdiForm; }
         }
+
+        /// <summary>
+        /// The captions of the header menu's items.
+        /// </summary>
+        public static string SnaptoscreenText = "Snap to screen";
+        public static string StayontopText = "Stay on top";
 
         public static bool HasActiveForm
         {
@@ -157,7 +170,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             set
             {
                 borderColor = value;
-                foreach (FixPointPanel border in new[] { topBorder, bottomBorder, leftBorder, rightBorder })
+                foreach (FixPointPanel border in Borders)
                     border.BackColor = value;
             }
         }
@@ -263,6 +276,53 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             get { return rightBorder; }
         }
 
+        public FixPointPanel FixPointCornerTopLeft
+        {
+            get { return cornerTopLeft; }
+        }
+
+        public FixPointPanel FixPointCornerTopRight
+        {
+            get { return cornerTopRight; }
+        }
+
+        public FixPointPanel FixPointCornerBottomLeft
+        {
+            get { return cornerBottomLeft; }
+        }
+
+        public FixPointPanel FixPointCornerBottomRight
+        {
+            get { return cornerBottomRight; }
+        }
+
+        private FixPointPanel[] Borders
+        {
+            get { return new[] { topBorder, bottomBorder, leftBorder, rightBorder, cornerTopLeft, cornerTopRight, cornerBottomLeft, cornerBottomRight }; }
+        }
+
+        /// <summary>
+        /// The header's right-click menu: snap to screen and stay on top.
+        /// </summary>
+        private ContextMenuStrip HeaderMenu()
+        {
+            ContextMenuStrip menu = new ContextMenuStrip();
+            ToolStripMenuItem snap = new ToolStripMenuItem { CheckOnClick = true };
+            ToolStripMenuItem onTop = new ToolStripMenuItem { CheckOnClick = true };
+            snap.Click += (s, e) => SnapToScreen = snap.Checked;
+            onTop.Click += (s, e) => TopMost = onTop.Checked;
+            menu.Items.AddRange(new ToolStripItem[] { snap, onTop });
+            menu.Opening += (s, e) =>
+            {
+                snap.Text = SnaptoscreenText;
+                onTop.Text = StayontopText;
+                snap.Checked = snapToScreen;
+                onTop.Checked = TopMost;
+                e.Cancel = !TopLevel;
+            };
+            return menu;
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
             header.HeaderText = Text;
@@ -286,6 +346,12 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             bottomBorder.SetBounds(0, Height - borderWidth, Width, borderWidth);
             leftBorder.SetBounds(0, 0, borderWidth, Height);
             rightBorder.SetBounds(Width - borderWidth, 0, borderWidth, Height);
+            cornerTopLeft.SetBounds(0, 0, borderWidth, borderWidth);
+            cornerTopRight.SetBounds(Width - borderWidth, 0, borderWidth, borderWidth);
+            cornerBottomLeft.SetBounds(0, Height - borderWidth, borderWidth, borderWidth);
+            cornerBottomRight.SetBounds(Width - borderWidth, Height - borderWidth, borderWidth, borderWidth);
+            foreach (FixPointPanel corner in new[] { cornerTopLeft, cornerTopRight, cornerBottomLeft, cornerBottomRight })
+                corner.BringToFront();
             int inset = borderWidth + borderPadding;
             header.SetBounds(inset, inset, Math.Max(0, Width - 2 * inset), headerHeight);
             header.Visible = showHeader;
@@ -449,6 +515,13 @@ namespace Brivevan.Cs.Lib.Windows.Forms
                 CenterToScreen();
         }
 
+        public void ShowCenteredOwner(Form owner)
+        {
+            Owner = owner;
+            CenterToOwner(owner);
+            Show();
+        }
+
         public void CenterToOwner(Form owner)
         {
             Location = new Point(owner.Left + (owner.Width - Width) / 2, owner.Top + (owner.Height - Height) / 2);
@@ -460,6 +533,20 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         public bool Spans(Point screenPoint)
         {
             return Visible && (TopLevel ? Bounds : RectangleToScreen(ClientRectangle)).Contains(screenPoint);
+        }
+
+        /// <summary>
+        /// A mouse press on an inactive form, seen by the hook, activates it.
+        /// </summary>
+        protected void PerformActivationOnGlobalMouseActivity(MouseActivityEventArgs e)
+        {
+            if (!isActive && Spans(e.Location))
+            {
+                if (TopLevel)
+                    Activate();
+                else
+                    Focus();
+            }
         }
 
         private void HookManager_KeyDown(object sender, KeyEventArgs e)
@@ -556,6 +643,14 @@ namespace Brivevan.Cs.Lib.Windows.Forms
                 WindowState = WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
         }
 
+        /// <summary>
+        /// Called by a close button of the form; closes it unless a subclass decides otherwise.
+        /// </summary>
+        protected virtual void OnClose()
+        {
+            Close();
+        }
+
         protected virtual void fixPointHeader_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             Maximize();
@@ -646,6 +741,24 @@ namespace Brivevan.Cs.Lib.Windows.Forms
                 target.OnMdiChildLeave(new MdiFormEventArgs(this, Cursor.Position));
                 target.DockMdiForm(this);
             }
+            else if (IsDockable && !IsMdiChild)
+                DropOnFloatingForm(Cursor.Position);
+        }
+
+        /// <summary>
+        /// Dropped on another floating dockable form, both go into a new container made by that
+        /// form (NewMdiContainer), in its place.
+        /// </summary>
+        private void DropOnFloatingForm(Point screenPoint)
+        {
+            MdiForm other = MdiForms.FirstOrDefault(f => f != this && f.IsDockable && f.TopLevel && f.MdiChildrenControl == null && f.Spans(screenPoint));
+            MdiForm container = other?.NewMdiContainer();
+            if (container == null)
+                return;
+            container.Bounds = other.Bounds;
+            container.Show();
+            container.DockMdiForm(other);
+            container.DockMdiForm(this);
         }
 
         private MdiForm FindDockTarget(Point screenPoint)
@@ -665,13 +778,17 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             if (!resizeable || IsMdiChild || WindowState != FormWindowState.Normal)
                 return;
             Rectangle b = Bounds;
-            if (sender == leftBorder && ResizableLeft && b.Width - e.Dx >= MinimumSize.Width)
+            bool left = sender == leftBorder || sender == cornerTopLeft || sender == cornerBottomLeft;
+            bool right = sender == rightBorder || sender == cornerTopRight || sender == cornerBottomRight;
+            bool top = sender == topBorder || sender == cornerTopLeft || sender == cornerTopRight;
+            bool bottom = sender == bottomBorder || sender == cornerBottomLeft || sender == cornerBottomRight;
+            if (left && ResizableLeft && b.Width - e.Dx >= MinimumSize.Width)
                 b = new Rectangle(b.X + e.Dx, b.Y, b.Width - e.Dx, b.Height);
-            else if (sender == rightBorder && ResizableRight)
+            if (right && ResizableRight)
                 b.Width += e.Dx;
-            else if (sender == topBorder && ResizableTop && b.Height - e.Dy >= MinimumSize.Height)
+            if (top && ResizableTop && b.Height - e.Dy >= MinimumSize.Height)
                 b = new Rectangle(b.X, b.Y + e.Dy, b.Width, b.Height - e.Dy);
-            else if (sender == bottomBorder && ResizableBottom)
+            if (bottom && ResizableBottom)
                 b.Height += e.Dy;
             Bounds = b;
         }

@@ -787,6 +787,11 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             this.a0 = a0;
         }
 
+        public A0 Value
+        {
+            get { return a0; }
+        }
+
         public override string ToString()
         {
             return a0.ToString();

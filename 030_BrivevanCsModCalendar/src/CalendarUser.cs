@@ -34,7 +34,7 @@ namespace Brivevan.Cs.Mod.Calendar
         /// <summary>
         /// Raised with a null sender; the changed user is carried in the event args.
         /// </summary>
-        public static event EventHandler<CalendarUserEventArgs> CalenderUserUpdated;
+        public static event System.EventHandler<CalendarUserEventArgs> CalenderUserUpdated;
         private static void OnCalenderUserUpdated(CalendarUserEventArgs e)
         {
             if (CalenderUserUpdated != null)

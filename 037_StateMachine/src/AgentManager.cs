@@ -5,11 +5,11 @@ using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Net.GateKeeper;
 using Brivevan.Cs.Lib.Net.GateKeeper.services;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Events;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Service;
-using static StateMachine.StateMachineHelpers;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.Service;
+using StateMachine.StateMachineHelpers;
 namespace StateMachine
 {
     internal class AgentManager

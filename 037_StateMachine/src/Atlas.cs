@@ -3,9 +3,9 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
 using StateMachine.ReasonCodes;
-using static StateMachine.StateMachineEvents;
+using StateMachine.StateMachineEvents;
 
 namespace StateMachine
 {

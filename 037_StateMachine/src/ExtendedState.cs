@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
 using Agent = Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
 using Data = Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;

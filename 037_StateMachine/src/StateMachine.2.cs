@@ -10,12 +10,13 @@ using StateMachine.StateMachineEvents;
 using StateMachine.StateMachineHelpers;
 using Brivevan.Cs.Lib.Net.GateKeeper;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Events;
 using Brivevan.Cs.Mod.Operator;
 using Brivevan.Cs.Mod.User;
 using Timer = System.Timers.Timer;
+using GateKeeper = Brivevan.Cs.Lib.Net.GateKeeper.GateKeeper;
 
 namespace StateMachine {
     public partial class StateMachine : INotifyPropertyChanged, ITargetSetter {
@@ -274,12 +275,12 @@ namespace StateMachine {
         /// <summary>
         /// The default feature set sent at login when no earlier set has been stored.
         /// </summary>
-        private List<ClientFeatures> ClientFeaturesLastOrDefault { get; set; } = new List<ClientFeatures> {ClientFeatures.USE_AGENT_URL,
-                                                                                                           ClientFeatures.USE_WORK_STATES,
-                                                                                                           ClientFeatures.WORK_STATE_NEUTRAL,
-                                                                                                           ClientFeatures.WORK_STATE_READY,
-                                                                                                           ClientFeatures.WORK_STATE_AUX,
-                                                                                                           ClientFeatures.DOTNET_AGENT};
+        private List<ClientFeatures> ClientFeaturesLastOrDefault { get; set; } = new List<ClientFeatures> {Agent.ClientFeatures.USE_AGENT_URL,
+                                                                                                           Agent.ClientFeatures.USE_WORK_STATES,
+                                                                                                           Agent.ClientFeatures.WORK_STATE_NEUTRAL,
+                                                                                                           Agent.ClientFeatures.WORK_STATE_READY,
+                                                                                                           Agent.ClientFeatures.WORK_STATE_AUX,
+                                                                                                           Agent.ClientFeatures.DOTNET_AGENT};
         private bool requireReasonCodes = false;
 
         private bool hasCallTalking = false;

@@ -6,25 +6,15 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Windows.Threading;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Lib.Mod.Authenticate;
-using Brivevan.Cs.Lib.Mod.Logger;
-using Brivevan.Cs.Lib.Net.GateKeeper.callControl;
-using Brivevan.Cs.Lib.Net.GateKeeper.callControl.CallControlResult;
 using Brivevan.Cs.Lib.Net.GateKeeper.services;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Events;
-using Brivevan.Cs.Lib.Net.GateKeeper.tools;
-using Brivevan.Cs.Mod.OperatorNamespace;
-using Brivevan.Cs.Mod.User.UserNamespace;
-using Brivevan.Lib.Net.GateKeeper;
-using Brivevan.Lib.Net.GateKeeper.Client;
 
 using StateMachine.StateMachineEvents;
 using StateMachine.ReasonCodes;
 using StateMachine.StateMachineHelpers;
 using static Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
-using Brivevan.Cs.Lib.Data.Connect;
 
 namespace StateMachine
 {

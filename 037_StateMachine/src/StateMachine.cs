@@ -10,7 +10,7 @@ using Brivevan.Cs.Lib.Data.Device;
 using Brivevan.Cs.Lib.Net.GateKeeper;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
-using static StateMachine.StateMachineEvents;
+using StateMachine.StateMachineEvents;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Events;
 using StateMachine.ReasonCodes;
 using StateMachine.StateMachineHelpers;
@@ -499,18 +499,18 @@ namespace StateMachine
         /// <summary>
         /// Voicemail is checked as a separate profile, apart from the main licence profile below.
         /// </summary>
-        public bool HasCallAction => LicenseProfiles.Contains(LicenseProfile.Voicemail);
-        public bool IsServiceCenter => LicenseProfiles.Contains(LicenseProfile.Service);
-        public bool IsContactCenter => LicenseProfiles.Contains(LicenseProfile.CallCenter);
+        public bool HasCallAction => LicenseProfiles.Contains(LicenseProfile.Call_Action);
+        public bool IsServiceCenter => LicenseProfiles.Contains(LicenseProfile.Service_Center);
+        public bool IsContactCenter => LicenseProfiles.Contains(LicenseProfile.Contact_Center);
 
-        public bool IsAttendedConsole => LicenseProfiles.Contains(LicenseProfile.AttendedConsole);
+        public bool IsAttendedConsole => LicenseProfiles.Contains(LicenseProfile.Operator);
 
         /// <summary>
         /// This is the first profile other than Voicemail. For example, [Voicemail, Service] gives
         /// Service. It falls back to the default value when the list is null or holds only
         /// Voicemail.
         /// </summary>
-        public LicenseProfile LicenseProfile => LicenseProfiles?.FirstOrDefault(x => x != LicenseProfile.Voicemail) ?? default(LicenseProfile);
+        public LicenseProfile LicenseProfile => LicenseProfiles?.FirstOrDefault(x => x != LicenseProfile.Call_Action) ?? default(LicenseProfile);
 
         private UserBaseProvider UserBaseProvider { get; set; }
 

@@ -218,7 +218,9 @@ namespace Zap
         AcdTransfer,
         Client,
         Camp,
-        Bridge
+        Bridge,
+        Transfer,
+        FunctionalTransfer
     }
 
     public enum UnmonitoredAction

@@ -970,6 +970,8 @@ namespace Zap
 			{ TransferType.Client, "Client" },
 			{ TransferType.Camp, "Camp" },
 			{ TransferType.Bridge, "Bridge" },
+			{ TransferType.Transfer, "Transfer" },
+			{ TransferType.FunctionalTransfer, "FunctionalTransfer" },
 		};
 
 		static readonly System.Collections.Generic.Dictionary<string, TransferType> dicString_TransferType = new System.Collections.Generic.Dictionary<string, TransferType>
@@ -980,6 +982,8 @@ namespace Zap
 			{ "Client", TransferType.Client },
 			{ "Camp", TransferType.Camp },
 			{ "Bridge", TransferType.Bridge },
+			{ "Transfer", TransferType.Transfer },
+			{ "FunctionalTransfer", TransferType.FunctionalTransfer },
 		};
 
 		public static string TransferTypeToString(TransferType type)

@@ -1,6 +1,5 @@
 namespace Brivevan.Cs.Mod.User
 {
-    using Brivevan.Cs.Lib.Exceptions;
 
     #region data
 

@@ -413,10 +413,13 @@ namespace Brivevan.Cs.Mod.User
             return new SqlStatement(sb.ToString());
         } 
 
-        public SqlStatement SelectUsersFromPrivateGroup(string gdn,  string zydesk_user_id, string usr_dn)
+        public System.Data.SqlClient.SqlCommand SelectUsersFromPrivateGroup(string gdn,  string zydesk_user_id, string usr_dn)
         {
-           
-            return new SqlStatement(string.Format(Brivevan.Cs.Mod.User.Properties.Resources.SelectUsersFromPrivateGroup, SqlStatement.Escape(zydesk_user_id), SqlStatement.Escape(usr_dn), SqlStatement.Escape(gdn)));
+            var command = new System.Data.SqlClient.SqlCommand(Brivevan.Cs.Mod.User.Properties.Resources.SelectUsersFromPrivateGroup);
+            command.Parameters.AddWithValue("@zydesk_user_id", zydesk_user_id ?? "");
+            command.Parameters.AddWithValue("@usr_dn", usr_dn ?? "");
+            command.Parameters.AddWithValue("@group_dn", gdn ?? "");
+            return command;
         }
 
         internal SqlStatement ReadRootGroups(string owner)

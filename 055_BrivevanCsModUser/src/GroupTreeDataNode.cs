@@ -1,6 +1,5 @@
 using System;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Lib.Exceptions;
 using Brivevan.Cs.Lib.Windows.Forms.DataTree;
 
 namespace Brivevan.Cs.Mod.User

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Lib.Exceptions;
 using Brivevan.Cs.Lib.Net.Mail;
 using Brivevan.Cs.Lib.Windows.Forms.DataTree;
 using Brivevan.Cs.Mod.User.Properties;

@@ -4,12 +4,11 @@ using Brivevan.Cs.Mod.Form;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Lib.Windows.Forms.DataTree;
 using System.Windows.Forms;
-using Brivevan.Cs.Mod.User.DG;
 using System.Drawing;
 
 namespace Brivevan.Cs.Mod.User
 {
-    public class GroupTreePrivateSectionProvider : DataTreeSectionProvider<Brivevan.Cs.Mod.User.DG.User>
+    public class GroupTreePrivateSectionProvider : DataTreeSectionProvider<User>
     {
         /// <summary>
         /// Synthetic DN of the section root. It is never passed to the group handler or provider
@@ -267,9 +266,9 @@ namespace Brivevan.Cs.Mod.User
             return node1.Text.CompareTo(node2.Text);
         }
 
-        private Brivevan.Cs.Mod.User.DG.User[] GetUsers(string dn, bool isMember, bool isPublic)
+        private User[] GetUsers(string dn, bool isMember, bool isPublic)
         {
-            List<Brivevan.Cs.Mod.User.DG.User> list = new List<Brivevan.Cs.Mod.User.DG.User>();
+            List<User> list = new List<User>();
             if (isMember)
             {
                 // A member node stands for exactly one user.
@@ -296,13 +295,13 @@ namespace Brivevan.Cs.Mod.User
             return list.ToArray();
         }
 
-        protected override Brivevan.Cs.Mod.User.DG.User[] OnClick(DataTreeNode node)
+        protected override User[] OnClick(DataTreeNode node)
         {
             PrivateDataTreeNode data = node as PrivateDataTreeNode;
             return GetUsers(data.Dn, data.IsMember, data.IsPublic);
         }
 
-        protected override Brivevan.Cs.Mod.User.DG.User[] SolveFromDn(string dn, string nodeText, bool isRootNode, bool isMember, bool isPublic, bool isLocation, bool isTreeNode)
+        protected override User[] SolveFromDn(string dn, string nodeText, bool isRootNode, bool isMember, bool isPublic, bool isLocation, bool isTreeNode)
         {
             return GetUsers(dn, isMember, isPublic);
         }
@@ -547,17 +546,17 @@ namespace Brivevan.Cs.Mod.User
         {
             List<string> dnlist = new List<string>();
 
-            List<Brivevan.Cs.Mod.User.DG.User> list;
+            List<User> list;
             List<UserBase> list2;
 
-            if (droppedobject.ConvertList<object, Brivevan.Cs.Mod.User.DG.User>(out list))
+            if (droppedobject.ConvertList<object, User>(out list))
             {
-                foreach (Brivevan.Cs.Mod.User.DG.User user in list)
+                foreach (User user in list)
                 {
                     dnlist.Add(user.Dn);
                 }
             }
-            else if (droppedobject.ConvertList<object, DG.UserBase>(out list2))
+            else if (droppedobject.ConvertList<object, UserBase>(out list2))
             {
                 foreach (UserBase user in list2)
                 {
@@ -570,7 +569,7 @@ namespace Brivevan.Cs.Mod.User
             }
             // Users already in the target group are removed from the drop list. If nothing is
             // left, the method returns false without calling the handler.
-            GroupMember[] members = groupprovider.GroupMembers(parent.Dn);
+            GroupMember[] members = new List<GroupMember>(groupprovider.GroupMembers(parent.Dn)).ToArray();
             foreach (GroupMember member in members)
             {
                 dnlist.Remove(member.MemberDn);
@@ -587,7 +586,7 @@ namespace Brivevan.Cs.Mod.User
             return true;
         }
 
-        internal bool HandleDragDrop(DG.UserBase source, Group parent)
+        internal bool HandleDragDrop(UserBase source, Group parent)
         {
             foreach(GroupMember mem in groupprovider.GroupMembers(parent.Dn)) {
                 if (mem.MemberDn.Equals(source.Dn))

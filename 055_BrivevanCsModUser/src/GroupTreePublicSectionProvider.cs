@@ -135,7 +135,7 @@ namespace Brivevan.Cs.Mod.User
                 // Member nodes are leaves, so expanding one yields an empty array.
                 if (!treenode.IsMember)
                 {
-                    List<GroupMember> members = groupprovider.GroupMembers(treenode.Dn);
+                    List<GroupMember> members = new List<GroupMember>(groupprovider.GroupMembers(treenode.Dn));
                     foreach (GroupMember member in members)
                     {
                         // Members are created with haschildren false, so they never offer to

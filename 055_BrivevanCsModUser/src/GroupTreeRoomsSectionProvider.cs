@@ -90,7 +90,7 @@ namespace Brivevan.Cs.Mod.User
             {
                 // Locations are looked up by their display text, because RoomLocation stores no DN
                 // of its own.
-                Room[] rooms = userprovider.GetRooms(node.Text);
+                Room[] rooms = new List<Room>(userprovider.GetRooms(node.Text)).ToArray();
 
                 foreach (Room r in rooms)
                 {

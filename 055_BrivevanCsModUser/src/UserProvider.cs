@@ -5,7 +5,7 @@ using System.Threading;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Lib.Net.GateKeeper;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.User;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.User;
 using Brivevan.Cs.Lib.Net.Mail;
 using Brivevan.Cs.Mod.ID;
 
@@ -783,11 +783,11 @@ namespace Brivevan.Cs.Mod.User {
     public IEnumerable<User> GetUsersFromPublicGroups() {
       List<User> ret = new List<User>();
       try {
-        // Only the user dn is escaped, by doubling single quotes, before it is formatted into the
-        // resource query. The profile id is an int, so it needs no escaping. This reads the
-        // backing fields directly, so it does not throw when no profile or user is set yet.
-        string SelectUsersFromPublicGroups = string.Format( Properties.Resources.SelectUsersFromPublicGroups, profile_id, EscapeSqlLiteral( usrdn ) );
-        Statement statement = new Statement( SelectUsersFromPublicGroups );
+        // The profile id and the user dn are passed to the resource query as parameters. This
+        // reads the backing fields directly, so it does not throw when no profile or user is set yet.
+        SqlCommand statement = new SqlCommand( Properties.Resources.SelectUsersFromPublicGroups );
+        statement.Parameters.AddWithValue( "@profile_id", profile_id );
+        statement.Parameters.AddWithValue( "@usr_dn", usrdn ?? "" );
 
         using ( userbaseprovider.RequireLock() ) {
           foreach ( User user in msqlHandler.Request<User>( statement, userParser.ParseUser ) ) {
@@ -1048,10 +1048,9 @@ namespace Brivevan.Cs.Mod.User {
     public IEnumerable<User> GetUsersFromOrganizationGroupDn(string Dn) {
       List<User> ret = new List<User>();
       try {
-        // The dn is formatted straight into the resource query text, so it is escaped first by
-        // doubling single quotes.
-        string SelectUsersFromOrganizationGroups = string.Format(Properties.Resources.SelectUsersFromOrganizationGroups,EscapeSqlLiteral(Dn));
-        Statement statement = new Statement(SelectUsersFromOrganizationGroups);
+        // The dn is passed to the resource query as a parameter.
+        SqlCommand statement = new SqlCommand(Properties.Resources.SelectUsersFromOrganizationGroups);
+        statement.Parameters.AddWithValue("@dn", Dn ?? "");
         
         using (userbaseprovider.RequireLock()) {
           foreach (User user in msqlHandler.Request<User>(statement, userParser.ParseUser)) {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Brivevan.Cs.Lib.Windows.Forms;
-using Brivevan.Cs.Lib.Windows.Forms.Designer;
 
 namespace Brivevan.Cs.Mod.ZydeskUser
 {

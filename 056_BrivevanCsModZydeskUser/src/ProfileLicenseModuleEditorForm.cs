@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Lib.Windows.Forms;
-using Brivevan.Cs.Lib.Windows.Forms.Designer;
 
 using Brivevan.Cs.Mod.ZydeskUser.InnerTypes;
 

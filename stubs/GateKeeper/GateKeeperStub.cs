@@ -96,7 +96,8 @@ namespace Stubs.GateKeeper{
 		}
 
 		private static string LoginUser(string body, RSACryptoServiceProvider rsa){
-			var zipped = rsa.Decrypt(Convert.FromBase64String(body), false);
+			byte[] zipped;
+			lock (rsa) zipped = rsa.Decrypt(Convert.FromBase64String(body), false);
 			using (var reader = new StreamReader(new GZipStream(new MemoryStream(zipped), CompressionMode.Decompress), Encoding.UTF8)){
 				return JObject.Parse(reader.ReadToEnd())["auth"]?["username"]?.ToString();
 			}

@@ -37,7 +37,13 @@ namespace Stubs.Identity{
 			Console.WriteLine("Identity stand-in listening on 127.0.0.1:" + port);
 			while (true){
 				var context = listener.GetContext();
-				ThreadPool.QueueUserWorkItem(_ => Answer(context, args[1]));
+				ThreadPool.QueueUserWorkItem(_ => {
+					try{
+						Answer(context, args[1]);
+					}catch (Exception e){
+						Console.WriteLine("Request dropped: " + e.Message);
+					}
+				});
 			}
 		}
 

@@ -39,6 +39,7 @@ namespace SqlServerStandIn {
             TcpListener listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Console.WriteLine("SQL Server stand-in ready on 127.0.0.1:{0}, databases in {1}", port, dbdir);
+            Console.Out.Flush();
             while (true) {
                 TcpClient client = listener.AcceptTcpClient();
                 Thread t = new Thread(() => new TdsConnection(client, dbdir).Run()) { IsBackground = true, Name = "tds" };

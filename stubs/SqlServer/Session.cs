@@ -21,7 +21,7 @@ namespace SqlServerStandIn {
 
     public class Var { public string Type; public object Value; public string Table; }
 
-    public class Arg { public string Name; public object Value; public bool Output; public bool IsDefault; public Action<object> SetBack; }
+    public class Arg { public string Name; public object Value; public bool Output; public bool IsDefault; public Action<object> SetBack; public SqlType? Type; public int Scale; }
 
     class Scope {
         public Dictionary<string, Var> Vars = new Dictionary<string, Var>(StringComparer.OrdinalIgnoreCase);
@@ -230,6 +230,13 @@ namespace SqlServerStandIn {
                     return;
                 }
                 default:
+                    if (t[0].IsName && FindModule(t[0].Text) != null) {
+                        // A batch may start with a procedure name alone, as EXEC.
+                        List<Token> e = new List<Token> { new Token { Kind = Tk.Word, Text = "EXEC" } };
+                        e.AddRange(t);
+                        ExecStatement(e, sc);
+                        return;
+                    }
                     throw new SqlError("Incorrect syntax near '" + t[0].Text + "'.", 102);
             }
         }
@@ -279,12 +286,14 @@ namespace SqlServerStandIn {
         void Select(List<Token> t, Scope sc) {
             // SELECT @a = expr, @b = expr [FROM ...]: assigns from the last row, returns no rows.
             int i = 1;
+            if (i < t.Count && t[i].Is("DISTINCT")) i++;
+            if (i < t.Count && t[i].Is("TOP")) i = t[i + 1].Is("(") ? TSqlParser.Close(t, i + 1) + 1 : i + 2;
             if (i < t.Count && t[i].Kind == Tk.Var && i + 1 < t.Count && t[i + 1].Is("=")) {
                 List<Var> targets = new List<Var>();
-                List<Token> rest = new List<Token> { t[0] };
-                int end = SelectListEnd(t, 1);
+                List<Token> rest = t.GetRange(0, i);
+                int end = SelectListEnd(t, i);
                 bool first = true;
-                foreach (List<Token> item in TSqlParser.SplitCommas(t, 1, end)) {
+                foreach (List<Token> item in TSqlParser.SplitCommas(t, i, end)) {
                     if (!first) rest.Add(new Token { Kind = Tk.Op, Text = "," });
                     first = false;
                     targets.Add(Lookup(item[0].Text, sc));
@@ -307,12 +316,12 @@ namespace SqlServerStandIn {
             rowcount = r.Rows.Count;
             if (!r.HasColumns) { if (!nocount) sink.Done(rowcount, sc.InProc); return; }
             Column[] cols = new Column[r.Names.Length];
-            string[] hints = SelectHints(t, sc, cols.Length);
+            string[] hints = SelectHints(t, sc, cols.Length, out bool[] unnamed);
             List<object[]> rows = new List<object[]>();
             for (int c = 0; c < cols.Length; c++) {
                 int scale;
                 SqlType? type = Values.TypeOf(r.DeclTypes[c], out scale) ?? Values.TypeOf(hints[c], out scale) ?? Infer(r.Rows, c);
-                cols[c] = new Column { Name = r.Names[c] ?? "", Type = type.Value, Scale = scale };
+                cols[c] = new Column { Name = unnamed[c] ? "" : r.Names[c] ?? "", Type = type.Value, Scale = scale };
             }
             foreach (object[] raw in r.Rows) {
                 object[] row = new object[cols.Length];
@@ -360,8 +369,9 @@ namespace SqlServerStandIn {
         }
 
         /// <summary>For each select-list item, the type its expression gives when SQLite declares none.</summary>
-        string[] SelectHints(List<Token> t, Scope sc, int count) {
+        string[] SelectHints(List<Token> t, Scope sc, int count, out bool[] unnamed) {
             string[] r = new string[count];
+            unnamed = new bool[count];
             int i = 0;
             while (i < t.Count && !t[i].Is("SELECT")) i++;
             if (i >= t.Count) return r;
@@ -373,6 +383,12 @@ namespace SqlServerStandIn {
             for (int k = 0; k < items.Count && k < count; k++) {
                 List<Token> e = items[k];
                 if (e.Count == 0) continue;
+                // An expression without an alias has no column name in SQL Server.
+                Token last = e[e.Count - 1];
+                bool plainName = e.All(x => x.IsName || x.Is(".") || x.Is("*"));
+                bool aliased = e.Count > 1 && (e[e.Count - 2].Is("AS") || last.IsName && (e[e.Count - 2].IsName || e[e.Count - 2].Is(")") || e[e.Count - 2].Kind == Tk.Str || e[e.Count - 2].Kind == Tk.Num));
+                if (e.Count > 2 && e[1].Is("=") && e[0].IsName) aliased = true;
+                unnamed[k] = items.Count == count && !plainName && !aliased && !last.Is("*");
                 string f = e[0].Up;
                 if ((f == "CAST" || f == "TRY_CAST") && e.Count > 3) {
                     int c = TSqlParser.Close(e, 1);
@@ -704,8 +720,12 @@ namespace SqlServerStandIn {
         string Rw(List<Token> t, int s, int e, Scope sc, bool ddl = false, Dictionary<string, string> subst = null) {
             Out o = new Out();
             string limit = null;
+            HashSet<int> opens, closes;
+            NestedJoins(t, s, e, out opens, out closes);
             for (int i = s; i < e; i++) {
                 Token k = t[i];
+                if (closes.Contains(i)) o.Add(")");
+                if (opens.Contains(i)) o.Add("(");
                 Token nx = i + 1 < e ? t[i + 1] : null;
                 string u = k.Up;
                 // [catalog].[dbo].x, catalog..x, dbo.x -> x
@@ -718,7 +738,10 @@ namespace SqlServerStandIn {
                     case Tk.Str: o.Add("'" + k.Text.Replace("'", "''") + "'", true); continue;
                     case Tk.Num: o.Add(k.Text); continue;
                     case Tk.Hex: o.Add("X'" + (k.Text.Length % 2 == 1 ? "0" : "") + k.Text + "'"); continue;
-                    case Tk.Quoted: o.Add("\"" + k.Text.Replace("\"", "\"\"") + "\""); continue;
+                    case Tk.Quoted:
+                        if (nx != null && nx.Is("(") && FindModule(k.Text) != null) break;
+                        o.Add("\"" + k.Text.Replace("\"", "\"\"") + "\"");
+                        continue;
                     case Tk.Temp: o.Add("\"" + k.Text + "\""); continue;
                     case Tk.Semi: continue;
                     case Tk.SysVar: {
@@ -748,7 +771,7 @@ namespace SqlServerStandIn {
                     o.Add(str ? "||" : "+");
                     continue;
                 }
-                if (k.Kind != Tk.Word) { o.Add(k.Text); continue; }
+                if (k.Kind != Tk.Word && k.Kind != Tk.Quoted) { o.Add(k.Text); continue; }
 
                 // keywords
                 if (u == "TOP" && i > s && (t[i - 1].Is("SELECT") || t[i - 1].Is("DISTINCT"))) {
@@ -811,6 +834,35 @@ namespace SqlServerStandIn {
             string r = o.ToString();
             if (limit != null) r += " LIMIT " + limit;
             return r;
+        }
+
+        /// <summary>
+        /// T-SQL lets joins nest without parentheses (a JOIN b JOIN c ON x ON y); SQLite needs
+        /// a JOIN (b JOIN c ON x) ON y. Finds where the parentheses go.
+        /// </summary>
+        static void NestedJoins(List<Token> t, int s, int e, out HashSet<int> opens, out HashSet<int> closes) {
+            opens = new HashSet<int>();
+            closes = new HashSet<int>();
+            List<int> joins = new List<int>();
+            int depth = 0;
+            for (int i = s; i < e; i++) {
+                if (t[i].Is("(")) depth++;
+                else if (t[i].Is(")")) depth--;
+                if (depth != 0) continue;
+                if (t[i].Is("JOIN")) joins.Add(i);
+                else if (t[i].Is("ON") && joins.Count > 0) {
+                    int j = joins[joins.Count - 1];
+                    joins.RemoveAt(joins.Count - 1);
+                    bool nested = false;
+                    for (int k = j + 1, d = 0; k < i; k++) {
+                        if (t[k].Is("(")) d++;
+                        else if (t[k].Is(")")) d--;
+                        else if (d == 0 && t[k].Is("JOIN")) nested = true;
+                    }
+                    if (nested) { opens.Add(j + 1); closes.Add(i); }
+                }
+                else if (t[i].Is("WHERE") || t[i].Is("GROUP") || t[i].Is("ORDER") || t[i].Is("UNION") || t[i].Is("SELECT")) joins.Clear();
+            }
         }
 
         static bool IsClauseWord(Token k) {
@@ -880,7 +932,10 @@ namespace SqlServerStandIn {
                         case SqlType.Float: return "CAST(" + x + " AS REAL)";
                         case SqlType.Decimal: return "ROUND(CAST(" + x + " AS REAL), " + scale + ")";
                         case SqlType.VarBinary: return "CAST(" + x + " AS BLOB)";
-                        default: return "CAST(" + x + " AS TEXT)";
+                        default:
+                            int n;
+                            string len = tt.IndexOf('(') > 0 ? tt.Substring(tt.IndexOf('(') + 1).TrimEnd(')') : "";
+                            return int.TryParse(len, out n) ? "substr(CAST(" + x + " AS TEXT), 1, " + n + ")" : "CAST(" + x + " AS TEXT)";
                     }
                 }
                 case "CHARINDEX": {

@@ -210,13 +210,13 @@ namespace SqlServerStandIn {
                             belongs = prev != null && (prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT"))
                                 || head == "INSERT" && !seenSelect && !seenValues
                                 || head == "WITH" && !seenSelect
-                                || head == "CREATE" || head == "ALTER"
+                                || (head == "CREATE" || head == "ALTER") && second == "VIEW" && !seenSelect
                                 || head == "DECLARE" && second == "CURSOR";
-                        else if (u == "SET") belongs = head == "UPDATE" && !seenSet || head == "CREATE" || head == "ALTER";
-                        else if (u == "WITH") belongs = pos + 1 < t.Count && t[pos + 1].Is("(") || prev != null && prev.Is("TOP") || head == "CREATE";
+                        else if (u == "SET") belongs = head == "UPDATE" && !seenSet;
+                        else if (u == "WITH") belongs = pos + 1 < t.Count && t[pos + 1].Is("(") || prev != null && prev.Is("TOP");
                         else if (u == "EXEC" || u == "EXECUTE") belongs = head == "INSERT" && !seenSelect && !seenValues;
-                        else if (u == "INSERT" || u == "UPDATE" || u == "DELETE") belongs = head == "WITH" && !seenSelect || head == "CREATE"
-                                || prev != null && (prev.Is(",") || prev.Is("ON") || prev.Is("FOR") || prev.Is("AFTER"));
+                        else if (u == "INSERT" || u == "UPDATE" || u == "DELETE") belongs = head == "WITH" && !seenSelect
+                                || prev != null && (prev.Is(",") || prev.Is("ON"));
                         else if (u == "DROP") belongs = head == "ALTER";
                     }
                     if (!belongs) break;
@@ -227,6 +227,7 @@ namespace SqlServerStandIn {
                 if (depth == 0 && k.Is("VALUES")) seenValues = true;
                 if (depth == 0 && k.Is("SELECT")) seenSelect = true;
                 if (second == null && r.Count == 1 && head == "DECLARE") second = k.Up;
+                if (second == null && r.Count == 0 && (head == "CREATE" || head == "ALTER")) second = k.Up;
                 r.Add(k);
                 pos++;
             }

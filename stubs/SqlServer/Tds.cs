@@ -214,11 +214,32 @@ namespace SqlServerStandIn {
                 Arg a = new Arg { Name = Encoding.Unicode.GetString(m, p, n * 2) };
                 p += n * 2;
                 if (a.Name.Length == 0) a.Name = null;
+                else if (!a.Name.StartsWith("@")) a.Name = "@" + a.Name;
                 a.Output = (m[p++] & 0x01) != 0;
+                a.Type = DeclaredType(m, p, out a.Scale);
                 a.Value = ReadTypedValue(m, ref p);
                 args.Add(a);
             }
             return args;
+        }
+
+        /// <summary>The type an RPC parameter is declared with, for sending an output value back in it.</summary>
+        static SqlType? DeclaredType(byte[] m, int p, out int scale) {
+            scale = 0;
+            switch (m[p]) {
+                case 0x30: return SqlType.TinyInt;
+                case 0x32: case 0x68: return SqlType.Bit;
+                case 0x34: return SqlType.SmallInt;
+                case 0x38: return SqlType.Int;
+                case 0x7F: return SqlType.BigInt;
+                case 0x26: return m[p + 1] == 1 ? SqlType.TinyInt : m[p + 1] == 2 ? SqlType.SmallInt : m[p + 1] == 4 ? SqlType.Int : SqlType.BigInt;
+                case 0x3B: case 0x3E: case 0x6D: return SqlType.Float;
+                case 0x6A: case 0x6C: scale = m[p + 3]; return SqlType.Decimal;
+                case 0x3C: case 0x7A: case 0x6E: scale = 4; return SqlType.Decimal;
+                case 0x3A: case 0x3D: case 0x6F: case 0x28: case 0x2A: case 0x2B: return SqlType.DateTime;
+                case 0xA5: case 0xAD: case 0x22: return SqlType.VarBinary;
+            }
+            return null;
         }
 
         /// <summary>TYPE_INFO followed by the value, as a parameter of an RPC request.</summary>
@@ -387,7 +408,13 @@ namespace SqlServerStandIn {
         void ReturnValue(ushort ordinal, Arg a) {
             Column c = new Column { Name = a.Name, Type = SqlType.NVarChar };
             object v = a.Value;
-            if (v is long) { c.Type = SqlType.BigInt; }
+            if (a.Type != null && v != null) {
+                c.Type = a.Type.Value;
+                c.Scale = a.Scale;
+                v = Values.Coerce(v, c.Type);
+                if (c.Type == SqlType.DateTime) v = Values.ToDate(v);
+            }
+            else if (v is long) { c.Type = SqlType.BigInt; }
             else if (v is double) c.Type = SqlType.Float;
             else if (v is decimal) { c.Type = SqlType.Decimal; c.Scale = 4; }
             else if (v is byte[]) c.Type = SqlType.VarBinary;

@@ -65,6 +65,7 @@ namespace SqlServerStandIn {
                         if (v is string) {
                             string s = ((string)v).Trim();
                             long l;
+                            if (s.Length == 0) return 0L;
                             if (long.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out l)) return l;
                             return (long)decimal.Parse(s, CultureInfo.InvariantCulture);
                         }
@@ -107,6 +108,7 @@ namespace SqlServerStandIn {
             if (v is string) {
                 DateTime d;
                 string s = ((string)v).Trim();
+                if (s.Length == 0) return new DateTime(1900, 1, 1);
                 if (DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out d)) return d;
                 if (DateTime.TryParseExact(s, new[] { "yyyyMMdd", "yyyyMMdd HH:mm:ss", "yyyyMMdd HH:mm:ss.fff" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out d)) return d;
                 throw new FormatException(s);

@@ -11,6 +11,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Data
         Permanent = 3,
         Always = 4,
         Queued = 5,
-        PERMANENT = Permanent
+        PERMANENT = Permanent,
+        Temporary = Normal
     }
 }

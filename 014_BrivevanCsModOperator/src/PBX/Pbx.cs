@@ -11,6 +11,9 @@ namespace Brivevan.Cs.Mod.Operator.PBX
         LYNC,
         SUX,
         Default,
-        None
+        None,
+        Dtag,
+        Siemens,
+        Alcatel
     }
 }

@@ -95,7 +95,7 @@ namespace Brivevan.Cs.Mod.Operator.SoftphoneCenter
         private Label activeCallsLabel;
         private Panel panel3;
         private Panel contentPanel;
-        private PictureBox buttonClearDialField;
+        private System.Windows.Forms.PictureBox buttonClearDialField;
         private Label textBoxDialUserInfo;
         private Label onHoldTimeLabel;
         #endregion
@@ -273,7 +273,7 @@ namespace Brivevan.Cs.Mod.Operator.SoftphoneCenter
             }
         }
 
-        public PictureBox ButtonClearDialField
+        public System.Windows.Forms.PictureBox ButtonClearDialField
         {
             get
             {

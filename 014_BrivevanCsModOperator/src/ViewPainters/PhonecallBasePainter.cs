@@ -1,5 +1,4 @@
 using Brivevan.Cs.Lib.Windows.Forms;
-using Brivevan.Cs.Mod.Operator.ViewControls;
 using System.Drawing;
 
 namespace Brivevan.Cs.Mod.Operator.ViewPainters

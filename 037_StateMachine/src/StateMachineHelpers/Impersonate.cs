@@ -1,5 +1,4 @@
 using System;
-using Brivevan.Cs.Mod.Operator.Switch.ChannelHandlerHelpers;
 
 namespace StateMachine.StateMachineHelpers
 {

@@ -7,7 +7,7 @@ namespace Brivevan.Cs.Mod.User.ExtendedDirectory
 	using Brivevan.Cs.Lib.Data;
 	using Brivevan.Cs.Lib.Windows.Forms;
 	using Brivevan.Cs.Lib.Net;
-	using Brivevan.Cs.Lib.Net.GateKeeper.services.User;
+	using static Brivevan.Cs.Lib.Net.GateKeeper.services.User;
 
 	/// <summary>
 	/// Adds the keyword and alternative tabs when a user loads, and sends the edited user data to

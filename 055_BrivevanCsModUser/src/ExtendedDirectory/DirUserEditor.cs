@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.User;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.User;
 
 namespace Brivevan.Cs.Mod.User.ExtendedDirectory {
     /// <summary>

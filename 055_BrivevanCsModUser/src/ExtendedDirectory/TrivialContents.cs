@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Net.GateKeeper.services;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.User;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.User;
 using Brivevan.Cs.Mod.User.ExtendedDirectory.TabPageControls;
 using Brivevan.Cs.Mod.User.ExtendedDirectory.TabPageControls.AD;
 

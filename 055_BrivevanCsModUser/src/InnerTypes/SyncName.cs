@@ -12,6 +12,9 @@ namespace Brivevan.Cs.Mod.User.InnerTypes
         Domino,
         Exchange,
         NA,
-        ZyDesk
+        ZyDesk,
+        AD,
+        ADGlobalContacts,
+        ADPublicFolder
     }
 }

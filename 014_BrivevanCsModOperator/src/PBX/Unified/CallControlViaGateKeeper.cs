@@ -6,6 +6,9 @@ using CallController = Brivevan.Cs.Lib.Net.GateKeeper.services.CallController;
 
 namespace Brivevan.Cs.Mod.Operator.PBX.Unified
 {
+    using GateKeeper = Brivevan.Cs.Lib.Net.GateKeeper.GateKeeper;
+    using Capability = Brivevan.Cs.Lib.Net.GateKeeper.services.Capability;
+
     public class CallControlViaGateKeeper : ICallController
     {
         private const string LogId = "CallControlViaGateKeeper";

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Agent = Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
 using StateMachine.ReasonCodes.Views;
-using ReasonCodeControl;
 using System.ComponentModel;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
 

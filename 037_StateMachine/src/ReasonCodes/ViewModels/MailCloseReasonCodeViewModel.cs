@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ReasonCodeControl;
 using StateMachineTestClient.ReasonCodes.ViewModels;
 
 namespace StateMachine.ReasonCodes.ViewModels

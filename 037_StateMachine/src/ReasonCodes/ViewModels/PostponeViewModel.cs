@@ -4,7 +4,6 @@ using Agent = Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
 using System.Windows.Controls;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using CallResultControl;
 using StateMachine.ReasonCodes.Views;
 
 namespace StateMachine.ReasonCodes.ViewModels

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
-using ReasonCodeControl;
 using StateMachine.ReasonCodes.Views;
 using Agent = Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
 using System.ComponentModel;

@@ -29,7 +29,7 @@ namespace StateMachine.ReasonCodes.Views
             {
                 if (IsVisible)
                 {
-                    await Task.Delay(50);
+                    await System.Threading.Tasks.Task.Delay(50);
                     keybd_event(VK_TAB, 0, KEYEVENTF_EXTENDEDKEY, 0);
                 }
             }

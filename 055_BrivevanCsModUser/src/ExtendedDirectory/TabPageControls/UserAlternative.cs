@@ -1,7 +1,7 @@
 namespace Brivevan.Cs.Mod.User.ExtendedDirectory.TabPageControls
 {
     using Brivevan.Cs.Lib.Data;
-    using Brivevan.Cs.Lib.Net.GateKeeper.services.User;
+    using static Brivevan.Cs.Lib.Net.GateKeeper.services.User;
     using Brivevan.Cs.Lib.Net.Mail;
     using System;
     using System.Collections.Generic;

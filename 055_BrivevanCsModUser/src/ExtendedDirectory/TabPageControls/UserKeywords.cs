@@ -1,6 +1,6 @@
 namespace Brivevan.Cs.Mod.User.ExtendedDirectory.TabPageControls
 {
-    using Brivevan.Cs.Lib.Net.GateKeeper.services.User;
+    using static Brivevan.Cs.Lib.Net.GateKeeper.services.User;
     using System;
     using System.ComponentModel;
     using System.ComponentModel.Design;

@@ -1,6 +1,6 @@
 namespace Brivevan.Cs.Mod.User.ExtendedDirectory.TabPageControls.AD
 {
-    using Brivevan.Cs.Lib.Net.GateKeeper.services.User;
+    using static Brivevan.Cs.Lib.Net.GateKeeper.services.User;
     using System;
     using System.Drawing;
     using System.Windows.Forms;

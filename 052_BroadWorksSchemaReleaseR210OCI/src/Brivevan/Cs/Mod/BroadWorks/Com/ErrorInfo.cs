@@ -5,8 +5,5 @@ namespace Brivevan.Cs.Mod.BroadWorks.Com
     /// </summary>
     public class ErrorInfo
     {
-        public string Description { get; set; }
-        public string DescriptionEnglish { get; set; }
-        public int ErrorCode { get; set; }
     }
 }

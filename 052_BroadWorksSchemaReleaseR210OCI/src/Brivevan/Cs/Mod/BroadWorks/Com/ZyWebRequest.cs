@@ -14,10 +14,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Com
     {
         public enum HttpMethod
         {
-            GET,
-            POST,
-            PUT,
-            DELETE
+            POST
         }
 
         private static readonly Encoding encoding = new UTF8Encoding(false);

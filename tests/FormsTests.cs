@@ -1,0 +1,189 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Brivevan.Cs.Lib.Windows.Forms;
+using Brivevan.Cs.Mod.Form;
+using Xunit;
+
+namespace Zydesk.Tests
+{
+    public class FormsTests
+    {
+        /// <summary>
+        /// A shown main window whose view has one container for the centre.
+        /// </summary>
+        private static MdiMainForm MainWithCenterView()
+        {
+            MdiMainForm main = new MdiMainForm { Size = new Size(800, 600), Text = "Main" };
+            MdiView view = new MdiView(main);
+            view.AddDesignable(new ViewContainer(view, main, DockPosition.Center));
+            main.View = view;
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        private static MdiChildForm DockedChild(MdiMainForm main, string id)
+        {
+            MdiChildForm child = new MdiChildForm(id) { Text = id, DockPosition = DockPosition.Center };
+            main.DockMdiForm(child);
+            Application.DoEvents();
+            return child;
+        }
+
+        [Fact]
+        public void ChildWindowDocksIntoTheMainWindowAndFloatsAgain()
+        {
+            using (MdiMainForm main = MainWithCenterView())
+            {
+                MdiChildForm child = DockedChild(main, "docking");
+
+                Assert.True(child.IsMdiChild);
+                Assert.Same(main.MdiChildrenControl, child.Parent);
+                Assert.True(main.MdiChildrenControl.ClientRectangle.Contains(child.Bounds));
+                Assert.Equal(child.MdiChildBorderWidthDocked, child.BorderWidth);
+
+                child.MdiParent = null;
+                Application.DoEvents();
+
+                Assert.False(child.IsMdiChild);
+                Assert.True(child.TopLevel);
+                Assert.Equal(child.MdiChildBorderWidthUndocked, child.BorderWidth);
+                Assert.Empty(((MdiView)main.View).Forms);
+                child.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PinMovesTheWindowToTheDockStripAndUnpinDocksItBack()
+        {
+            using (MdiMainForm main = MainWithCenterView())
+            {
+                MdiChildForm child = DockedChild(main, "pinning");
+                int contentHeight = main.MdiChildrenControl.Height;
+
+                main.Pin(child);
+                Application.DoEvents();
+
+                Assert.True(child.DockStripped);
+                Assert.False(child.IsMdiChild);
+                Assert.Contains(child, main.DockStripBottom.Forms);
+                Assert.Equal(contentHeight - main.DockStripBottom.Thickness, main.MdiChildrenControl.Height);
+
+                main.Unpin(child);
+                Application.DoEvents();
+
+                Assert.False(child.DockStripped);
+                Assert.True(child.IsMdiChild);
+                Assert.Equal(DockPosition.Center, child.DockPosition);
+                Assert.Equal(0, main.DockStripBottom.Thickness);
+                child.Dispose();
+            }
+        }
+
+        [Fact]
+        public void LayoutStringRestoresTheWindowsPlace()
+        {
+            using (MdiMainForm main = MainWithCenterView())
+            {
+                MdiChildForm child = DockedChild(main, "layout");
+                MdiChildLayoutHandler layout = new MdiChildLayoutHandler(null, child, main, "layout");
+
+                // A window that was never on a dock strip gives a string that reads back.
+                string docked = layout.LayoutParam;
+                layout.LayoutParam = docked;
+                Assert.Equal(18, docked.Split(';').Length);
+
+                main.Pin(child);
+                child.ToolStrip1.Deserialize("hidden_button");
+                string pinned = layout.LayoutParam;
+                main.Unpin(child);
+                child.ToolStrip1.Deserialize("");
+                Assert.False(child.DockStripped);
+
+                layout.LayoutParam = pinned;
+                layout.Update();
+                Application.DoEvents();
+
+                Assert.True(child.DockStripped);
+                Assert.Contains(child, main.DockStripBottom.Forms);
+                Assert.Equal(DockPosition.BottomStrip, child.DockPosition);
+                Assert.True(child.ToolStrip1.IsHidden("hidden_button"));
+                child.Dispose();
+            }
+        }
+
+        [Fact]
+        public void MessageBoxWithATimeCloses()
+        {
+            DialogResult result = DialogResult.Yes;
+            Thread thread = new Thread(() => result = MdiMessageBox.Show("text", "caption", 1));
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+
+            Assert.True(thread.Join(20000));
+            Assert.NotEqual(DialogResult.Yes, result);
+        }
+
+        [Fact]
+        public void DatePickerPopupReturnsThePickedDate()
+        {
+            DateTime day = new DateTime(2024, 5, 15);
+            using (DatePickerPopup popup = new DatePickerPopup())
+            {
+                popup.SelectedDate = day;
+
+                Assert.Equal(day, popup.Selected);
+                Assert.Equal(DialogResult.OK, popup.DialogResult);
+            }
+
+            DatePicker picker = new DatePicker { CanSelectWeekends = true, SelectionState = DatePickerSelectionState.OneWeek };
+            DateTime[] reported = null;
+            picker.DateSelectionChanged += (s, e) => reported = e.DateTimes;
+            picker.SelectDate(day);
+
+            Assert.Equal(7, reported.Length);
+            Assert.Contains(day, reported);
+            Assert.Equal(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek, reported.Min().DayOfWeek);
+        }
+
+        [Fact]
+        public void GridSourceFiltersACopyAndWaitsWhileALayoutLoads()
+        {
+            GridSource<string> source = new GridSource<string>();
+            GridSourceCollectionEventHandler<string> filter = (s, e) => e.RemoveAll(x => x.StartsWith("b"));
+            source.BeforeCollectionSet += filter;
+            source.Collection = new[] { "a", "b1", "c" };
+            Assert.Equal(new[] { "a", "c" }, source.Collection);
+
+            source.BeforeCollectionSet -= filter;
+            source.Invalidate();
+            Assert.Equal(3, source.Count);
+
+            source.Mode = GridSourceCollectionMode.LayoutHandlerLoading;
+            source.Collection = new[] { "x" };
+            Assert.Equal(3, source.Count);
+            source.Mode = GridSourceCollectionMode.Normal;
+            source.Invalidate();
+            Assert.Equal(new[] { "x" }, source.Collection);
+        }
+
+        [Fact]
+        public void ShortcutTextGivesItsKeys()
+        {
+            KeyActionCollection shortcut = KeyActionCollection.ParseFromString("id", "Find", "ControlKey+F+NoSuchKey", false);
+
+            Assert.Equal("ControlKey+F", shortcut.ToString());
+            Keys keyData;
+            Assert.True(shortcut.AsKeyValue(out keyData));
+            Assert.Equal(Keys.Control | Keys.F, keyData);
+
+            KeyActionCollection merged = shortcut.MergeAnd(new[] { new KeyAction(new KeyEventArgs(Keys.G), KeyActionType.KeyDown, 0), new KeyAction(new KeyEventArgs(Keys.G), KeyActionType.KeyUp, 0) });
+            Assert.Equal(3, merged.TrimmedArray.Length);
+            Assert.Equal(3, merged.ShortcutCollectionArray.Length);
+            Assert.False(merged.AsKeyValue(out keyData));
+        }
+    }
+}
