@@ -98,8 +98,9 @@ namespace Brivevan.Cs.Lib.Data
 
 		private static void Write(string identifier, LogType type, LogLevel level, string message, Exception exception, object[] args)
 		{
+			// Trailing arguments are context values (a tenant id, say), not format arguments.
 			if (args != null && args.Length > 0)
-				message = string.Format(message, args);
+				message = message + " (" + string.Join(", ", args) + ")";
 			if (exception != null)
 				message = message + " " + exception;
 			LogMessage msg = new LogMessage(loggerIdentifier, identifier, message, type, level, includeSender ? identifier : string.Empty, includeThreadId, includeMilliseconds, useLoggerFormat);

@@ -20,6 +20,14 @@ namespace Brivevan.Cs.Mod.Calendar
             get { return this == Empty; }
         }
 
+        /// <summary>
+        /// A computed item; Empty stands for one not read yet.
+        /// </summary>
+        public bool IsValid
+        {
+            get { return !this.IsEmpty; }
+        }
+
         public AvailableFromItem(int usrId, DateTime busyBegin, DateTime busyEnd)
         {
             this.UsrID = usrId;

@@ -39,22 +39,22 @@ namespace StateMachine
         /// </summary>
         public bool CanBasic => ExtendedState.LoggedIn && !IsSpying && !ExtendedState.InFollowMe;
 
-        public bool CanAnswer { get => Wait(ref recalcCanAnswerPending, canAnswer_ARE, ref canAnswer); private set => Set(ref canAnswer, value, nameof(CanAnswer)); }
-        public bool CanAnswerCC { get => Wait(ref recalcCanAnswerCCPending, canAnswerCC_ARE, ref canAnswerCC); private set => Set(ref canAnswerCC, value, nameof(CanAnswerCC)); }
-        public bool CanEnd { get => Wait(ref recalcCanEndPending, canEnd_ARE, ref canEnd); private set => Set(ref canEnd, value, nameof(CanEnd)); }
-        public bool CanDial { get => Wait(ref recalcCanDialPending, canDial_ARE, ref canDial); private set => Set(ref canDial, value, nameof(CanDial)); }
-        public bool CanHold { get => Wait(ref recalcHoldPending, canHold_ARE, ref canHold); private set => Set(ref canHold, value, nameof(CanHold)); }
-        public bool CanResume { get => Wait(ref recalcResumePending, canResume_ARE, ref canResume); private set => Set(ref canResume, value, nameof(CanResume)); }
-        public bool CanPark { get => Wait(ref recalcCanParkPending, canPark_ARE, ref canPark); private set => Set(ref canPark, value, nameof(CanPark)); }
-        public bool CanWithdraw { get => Wait(ref recalcCanWithdrawPending, canWithdraw_ARE, ref canWithdraw); private set => Set(ref canWithdraw, value, nameof(CanWithdraw)); }
-        public bool CanRetrieve { get => Wait(ref recalcCanRetrievePending, canRetrieve_ARE, ref canRetrieve); private set => Set(ref canRetrieve, value, nameof(CanRetrieve)); }
-        public bool CanTransferUnattended { get => Wait(ref recalcCanTransferPending, canTransfer_ARE, ref canTransferUnattended); private set => Set(ref canTransferUnattended, value, nameof(CanTransferUnattended)); }
-        public bool CanTransferAttended { get => Wait(ref recalcCanBridgePending, canBridge_ARE, ref canTransferAttended); private set => Set(ref canTransferAttended, value, nameof(CanTransferAttended)); }
-        public bool CanToggle { get => Wait(ref recalcCanTogglePending, canToogle_ARE, ref canToggle); private set => Set(ref canToggle, value, nameof(CanToggle)); }
-        public bool CanCallbackListen { get => Wait(ref recalcCanCallbackListenPending, cnCallbackListen_ARE, ref canCallbackListen); private set => Set(ref canCallbackListen, value, nameof(CanCallbackListen)); }
-        public bool CanDialCallback { get => Wait(ref recalcCanDialCallbackPending, canDialCallback_ARE, ref canDialCallback); private set => Set(ref canDialCallback, value, nameof(CanDialCallback)); }
-        public bool CanCamp { get => Wait(ref recalcCanCampPending, canCamp_ARE, ref canCamp); private set => Set(ref canCamp, value, nameof(CanCamp)); }
-        public bool CanEnterFollowMe { get => Wait(ref recalcCanFollowMePending, canFollowMe_ARE, ref canEnterFollowMe); private set => Set(ref canEnterFollowMe, value, nameof(CanEnterFollowMe)); }
+        public bool CanAnswer { get => Wait(recalcCanAnswerPending, canAnswer_ARE, ref canAnswer); private set => Set(ref canAnswer, value, nameof(CanAnswer)); }
+        public bool CanAnswerCC { get => Wait(recalcCanAnswerCCPending, canAnswerCC_ARE, ref canAnswerCC); private set => Set(ref canAnswerCC, value, nameof(CanAnswerCC)); }
+        public bool CanEnd { get => Wait(recalcCanEndPending, canEnd_ARE, ref canEnd); private set => Set(ref canEnd, value, nameof(CanEnd)); }
+        public bool CanDial { get => Wait(recalcCanDialPending, canDial_ARE, ref canDial); private set => Set(ref canDial, value, nameof(CanDial)); }
+        public bool CanHold { get => Wait(recalcHoldPending, canHold_ARE, ref canHold); private set => Set(ref canHold, value, nameof(CanHold)); }
+        public bool CanResume { get => Wait(recalcResumePending, canResume_ARE, ref canResume); private set => Set(ref canResume, value, nameof(CanResume)); }
+        public bool CanPark { get => Wait(recalcCanParkPending, canPark_ARE, ref canPark); private set => Set(ref canPark, value, nameof(CanPark)); }
+        public bool CanWithdraw { get => Wait(recalcCanWithdrawPending, canWithdraw_ARE, ref canWithdraw); private set => Set(ref canWithdraw, value, nameof(CanWithdraw)); }
+        public bool CanRetrieve { get => Wait(recalcCanRetrievePending, canRetrieve_ARE, ref canRetrieve); private set => Set(ref canRetrieve, value, nameof(CanRetrieve)); }
+        public bool CanTransferUnattended { get => Wait(recalcCanTransferPending, canTransfer_ARE, ref canTransferUnattended); private set => Set(ref canTransferUnattended, value, nameof(CanTransferUnattended)); }
+        public bool CanTransferAttended { get => Wait(recalcCanBridgePending, canBridge_ARE, ref canTransferAttended); private set => Set(ref canTransferAttended, value, nameof(CanTransferAttended)); }
+        public bool CanToggle { get => Wait(recalcCanTogglePending, canToogle_ARE, ref canToggle); private set => Set(ref canToggle, value, nameof(CanToggle)); }
+        public bool CanCallbackListen { get => Wait(recalcCanCallbackListenPending, cnCallbackListen_ARE, ref canCallbackListen); private set => Set(ref canCallbackListen, value, nameof(CanCallbackListen)); }
+        public bool CanDialCallback { get => Wait(recalcCanDialCallbackPending, canDialCallback_ARE, ref canDialCallback); private set => Set(ref canDialCallback, value, nameof(CanDialCallback)); }
+        public bool CanCamp { get => Wait(recalcCanCampPending, canCamp_ARE, ref canCamp); private set => Set(ref canCamp, value, nameof(CanCamp)); }
+        public bool CanEnterFollowMe { get => Wait(recalcCanFollowMePending, canFollowMe_ARE, ref canEnterFollowMe); private set => Set(ref canEnterFollowMe, value, nameof(CanEnterFollowMe)); }
         public bool CanCloseChat { get => canCloseChat; private set => Set(ref canCloseChat, value, nameof(CanCloseChat)); }
         public bool CanCallbackListenEnd { get => canCallbackListenEnd; private set => Set(ref canCallbackListenEnd, value, nameof(CanCallbackListenEnd)); }
         public bool CanRedirectCallback { get => canRedirectCallback; private set => Set(ref canRedirectCallback, value, nameof(CanRedirectCallback)); }
@@ -65,7 +65,7 @@ namespace StateMachine
         public bool CanExitFollowMe { get => canExitFollowMe; private set => Set(ref canExitFollowMe, value, nameof(CanExitFollowMe)); }
         public bool CanExtendWrapup { get => canExtendWrapup; set => Set(ref canExtendWrapup, value, nameof(CanExtendWrapup)); }
         public bool CanSkipWrapup { get => canSkipWrapup; private set => Set(ref canSkipWrapup, value, nameof(CanSkipWrapup)); }
-        public bool CanDtmf { get => Wait(ref recalcCanDtmfPending, canDtmf_ARE, ref canDtmf); private set => Set(ref canDtmf, value, nameof(CanDtmf)); }
+        public bool CanDtmf { get => Wait(recalcCanDtmfPending, canDtmf_ARE, ref canDtmf); private set => Set(ref canDtmf, value, nameof(CanDtmf)); }
         public bool CanOpenSupervisor { get => canOpenSupervisor; private set => Set(ref canOpenSupervisor, value, nameof(CanOpenSupervisor)); }
         public bool CanToggleClientBusy { get => canToggleClientBusy; private set => Set(ref canToggleClientBusy, value, nameof(CanToggleClientBusy)); }
         public bool CanCreateDialout { get => canCreateDialout; private set => Set(ref canCreateDialout, value, nameof(CanCreateDialout)); }
@@ -75,7 +75,7 @@ namespace StateMachine
         /// <summary>
         /// While a recalculation is pending, the read waits (at most a second) for it to finish.
         /// </summary>
-        private bool Wait(ref bool pending, System.Threading.AutoResetEvent recalculated, ref bool value)
+        private bool Wait(bool pending, System.Threading.AutoResetEvent recalculated, ref bool value)
         {
             if (pending)
                 recalculated.WaitOne(AbilityWaitMilliseconds);

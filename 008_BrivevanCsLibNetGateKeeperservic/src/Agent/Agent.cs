@@ -227,6 +227,12 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             Mail,
             Social,
             CustomChat,
+            USE_AGENT_URL,
+            USE_WORK_STATES,
+            WORK_STATE_NEUTRAL,
+            WORK_STATE_READY,
+            WORK_STATE_AUX,
+            DOTNET_AGENT,
             XmppChat = Xmpp
         }
         public enum DistributionMode

@@ -8,7 +8,6 @@ using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Mod.Form;
 using System.Drawing.Text;
-using Brivevan.Cs.Lib.Exceptions;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.App.Zydesk.Features.Language;
 

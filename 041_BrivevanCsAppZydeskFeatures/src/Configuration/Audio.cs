@@ -7,9 +7,7 @@ using Brivevan.Cs.Lib.NAudioManager;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.Operator;
 using ZyDeskExe.FEATURES.License;
-using Brivevan.Cs.App.Zydesk.Modules.Misc;
 using Brivevan.Cs.App.Zydesk.Features.License;
-using Brivevan.Cs.App.Zydesk.ZyDesk;
 
 
 namespace Brivevan.Cs.App.Zydesk.Features.Configuration {

@@ -1,4 +1,3 @@
-using Sipek.Common.CallControl;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -7,7 +6,6 @@ using Brivevan.Cs.App.Zydesk.Features.License;
 using Brivevan.Cs.App.Zydesk.Misc;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Mod.ID.Constraints;
 using System.Timers;
 using Brivevan.Cs.Lib.NAudioManager;
 

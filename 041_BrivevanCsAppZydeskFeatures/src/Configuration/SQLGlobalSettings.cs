@@ -4,17 +4,14 @@ using System.Data.Common;
 
 using System.Data.SqlClient;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Mod.Operator.Features.Settings;
 using Brivevan.Cs.Mod.ZydeskUser;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Lib.Data.Sql;
-using Brivevan.Cs.Mod.ID.Constraints;
 using Brivevan.Cs.Lib.Controller;
 using Brivevan.Cs.Mod.ID;
-using Sipek.Common.CallControl;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Configuration
 {

@@ -6,8 +6,6 @@ using Brivevan.Cs.Mod.ZydeskUser.InnerTypes;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.App.Zydesk.Features.Language;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.App.Zydesk.Forms.Layout;
-using Brivevan.Cs.App.Zydesk.Controls;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Layout
 {

@@ -1,7 +1,6 @@
 using Brivevan.Cs.Lib;
 
 using Brivevan.Cs.Mod.ZydeskUser;
-using Brivevan.Cs.Mod.UniLogin;
 
 namespace Brivevan.Cs.App.Zydesk.Features.License
 {

@@ -8,7 +8,6 @@ using Brivevan.Cs.Lib.Data.Sql;
 
 using Brivevan.Cs.Mod.ZydeskUser;
 using Brivevan.Cs.Mod.ZydeskUser.InnerTypes;
-using Brivevan.Cs.Mod.UniLogin;
 
 namespace Brivevan.Cs.App.Zydesk.Features.License
 {

@@ -5,14 +5,12 @@ using System.Linq;
 using Brivevan.Cs.Lib;
 using Brivevan.Cs.Lib.Net.GateKeeper;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Mod.UniLogin;
 
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.App.Zydesk.Features.FeedbackForm;
 using Brivevan.Cs.App.Zydesk.Misc;
 using System.Threading;
 using System.Windows.Forms;
-using Brivevan.Cs.Lib.BriveVan;
 using Brivevan.Cs.Mod.Form;
 
 namespace Brivevan.Cs.App.Zydesk.Features.License

@@ -7,7 +7,6 @@ using Brivevan.Cs.Lib.Net.GateKeeper;
 using Brivevan.Cs.Lib.Data.Sql;
 
 using Brivevan.Cs.Mod.ZydeskUser;
-using Brivevan.Cs.Mod.UniLogin;
 
 using Brivevan.Cs.App.Zydesk.Features.User;
 using Brivevan.Cs.Mod.ZydeskUser.InnerTypes;

@@ -9,8 +9,6 @@ using Brivevan.Cs.Lib.Net.GateKeeper.services;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Data;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.HuntGroup;
 using Brivevan.Cs.Mod.Operator;
-using Brivevan.Cs.Mod.Operator.OutboundCmd;
-using Brivevan.Win;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Operator
 {

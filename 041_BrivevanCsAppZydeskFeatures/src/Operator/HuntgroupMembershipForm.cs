@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
 
-using Brivevan.Cs.App.Zydesk.ModDock;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Mod.Form;

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Lib.Controller.Interfaces;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Plugins
 {

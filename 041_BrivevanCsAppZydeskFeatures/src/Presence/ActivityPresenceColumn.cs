@@ -4,7 +4,6 @@ using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Data;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.User;
-using Brivevan.Cs.Lib.Windows.Forms.Resources;
 using Brivevan.Cs.Lib.Data;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence

@@ -1,14 +1,10 @@
 using System;
 using System.Linq;
 using Brivevan.Cs.Mod.Presence.PresenceClient;
-using Brivevan.Cs.Mod.PresenceProvider;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Lib.Data.EventObjects;
-using Brivevan.Cs.Lib.Data.Events;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
-using Brivevan.Cs.Lib.Net.Sockets.Base;
 using System.Xml;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence {

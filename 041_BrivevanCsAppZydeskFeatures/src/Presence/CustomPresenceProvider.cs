@@ -1,7 +1,6 @@
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Net.GateKeeper;
 using Brivevan.Cs.Lib.Windows.Forms;
-using Brivevan.Cs.Mod.PresenceProvider;
 using Brivevan.Cs.Mod.User;
 using System;
 using System.Linq;

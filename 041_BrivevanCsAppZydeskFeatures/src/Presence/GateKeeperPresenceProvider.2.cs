@@ -5,7 +5,6 @@ using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Lib.Configuration;
-using Brivevan.Cs.Mod.PresenceProvider;
 using Brivevan.Cs.Lib.Net.GateKeeper;
 using Brivevan.Cs.Lib.Net.GateKeeper.services;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Data;

@@ -1,12 +1,8 @@
 using System;
-using Brivevan.Cs.Lib.Collections;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Mod.Presence.PresenceClient;
-using Brivevan.Cs.Mod.PresenceProvider;
-using Brivevan.Cs.Mod.Presence.Presence;
-using Brivevan.Cs.Mod.Presence.Presence.JABBER;
 using System.Linq;
 
 

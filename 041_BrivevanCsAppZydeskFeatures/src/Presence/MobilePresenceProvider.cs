@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Mod.PresenceProvider;
 using Brivevan.Cs.Mod.Presence.MobilePresence;
 using Brivevan.Cs.Mod.Presence.RenlaRa;
 

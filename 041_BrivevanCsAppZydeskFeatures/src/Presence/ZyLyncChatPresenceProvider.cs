@@ -1,6 +1,5 @@
 using System;
 using Brivevan.Cs.Mod.Presence.PresenceClient;
-using Brivevan.Cs.Mod.Presence.Presence.ZyLYNCCHAT;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence
 {

@@ -20,21 +20,14 @@ namespace Brivevan.Cs.App.Zydesk.Features.Search
 	using Brivevan.Cs.Lib.NAudioManager;
 	using Brivevan.Cs.Lib.Windows.Forms;
 	using Brivevan.Cs.Lib.ZyCrypt;
-    using Brivevan.Cs.Lib.WpfControls.Busyindicator;
-    using Brivevan.Cs.Mod.Calendar.Collections;
 	using Brivevan.Cs.Mod.CallAction;
 	using Brivevan.Cs.Mod.Form;
 	using Brivevan.Cs.Mod.Form.DockStripPainters;
-    using Brivevan.Cs.Mod.ID.Enums;
-	using Brivevan.Cs.Mod.ID.Identifier;
 	using Brivevan.Cs.Mod.Operator;
-    using Brivevan.Cs.Mod.Operator.OperatorRtPcti;
     using Brivevan.Cs.Mod.Presence;
 	using Brivevan.Cs.Mod.Presence.BroadWorksPresence;
 	using Brivevan.Cs.Mod.Presence.MobilePresence;
-    using Brivevan.Cs.Mod.Presence.UI;
 	using Brivevan.Cs.Mod.SwitchMail;
-	using Brivevan.Cs.Mod.SwitchMail.MailQue;
 	using Brivevan.Cs.Mod.User;
 	using Brivevan.Cs.Mod.User.User;
 	using Brivevan.Cs.Mod.ZydeskUser;
@@ -45,19 +38,10 @@ namespace Brivevan.Cs.App.Zydesk.Features.Search
 	using ZyCollections;
 	using ZyEvents;
     
-    using Brivevan.Cs.App.Zydesk.Calendar;
     using Brivevan.Cs.App.Zydesk.Controller;
-    using Brivevan.Cs.App.Zydesk.Features.Call;
-    using Brivevan.Cs.App.Zydesk.Features.Chat;
-    using Brivevan.Cs.App.Zydesk.Features.ComputerPhone;
     using Brivevan.Cs.App.Zydesk.Features.Language;
     using Brivevan.Cs.App.Zydesk.Features.Language.Config;
-    using Brivevan.Cs.App.Zydesk.Features.Programs;
-    using Brivevan.Cs.App.Zydesk.Features.PrivateData;
     using Brivevan.Cs.App.Zydesk.Features.Search.Config;
-    using Brivevan.Cs.App.Zydesk.Features.Switchboard;
-    using Brivevan.Cs.App.Zydesk.Features.Topbar;
-    using Brivevan.Cs.App.Zydesk.Features.ZydeskUser;
     using Brivevan.Cs.App.Zydesk.Properties;
 	#endregion
 

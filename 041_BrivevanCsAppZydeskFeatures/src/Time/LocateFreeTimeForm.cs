@@ -11,18 +11,15 @@ using Brivevan.Cs.App.Zydesk.Features.Gant;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.App.Zydesk.Features.Skins;
 using Brivevan.Cs.App.Zydesk.Features.User;
-using Brivevan.Cs.App.Zydesk.Pages.MainWindow;
 
 using Brivevan.Cs.Lib.Controller;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Net.Mail;
-using Brivevan.Cs.Lib.Net.Sockets.Bintec;
 using Brivevan.Cs.Lib.Windows.Forms;
 
 using Brivevan.Cs.Mod.Calendar;
 using Brivevan.Cs.Mod.Form;
 using Brivevan.Cs.Mod.User;
-using Brivevan.Cs.Mod.User.CalendarProvider.Internal;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time
 {

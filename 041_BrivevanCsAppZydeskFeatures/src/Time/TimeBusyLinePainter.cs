@@ -6,7 +6,6 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time {
     using System.Windows.Forms;
     
     using Brivevan.Cs.Lib.Data;
-    using Brivevan.Cs.Lib.Windows.Forms.Handling;
     using Brivevan.Cs.Mod.Calendar;
 
     /// <summary>

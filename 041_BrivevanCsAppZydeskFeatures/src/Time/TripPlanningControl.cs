@@ -11,7 +11,6 @@ using System.Drawing;
 using Brivevan.Cs.Lib.Net.Mail;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Windows.Forms;
-using Brivevan.Cs.App.Zydesk.Features.Contacts;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
-using Brivevan.Cs.Mod.ActiveDirectory;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User
 {

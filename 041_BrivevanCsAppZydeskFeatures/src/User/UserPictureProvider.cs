@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Drawing;
 using System.Threading;
-using Brivevan.Cs.Lib.Controller.WorkController;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Mod.User;

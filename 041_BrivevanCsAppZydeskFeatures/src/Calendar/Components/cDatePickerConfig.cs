@@ -7,7 +7,6 @@ using Brivevan.Cs.App.Zydesk.Features.Time.Config;
 using Brivevan.Cs.App.Zydesk.Features.Time.Components;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Lib.Exceptions;
 using Brivevan.Cs.Lib.Windows.Forms;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Calendar.Components

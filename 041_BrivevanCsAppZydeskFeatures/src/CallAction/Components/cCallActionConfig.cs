@@ -20,7 +20,6 @@ namespace Brivevan.Cs.App.Zydesk.Features.CallAction.Components
     using Brivevan.Cs.Lib.Data.Sql;
     using Brivevan.Cs.Lib.Windows.Forms;
     using Brivevan.Cs.Mod.CallAction.configuration;
-    using Brivevan.Cs.Mod.CallAction.configuration.configurations;
     using Brivevan.Cs.Mod.ZydeskUser;
     using AuthLevel = Brivevan.Cs.Mod.CallAction.configuration.AuthLevel;
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Data.Sql;
-using Brivevan.Cs.Lib.Exceptions;
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.App.Zydesk.Components;
 using Brivevan.Cs.Mod.ZydeskUser;

@@ -10,7 +10,6 @@ using Brivevan.Cs.App.Zydesk.Components;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Data.Sql;
-using Brivevan.Cs.Lib.Exceptions;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Lib.Net.GateKeeper;
 using Brivevan.Cs.Mod.Form;

@@ -5,7 +5,6 @@ using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.App.Zydesk.Features.Search;
 using Brivevan.Cs.App.Zydesk.Features.User;
 using Brivevan.Cs.App.Zydesk.Features.Search.Config;
-using Brivevan.Cs.App.Zydesk.Features.Monitor;
 using Brivevan.Cs.App.Zydesk.Controller.Components;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Gant.Components

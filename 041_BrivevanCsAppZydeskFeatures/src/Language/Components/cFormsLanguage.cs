@@ -1,5 +1,4 @@
 using Brivevan.Cs.App.Zydesk.Controller;
-using Brivevan.Cs.App.Zydesk.Controller.UserAbstractions;
 using Brivevan.Cs.App.Zydesk.Misc;
 using Brivevan.Cs.App.Zydesk.Misc.Component;
 using Brivevan.Cs.Lib.Configuration;

@@ -1,6 +1,5 @@
 using System.Linq;
 using Brivevan.Cs.App.Zydesk.Controller;
-using Brivevan.Cs.App.Zydesk.Controller.UserAbstractions;
 using Brivevan.Cs.App.Zydesk.Features.Configuration;
 using Brivevan.Cs.App.Zydesk.Features.Configuration.Components;
 using Brivevan.Cs.Lib.Configuration;

@@ -6,7 +6,6 @@ namespace Brivevan.Cs.App.Zydesk.Features.Layout.Components
 
     using Brivevan.Cs.Lib.Configuration;
     using Brivevan.Cs.Lib.Controller;
-    using Brivevan.Cs.Lib.Gui.Forms;
     using Brivevan.Cs.App.Zydesk.Controller;
     using Brivevan.Cs.App.Zydesk.Features.Configuration;
     using Brivevan.Cs.App.Zydesk.Features.Configuration.Components;

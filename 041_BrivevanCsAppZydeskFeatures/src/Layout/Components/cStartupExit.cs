@@ -6,7 +6,6 @@ using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.App.Zydesk.Features.Language.Components;
 using Brivevan.Cs.App.Zydesk.Features.License.Components;
 using Brivevan.Cs.Mod.ZydeskUser.InnerTypes;
-using Brivevan.Cs.App.Zydesk.Layout.Controls;
 using Brivevan.Cs.App.Zydesk.Components;
 using Brivevan.Cs.App.Zydesk.Features.License;
 using Brivevan.Cs.App.Zydesk.Features.Configuration.Components;

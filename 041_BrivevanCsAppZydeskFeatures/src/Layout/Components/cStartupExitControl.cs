@@ -1,15 +1,12 @@
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.App.Zydesk.Features.Language.Components;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
-using Brivevan.Cs.App.Zydesk.Windows;
 using Brivevan.Cs.Mod.SwitchMail;
-using Brivevan.Cs.Mod.UserManager.Selectors;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Net;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.App.Zydesk.Features.Layout;
 using Brivevan.Cs.App.Zydesk.Components;
-using Brivevan.Cs.App.Zydesk.Features.Subscriptions.Controls;
 using System.Windows.Forms;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Layout.Components

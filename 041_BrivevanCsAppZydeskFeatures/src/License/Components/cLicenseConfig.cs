@@ -1,9 +1,7 @@
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Mod.User;
-using Brivevan.Cs.Mod.User.Components;
 using Brivevan.Cs.Mod.ZydeskUser;
-using Brivevan.Cs.Mod.ZydeskUser.Components;
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.App.Zydesk.Features.Configuration.Components;
 using Brivevan.Cs.App.Zydesk.Features.License.Config;
@@ -12,7 +10,6 @@ using Brivevan.Cs.App.Zydesk.Features.Layout.Components;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.App.Zydesk.Components;
 using Brivevan.Cs.App.Zydesk.Features.User.Components;
-using Brivevan.Cs.App.Zydesk.Feature.License;
 using Brivevan.Cs.App.Zydesk.Misc;
 using Brivevan.Cs.App.Zydesk.Misc.Component;
 

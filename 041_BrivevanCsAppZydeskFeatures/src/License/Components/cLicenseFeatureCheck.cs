@@ -1,7 +1,6 @@
 using System;
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.Mod.ZydeskUser.InnerTypes;
-using Brivevan.Cs.App.Zydesk.Feature.License.Components;
 using Brivevan.Cs.Lib.Controller;
 
 

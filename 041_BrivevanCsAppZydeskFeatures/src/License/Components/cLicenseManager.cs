@@ -5,7 +5,6 @@ using Brivevan.Cs.Lib.Controller;
 using Brivevan.Cs.Mod.Form;
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.Mod.ZydeskUser.InnerTypes;
-using Brivevan.Cs.App.Zydesk.Feature.License.Components;
 
 namespace Brivevan.Cs.App.Zydesk.Features.License.Components
 {

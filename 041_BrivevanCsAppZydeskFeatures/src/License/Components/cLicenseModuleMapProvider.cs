@@ -2,7 +2,6 @@ using System;
 using Brivevan.Cs.Lib.Data.Log;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.App.Zydesk.Controller;
-using Brivevan.Cs.App.Zydesk.Feature.License;
 using Brivevan.Cs.App.Zydesk.Features.User.Components;
 using Brivevan.Cs.App.Zydesk.Components;
 using Brivevan.Cs.App.Zydesk.Features.License.Components;

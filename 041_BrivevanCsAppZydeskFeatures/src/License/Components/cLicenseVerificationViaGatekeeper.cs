@@ -1,16 +1,12 @@
 using System.Collections.Generic;
 using Brivevan.Cs.App.Zydesk.Controller;
-using Brivevan.Cs.App.Zydesk.Main;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Controller;
 using Brivevan.Cs.Lib.Data.Log;
 using Brivevan.Cs.Lib.Net.GateKeeper;
-using Brivevan.Cs.Mod.Authentication;
 using Brivevan.Cs.Mod.User;
-using Brivevan.Cs.Mod.User.Components;
 using Brivevan.Cs.App.Zydesk.Features.License.Config;
 using Brivevan.Cs.Mod.User.InnerTypes;
-using Brivevan.Cs.Mod.ZydeskUser.Components;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.App.Zydesk.Features.Language.Components;
 using Brivevan.Cs.Mod.ZydeskUser.InnerTypes;

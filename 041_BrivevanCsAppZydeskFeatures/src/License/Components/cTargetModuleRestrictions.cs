@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brivevan.Cs.App.Zydesk.Controller;
-using Brivevan.Cs.App.Zydesk.Feature.License;
 using Brivevan.Cs.Mod.ZydeskUser.InnerTypes;
-using Brivevan.Cs.App.Zydesk.Feature.License.Components;
 using Brivevan.Cs.App.Zydesk.Features.License.Config;
 
 namespace Brivevan.Cs.App.Zydesk.Features.License.Components

@@ -8,7 +8,6 @@ using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Lib.WpfControls;
 using Brivevan.Cs.Mod.Form;
 using Brivevan.Cs.Mod.User;
-using Brivevan.Cs.Mod.User.Components;
 using Brivevan.Cs.Mod.ZydeskUser;
 using Brivevan.Cs.Mod.ZydeskUser.InnerTypes;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;

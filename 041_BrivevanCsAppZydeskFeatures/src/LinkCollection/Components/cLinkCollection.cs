@@ -7,7 +7,6 @@ using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.Mod.ZydeskUser;
 using Brivevan.Cs.App.Zydesk.Features.Language.Components;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
-using Brivevan.Cs.App.Zydesk.Features.MainForm.ZydeskModuleBars;
 using Brivevan.Cs.App.Zydesk.Features.Layout.Components;
 using Brivevan.Cs.App.Zydesk.Features.Configuration.Components;
 using Brivevan.Cs.App.Zydesk.Features.MainForm.Components;

@@ -3,15 +3,12 @@ using Brivevan.Cs.App.Zydesk.Config;
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.App.Zydesk.Features.Configuration;
 using Brivevan.Cs.App.Zydesk.Features.Configuration.Components;
-using Brivevan.Cs.App.Zydesk.Features.ConfigurationItem.Manager;
-using Brivevan.Cs.App.Zydesk.Features.ConfigurationItem.Structure.List;
 using Brivevan.Cs.App.Zydesk.Features.Language;
 using Brivevan.Cs.App.Zydesk.Features.Language.Components;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.App.Zydesk.Features.License;
 using Brivevan.Cs.App.Zydesk.Features.License.Components;
 using Brivevan.Cs.App.Zydesk.Features.MailSend.Config;
-using Brivevan.Cs.App.Zydesk.Features.MailSend.Providers;
 using Brivevan.Cs.App.Zydesk.Features.Time.Components;
 using Brivevan.Cs.Lib.Configuration;
 

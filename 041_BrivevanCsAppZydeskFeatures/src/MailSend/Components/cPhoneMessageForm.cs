@@ -15,7 +15,6 @@ using Brivevan.Cs.Mod.ZydeskUser;
 using Brivevan.Cs.Mod.Form;
 using Brivevan.Cs.App.Zydesk.Features.Skins;
 using Brivevan.Cs.App.Zydesk.Features.Mail.Components;
-using Brivevan.Cs.App.Zydesk.Features.PhoneMessage.Entities;
 
 namespace Brivevan.Cs.App.Zydesk.Features.MailSend.Components
 {

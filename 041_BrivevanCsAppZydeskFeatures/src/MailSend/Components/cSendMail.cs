@@ -16,7 +16,6 @@ using Brivevan.Cs.App.Zydesk.Components;
 using Brivevan.Cs.App.Zydesk.Features.MailSend.Components;
 using Brivevan.Cs.App.Zydesk.Features.MailSend.Config;
 using Brivevan.Cs.App.Zydesk.Features.MainForm.Components;
-using Brivevan.Cs.App.Zydesk.Features.ConfigurationItem.Manager;
 using System.Windows.Forms;
 using Brivevan.Cs.App.Zydesk.Features.MainForm;
 using Brivevan.Cs.Mod.CallAction;
@@ -27,23 +26,12 @@ using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Mod.Presence;
 using Brivevan.Cs.App.Zydesk.Features.Mail.Components;
 using Brivevan.Cs.Mod.Operator;
-using Brivevan.Cs.Mod.Operator.Presence;
-using Brivevan.Cs.Mod.User.Providers;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.App.Zydesk.Features.Gant.Components;
-using Brivevan.Cs.Mod.CallAction.Providers;
 using Brivevan.Cs.Lib.Windows.Forms;
-using Brivevan.Cs.Mod.SwitchMail.Providers;
-using Brivevan.Cs.App.Zydesk.Controller.Win;
-using Brivevan.Cs.Lib.NAudioManager.Recording;
-using Sipek.Sdk.Sip;
 using Brivevan.Cs.Lib.Net.Sockets;
 using static Communication.Control.EnumHelper;
-using Brivevan.Cs.Mod.Presence.Providers;
-using Brivevan.Cs.Lib.Windows.Forms.ImageButtons;
-using Brivevan.Cs.Mod.User.Provider;
 using Brivevan.Cs.App.Zydesk.Features.MailSend.ContactCard;
-using Brivevan.Cs.App.Zydesk.Features.ContextControl.Components;
 
 namespace Brivevan.Cs.App.Zydesk.Features.MailSend.Components {
 	/// <summary>

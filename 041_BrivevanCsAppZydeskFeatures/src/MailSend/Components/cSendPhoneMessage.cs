@@ -16,7 +16,6 @@ using Brivevan.Cs.App.Zydesk.Components;
 using Brivevan.Cs.App.Zydesk.Features.MailSend.Components;
 using Brivevan.Cs.App.Zydesk.Features.MailSend.Config;
 using Brivevan.Cs.App.Zydesk.Features.MainForm.Components;
-using Brivevan.Cs.App.Zydesk.Features.ConfigurationItem.Manager;
 using System.Windows.Forms;
 using Brivevan.Cs.App.Zydesk.Features.MainForm;
 using Brivevan.Cs.Mod.CallAction;
@@ -24,7 +23,6 @@ using Brivevan.Cs.App.Zydesk.Features.Configuration.Components;
 using Brivevan.Cs.App.Zydesk.Features.Configuration;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Mod.Presence;
-using Brivevan.Cs.Lib.StateMachine.PresenceStateMachine.Presences;
 using Brivevan.Cs.App.Zydesk.Features.Mail.Components;
 using Brivevan.Cs.App.Zydesk.Features.Mail.Config;
 

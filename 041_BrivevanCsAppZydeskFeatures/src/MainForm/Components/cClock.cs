@@ -8,7 +8,6 @@ using System.Threading;
 using Brivevan.Cs.Lib.Windows.Forms;
 
 
-using Brivevan.Cs.App.Zydesk.Controller.Component.Execution;
 using Brivevan.Cs.App.Zydesk.Controller;
 
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;

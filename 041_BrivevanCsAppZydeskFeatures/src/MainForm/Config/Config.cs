@@ -1,6 +1,5 @@
 using Brivevan.Cs.App.Zydesk.Features.Configuration;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
-using Brivevan.Cs.App.Zydesk.Features.MainForm.Locale;
 
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Windows.Forms;

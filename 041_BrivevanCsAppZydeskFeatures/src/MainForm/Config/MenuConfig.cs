@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.App.Zydesk.Features.MainForm.Config;
-using Brivevan.Cs.App.Zydesk.Features.MainForm.Locale;
 
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Windows.Forms;

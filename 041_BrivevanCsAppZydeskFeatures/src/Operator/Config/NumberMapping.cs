@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Mod.User;
-using Brivevan.Cs.Mod.ZydeskUser.ZyDeskUsrGroupEditor;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Operator.Config {
     /// <summary>

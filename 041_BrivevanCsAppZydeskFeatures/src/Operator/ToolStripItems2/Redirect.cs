@@ -6,7 +6,6 @@ using System.ComponentModel;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Controller;
 using Brivevan.Cs.Mod.Operator;
-using Brivevan.Cs.Mod.Operator.Voip;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Data;
 using Brivevan.Cs.App.Zydesk.Features.Operator.Config;
 

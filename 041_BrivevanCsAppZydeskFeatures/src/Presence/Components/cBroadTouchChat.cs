@@ -1,5 +1,4 @@
 using Brivevan.Cs.App.Zydesk.Controller;
-using Brivevan.Cs.App.Zydesk.Windows.Forms.JabberPresenceColumn;
 using Brivevan.Cs.Mod.Presence.BroadWorksPresence;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components

@@ -3,7 +3,6 @@ using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.Mod.Presence.PresenceClient;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Lib.Windows.Forms;
-using Brivevan.Cs.Mod.PresenceProvider;
 using System.Collections.Generic;
 using Brivevan.Cs.App.Zydesk.Features.Configuration.Components;
 using Brivevan.Cs.Lib.Data;

@@ -11,7 +11,6 @@ using Brivevan.Cs.App.Zydesk.Features.User.Components;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Data;
 using Brivevan.Cs.Lib.Windows.Forms;
-using Brivevan.Cs.Mod.PresenceProvider;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Mod.ZydeskUser;
 

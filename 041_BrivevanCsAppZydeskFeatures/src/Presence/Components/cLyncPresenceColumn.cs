@@ -5,7 +5,6 @@ using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Data;
 using Brivevan.Cs.Lib.Windows.Forms;
-using Brivevan.Cs.Mod.PresenceProvider;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
 {

@@ -8,7 +8,6 @@ using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Mod.Presence.PresenceClient;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.App.Zydesk.Features.Gant.Components;
-using Brivevan.Cs.Mod.PresenceProvider;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.App.Zydesk.Components;
 

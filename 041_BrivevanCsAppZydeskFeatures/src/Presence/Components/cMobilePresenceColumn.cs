@@ -9,11 +9,9 @@ using Brivevan.Cs.App.Zydesk.Features.User;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Data;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Notification;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Status;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.Operator;
-using Brivevan.Cs.Mod.PresenceProvider;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
 {

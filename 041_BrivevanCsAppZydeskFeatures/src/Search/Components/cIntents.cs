@@ -5,7 +5,6 @@ using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.App.Zydesk.Features.EventIntent;
 using Brivevan.Cs.App.Zydesk.Features.EventIntent.Components;
 using Brivevan.Cs.App.Zydesk.Features.EventIntent.Config;
-using Brivevan.Cs.App.Zydesk.Features.EventIntent.Data;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Mod.Form;
 using Brivevan.Cs.Lib.Windows.Forms.Grid;

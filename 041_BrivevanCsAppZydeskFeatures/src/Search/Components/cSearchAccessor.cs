@@ -4,7 +4,6 @@ using Brivevan.Cs.App.Zydesk.Features.EventIntent.Components;
 using Brivevan.Cs.App.Zydesk.Features.Search.Config;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Mod.Form;
-using Brivevan.Cs.Mod.AppEvent;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.App.Zydesk.Features.StringFormatter.Config;
 using Brivevan.Cs.App.Zydesk.Features.StringFormatter.Components;

@@ -2,10 +2,8 @@ using System.Windows.Forms;
 
 using Brivevan.Cs.App.Zydesk.Ini;
 using Brivevan.Cs.App.Zydesk.Controller;
-using Brivevan.Cs.App.Zydesk.Controller.EventSystem;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.App.Zydesk.Features.Configuration;
-using Brivevan.Cs.App.Zydesk.Features.Configuration.Config;
 using Brivevan.Cs.App.Zydesk.Features.EventIntent;
 using Brivevan.Cs.App.Zydesk.Features.EventIntent.Config;
 using Brivevan.Cs.App.Zydesk.Features.Search.Config;

@@ -4,7 +4,6 @@ using Brivevan.Cs.App.Zydesk.Ini;
 using Brivevan.Cs.App.Zydesk.Features.User;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.App.Zydesk.Features.Configuration;
-using Brivevan.Cs.App.Zydesk.Features.Configuration.Config;
 using Brivevan.Cs.App.Zydesk.Features.Search.Config;
 using Brivevan.Cs.Lib.Configuration;
 

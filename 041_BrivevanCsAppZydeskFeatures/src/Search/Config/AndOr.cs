@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.Lib.Configuration;
-using Brivevan.Cs.Mod.Operator.Config;
 
 
 namespace Brivevan.Cs.App.Zydesk.Features.Search.Config {

@@ -2,7 +2,6 @@ using System;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Mod.Operator.Config;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Search.Config {
 	/// <summary>

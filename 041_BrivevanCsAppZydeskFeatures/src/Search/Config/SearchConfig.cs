@@ -4,7 +4,6 @@ using Brivevan.Cs.App.Zydesk.Features.Configuration;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Mod.Operator.Config;
 using Brivevan.Cs.App.Zydesk.Ini;
 using System.ComponentModel;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Brivevan.Cs.App.Zydesk.Features.Interface.ToolStripItems;
 using Brivevan.Cs.Lib.Windows.Forms;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Search.ToolStripItems {

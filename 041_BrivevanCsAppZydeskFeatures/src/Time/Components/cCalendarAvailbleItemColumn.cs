@@ -3,7 +3,6 @@ using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.App.Zydesk.Features.Calendar.Components;
-using Brivevan.Cs.App.Zydesk.Features.Cost.Config;
 using Brivevan.Cs.App.Zydesk.Features.Time.Config;
 using Brivevan.Cs.App.Zydesk.Features.Gant.Components;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;

@@ -17,7 +17,6 @@ using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.App.Zydesk.Features.Language.Components;
 using Brivevan.Cs.App.Zydesk.Features.Search.Components;
 using Brivevan.Cs.App.Zydesk.Features.Search;
-using Brivevan.Cs.App.Zydesk.Features.Time.CalendarEntryParticipants;
 using Brivevan.Cs.App.Zydesk.Features.Time.Config;
 using Brivevan.Cs.App.Zydesk.Features.User.Components;
 using Brivevan.Cs.App.Zydesk.Controller;

@@ -1,7 +1,6 @@
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.App.Zydesk.Features.Language.Components;
-using Brivevan.Cs.App.Zydesk.Features.Time.Components.Absence;
 using Brivevan.Cs.App.Zydesk.Components;
 using Brivevan.Cs.Mod.Calendar;
 using Brivevan.Cs.Lib.Data.Sql;

@@ -1,10 +1,4 @@
-using Brivevan.Cs.Lib.Windows.Forms.Controls;
 using Brivevan.Cs.Lib.Windows.Forms;
-using Brivevan.Cs.Lib.Windows.Forms.CustomRendererModels;
-using Brivevan.Cs.App.Zydesk.Features.Color.Config;
-using Brivevan.Cs.App.Zydesk.Features.Color.Components;
-using Brivevan.Cs.Lib.Windows.Forms.CustomRendererModels.Config;
-using Brivevan.Cs.Lib.Windows.Forms.CustomRendererModels.Config.DefaultConfigFormatter;
 
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
@@ -13,8 +7,6 @@ using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Mod.Calendar;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.App.Zydesk.Components;
-using Brivevan.Cs.Lib.Windows.Forms.Rendering;
-using Brivevan.Cs.App.Zydesk.Features.Color;
 using Brivevan.Cs.App.Zydesk.Controller;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time.Components

@@ -1,12 +1,10 @@
 using Brivevan.Cs.App.Zydesk.Controller;
-using Brivevan.Cs.App.Zydesk.Features.Feature.Config;
 using Brivevan.Cs.App.Zydesk.Features.Language.Components;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.App.Zydesk.Features.License;
 using Brivevan.Cs.App.Zydesk.Features.License.Components;
 using Brivevan.Cs.App.Zydesk.Features.MainForm;
 using Brivevan.Cs.App.Zydesk.Features.MainForm.Components;
-using Brivevan.Cs.App.Zydesk.Features.Menu.Components;
 using Brivevan.Cs.App.Zydesk.Features.Time.Components;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.User;

@@ -1,7 +1,6 @@
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.App.Zydesk.Features.Language.Components;
 using Brivevan.Cs.App.Zydesk.Features.Time.Config;
-using Brivevan.Cs.App.Zydesk.Features.ZydeskConfig.Components;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
 {

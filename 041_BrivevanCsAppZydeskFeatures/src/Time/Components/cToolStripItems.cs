@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Brivevan.Cs.App.Zydesk.Features.Gant;
 using Brivevan.Cs.App.Zydesk.Features.MainForm;
 using Brivevan.Cs.App.Zydesk.Features.MainForm.Components;
-using Brivevan.Cs.App.Zydesk.Features.MainForm.Menu;
 using Brivevan.Cs.App.Zydesk.Features.Calendar;
 using Brivevan.Cs.App.Zydesk.Features.Calendar.Components;
 using Brivevan.Cs.App.Zydesk.Features.Gant.Components;

@@ -7,7 +7,6 @@ using Brivevan.Cs.App.Zydesk.Features.Operator.Components;
 using Brivevan.Cs.App.Zydesk.Features.Skins;
 using Brivevan.Cs.App.Zydesk.Features.Skins.Components;
 using Brivevan.Cs.App.Zydesk.Features.User.Components;
-using Brivevan.Cs.App.Zydesk.Utilities;
 using Brivevan.Cs.Mod.User;
 
 namespace Brivevan.Cs.App.Zydesk.Features.TouchToDial.Components

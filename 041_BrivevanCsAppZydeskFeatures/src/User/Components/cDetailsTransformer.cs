@@ -1,5 +1,4 @@
 using Brivevan.Cs.App.Zydesk.Features.Language.Components;
-using Brivevan.Cs.App.Zydesk.Features.User.Settings.Components;
 using Brivevan.Cs.App.Zydesk.Features.Mail.Components;
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;

@@ -4,11 +4,8 @@ using Brivevan.Cs.App.Zydesk.Features.Language.Components;
 using Brivevan.Cs.App.Zydesk.Features.MainForm;
 using Brivevan.Cs.App.Zydesk.Features.MainForm.Components;
 using Brivevan.Cs.App.Zydesk.Features.Mail.Components;
-using Brivevan.Cs.App.Zydesk.Features.Switch.Components;
-using Brivevan.Cs.App.Zydesk.Configuration;
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
-using Brivevan.Cs.App.Zydesk.Features.Switch.Configuration;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Mod.User;
 

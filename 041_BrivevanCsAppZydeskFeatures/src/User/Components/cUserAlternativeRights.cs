@@ -1,4 +1,3 @@
-using Brivevan.Cs.App.Zydesk.Features.Switch.Components;
 using Brivevan.Cs.App.Zydesk.Controller;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User.Components

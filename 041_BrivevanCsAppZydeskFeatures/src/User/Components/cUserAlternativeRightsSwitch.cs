@@ -1,5 +1,4 @@
 using Brivevan.Cs.App.Zydesk.Features.Mail.Components;
-using Brivevan.Cs.App.Zydesk.Features.Switch.Components.GroupRights;
 using Brivevan.Cs.App.Zydesk.Controller;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User.Components

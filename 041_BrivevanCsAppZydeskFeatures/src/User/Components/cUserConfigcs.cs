@@ -12,7 +12,6 @@ using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.App.Zydesk.Components;
-using Brivevan.Cs.App.Zydesk.Features.Controller.Components;
 using Brivevan.Cs.App.Zydesk.Features.Gant.Components;
 using Brivevan.Cs.App.Zydesk.Features.Gant.Config;
 

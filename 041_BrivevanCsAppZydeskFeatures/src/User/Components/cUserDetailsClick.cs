@@ -1,5 +1,4 @@
 using Brivevan.Cs.App.Zydesk.Controller;
-using Brivevan.Cs.App.Zydesk.Features.Details.Components;
 using System;
 using System.Timers;
 using Brivevan.Cs.Lib.Data;

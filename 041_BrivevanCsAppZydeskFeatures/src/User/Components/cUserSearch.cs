@@ -3,7 +3,6 @@ using Brivevan.Cs.App.Zydesk.Features.Search.Components;
 using Brivevan.Cs.App.Zydesk.Features.StringFormatter.Components;
 using Brivevan.Cs.App.Zydesk.Features.Calendar.Components;
 using System;
-using Brivevan.Cs.App.Zydesk.Configuration;
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.App.Zydesk.Features.Calendar;
 using Brivevan.Cs.App.Zydesk.Features.Search;

@@ -24,16 +24,13 @@ using Brivevan.Cs.Mod.Form;
 using Brivevan.Cs.Mod.Operator;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Mod.ZydeskUser;
-using Brivevan.Cs.Mod.ZydeskUser.Helper;
 using static Brivevan.Cs.Mod.User.GroupTreeCustomSectionProvider;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Lib.Configuration;
-using Brivevan.Cs.Lib.Data.Sql.AbstractOms;
 using System.IO;
 using Brivevan.Cs.Lib.Windows.Forms.DataTree;
 using System.Windows.Forms.Integration;
-using static Brivevan.Cs.App.Zydesk.Features.Configuration.Components.Extension;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User.Components {
   /// <summary>

@@ -6,7 +6,6 @@ using Brivevan.Cs.App.Zydesk.Features.Configuration.Components;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Lib.Net.GateKeeper;
-using static Brivevan.Cs.App.Zydesk.Features.Configuration.Components.Extension;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User.Components {
   /// <summary>

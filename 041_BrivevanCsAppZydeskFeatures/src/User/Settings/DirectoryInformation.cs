@@ -1,6 +1,5 @@
 using System.Linq;
 using Brivevan.Cs.Lib.Configuration;
-using Brivevan.Cs.Lib.Windows.Forms.Controls.Form;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User.Settings
 {

@@ -1,8 +1,5 @@
 using System;
 using Brivevan.Cs.Lib.Configuration;
-using Brivevan.Cs.Lib.Windows.Forms.Controls.Configuration.DictionaryConfigurator;
-using Brivevan.Cs.Lib.Windows.Forms.Controls.Form;
-using Brivevan.Cs.Lib.Windows.Forms.Controls.StringForm.String.Or.Enum.String.With.Suffix;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User.Settings
 {

@@ -11,7 +11,6 @@ namespace Brivevan.Cs.App.Zydesk
     using Brivevan.Cs.App.Zydesk.Features.License.Components;
     using Brivevan.Cs.App.Zydesk.Features.LinkCollection.Components;
     using Brivevan.Cs.App.Zydesk.Features.Location.Components;
-    using Brivevan.Cs.App.Zydesk.Features.Logging.Components;
     using Brivevan.Cs.App.Zydesk.Features.LoginForm;
     using Brivevan.Cs.App.Zydesk.Features.MailSend.Components;
     using Brivevan.Cs.App.Zydesk.Features.MainForm.Components;
@@ -36,17 +35,14 @@ namespace Brivevan.Cs.App.Zydesk
     using System.Windows.Forms;
     using System.Windows.Forms.Integration;
     using Brivevan.Cs.App.Zydesk.Components;
-    using Brivevan.Cs.App.Zydesk.Features.Absence.Components;
     using Brivevan.Cs.App.Zydesk.Features.EventIntent.Components;
     using Brivevan.Cs.App.Zydesk.Features.File.Components;
     using Brivevan.Cs.App.Zydesk.Features.Gant;
     using Brivevan.Cs.App.Zydesk.Features.Language;
-    using Brivevan.Cs.App.Zydesk.Features.Language.Resx;
     using Brivevan.Cs.App.Zydesk.Features.Layout.Components;
     using Brivevan.Cs.App.Zydesk.Features.License;
     using Brivevan.Cs.App.Zydesk.Features.Mail.Components;
     using Brivevan.Cs.App.Zydesk.Features.Operator;
-    using Brivevan.Cs.App.Zydesk.Features.Operator.Model;
     using Brivevan.Cs.App.Zydesk.Features.CallAction;
     using Brivevan.Cs.App.Zydesk.Features.Presence;
     using Brivevan.Cs.App.Zydesk.Features.Skins.Components;
@@ -67,12 +63,9 @@ namespace Brivevan.Cs.App.Zydesk
     using Brivevan.Cs.App.Zydesk.Features.Search;
     using Brivevan.Cs.App.Zydesk.Features.Search.Components;
     using Brivevan.Cs.App.Zydesk.Features.Time.Components;
-    using Brivevan.Cs.App.Zydesk.Features.User.Controls;
-    using Brivevan.Cs.App.Zydesk.Features.User.Parser;
     using Brivevan.Cs.App.Zydesk.Ini.Components;
     using Brivevan.Cs.App.Zydesk.Features.MainForm;
     using Brivevan.Cs.Mod.CallAction;
-    using Brivevan.Cs.App.Zydesk.Features.Table.Controls;
 
     /// <summary>
     /// Entry point and process-level plumbing. It enforces one instance per user, handles login and
