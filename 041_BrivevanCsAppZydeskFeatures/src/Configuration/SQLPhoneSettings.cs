@@ -7,6 +7,7 @@ using Brivevan.Cs.Mod.ZydeskUser;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Configuration
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Holds one user's SIP phone settings from the database; SIPPhone.Empty marks that no row has
     /// been loaded yet.

@@ -13,6 +13,7 @@ using Brivevan.Cs.Mod.User;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Gant
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Time-line window: wraps an MdiGrid of users in a panel laid out top to bottom as legend
     /// strip, grid and busy bar, and re-raises grid and key events under its own name.

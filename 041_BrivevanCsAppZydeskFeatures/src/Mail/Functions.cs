@@ -9,6 +9,7 @@ using Brivevan.Cs.Lib.Data;
 using System.Threading;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Mail {
+    using User = Brivevan.Cs.Mod.User.User;
     internal class Functions {
         static private string logId = "Functions";
 

@@ -10,6 +10,7 @@ using Brivevan.Cs.Mod.User;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Operator
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Supplies per-row OperatorUser call data to the grid and presence for users. Rows that come
     /// into view are subscribed in batches, and users who leave the view are unsubscribed on a

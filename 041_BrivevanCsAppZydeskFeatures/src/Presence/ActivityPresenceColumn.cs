@@ -8,6 +8,7 @@ using Brivevan.Cs.Lib.Data;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Text column showing the activity display name, repainted every 60000 ms (one minute) so
     /// changes appear without a data event.

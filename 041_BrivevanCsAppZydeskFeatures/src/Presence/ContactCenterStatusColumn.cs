@@ -6,6 +6,7 @@ using Brivevan.Cs.Mod.User;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Icon-only contact-centre agent state column, repainted every minute.
     /// </summary>

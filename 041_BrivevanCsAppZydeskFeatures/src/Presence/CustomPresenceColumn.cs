@@ -5,6 +5,7 @@ using Brivevan.Cs.Mod.User;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Icon-only column for the custom presence state, repainted every 60000 ms so status changes
     /// appear within a minute.

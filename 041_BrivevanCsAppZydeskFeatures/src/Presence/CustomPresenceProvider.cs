@@ -8,6 +8,7 @@ using System.Xml;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Presence column fed from custom presence XML; the grid key for each user is the user
     /// property chosen by the mapping.

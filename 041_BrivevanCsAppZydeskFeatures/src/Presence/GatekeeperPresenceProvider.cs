@@ -12,6 +12,7 @@ using Timer = System.Timers.Timer;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Grid column provider for one status type; keeps manager subscriptions in step with the users
     /// in view, capped at 150 plus own dn.

@@ -6,6 +6,7 @@ using System.Drawing;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence
 {
+    using User = Brivevan.Cs.Mod.User.User;
     class JabberColumn : GridColumn<User, Jabber>
     {
         private IGridColumnDataProvider<User, Jabber> dataprovider;

@@ -9,6 +9,7 @@ using System.Drawing;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence
 {
+    using User = Brivevan.Cs.Mod.User.User;
     class JabberPresenceColumn : GridColumn<User, Jabber>
     {
         private IGridColumnDataProvider<User, Jabber> dataprovider;

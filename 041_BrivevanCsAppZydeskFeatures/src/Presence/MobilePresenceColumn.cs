@@ -7,6 +7,7 @@ using Brivevan.Cs.Lib.Data.Device;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence
 {
+    using User = Brivevan.Cs.Mod.User.User;
 	/// <summary>
 	/// The column class that displays the presence state of mobile phones.
 	/// The column serves as a call destination for the mobile phone of the user.

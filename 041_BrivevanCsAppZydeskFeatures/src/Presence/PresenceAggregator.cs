@@ -11,6 +11,7 @@ using Brivevan.Cs.Mod.Presence.BroadWorksPresence;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Grid data provider for aggregated presence; keeps the grid row args per user so presence
     /// changes can invalidate that row.

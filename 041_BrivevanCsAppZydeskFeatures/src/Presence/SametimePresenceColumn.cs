@@ -5,6 +5,7 @@ using System.Drawing;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence
 {
+    using User = Brivevan.Cs.Mod.User.User;
     class SametimePresenceColumn : GridColumn<User, Sametime>
     {
         public SametimePresenceColumn(IGridColumnDataProvider<User, Sametime> dataprovider, IGridColumnPainter<Sametime> painter, string name)

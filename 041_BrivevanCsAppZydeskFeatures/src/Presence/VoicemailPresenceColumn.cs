@@ -13,6 +13,7 @@ using Brivevan.Cs.App.Zydesk.Properties;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence
 {
+    using User = Brivevan.Cs.Mod.User.User;
 	/// <summary>
 	/// Same column, also exposed as a call destination so calls can be sent to a user's voicemail.
 	/// </summary>

@@ -1,5 +1,6 @@
 namespace Brivevan.Cs.App.Zydesk.Features.Search
 {
+    using Config = Brivevan.Cs.App.Zydesk.Features.StringFormatter.Config.Config;
     using System;
     using System.Linq;
     using Brivevan.Cs.Lib.Data;

@@ -13,6 +13,7 @@ using Brivevan.Cs.Lib.Windows.Forms.DataTree;
 using Brivevan.Cs.Mod.User;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Search {
+    using User = Brivevan.Cs.Mod.User.User;
   /// <summary>
   /// Connects the search form, the group tree and the user gantt so that a dialled or typed number
   /// selects the matching person's row and phone column, and a cleared search brings back the

@@ -8,6 +8,7 @@ using Brivevan.Cs.Mod.Calendar;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time
 {
+    using User = Brivevan.Cs.Mod.User.User;
   /// <summary>
   /// Cache of each user's next free time. Every setter clears the cache so values are recomputed
   /// with the new settings.

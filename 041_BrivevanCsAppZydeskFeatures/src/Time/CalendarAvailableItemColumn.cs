@@ -5,6 +5,7 @@ using Brivevan.Cs.Mod.User;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time
 {
+    using User = Brivevan.Cs.Mod.User.User;
     class CalendarAvailableItemColumn : GridColumn<Brivevan.Cs.Mod.User.User, AvailableFromItem>
     {
         public CalendarAvailableItemColumn(IGridColumnDataProvider<User, AvailableFromItem> dataProvider, IGridColumnPainter<AvailableFromItem> painter)

@@ -11,6 +11,7 @@ using Brivevan.Cs.App.Zydesk.Features.Calendar.Config;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Kalendereintragsspalte im Kalendermodul
     /// </summary>

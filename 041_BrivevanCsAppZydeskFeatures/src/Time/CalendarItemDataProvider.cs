@@ -11,6 +11,7 @@ using Brivevan.Cs.Lib;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time
 {
+    using User = Brivevan.Cs.Mod.User.User;
 	public class CalendarItemDataProvider : IGridColumnDataProvider<User, CalendarUser>, IPresenceProvider<User>
 	{
 		const string logId = "Calendar";

@@ -4,6 +4,7 @@ using Brivevan.Cs.Mod.Calendar;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time
 {
+    using User = Brivevan.Cs.Mod.User.User;
   /// <summary>
   /// Grid column of each user's calendar subject. The header text is fixed.
   /// </summary>

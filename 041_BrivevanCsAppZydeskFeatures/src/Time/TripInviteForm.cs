@@ -14,6 +14,7 @@ using Brivevan.Cs.Mod.User;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Lists the user's trips so one can be picked and turned into an invitation message for the
     /// colleague in to.

@@ -11,6 +11,7 @@ using Brivevan.Cs.Mod.User;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User
 {
+    using User = Brivevan.Cs.Mod.User.User;
     public class GroupTree : DataTree<User>
     {
         UserBaseProvider userbaseprovider;

@@ -13,6 +13,7 @@ using System;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User
 {
+    using User = Brivevan.Cs.Mod.User.User;
     public class UserAlternativeHandler
     {
         const string logId = "UserAlternativeHandler";

@@ -8,6 +8,7 @@ using Brivevan.Cs.Mod.User;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User
 {
+    using StringFormatter = Brivevan.Cs.Lib.Data.StringFormatter;
     /// <summary>
     /// Paints a user's display name in a grid column and, when collecting tooltips, merges the
     /// tooltips registered for the same row into one tooltip on that row's paint args.

@@ -9,6 +9,8 @@ using Brivevan.Cs.Mod.User;
 
 namespace  Brivevan.Cs.App.Zydesk.Features.File.ToolStripItems
 {
+    using Replicator = Brivevan.Cs.App.Zydesk.Features.Time.Replicator;
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Menu item that prints the calendar without a preview. The Printer is built with preview off
     /// and no language config.

@@ -11,6 +11,8 @@ using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 
 namespace Brivevan.Cs.App.Zydesk.Features.File.ToolStripItems
 {
+    using Replicator = Brivevan.Cs.App.Zydesk.Features.Time.Replicator;
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Menu item for the print preview. It uses the same flow as Print, with a Printer built with
     /// preview on and the language config.

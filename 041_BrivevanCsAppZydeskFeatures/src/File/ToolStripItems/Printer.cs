@@ -12,6 +12,8 @@ using Brivevan.Cs.Mod.User;
 
 namespace  Brivevan.Cs.App.Zydesk.Features.File.ToolStripItems
 {
+    using Replicator = Brivevan.Cs.App.Zydesk.Features.Time.Replicator;
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Requests fresh calendar data for every user in the gant, then prints or previews once that
     /// replication task has run.

@@ -22,6 +22,7 @@ using System.Windows.Forms;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Gant.Components
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Feature component behind the timeline view, licensed under FeatureLicense.Time. Init builds
     /// the Gant form and wires it into layout, skinning, refresh and configuration.

@@ -7,6 +7,7 @@ using Brivevan.Cs.Mod.User;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Gant.Components
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Registers the timeline focus intent with the intent manager. Only loaded under the Time
     /// license, and only after the intent manager and the timeline exist.

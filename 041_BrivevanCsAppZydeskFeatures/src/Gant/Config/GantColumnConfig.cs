@@ -12,6 +12,7 @@ using Brivevan.Cs.Mod.ZydeskUser;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Gant.Config
 {
+    using User = Brivevan.Cs.Mod.User.User;
     public partial class GantColumnConfig
     {
         private GantColumnConfigControl gantconfigcontrol;

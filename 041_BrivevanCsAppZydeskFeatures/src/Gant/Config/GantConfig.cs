@@ -7,6 +7,7 @@ using Brivevan.Cs.Mod.ZydeskUser;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Gant.Config
 {
+    using User = Brivevan.Cs.Mod.User.User;
     public class GantConfig
     {
         private GantColumnConfig gantColumnConfig;

@@ -3,6 +3,7 @@ using Brivevan.Cs.Lib.Data;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Operator.HuntgroupColumns
 {
+    using StringFormatter = Brivevan.Cs.Lib.Data.StringFormatter;
     /// <summary>
     /// Paints the formatted hunt-group number on the main row only.
     /// </summary>

@@ -7,6 +7,7 @@ using System.Drawing;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Operator.ToolStripItems2
 {
+    using StringFormatter = Brivevan.Cs.Lib.Data.StringFormatter;
     /// <summary>
     /// Toolbar action that answers a ringing call, either on the own terminal or by picking up a
     /// colleague's, with text and tooltip naming which.

@@ -19,6 +19,7 @@ using Brivevan.Cs.Mod.ZydeskUser;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Grid column for activity descriptions that can also register itself as a provider in the
     /// presence aggregator, depending on configuration.

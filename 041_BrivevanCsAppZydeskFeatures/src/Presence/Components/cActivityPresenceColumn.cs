@@ -19,6 +19,7 @@ using Brivevan.Cs.Mod.ZydeskUser;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Activity status column that maps gatekeeper activity states onto aggregate presence and
     /// forwards per-user updates to the aggregator.

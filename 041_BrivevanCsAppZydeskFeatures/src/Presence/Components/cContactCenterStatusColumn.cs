@@ -19,6 +19,7 @@ using Brivevan.Cs.Lib.Net.GateKeeper.services.Data;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Contact-centre agent state column, loaded only with its licence module; can feed agent state
     /// into the presence aggregator.

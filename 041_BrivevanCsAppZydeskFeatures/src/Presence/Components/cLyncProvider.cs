@@ -14,6 +14,7 @@ using Brivevan.Cs.App.Zydesk.Components;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
 {
+    using User = Brivevan.Cs.Mod.User.User;
 
     /// <summary>
     /// Supplies the Lync presence source to the aggregator; it needs the Time_OCS license module

@@ -11,6 +11,7 @@ using Brivevan.Cs.App.Zydesk.Features.Gant.Components;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
 {
+    using User = Brivevan.Cs.Mod.User.User;
 
     /// <summary>
     /// Supplies the Sametime presence source to the aggregator and exposes the colleague grid's

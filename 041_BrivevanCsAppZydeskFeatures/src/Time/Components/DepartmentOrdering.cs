@@ -4,6 +4,7 @@ using Brivevan.Cs.Mod.User;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Sorts by department, case-insensitive in the current culture. Null or empty departments go
     /// last, and equal departments are ordered by display name.

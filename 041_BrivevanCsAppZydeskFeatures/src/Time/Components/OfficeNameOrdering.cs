@@ -4,6 +4,7 @@ using Brivevan.Cs.Mod.User;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Same scheme as organization ordering, but keyed on office: empty offices sort last, and ties
     /// fall back to display name.

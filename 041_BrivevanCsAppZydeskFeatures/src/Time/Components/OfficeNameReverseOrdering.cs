@@ -3,6 +3,7 @@ using Brivevan.Cs.Mod.User;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
 {
+    using User = Brivevan.Cs.Mod.User.User;
     public class OfficeNameReverseOrdering : IComparer<User>
     {
         public int Compare(User x, User y)

@@ -4,6 +4,7 @@ using Brivevan.Cs.Mod.User;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Orders people by organization, with empty or null organizations after all filled ones. Ties
     /// fall back to display name, both compared case-insensitively under the current culture.

@@ -16,6 +16,7 @@ using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Paints the overview line of busy periods across the gantt and shows a tooltip listing the
     /// free users under the mouse.

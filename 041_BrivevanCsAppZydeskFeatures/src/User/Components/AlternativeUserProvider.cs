@@ -5,6 +5,7 @@ using Brivevan.Cs.Lib.Windows.Forms;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User.Components
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Grid column provider that yields each user's alternative contact entry; every row occupies
     /// exactly one line.

@@ -14,6 +14,7 @@ using System.Threading;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User.Components
 {
+    using Config = Brivevan.Cs.App.Zydesk.Features.StringFormatter.Config.Config;
     /// <summary>
     /// Serves colleague numbers for caller identification both as the cti_cache provider and,
     /// through this class, as the preCache lookup over an in-memory map.
