@@ -265,6 +265,15 @@ CREATE TABLE zydesk_config_endpoints_constrained (
     authlevel INT NOT NULL
 )
 GO
+-- The settings of the services and of ZyDesk: one value per configuration, section and key.
+CREATE TABLE configuration (
+    conf_name NVARCHAR(256) NOT NULL,
+    parent_section_name NVARCHAR(256) NULL,
+    section_name NVARCHAR(256) NOT NULL,
+    conf_key NVARCHAR(256) NOT NULL,
+    conf_value NVARCHAR(MAX) NULL
+)
+GO
 CREATE TABLE zydesk_call_action_profile (
     profile_id INT IDENTITY(1,1) PRIMARY KEY,
     profile_name NVARCHAR(256) NOT NULL
@@ -472,6 +481,17 @@ CREATE TABLE broadworks_usr_services (
 )
 GO
 
+-- ---------------------------------------------------------------- chat history (message text is stored encrypted)
+CREATE TABLE chat_message (
+    id INT IDENTITY(1,1) PRIMARY KEY,
+    timestamp DATETIME NOT NULL,
+    owner NVARCHAR(256) NOT NULL,
+    contact NVARCHAR(256) NOT NULL,
+    sender NVARCHAR(256) NOT NULL,
+    message NVARCHAR(MAX) NULL
+)
+GO
+
 -- ================================================================ functions
 -- Fields of the extended directory that hold a value for one user.
 CREATE FUNCTION zydesk_usr_field_data_from_dn (@dn NVARCHAR(256))
@@ -539,6 +559,11 @@ GO
 CREATE PROCEDURE switch_stat_globals
 AS
 SELECT TOP(1) statDB_IP, statDB_Port, statDB_Instance, statDB_Usr, statDB_Pwd, statDB_DbName FROM switch_globals
+GO
+-- The same settings in the order the services read them: server, port, database, user, password, instance.
+CREATE PROCEDURE switch_adm_statDb
+AS
+SELECT TOP(1) statDB_IP, statDB_Port, statDB_DbName, statDB_Usr, statDB_Pwd, statDB_Instance FROM switch_globals
 GO
 CREATE PROCEDURE switch_zydesk_timers @p_profile_id INT
 AS
@@ -715,6 +740,23 @@ CREATE PROCEDURE zydesk_config_endpoints_del @pid INT, @owner_pid INT, @endpoint
 AS
 DELETE FROM zydesk_config_endpoints_constrained
 WHERE profile_id = @pid AND endpoint_id = @endpoint_id
+GO
+CREATE PROCEDURE sel_configuration @config_name NVARCHAR(256)
+AS
+SELECT conf_name, parent_section_name, section_name, conf_key, conf_value
+FROM configuration WHERE conf_name = @config_name
+ORDER BY section_name, conf_key
+GO
+CREATE PROCEDURE ins_upd_configuration @conf_name NVARCHAR(256), @section_name NVARCHAR(256), @conf_key NVARCHAR(256),
+    @conf_value NVARCHAR(MAX), @parent_section_name NVARCHAR(256) = NULL
+AS
+BEGIN
+    UPDATE configuration SET conf_value = @conf_value
+    WHERE conf_name = @conf_name AND section_name = @section_name AND conf_key = @conf_key
+    IF @@ROWCOUNT = 0
+        INSERT INTO configuration (conf_name, parent_section_name, section_name, conf_key, conf_value)
+        VALUES (@conf_name, @parent_section_name, @section_name, @conf_key, @conf_value)
+END
 GO
 
 -- ---------------------------------------------------------------- layouts
@@ -893,4 +935,17 @@ GO
 CREATE PROCEDURE zydesk_usr_absence_calendar_forward_enabled @usr_id INT
 AS
 SELECT ISNULL((SELECT enabled FROM usr_absence_forward WHERE usr_id = @usr_id), 0) AS enabled
+GO
+
+-- ---------------------------------------------------------------- chat history
+-- The messages of one owner from @from on, oldest first: timestamp, owner, contact, sender, text.
+CREATE PROCEDURE chat_sel_messages @owner NVARCHAR(256), @from DATETIME
+AS
+SELECT timestamp, owner, contact, sender, message
+FROM chat_message WHERE owner = @owner AND timestamp >= @from
+ORDER BY timestamp, id
+GO
+CREATE PROCEDURE chat_add_message @timestamp DATETIME, @owner NVARCHAR(256), @contact NVARCHAR(256), @sender NVARCHAR(256), @message NVARCHAR(MAX)
+AS
+INSERT INTO chat_message (timestamp, owner, contact, sender, message) VALUES (@timestamp, @owner, @contact, @sender, @message)
 GO

@@ -95,6 +95,15 @@ namespace Zydesk.Tests
             public string IsNotAValidPhoneNumber => "";
         }
 
+        // A database server that is not there: directory lookups find nobody.
+        class NoDatabase : IConfig
+        {
+            public DataSource DataSource => new DataSource("127.0.0.1,1");
+            public UserID UserId => new UserID("zydesk");
+            public Password Password => new Password("zydesk");
+            public InitialCatalog InitialCatalog => new InitialCatalog("ZYDB");
+        }
+
         class Scheduler : BackgroundScheduler.LanguageConfig
         {
             public string Done => "";
@@ -117,6 +126,15 @@ namespace Zydesk.Tests
             return new UserParser().ParseBaseUser(reader);
         }
 
+        // No database here (its lookup takes seconds to fail, so the directory is made once): it
+        // is filled the way a later user load fills it.
+        static readonly Lazy<UserBaseProvider> Users = new Lazy<UserBaseProvider>(() =>
+        {
+            var users = new UserBaseProvider(new Brivevan.Cs.Mod.User.User(1, "op", "Operator"), new UserProvider(new MsSqlHandler(new NoDatabase()), null));
+            users.Set(new List<UserBase> { Directory(1, "op", "Operator", "100"), Directory(2, "col", "Colleague", "200") });
+            return users;
+        });
+
         readonly OperatorGenerator generator;
         readonly CallCenter callCenter;
 
@@ -128,9 +146,7 @@ namespace Zydesk.Tests
             Write("-10", "{\"authorization\":{\"token\":\"t1\",\"uid\":\"op\",\"version\":\"6.1\",\"license_expiration\":\"2099-01-31T00:00:00Z\",\"capabilities\":[{\"value\":\"rulemode\"}],\"config\":{\"free_seating_enabled\":true}}}", false);
             Assert.True(loggedIn.Wait(10000));
 
-            // No database here: the directory is filled the way a later user load fills it.
-            var users = new UserBaseProvider(new User(1, "op", "Operator"), new UserProvider(new MsSqlHandler(null), gk));
-            users.Set(new List<UserBase> { Directory(1, "op", "Operator", "100"), Directory(2, "col", "Colleague", "200") });
+            var users = Users.Value;
             var ccusers = new CallCenterUserProvider("op");
             var op = new CallCenterUser("op-pbx", "100", "", false) { Base = users.GetUserBaseFromDn("op") };
             var col = new CallCenterUser("col-pbx", "200", "", false) { Base = users.GetUserBaseFromDn("col") };

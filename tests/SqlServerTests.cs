@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data.Sql;
 using Xunit;
 
@@ -156,6 +157,21 @@ namespace Zydesk.Tests
                     .Arg("begin", begin.Date).Arg("end", begin.Date.AddDays(1)).ToStatement(),
                 r => r.GetInt32(0) + " " + r.GetString(1) + " " + r.GetDateTime(2).ToString("HH:mm") + "-" + r.GetDateTime(3).ToString("HH:mm"));
             Assert.Equal(new[] { id + " Lunch 11:30-12:30" }, spans);
+        }
+
+        [Fact]
+        public void ConfReaderReadsTheSettingsThatServicesStore()
+        {
+            MsSqlHandler handler = fixture.Handler();
+            Func<string, string, string, Statement> set = (section, key, value) => MsSqlHandler.CreateEXEC("ins_upd_configuration")
+                .Arg("conf_name", "ocs").Arg("section_name", section).Arg("conf_key", key).Arg("conf_value", value).ToStatement();
+            handler.Request(set("presence", "Port", "1"));
+            handler.Request(set("presence", "Port", "5061"));
+            handler.Request(set("ocs", "enabled", "1"));
+
+            var reader = new ConfReader(handler);
+            Assert.Equal("5061", reader.Read<string>("OCS.presence")["port"]);
+            Assert.Equal(1, reader.Read<string>("ocs").AsInt["enabled"]);
         }
 
         [Fact]

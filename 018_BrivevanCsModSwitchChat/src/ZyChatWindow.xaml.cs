@@ -7,6 +7,7 @@ using System.Windows.Controls;
 using System.Collections.ObjectModel;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Common.Chat.Interface;
+using EventArguments = Brivevan.Common.Chat.Interface.EventArguments;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
 using Brivevan.Common.Domain.Model.Infrastructure.Chat;
 using Brivevan.Common.Domain.Model.Infrastructure.Chat.Response;

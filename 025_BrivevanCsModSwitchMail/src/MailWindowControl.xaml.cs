@@ -25,6 +25,7 @@ using Brivevan.Cs.Lib.WpfControls;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.Form;
 using Brivevan.Cs.Mod.Switch;
+using Brivevan.Cs.Mod.SwitchChat;
 using static System.Windows.Forms.DialogResult;
 using StandardMessageControl = Brivevan.Cs.Lib.WpfControls.StandardMessageControl;
 using UserControl = System.Windows.Controls.UserControl;

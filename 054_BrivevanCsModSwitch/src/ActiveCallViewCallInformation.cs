@@ -4,7 +4,6 @@ using System.Drawing;
 using StateMachine;
 using System.Collections.Generic;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data.StateMachine;
 using System.Threading;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Windows.Forms;

@@ -31,7 +31,7 @@ namespace Brivevan.Cs.Mod.Switch
 		}
 
 		#region Metoder
-		public void Init(StateMachine.StateMachine newStateMachine,
+		public void Init(StateMachine newStateMachine,
 			Brivevan.Cs.Mod.User.UserProvider userProvider, 
 			CallStatusTranslator statusTranslator,
 			ActiveCallViewHistoryInformation.Lang langconf,

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Brivevan.Cs.Lib.Data.Device;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Params;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.Operator;
 using Brivevan.Cs.Mod.Presence.BroadWorksPresence;

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Brivevan.Cs.Lib.Windows.Forms;
-using Brivevan.Cs.Lib.Windows.Forms.Renderers;
 using Brivevan.Cs.Lib.Data.Device;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Mod.Form;

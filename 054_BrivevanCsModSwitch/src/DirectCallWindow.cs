@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
-using Brivevan.Cs.Lib.Rpc.Gatekeeper;
 using Brivevan.Cs.Mod.Form;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Data.Device;
@@ -22,7 +21,7 @@ namespace Brivevan.Cs.Mod.Switch
         private DirectCallView view;
 
 
-        private DockStripPainters.AlertingPainter dockStripPainter;
+        private AlertingPainter dockStripPainter;
 
         #endregion
 
@@ -58,7 +57,7 @@ namespace Brivevan.Cs.Mod.Switch
 
 
 
-            dockStripPainter = new DockStripPainters.AlertingPainter();
+            dockStripPainter = new AlertingPainter();
 
             this.VisibleChanged += new EventHandler(DirectCallWindow_VisibleChanged);
 

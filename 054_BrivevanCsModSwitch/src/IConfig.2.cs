@@ -1,9 +1,6 @@
 using Brivevan.Cs.Lib.Data;
 
 namespace Brivevan.Cs.Mod.Switch {
-    // Signature changed here so this can be used automatically by the form designer
-    public delegate void ContinueDialDelegate();
-
     /// <summary>
     /// Explicit numbers keep the stored codes stable; NULL (16) means no action and must never be
     /// sent as a request.

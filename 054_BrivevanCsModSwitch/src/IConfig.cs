@@ -1,6 +1,5 @@
 using System;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Lib.Win32;
 
 namespace Brivevan.Cs.Mod.Switch {
     /// <summary>

@@ -5,10 +5,8 @@ using System.Windows.Forms;
 
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.Form;
-using Brivevan.Cs.Mod.ThirdPartyIntegration.NetsmartOnline;
 using Brivevan.Cs.Mod.Form.DockStripPainters;
 using Brivevan.Cs.Lib.Controller;
-using Brivevan.Cs.Lib.Windows.Forms.Statistics;
 using Brivevan.Cs.Mod.Switch;
 
 namespace Brivevan.Cs.Mod.Switch

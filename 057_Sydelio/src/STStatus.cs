@@ -19,6 +19,18 @@ namespace Sydelio
 		ACTIVE_MOBILE = 544, //(32+512) // 모바일 : 메신저 사용 : 있음
 		DONTCARE = 16384,
 		UNKNOWN = -32768,
-		Other = -1
+		Other = -1,
+		// The names Sametime.dll reads.
+		STS_UNANSWERED = OFFLINE,
+		STS_CONNECTING = CONNECTING,
+		STS_IN_MEETING = IN_MEETING,
+		STS_ACTIVE = ACTIVE,
+		STS_NOT_USING = NOT_USING,
+		STS_AWAY = AWAY,
+		STS_DND = DND,
+		STS_MOBILE = MOBILE,
+		STS_ACTIVE_MOBILE = ACTIVE_MOBILE,
+		STS_DONT_CARE = DONTCARE,
+		STS_OTHER = Other
 	}
 }

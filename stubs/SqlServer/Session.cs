@@ -46,6 +46,7 @@ namespace SqlServerStandIn {
         readonly string dbdir;
         SqliteDb db;
         public string DbName { get; private set; }
+        string loginDb;
         ISink sink;
         int rowcount, trancount, tvCounter;
         long? identity;
@@ -72,15 +73,16 @@ namespace SqlServerStandIn {
             db?.Dispose();
             db = new SqliteDb(path);
             DbName = Path.GetFileNameWithoutExtension(path);
+            if (loginDb == null) loginDb = DbName;
             db.Execute("CREATE TABLE IF NOT EXISTS __standin_modules (name TEXT PRIMARY KEY COLLATE NOCASE, kind TEXT, definition TEXT)", null);
             loadedVersion = -1;
             trancount = 0;
             return true;
         }
 
-        /// <summary>The connection-reset flag of a pooled connection: temp tables and open transactions go.</summary>
+        /// <summary>The connection-reset flag of a pooled connection: temp tables and open transactions go, and the login's database is current again.</summary>
         public void Reset() {
-            Open(DbName);
+            Open(loginDb);
             nocount = false;
         }
 
@@ -728,6 +730,16 @@ namespace SqlServerStandIn {
                 if (opens.Contains(i)) o.Add("(");
                 Token nx = i + 1 < e ? t[i + 1] : null;
                 string u = k.Up;
+                // INFORMATION_SCHEMA.TABLES: the tables and views of this database, from sqlite_master.
+                if (u == "INFORMATION_SCHEMA" && nx != null && nx.Is(".") && i + 2 < e && t[i + 2].Is("TABLES")) {
+                    i += 2;
+                    o.Add("(SELECT @__dbname AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, name COLLATE NOCASE AS TABLE_NAME, "
+                        + "CASE type WHEN 'view' THEN 'VIEW' ELSE 'BASE TABLE' END AS TABLE_TYPE FROM sqlite_master "
+                        + "WHERE type IN ('table', 'view') AND name NOT LIKE 'sqlite!_%' ESCAPE '!' AND name <> '__standin_modules')");
+                    if (!(i + 1 < e && (t[i + 1].Is("AS") || t[i + 1].Kind == Tk.Quoted || t[i + 1].Kind == Tk.Word && !IsClauseWord(t[i + 1]))))
+                        o.Add("AS TABLES");
+                    continue;
+                }
                 // [catalog].[dbo].x, catalog..x, dbo.x -> x
                 if (k.IsName && nx != null && nx.Is(".")) {
                     if (u == "DBO") { i++; continue; }

@@ -172,15 +172,18 @@ namespace SqlServerStandIn {
                 int headers = BitConverter.ToInt32(m, 0);
                 if (headers >= 4 && headers <= m.Length) p = headers;   // ALL_HEADERS
             }
+            string db = session.DbName;
             try {
                 if (type == 0x01) {
                     session.RunBatch(Encoding.Unicode.GetString(m, p, m.Length - p), this);
+                    DatabaseChanged(db);
                     Finish(0xFD);
                 }
                 else {
                     string proc;
                     List<Arg> args = ReadRpc(m, ref p, out proc);
                     int status = session.RunRpc(proc, args, this);
+                    DatabaseChanged(db);
                     w.Write((byte)0x79); w.Write(status);
                     ushort ordinal = 0;
                     foreach (Arg a in args) {
@@ -191,9 +194,15 @@ namespace SqlServerStandIn {
                 }
             }
             catch (Exception e) when (e is SqlError || e is SqliteException) {
+                DatabaseChanged(db);
                 Error(e.Message, e is SqlError ? ((SqlError)e).Number : 50000, 16);
                 Done(type == 0x01 ? (byte)0xFD : (byte)0xFE, 0x02, 0, 0);
             }
+        }
+
+        /// <summary>After USE, the client is told which database is now current.</summary>
+        void DatabaseChanged(string old) {
+            if (session.DbName != old) EnvChange(1, session.DbName, old);
         }
 
         List<Arg> ReadRpc(byte[] m, ref int p, out string proc) {

@@ -18,6 +18,8 @@ using Brivevan.Cs.App.Zydesk.Features.License;
 
 namespace Brivevan.Cs.App.Zydesk.Features.MainForm
 {
+    using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
+    using ProfileProvider = Brivevan.Cs.App.Zydesk.Features.License.ProfileProvider;
     /// <summary>
     /// Builds the about texts. Subscribers to InfoRequest add their own lines, which follow the
     /// built-in lines.

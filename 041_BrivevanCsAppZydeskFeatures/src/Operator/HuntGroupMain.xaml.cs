@@ -7,7 +7,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Brivevan.Cs.Lib.Net.GateKeeper.services;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Data;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.HuntGroup;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.HuntGroup;
 using Brivevan.Cs.Mod.Operator;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Operator

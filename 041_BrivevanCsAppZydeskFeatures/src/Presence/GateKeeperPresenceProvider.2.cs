@@ -8,7 +8,7 @@ using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Net.GateKeeper;
 using Brivevan.Cs.Lib.Net.GateKeeper.services;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Data;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Status;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Status;
 using Brivevan.Cs.Mod.Presence.PresenceClient;
 using System.Timers;
 

@@ -1,8 +1,8 @@
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Net.GateKeeper;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Data;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Service;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.User;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.Service;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.User;
 using Brivevan.Cs.Mod.Operator.PBX.Unfied;
 using System;
 using System.Collections.Concurrent;

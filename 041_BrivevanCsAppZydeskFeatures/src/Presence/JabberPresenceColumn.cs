@@ -1,6 +1,6 @@
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Data;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Status;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Status;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.User;
 using System;

@@ -1,7 +1,7 @@
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Data;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Status;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Status;
 
 using GateKeeperSutStatus = Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Status.SutStatus;
 

@@ -5,7 +5,7 @@ using System.Text;
 
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Data;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Status;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Status;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence
 {

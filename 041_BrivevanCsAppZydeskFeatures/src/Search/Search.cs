@@ -29,7 +29,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Search
 	using Brivevan.Cs.Mod.Presence.MobilePresence;
 	using Brivevan.Cs.Mod.SwitchMail;
 	using Brivevan.Cs.Mod.User;
-	using Brivevan.Cs.Mod.User.User;
+	using static Brivevan.Cs.Mod.User.User;
 	using Brivevan.Cs.Mod.ZydeskUser;
 
 	using AutoComplete;

@@ -75,6 +75,13 @@ namespace Brivevan.Cs.Mod.Switch.Annotations {
         /// <summary> Entity marked with attribute and all its members considered used. </summary>
         WithMembers = Itself | Members
     }
+    /// <summary>
+    /// Marks the method that raises PropertyChanged for the calling member.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    public sealed class NotifyPropertyChangedInvocatorAttribute : Attribute {
+    }
+
     // ReSharper restore UnusedMember.Global
     // ReSharper restore UnusedMethodReturnValue.Global
     // ReSharper restore ClassNeverInstantiated.Global

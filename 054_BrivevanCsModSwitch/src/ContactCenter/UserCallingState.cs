@@ -9,7 +9,6 @@ using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
 using Brivevan.Cs.Lib.Windows.Forms;
-using Brivevan.Cs.Lib.Windows.Forms.Controls;
 using StateMachine;
 
 

@@ -1,8 +1,6 @@
 using Brivevan.Cs.Lib.Windows.Forms;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Gui.Data;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Gui;
 using Brivevan.Cs.Mod.Switch.ViewPainters;
 
 namespace Brivevan.Cs.Mod.Switch.ViewColumns

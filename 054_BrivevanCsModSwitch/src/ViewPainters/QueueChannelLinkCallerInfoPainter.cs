@@ -1,13 +1,7 @@
 using System;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
 using Brivevan.Cs.Lib.Windows.Forms;
-using Brivevan.Cs.Lib.Windows.Forms.App;
-using Brivevan.Cs.Mod.ID.Device;
-using Brivevan.Cs.Mod.ID.Template;
-using Brivevan.Cs.Mod.ID.UserGroup;
-using Brivevan.Cs.Mod.ID.UserGroup.Setup;
 using Brivevan.Cs.Mod.Operator;
-using Brivevan.Cs.Mod.Operator.Setup;
 using Brivevan.Cs.Mod.User;
 
 namespace Brivevan.Cs.Mod.Switch.ViewPainters

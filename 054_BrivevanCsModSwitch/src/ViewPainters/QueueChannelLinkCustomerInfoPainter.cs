@@ -1,6 +1,5 @@
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
 using Brivevan.Cs.Lib.Windows.Forms;
-using Brivevan.Cs.Lib.Win32;
 using Brivevan.Cs.Mod.User;
 using System;
 

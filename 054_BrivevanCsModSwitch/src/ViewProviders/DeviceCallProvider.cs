@@ -22,6 +22,11 @@ namespace Brivevan.Cs.Mod.Switch.ViewProviders
             return t;
         }
 
+        public DeviceCall RequestPeriodsShown(DeviceCall t)
+        {
+            return Request(t);
+        }
+
         public DeviceCall RequestForUpdate(DeviceCall t, GridDataRequestArgs<DeviceCall> e)
         {
             return t;

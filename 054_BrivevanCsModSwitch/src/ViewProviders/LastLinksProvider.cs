@@ -25,6 +25,11 @@ namespace Brivevan.Cs.Mod.Switch.ViewProviders
             return t;
         }
 
+        public LastLinks RequestPeriodsShown(LastLinks t)
+        {
+            return Request(t);
+        }
+
         public LastLinks RequestForUpdate(LastLinks t, GridDataRequestArgs<LastLinks> e)
         {
             return t;

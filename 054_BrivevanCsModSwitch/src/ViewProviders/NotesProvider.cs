@@ -24,6 +24,11 @@ namespace Brivevan.Cs.Mod.Switch.ViewProviders
             return t;
         }
 
+        public ChannelNote RequestPeriodsShown(ChannelNote t)
+        {
+            return Request(t);
+        }
+
         public ChannelNote RequestForUpdate(ChannelNote t, GridDataRequestArgs<ChannelNote> e)
         {
             return t;

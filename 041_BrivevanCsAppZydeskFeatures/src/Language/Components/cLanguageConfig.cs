@@ -1,5 +1,4 @@
 using Brivevan.Cs.App.Zydesk.Controller;
-using Brivevan.Cs.Lib.Controller.Component;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Language.Components
 {

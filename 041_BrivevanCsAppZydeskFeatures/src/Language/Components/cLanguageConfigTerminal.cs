@@ -3,7 +3,6 @@ using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.App.Zydesk.Features.Configuration;
 using Brivevan.Cs.App.Zydesk.Features.Configuration.Components;
 using Brivevan.Cs.Lib.Configuration;
-using Brivevan.Cs.Lib.Controller.Component;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Mod.ZydeskUser;
 using Brivevan.Cs.Mod.ZydeskUser.InnerTypes;

@@ -1,6 +1,5 @@
 using Brivevan.Cs.App.Zydesk.Components;
 using Brivevan.Cs.App.Zydesk.Controller;
-using Brivevan.Cs.Lib.Controller.Component;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Mod.ZydeskUser;
 

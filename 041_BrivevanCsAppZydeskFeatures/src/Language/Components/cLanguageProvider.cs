@@ -2,7 +2,6 @@ using Brivevan.Cs.App.Zydesk.Components;
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.App.Zydesk.Misc;
 using Brivevan.Cs.App.Zydesk.Misc.Component;
-using Brivevan.Cs.Lib.Controller.Component;
 using Brivevan.Cs.Lib.Data.Sql;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Language.Components

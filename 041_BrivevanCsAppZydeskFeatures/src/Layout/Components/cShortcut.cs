@@ -1,5 +1,6 @@
 namespace Brivevan.Cs.App.Zydesk.Features.Layout.Components
 {
+    using Shortcut = Brivevan.Cs.App.Zydesk.Features.Layout.Config.Shortcut;
     #region Using directives
 
     using System.Windows.Forms;

@@ -1,5 +1,5 @@
 using System;
-using Brivevan.Cs.Lib.Data.Log;
+using static Brivevan.Cs.Lib.Data.Log;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.App.Zydesk.Features.User.Components;

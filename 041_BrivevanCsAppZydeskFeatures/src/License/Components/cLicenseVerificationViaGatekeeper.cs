@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Controller;
-using Brivevan.Cs.Lib.Data.Log;
+using static Brivevan.Cs.Lib.Data.Log;
 using Brivevan.Cs.Lib.Net.GateKeeper;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.App.Zydesk.Features.License.Config;

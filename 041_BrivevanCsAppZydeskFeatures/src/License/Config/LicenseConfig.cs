@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Brivevan.Cs.Lib.Configuration;
-using Brivevan.Cs.Lib.Data.Log;
+using static Brivevan.Cs.Lib.Data.Log;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Lib.WpfControls;
 using Brivevan.Cs.Mod.Form;

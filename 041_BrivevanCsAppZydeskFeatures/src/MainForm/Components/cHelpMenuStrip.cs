@@ -23,6 +23,7 @@ using Brivevan.Cs.Mod.ZydeskUser;
 
 namespace Brivevan.Cs.App.Zydesk.Features.MainForm.Components
 {
+    using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
     /// <summary>
     /// Builds the Help menu: help, admin and statistics portal links, the shortcut list, the
     /// shortcut-hint toggle, feedback and about. The about entry is also added to the tray icon.

@@ -7,6 +7,7 @@ using Brivevan.Cs.Lib.Windows.Forms;
 
 namespace Brivevan.Cs.App.Zydesk.Features.MainForm.Components
 {
+    using TrayIcon = Brivevan.Cs.Lib.Windows.Forms.TrayIcon;
     /// <summary>
     /// Creates the tray icon from the configuration. It becomes active only once the application
     /// run starts.

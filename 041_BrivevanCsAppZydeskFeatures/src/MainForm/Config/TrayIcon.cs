@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 
 using Brivevan.Cs.Lib.Configuration;
-using Brivevan.Cs.Lib.Windows.Forms.TrayIcon;
+using static Brivevan.Cs.Lib.Windows.Forms.TrayIcon;
 using Brivevan.Cs.App.Zydesk.Features.Configuration;
 
 namespace Brivevan.Cs.App.Zydesk.Features.MainForm.Config

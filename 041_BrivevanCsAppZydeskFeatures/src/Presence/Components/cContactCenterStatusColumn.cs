@@ -12,7 +12,7 @@ using Brivevan.Cs.Mod.ZydeskUser;
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.App.Zydesk.Features.License.Components;
 using Brivevan.Cs.App.Zydesk.Features.Presence.Config;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Status;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Status;
 using Brivevan.Cs.App.Zydesk.Features.Configuration.Components;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Data;

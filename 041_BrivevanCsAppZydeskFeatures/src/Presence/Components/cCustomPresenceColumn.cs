@@ -13,7 +13,7 @@ using Brivevan.Cs.App.Zydesk.Features.User.Components;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Data;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Status;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Status;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Mod.ZydeskUser;

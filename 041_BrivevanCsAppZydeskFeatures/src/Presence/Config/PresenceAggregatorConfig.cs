@@ -8,6 +8,7 @@ using Brivevan.Cs.App.Zydesk.Features.License;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence.Config
 {
+    using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
 	/// <summary>
 	/// Check boxes that choose which presence sources are combined. Each is created, but it is only
 	/// registered when its module is licensed.

@@ -7,7 +7,6 @@ using Brivevan.Cs.App.Zydesk.Features.EventIntent.Components;
 using Brivevan.Cs.App.Zydesk.Features.EventIntent.Config;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Mod.Form;
-using Brivevan.Cs.Lib.Windows.Forms.Grid;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Lib.Windows.Forms;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using Brivevan.Cs.App.Zydesk.Controller;
-using Brivevan.Cs.Lib.Windows.Forms.Grid;
 using Brivevan.Cs.Mod.User;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Search.Components

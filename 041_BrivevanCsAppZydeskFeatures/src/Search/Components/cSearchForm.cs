@@ -29,6 +29,8 @@ using Brivevan.Cs.Lib.Data;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Search.Components
 {
+    using LayoutHandler = Brivevan.Cs.Mod.ZydeskUser.LayoutHandler;
+    using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
 	/// <summary>
 	/// Controlls the search form of zydesk.
 	/// </summary>

@@ -6,7 +6,6 @@ using Brivevan.Cs.App.Zydesk.Features.Search.Config;
 using Brivevan.Cs.Lib.Controller;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.App.Zydesk.Features.Configuration;
-using Brivevan.Cs.Lib.Windows.Forms.Grid;
 using Brivevan.Cs.Mod.User;
 
 using Brivevan.Cs.Mod.Presence;

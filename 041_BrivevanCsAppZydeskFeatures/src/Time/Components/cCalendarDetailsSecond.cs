@@ -31,6 +31,7 @@ using Brivevan.Cs.Mod.ZydeskUser;
 using CalendarDetails = Brivevan.Cs.Mod.Calendar.CalendarDetails.CalendarDetails;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time.Components {
+    using CalendarEventArgs = Brivevan.Cs.App.Zydesk.Features.Calendar.CalendarEventArgs;
     /// <summary>
     /// Calendar details window for the colleague selected in the gantt view; it also supplies every
     /// localized string the details controls ask for through their Language interfaces.

@@ -14,6 +14,7 @@ using Brivevan.Cs.Mod.User;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
 {
+    using CalendarEventArgs = Brivevan.Cs.App.Zydesk.Features.Calendar.CalendarEventArgs;
     using User = Brivevan.Cs.Mod.User.User;
 
     /// <summary>

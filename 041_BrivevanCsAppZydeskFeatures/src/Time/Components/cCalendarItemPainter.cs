@@ -5,6 +5,7 @@ using Brivevan.Cs.Mod.Calendar;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
 {
+    using CalendarEventArgs = Brivevan.Cs.App.Zydesk.Features.Calendar.CalendarEventArgs;
     /// <summary>
     /// Creates the painter for calendar entries, keeps its Periods in step with the selected date
     /// range and registers it for skins.

@@ -38,6 +38,8 @@ using Brivevan.Cs.Mod.ZydeskUser;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
 {
+    using CalendarEventArgs = Brivevan.Cs.App.Zydesk.Features.Calendar.CalendarEventArgs;
+    using ToolStripItemProvider = Brivevan.Cs.Lib.Windows.Forms.ToolStripItemProvider;
   /// <summary>
   /// Builds the toolbar of the main gantt: display options, user type filter, column sorting,
   /// visible hour range, colour legends and the find-free-time action, and registers their state

@@ -1,5 +1,5 @@
 using System;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.User;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.User;
 using Brivevan.Cs.Lib.Windows.Forms.DataTree;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Mod.User.ExtendedDirectory;

@@ -33,6 +33,7 @@ using Brivevan.Cs.Lib.Windows.Forms.DataTree;
 using System.Windows.Forms.Integration;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User.Components {
+    using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
   /// <summary>
   /// Feature component that builds the group directory window, fills its tree with section
   /// providers and wires the source menu, layout and custom-user import and export. Implements

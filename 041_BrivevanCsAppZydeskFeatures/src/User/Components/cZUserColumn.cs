@@ -26,7 +26,7 @@ using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Data.Device;
 using Brivevan.Cs.Lib.Data.Sql;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.User;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.User;
 using Brivevan.Cs.Lib.Net.Mail;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.ID;
@@ -39,6 +39,7 @@ using Brivevan.Cs.Mod.ZydeskUser;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User.Components
 {
+    using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
     public class cZUserColumn : FeatureComponent<ZUserColumn>
     {
         #region Construction

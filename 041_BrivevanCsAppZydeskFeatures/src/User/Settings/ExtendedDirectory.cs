@@ -7,7 +7,7 @@ using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Mod.User;
-using static Brivevan.Cs.Mod.User.ExtendedDirectory;
+using Brivevan.Cs.Mod.User.ExtendedDirectory;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User.Settings
 {

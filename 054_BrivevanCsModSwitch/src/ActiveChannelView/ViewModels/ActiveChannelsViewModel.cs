@@ -13,13 +13,9 @@ using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using StateMachine;
 using StateMachine.StateMachineEvents;
-using Brivevan.Cs.Lib.Data.SqlQueue;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
-using Brivevan.Cs.Lib.Win32;
-using Brivevan.Cs.Lib.WpfControls.Service;
 using Brivevan.Cs.Mod.Switch.QueueOverview.Command;
-using Brivevan.Cs.Lib.Net.GateKeeper.Data;
 using Timer = System.Timers.Timer;
 
 namespace Brivevan.Cs.Mod.Switch.ActiveChannelView.ViewModels

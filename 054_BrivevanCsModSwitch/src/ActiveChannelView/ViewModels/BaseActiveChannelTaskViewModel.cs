@@ -1,8 +1,6 @@
 using System.Diagnostics;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using Brivevan.Cs.Mod.UserInterfaceWindow;
-using Brivevan.Cs.Mod.UserInterfaceWindow.BindableComponents;
 
 namespace Brivevan.Cs.Mod.Switch.ActiveChannelView.ViewModels {
     /// <summary>

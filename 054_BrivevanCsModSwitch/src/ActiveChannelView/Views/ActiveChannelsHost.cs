@@ -1,10 +1,8 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Brivevan.Cs.Lib.Windows.Forms.Controls;
 using Brivevan.Cs.Mod.Form;
 using Brivevan.Cs.Mod.Operator;
-using Brivevan.Cs.Mod.Switch.ActiveChannelView.Services;
 using Brivevan.Cs.Mod.Switch.AgentOverview.Models;
 using Brivevan.Cs.Mod.Switch.Properties;
 using Brivevan.Cs.Mod.Switch.Supervisor;

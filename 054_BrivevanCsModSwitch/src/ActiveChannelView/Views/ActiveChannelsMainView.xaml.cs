@@ -2,7 +2,6 @@ using System.Windows.Controls;
 using StateMachine;
 
 using Brivevan.Cs.Mod.Operator;
-using Brivevan.Cs.Mod.Operator.Models;
 using Brivevan.Cs.Mod.Switch.ActiveChannelView.ViewModels;
 using Brivevan.Cs.Mod.Switch.ContactCenter;
 

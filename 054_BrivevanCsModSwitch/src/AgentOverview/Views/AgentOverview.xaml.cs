@@ -3,7 +3,6 @@ using StateMachineHelpers = StateMachine.StateMachineHelpers;
 using System.Windows.Controls;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent;
 using Brivevan.Cs.Mod.Switch.AgentOverview.ViewModels;
-using Brivevan.Cs.Lib.Net.GateKeeper.messages;
 using System.Windows.Controls.Primitives;
 using System.Windows;
 using System.Windows.Input;

@@ -4,7 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Lib.WpfControls;
 using Brivevan.Cs.Mod.Form;

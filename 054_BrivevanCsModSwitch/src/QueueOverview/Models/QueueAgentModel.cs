@@ -1,5 +1,5 @@
 using System;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
 
 namespace Brivevan.Cs.Mod.Switch.QueueOverview.Models

@@ -19,8 +19,6 @@ using WpfMessageBoxResult = System.Windows.MessageBoxResult;
 using WpfRectangle = System.Windows.Shapes.Rectangle;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Lib.Windows.Forms.Thread;
-using Brivevan.Cs.Mod.Switch.QueueOverview.Services;
 using System.Globalization;
 
 namespace Brivevan.Cs.Mod.Switch.QueueOverview.Views

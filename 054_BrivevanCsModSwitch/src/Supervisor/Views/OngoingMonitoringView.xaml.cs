@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using Brivevan.Cs.Mod.Switch.Supervisor.ViewModels;
 
 namespace Brivevan.Cs.Mod.Switch.Supervisor.Views
 {

@@ -72,7 +72,7 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter.Tabs.TabControl
         /// Every close appends the tab item back to the end of the original tab control, whatever
         /// its former position.
         /// </summary>
-        protected override void OnClosing(CancelEventArgs e)
+        protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
             tabcontrol.Items.Add(tabItem);
             base.OnClosing(e);

@@ -1,5 +1,6 @@
 namespace Brivevan.Cs.App.Zydesk
 {
+    using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
     using Brivevan.Cs.App.Zydesk.Controller;
     using Brivevan.Cs.App.Zydesk.Controller.Components;
     using Brivevan.Cs.App.Zydesk.Features.CallAction.Components;
@@ -53,8 +54,8 @@ namespace Brivevan.Cs.App.Zydesk
     using Brivevan.Cs.Lib.Controller;
     using Brivevan.Cs.Lib.Data;
     using Brivevan.Cs.Lib.Net.GateKeeper;
-    using Brivevan.Cs.Lib.Net.GateKeeper.services.Report;
-    using Brivevan.Cs.Lib.Net.GateKeeper.services.Service;
+    using static Brivevan.Cs.Lib.Net.GateKeeper.services.Report;
+    using static Brivevan.Cs.Lib.Net.GateKeeper.services.Service;
     using Brivevan.Cs.Lib.Windows.Forms;
     using Brivevan.Cs.Lib.WpfControls;
     using Brivevan.Cs.Mod.Form;
