@@ -912,7 +912,12 @@ END
 GO
 CREATE PROCEDURE absence_del_url @entry_id INT
 AS
-SELECT 'OK' AS url
+BEGIN
+    DELETE FROM entry_span WHERE entry_id = @entry_id
+    DELETE FROM xdom_entry WHERE entry_id = @entry_id
+    DELETE FROM entry WHERE entry_id = @entry_id
+    SELECT 'OK' AS url
+END
 GO
 CREATE PROCEDURE absence_del_entry @usr_id INT, @entry_id INT
 AS

@@ -55,6 +55,7 @@ namespace Brivevan.Cs.Mod.SipekSoftphone
             this.password = password;
             this.proxy = proxy;
             this.transport = transport;
+            worker.Start();
             WaveFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Zydesk") + "\\Softphone\\recording.wav";
         }
 
@@ -123,7 +124,6 @@ namespace Brivevan.Cs.Mod.SipekSoftphone
             }
             current = this;
             SetAccountState(100);
-            worker.Start();
             worker.AddWork(() =>
             {
                 if (!pjsipStackProxy.Instance.IsInitialized)
