@@ -387,6 +387,12 @@ CREATE TABLE usr_absence_forward (
     enabled INT NOT NULL DEFAULT 0
 )
 GO
+-- Address (http://host:port) of the calendar gateway that absences are distributed to; without
+-- a row, distribution is off and absences stay local.
+CREATE TABLE calendar_gateway (
+    url NVARCHAR(256) NOT NULL
+)
+GO
 
 -- ---------------------------------------------------------------- switch and contact centre
 -- switch_globals has one row: where the statistics database (StatDB) is.
@@ -870,11 +876,19 @@ BEGIN
     SET @msg = 'OK'
 END
 GO
--- Absence distribution to a calendar back end is off here, so the absence is kept locally and
--- 'OK' comes back instead of a back-end URL.
+-- With a calendar gateway the URL that creates the absence there comes back (the caller then
+-- stores it with absence_add_entry); without one the absence is kept locally and 'OK' comes back.
 CREATE PROCEDURE absence_add_url @usr_id INT, @subject NVARCHAR(256), @startdatetime DATETIME, @enddatetime DATETIME, @categories NVARCHAR(256)
 AS
 BEGIN
+    DECLARE @gateway NVARCHAR(256)
+    SELECT @gateway = url FROM calendar_gateway
+    IF @gateway IS NOT NULL
+    BEGIN
+        SELECT CONCAT(@gateway, '/tgi-bin/absence/create?usr_id=', @usr_id, '&subject=', @subject,
+            '&start=', CONVERT(VARCHAR(19), @startdatetime, 120), '&end=', CONVERT(VARCHAR(19), @enddatetime, 120), '&categories=', @categories) AS url
+        RETURN
+    END
     DECLARE @id INT
     INSERT INTO entry (usr_id, device_id, subject, source, nwreason, categories) VALUES (@usr_id, 1, @subject, 'ZyDesk', 0, @categories)
     SET @id = SCOPE_IDENTITY()
@@ -913,6 +927,14 @@ GO
 CREATE PROCEDURE absence_del_url @entry_id INT
 AS
 BEGIN
+    DECLARE @gateway NVARCHAR(256), @unid NVARCHAR(256)
+    SELECT @gateway = url FROM calendar_gateway
+    SELECT @unid = CONVERT(NVARCHAR(256), unid) FROM xdom_entry WHERE entry_id = @entry_id
+    IF @gateway IS NOT NULL AND @unid IS NOT NULL
+    BEGIN
+        SELECT CONCAT(@gateway, '/tgi-bin/absence/delete?unid=', @unid) AS url
+        RETURN
+    END
     DELETE FROM entry_span WHERE entry_id = @entry_id
     DELETE FROM xdom_entry WHERE entry_id = @entry_id
     DELETE FROM entry WHERE entry_id = @entry_id

@@ -61,7 +61,8 @@ namespace Brivevan.Cs.Lib.Data
             Available = 1,
             Away = 2,
             Busy = 3,
-            Unknown = 0
+            Unknown = 0,
+            Offline = Unknown
         }
 
         PresenceStatus status;

@@ -4,6 +4,7 @@ using Brivevan.Cs.Mod.Operator;
 using Brivevan.Cs.Lib.Net.GateKeeper.services;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Data;
 using Brivevan.Cs.Mod.SipekSoftphone;
+using CallState = Brivevan.Cs.Mod.SipekSoftphone.CallState;
 
 namespace Brivevan.Cs.Plugins.OperatorSoftphone
 {
@@ -184,6 +185,20 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone
             public readonly int Info;
             public ErrEventArgs(int info) { Info = info; }
         }
+
+        // What the softphone itself cannot do goes to the injected controller.
+        public void Attention(string user, string[] recipients, string msg, string prompt) { fallback?.Attention(user, recipients, msg, prompt); }
+        public void EnableBreakthroughForward(string dn, Service.SetRequestHandler callback) { fallback?.EnableBreakthroughForward(dn, callback); }
+        public void DisableBreakthroughForward(string dn, Service.SetRequestHandler callback) { fallback?.DisableBreakthroughForward(dn, callback); }
+        public void ForwardSet(string user, Forward forward) { fallback?.ForwardSet(user, forward); }
+        public void ForwardCancel(string user, Forward forward) { fallback?.ForwardCancel(user, forward); }
+        public void DnD(string user, bool enabled, bool ringsplash) { fallback?.DnD(user, enabled, ringsplash); }
+        public void TransferToVoiceMail(string userid, string callid, string destinationnumber) { fallback?.TransferToVoiceMail(userid, callid, destinationnumber); }
+        public void HuntGroupSignIn(string user, string callcanterid, bool availability) { fallback?.HuntGroupSignIn(user, callcanterid, availability); }
+        public void HuntGroupSignOut(string user, string callcanterid, bool availability) { fallback?.HuntGroupSignOut(user, callcanterid, availability); }
+        public void FreeSeatingGetHosts(string user, CallController.FreeSeatingCallback callback) { fallback?.FreeSeatingGetHosts(user, callback); }
+        public void FreeSeatingSetGuest(string user, bool active, string hostId, bool isOccupied, bool? remember, Service.SetRequestHandler callback) { fallback?.FreeSeatingSetGuest(user, active, hostId, isOccupied, remember, callback); }
+        public void FreeSeatingRemoveAssociationFromHost(string user) { fallback?.FreeSeatingRemoveAssociationFromHost(user); }
         #endregion unsupported stuff
 
         #region intercept all things we can handle
@@ -374,6 +389,10 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone
             {
                 softphone.TransferAttendant(a, h);
             }
+        }
+        public void TransferConsult(string user, string callid1, string callid2)
+        {
+            TransferAttendant(user, callid1);
         }
         /// <summary>
         /// Counts incoming calls, plus ringing calls flagged as incoming. No guard runs here, so

@@ -888,7 +888,7 @@ namespace Brivevan.Cs.Mod.SwitchMail
 				var mailChannel = e.Channels.FirstOrDefault(x => x.Equals(Channel));
 				if (mailChannel != null)
 				{
-					if(e.EventType == global::StateMachine.StateMachineEvents.ChannelEventType.ChannelRemoved || mailChannel.State != GateKeeperConstants.ChannelStates.CHANNELSTATE_HANDLING)
+					if(e.EventType == global::StateMachine.StateMachineEvents.ChannelEventType.Removed || mailChannel.State != GateKeeperConstants.ChannelStates.CHANNELSTATE_HANDLING)
 					{
 						Log.LogOkLowLevel(logId, $"ChannelChanged. HandlingMail (Hide), eventChannel state = {mailChannel.State}, Type = {mailChannel.Type}");
 						Channel = null;

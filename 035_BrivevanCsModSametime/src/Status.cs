@@ -17,5 +17,15 @@ namespace Brivevan.Cs.Mod.Sametime
         Active_mobile,
         Dont_care,
         Other,
+        // The names the Sametime plug-in's painter reads; the last five are never reported here.
+        LoggedOut = UNKNOWN,
+        DoNotDisturb = Do_not_disturb,
+        Idle = Not_using,
+        InAMeeting = In_meeting,
+        BeRightBack = Other + 1,
+        InACall,
+        Busy,
+        Inactive,
+        OnThePhone,
     }
 }

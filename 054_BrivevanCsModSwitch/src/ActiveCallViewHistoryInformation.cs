@@ -132,7 +132,7 @@ namespace Brivevan.Cs.Mod.Switch
         {
             histories = channelHistory;
             // Invalidates through Invoke because this callback may run on a worker thread.
-            Invoke.Invalidate(this);
+            Lib.Windows.Forms.Invoke.Invalidate(this);
         }
 
 

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
 using Brivevan.Cs.Mod.Form;
+using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Data.Device;
 using Brivevan.Cs.Mod.Form.DockStripPainters;

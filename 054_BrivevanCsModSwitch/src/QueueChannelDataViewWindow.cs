@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using StateMachine.StateMachineHelpers;
+using Brivevan.Cs.Lib.Windows.Forms;
 
 namespace Brivevan.Cs.Mod.Switch
 {

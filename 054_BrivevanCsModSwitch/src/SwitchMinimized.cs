@@ -8,6 +8,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using StateMachine;
+using Win32 = Brivevan.Cs.Lib.Win32;
 
 namespace Brivevan.Cs.Mod.Switch
 {

@@ -12,7 +12,12 @@ namespace EvnoVo
         /// <summary>
         /// Explicitly -1 so it stays outside the sequential values counted from zero.
         /// </summary>
-        Other = -1
+        Other = -1,
+        // The names OCS.dll reads.
+        Connected = LOGGED_IN,
+        Connecting = LOGGING_IN,
+        Disconnected = CLOSED,
+        Disconnecting = CLOSING
     }
 
     /// <summary>
@@ -38,7 +43,18 @@ namespace EvnoVo
         /// <summary>
         /// Explicitly -1 so it stays outside the sequential values counted from zero above.
         /// </summary>
-        Other = -1
+        Other = -1,
+        // The names OCS.dll reads.
+        None = UNKNOWN,
+        Online = AVAILABLE,
+        Inactive = INACTIVE,
+        Busy = BUSY,
+        InCall = BUSY_INACTIVE,
+        DoNotDisturb = DO_NOT_DISTURB,
+        BeRightBack = BE_RIGHT_BACK,
+        Away = AWAY,
+        Offline = OFFLINE,
+        Unknown = Other
     }
 
     /// <summary>

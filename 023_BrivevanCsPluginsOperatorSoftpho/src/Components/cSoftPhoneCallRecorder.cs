@@ -1,9 +1,9 @@
-using Brivevan.Cs.App.Alrivik;
-using Brivevan.Cs.App.Alrivik.Controller;
-using Brivevan.Cs.App.Alrivik.Features.Language.Components;
-using Brivevan.Cs.App.Alrivik.Features.Language.Config;
-using Brivevan.Cs.App.Alrivik.Features.Mail.Components;
-using Brivevan.Cs.App.Alrivik.Features.MainForm.Components;
+using Brivevan.Cs.App.Zydesk;
+using Brivevan.Cs.App.Zydesk.Controller;
+using Brivevan.Cs.App.Zydesk.Features.Language.Components;
+using Brivevan.Cs.App.Zydesk.Features.Language.Config;
+using Brivevan.Cs.App.Zydesk.Features.Mail.Components;
+using Brivevan.Cs.App.Zydesk.Features.MainForm.Components;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Net.Mail;
 

@@ -14,7 +14,7 @@ using Brivevan.Cs.Mod.Operator;
 using Brivevan.Cs.Mod.ZydeskUser;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.Operator.SoftphoneCenter;
-using Brivevan.Cs.Mod.Operator.SoftphoneCenter.SoftphoneTabs;
+using static Brivevan.Cs.Mod.Operator.SoftphoneCenter.SoftphoneTabs;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.App.Zydesk.Features.Skins;
 using Brivevan.Cs.App.Zydesk.Features.Layout.Components;

@@ -26,7 +26,6 @@ using Brivevan.Cs.App.Zydesk.Features.License.Components;
 using Brivevan.Cs.App.Zydesk.Features.MainForm.Components;
 using Brivevan.Cs.App.Zydesk.Features.Configuration;
 using Brivevan.Cs.App.Zydesk.Features.Operator;
-using Brivevan.Cs.App.Zydesk.Features.UserOptions;
 
 namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
   /// <summary>
@@ -211,24 +210,24 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
       Log.LogOkLowLevel(logId, $"HandleButtonEvent: DeviceStatus = {pDeviceEvent.Device.Status}, buttonEvent = {_buttonEvent.DeviceButtonPressed}");
       switch (_buttonEvent.DeviceButtonPressed) {
         // Button 1 answers a ringing call or ends a busy one. In any other status it does nothing.
-        case DeviceButtonEnum.BUTTON1: // Bouton 1 du casque
+        case DeviceButtonEnum.Hook: // Bouton 1 du casque
           switch (pDeviceEvent.Device.Status) {
-            case DeviceStatusEnum.RINGING:
+            case DeviceStatusEnum.Ringing:
               csoftphoneCenter.DevicePick();
               break;
-            case DeviceStatusEnum.BUSY:
+            case DeviceStatusEnum.Busy:
               csoftphoneCenter.DeviceEnd();
                             break;
           }
           break;
         // Button 2 toggles hold and resume. In any other status it does nothing.
-        case DeviceButtonEnum.BUTTON2: // Bouton 2 du casque
+        case DeviceButtonEnum.Hold: // Bouton 2 du casque
           switch (pDeviceEvent.Device.Status) {
-            case DeviceStatusEnum.BUSY:
+            case DeviceStatusEnum.Busy:
                 csoftphoneCenter.DeviceHold();
                 Log.LogOkLowLevel(logId, $"HandleButtonEvent: DeviceHold");
                 break;
-            case DeviceStatusEnum.HOLD:
+            case DeviceStatusEnum.Muted:
                 csoftphoneCenter.DeviceResume();
                 Log.LogOkLowLevel(logId, $"HandleButtonEvent: DeviceResume");
                 break;
@@ -241,16 +240,16 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
       Log.LogOkLowLevel(logId, $"HandleCommandEvent: DeviceStatus = {pDeviceEvent.Device.Status}, DeviceCommand = {_callEvent.DeviceCommandRequired}");
       
       switch (_callEvent.DeviceCommandRequired) {
-        case DeviceCommandEnum.RING:
+        case DeviceCommandEnum.StartRinging:
             // An id is added only when the device is not already ringing, so a repeated RING for
             // the same call adds nothing. Example: [] becomes [1] and stays [1] after the reverse,
             // so call 1 rings. With call 1 on hold, a new call gives [1,2], reversed to [2,1], so
             // call 2 rings.
-            if (callId.Contains(1) == false && _deviceInUse != null && (_deviceInUse.Status != DeviceStatusEnum.RINGING))
+            if (callId.Contains(1) == false && _deviceInUse != null && (_deviceInUse.Status != DeviceStatusEnum.Ringing))
             {
                 callId.Add(1);
             }
-            else if (callId.Contains(2) == false && _deviceInUse != null && (_deviceInUse.Status != DeviceStatusEnum.RINGING))
+            else if (callId.Contains(2) == false && _deviceInUse != null && (_deviceInUse.Status != DeviceStatusEnum.Ringing))
             {
                 callId.Add(2);
             }
@@ -266,7 +265,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
 
             break;
 
-        case DeviceCommandEnum.STOP_RINGING:
+        case DeviceCommandEnum.StopRinging:
             // With no tracked call, line 1 is used as the default id.
             if (callId.Count == 0)
             {
@@ -277,7 +276,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
                 _devicesAdaptor.StopRingingDevice(pDeviceEvent.Device, (Int32)callId[0], false);
             }
             break;
-        case DeviceCommandEnum.SET_IDLE:
+        case DeviceCommandEnum.SetIdle:
             if (callId.Count == 0)
             {
                 _devicesAdaptor.SetIdleDevice(pDeviceEvent.Device, 1);
@@ -292,16 +291,16 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
             }
             break;
 
-        case DeviceCommandEnum.SET_BUSY:
+        case DeviceCommandEnum.SetBusy:
               // A call that becomes busy while the device is on hold is a second call, so it gets
               // the free id and is moved to index 0. This reads _deviceInUse directly, while RING
               // checks it for null first.
-              if (callId.Contains(1) == false && _deviceInUse.Status == DeviceStatusEnum.HOLD)
+              if (callId.Contains(1) == false && _deviceInUse.Status == DeviceStatusEnum.Muted)
               {
                   callId.Add(1);
                   callId.Reverse();
               }
-              else if (callId.Contains(2) == false && _deviceInUse.Status == DeviceStatusEnum.HOLD)
+              else if (callId.Contains(2) == false && _deviceInUse.Status == DeviceStatusEnum.Muted)
               {
                   callId.Add(2);
                   callId.Reverse();
@@ -320,17 +319,17 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
               _devicesAdaptor.SetBusyDevice(pDeviceEvent.Device, (Int32)callId[0]);
               break;
 
-        case DeviceCommandEnum.SET_HOLD:
+        case DeviceCommandEnum.SetHold:
             _devicesAdaptor.HoldDevice(pDeviceEvent.Device, (Int32)callId[0]);
             // After holding the call at index 0, the reverse brings the other call forward.
             // Example: [1,2] holds call 1, leaving [2,1].
             callId.Reverse();
             break;
 
-        case DeviceCommandEnum.SET_RESUME:
+        case DeviceCommandEnum.SetResume:
             _devicesAdaptor.ResumeDevice(pDeviceEvent.Device, (Int32)callId[0]);
             break;
-        case DeviceCommandEnum.NOTIFY_CALL_INFO:
+        case DeviceCommandEnum.ChangeCallInfo:
           _devicesAdaptor.SetDisplayedInfoDevice(pDeviceEvent.Device, CallerInformationFormat());
           break;
 
@@ -442,16 +441,16 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
       try {
         if (_deviceInUse != null) {
           switch (_deviceInUse.Status) {
-            case DeviceStatusEnum.RINGING:
+            case DeviceStatusEnum.Ringing:
               // A ringing device is moved to busy and then to idle. SET_BUSY gives the call an id
               // and stops its ringing, and SET_IDLE then releases that same id, so an unanswered
               // call leaves no id behind.
-              DevicesEventEnqueue(new DeviceEvent(_deviceInUse, new CommandEventArgs(DeviceCommandEnum.SET_BUSY)));
-              DevicesEventEnqueue(new DeviceEvent(_deviceInUse, new CommandEventArgs(DeviceCommandEnum.SET_IDLE)));
+              DevicesEventEnqueue(new DeviceEvent(_deviceInUse, new CommandEventArgs(DeviceCommandEnum.SetBusy)));
+              DevicesEventEnqueue(new DeviceEvent(_deviceInUse, new CommandEventArgs(DeviceCommandEnum.SetIdle)));
               break;
-            case DeviceStatusEnum.BUSY:
+            case DeviceStatusEnum.Busy:
                 
-                DevicesEventEnqueue(new DeviceEvent(_deviceInUse, new CommandEventArgs(DeviceCommandEnum.SET_IDLE)));
+                DevicesEventEnqueue(new DeviceEvent(_deviceInUse, new CommandEventArgs(DeviceCommandEnum.SetIdle)));
                
                 break;
           }
@@ -470,7 +469,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
         SetIdle();//passer RINGING a IDLE pour les devices au cas ou l'appel aurait raccrocher sans etre decrocher
          
 
-        DevicesEventEnqueue(new DeviceEvent(_deviceInUse, new CommandEventArgs(DeviceCommandEnum.STOP_RINGING)));
+        DevicesEventEnqueue(new DeviceEvent(_deviceInUse, new CommandEventArgs(DeviceCommandEnum.StopRinging)));
       }
       catch (Exception ex) {
         Log.LogExceptionTopLevel(logId, "csoftphoneCenter_incommingcallNotificationEnd Error", ex);
@@ -479,7 +478,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
 
     private void csoftphoneCenter_incommingcallNotificationBegin(object sender, EventArgs e) {
       try {
-        DevicesEventEnqueue(new DeviceEvent(_deviceInUse, new CommandEventArgs(DeviceCommandEnum.RING)));
+        DevicesEventEnqueue(new DeviceEvent(_deviceInUse, new CommandEventArgs(DeviceCommandEnum.StartRinging)));
       }
       catch (Exception ex) {
         Log.LogExceptionTopLevel(logId, "csoftphoneCenter_incommingcallNotificationBegin Error", ex);
@@ -488,7 +487,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
 
     private void csoftphoneCenter_deviceTalking(object sender, EventArgs e) {
       try {
-        DevicesEventEnqueue(new DeviceEvent(_deviceInUse, new CommandEventArgs(DeviceCommandEnum.SET_BUSY)));
+        DevicesEventEnqueue(new DeviceEvent(_deviceInUse, new CommandEventArgs(DeviceCommandEnum.SetBusy)));
       }
       catch (Exception ex) {
         Log.LogExceptionTopLevel(logId, "csoftphoneCenter_deviceTalking Error", ex);
@@ -499,7 +498,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
       try {
         // Blocks the thread that raised the event for half a second before the command is queued.
         System.Threading.Thread.Sleep(500);
-        DevicesEventEnqueue(new DeviceEvent(_deviceInUse, new CommandEventArgs(DeviceCommandEnum.SET_RESUME)));
+        DevicesEventEnqueue(new DeviceEvent(_deviceInUse, new CommandEventArgs(DeviceCommandEnum.SetResume)));
         Log.LogOkLowLevel(logId, $"csoftphoneCenter_deviceResume: SetResume");
             
       }
@@ -512,7 +511,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
       try {
         // Blocks the thread that raised the event for half a second before the command is queued.
         System.Threading.Thread.Sleep(500);
-        DevicesEventEnqueue(new DeviceEvent(_deviceInUse, new CommandEventArgs(DeviceCommandEnum.SET_HOLD)));
+        DevicesEventEnqueue(new DeviceEvent(_deviceInUse, new CommandEventArgs(DeviceCommandEnum.SetHold)));
         Log.LogOkLowLevel(logId, $"csoftphoneCenter_deviceOnHold: SetHold");
        
       }
@@ -523,7 +522,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
 
     private void csoftphoneCenter_callInformationChanged(object sender, EventArgs e) {
       try {
-        DevicesEventEnqueue(new DeviceEvent(_deviceInUse, new CommandEventArgs(DeviceCommandEnum.NOTIFY_CALL_INFO)));
+        DevicesEventEnqueue(new DeviceEvent(_deviceInUse, new CommandEventArgs(DeviceCommandEnum.ChangeCallInfo)));
       }
       catch (Exception ex) {
         Log.LogExceptionTopLevel(logId, "csoftphoneCenter_callInformationChanged Error", ex);

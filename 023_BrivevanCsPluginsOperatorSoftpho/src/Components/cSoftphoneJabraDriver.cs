@@ -1,9 +1,9 @@
 using System;
-using Brivevan.Cs.App.Alrivik;
-using Brivevan.Cs.App.Alrivik.Controller;
-using Brivevan.Cs.App.Alrivik.Controller.Components;
-using Brivevan.Cs.App.Alrivik.Features.Configuration;
-using Brivevan.Cs.App.Alrivik.Features.Plugins.Components;
+using Brivevan.Cs.App.Zydesk;
+using Brivevan.Cs.App.Zydesk.Controller;
+using Brivevan.Cs.App.Zydesk.Controller.Components;
+using Brivevan.Cs.App.Zydesk.Features.Configuration;
+using Brivevan.Cs.App.Zydesk.Features.Plugins.Components;
 using Brivevan.Cs.Mod.Devices;
 using Brivevan.Cs.Mod.Devices.Jabra40;
 

@@ -1,7 +1,7 @@
 using System;
-using Brivevan.Cs.App.Alrivik;
-using Brivevan.Cs.App.Alrivik.Controller;
-using Brivevan.Cs.App.Alrivik.Controller.Components;
+using Brivevan.Cs.App.Zydesk;
+using Brivevan.Cs.App.Zydesk.Controller;
+using Brivevan.Cs.App.Zydesk.Controller.Components;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Mod.Devices;
 using Brivevan.Cs.Mod.Devices.Plantronics;

@@ -1,6 +1,6 @@
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.Lib.Configuration;
-using static Brivevan.Cs.Lib.Configuration.FormTerminals<Brivevan.Cs.App.Zydesk.Features.Configuration.ConfigEndpoint>;
+using static Brivevan.Cs.Lib.Configuration.FormTerminals<Brivevan.Cs.App.Zydesk.ConfigEndpoint>;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.SwitchMail;
 using EventHandler = System.EventHandler;

@@ -1,5 +1,5 @@
 using Brivevan.Cs.Lib.Configuration;
-using F = Brivevan.Cs.Lib.Configuration.FormTerminals<Brivevan.Cs.App.Zydesk.Features.Configuration.ConfigEndpoint>;
+using F = Brivevan.Cs.Lib.Configuration.FormTerminals<Brivevan.Cs.App.Zydesk.ConfigEndpoint>;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Configuration
 {

@@ -1,7 +1,7 @@
 using Brivevan.Cs.App.Zydesk.Features.Language;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.Lib.Configuration;
-using F = Brivevan.Cs.Lib.Configuration.FormTerminals<Brivevan.Cs.App.Zydesk.Features.Configuration.ConfigEndpoint>;
+using F = Brivevan.Cs.Lib.Configuration.FormTerminals<Brivevan.Cs.App.Zydesk.ConfigEndpoint>;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Configuration
 {

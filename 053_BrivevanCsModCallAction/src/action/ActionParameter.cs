@@ -1,4 +1,3 @@
-using Brivevan.Cs.Lib.Utility.resource;
 using Brivevan.Cs.Mod.CallAction.parameter;
 
 namespace Brivevan.Cs.Mod.CallAction.action

@@ -1,8 +1,5 @@
 using System.Windows.Forms;
-using Brivevan.Cs.Lib.Model;
-using Brivevan.Cs.Lib.Utility;
 using Brivevan.Cs.Mod.CallAction.action;
-using Brivevan.Cs.Mod.CallAction.action.callaction;
 
 namespace Brivevan.Cs.Mod.CallAction.action
 {

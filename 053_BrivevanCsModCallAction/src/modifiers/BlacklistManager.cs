@@ -25,14 +25,14 @@ namespace Brivevan.Cs.Mod.CallAction.modifiers
         {
             // Rebuilt from scratch on every call.
             blackList.Clear();
-            foreach (string phoneNumber in blackListConfiguration.Control.BlackListPhoneNumberText)
+            foreach (string phoneNumber in ((BlackListControl)blackListConfiguration.Control).BlackListPhoneNumberText)
             {
                 // Configured numbers are trimmed. File entries are stored as split, including any
                 // spaces.
                 blackList.Add(phoneNumber.Trim());
             }
 
-            foreach (string entry in blackListConfiguration.Control.ExternalBlackListFilesText)
+            foreach (string entry in ((BlackListControl)blackListConfiguration.Control).ExternalBlackListFilesText)
             {
                 ProcessExternalNumberFilePath(entry);
             }

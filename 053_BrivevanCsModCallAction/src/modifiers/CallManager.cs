@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Brivevan.Cs.Mod.CallAction.action;
 using Brivevan.Cs.Mod.CallAction.configuration;
 using Brivevan.Cs.Mod.CallAction.device.events;
-using static Brivevan.Cs.Mod.CallAction.icsActionCallAction;
 
 namespace Brivevan.Cs.Mod.CallAction.modifiers {
     /// <summary>

@@ -3,7 +3,6 @@ namespace Brivevan.Cs.Mod.CallAction.modifiers
     using System;
     using System.Collections.Generic;
     using System.IO;
-    using Brivevan.Cs.Lib.Data.Xml;
     using Brivevan.Cs.Mod.CallAction;
     using Brivevan.Cs.Mod.CallAction.configuration;
     using Brivevan.Cs.Mod.CallAction.configuration.controls;
@@ -23,7 +22,7 @@ namespace Brivevan.Cs.Mod.CallAction.modifiers
             callerLookupMap.Clear();
             try
             {
-                callerLookupFile = callerLookupConfiguration.Control.CallerLookupFileText;
+                callerLookupFile = ((CallerLookupControl)callerLookupConfiguration.Control).CallerLookupFileText;
                 if (!String.IsNullOrEmpty(callerLookupFile) && File.Exists(callerLookupFile))
                 {
                     string[] allEntries = File.ReadAllLines(callerLookupFile);

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Timers;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
@@ -1383,7 +1384,7 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter {
 			// Enter dials from anywhere while an MDI form is active. Mail and history windows are
 			// excluded, because Enter there belongs to their own input.
 			if (e.KeyCode == Keys.Return && this.newStateMachine.CanDial && MdiForm.HasActiveForm) {
-				string formName = Form.ActiveForm?.Name;
+				string formName = System.Windows.Forms.Form.ActiveForm?.Name;
 				if (formName == "MailWindow" || formName == "HistoryForm")
 					return;
 

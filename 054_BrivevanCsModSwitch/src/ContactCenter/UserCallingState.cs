@@ -145,7 +145,7 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter
                         rectangle = new Rectangle(Width - g.MeasureString(s, font).ToSize().Width, Height / 2, Width - g.MeasureString(s, font).ToSize().Width, Height / 2);
                         break;
                 }
-                Invoke.Invalidate(this, rectangle);
+                Lib.Windows.Forms.Invoke.Invalidate(this, rectangle);
 
             }
 
@@ -194,7 +194,7 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter
                     valuemap.Add(r, val);
                 }
             }
-            Invoke.Invalidate(this);
+            Lib.Windows.Forms.Invoke.Invalidate(this);
         }
 
        /// <summary>

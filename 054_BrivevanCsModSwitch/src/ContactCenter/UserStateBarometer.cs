@@ -379,7 +379,7 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter
 
         private void BeginInvalidate()
         {
-            Invoke.Invalidate(this);
+            Lib.Windows.Forms.Invoke.Invalidate(this);
         }
 
 

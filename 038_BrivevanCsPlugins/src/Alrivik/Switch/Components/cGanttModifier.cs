@@ -1,10 +1,10 @@
-using Brivevan.Cs.App.Alrivik;
-using Brivevan.Cs.App.Alrivik.Controller;
-using Brivevan.Cs.App.Alrivik.Features.Gant.Components;
+using Brivevan.Cs.App.Zydesk;
+using Brivevan.Cs.App.Zydesk.Controller;
+using Brivevan.Cs.App.Zydesk.Features.Gant.Components;
 using Brivevan.Cs.Lib.Controller;
 using Brivevan.Cs.Mod.User;
 
-namespace Brivevan.Cs.Plugins.Alrivik.Switch.Components
+namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 {
     /// <summary>
     /// Gives dependent components access to the Gantt and its group binder; both are required here
@@ -13,12 +13,12 @@ namespace Brivevan.Cs.Plugins.Alrivik.Switch.Components
     public class cGanttModifier : FeatureComponent<cGanttModifier>
     {
         private IGant<User> gantt;
-        private Brivevan.Cs.App.Alrivik.Features.Gant.GanttGroupBinder ganttbinder;
+        private Brivevan.Cs.App.Zydesk.Features.Gant.GanttGroupBinder ganttbinder;
 
         public cGanttModifier() : base(FeatureLicense.Switch)
         {
             this.RequireFeatureComponent<IGant<User>, cGant>();
-            this.RequireFeatureComponent<Brivevan.Cs.App.Alrivik.Features.Gant.GanttGroupBinder, cGanttGroupBinder>();
+            this.RequireFeatureComponent<Brivevan.Cs.App.Zydesk.Features.Gant.GanttGroupBinder, cGanttGroupBinder>();
         }
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace Brivevan.Cs.Plugins.Alrivik.Switch.Components
         {
             data = this;
             this.gantt = this.GetArgument<IGant<User>>();
-            this.ganttbinder = GetArgument<Brivevan.Cs.App.Alrivik.Features.Gant.GanttGroupBinder>();
+            this.ganttbinder = GetArgument<Brivevan.Cs.App.Zydesk.Features.Gant.GanttGroupBinder>();
         }
     }
 }

@@ -1,11 +1,11 @@
-using Brivevan.Cs.App.Alrivik;
-using Brivevan.Cs.App.Alrivik.Controller;
-using Brivevan.Cs.App.Alrivik.Features.Language.Components;
-using Brivevan.Cs.App.Alrivik.Features.Language.Config;
+using Brivevan.Cs.App.Zydesk;
+using Brivevan.Cs.App.Zydesk.Controller;
+using Brivevan.Cs.App.Zydesk.Features.Language.Components;
+using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.Mod.Switch;
-using Brivevan.Cs.Plugins.Alrivik.Switch.Config;
+using Brivevan.Cs.Plugins.Zydesk.Switch.Config;
 
-namespace Brivevan.Cs.Plugins.Alrivik.Switch.Components
+namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 {
     /// <summary>
     /// Exposes the backend language settings to features through the ILanguageConfig interface.

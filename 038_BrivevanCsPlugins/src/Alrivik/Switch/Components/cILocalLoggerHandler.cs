@@ -1,7 +1,7 @@
-using Brivevan.Cs.App.Alrivik;
-using Brivevan.Cs.App.Alrivik.Controller;
-using Brivevan.Cs.App.Alrivik.Misc;
-using Brivevan.Cs.App.Alrivik.Misc.Component;
+using Brivevan.Cs.App.Zydesk;
+using Brivevan.Cs.App.Zydesk.Controller;
+using Brivevan.Cs.App.Zydesk.Misc;
+using Brivevan.Cs.App.Zydesk.Misc.Component;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
 using Brivevan.Cs.Mod.Switch;
@@ -9,7 +9,7 @@ using System;
 using Brivevan.Cs.Plugins.Switch.Components;
 using StateMachine;
 
-namespace Brivevan.Cs.Plugins.Alrivik.Switch.Components
+namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 {
     /// <summary>
     /// Keeps today's call count and talk time in the persisted misc data and raises Updated after

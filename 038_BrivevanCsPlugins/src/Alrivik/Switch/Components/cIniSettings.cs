@@ -1,14 +1,14 @@
-using Brivevan.Cs.App.Alrivik.Controller;
-using Brivevan.Cs.Plugins.Alrivik.Switch.Config;
+using Brivevan.Cs.App.Zydesk.Controller;
+using Brivevan.Cs.Plugins.Zydesk.Switch.Config;
 
-namespace Brivevan.Cs.Plugins.Alrivik.Switch.Components
+namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 {
     /// <summary>
     /// Needs both the Switch and the live licence features.
     /// </summary>
     class cIniSettings : FeatureComponent<IniSettings>
     {
-        public cIniSettings() : base(App.Alrivik.FeatureLicense.Switch, App.Alrivik.FeatureLicense.LiveLicense)
+        public cIniSettings() : base(App.Zydesk.FeatureLicense.Switch, App.Zydesk.FeatureLicense.LiveLicense)
         { }
 
         protected override void Init(out IniSettings data)

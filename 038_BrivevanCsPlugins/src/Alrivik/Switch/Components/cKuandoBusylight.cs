@@ -5,14 +5,14 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Brivevan.Cs.App.Alrivik;
-using Brivevan.Cs.App.Alrivik.Controller;
+using Brivevan.Cs.App.Zydesk;
+using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent;
 using Brivevan.Cs.Mod.Devices.Kuando;
 using Brivevan.Cs.Plugins.Switch.Components;
 
-namespace Brivevan.Cs.Plugins.Alrivik.Switch.Components
+namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 {
     public class cKuandoBusylight : FeatureComponent<KuandoBusylight>
     {
@@ -28,7 +28,7 @@ namespace Brivevan.Cs.Plugins.Alrivik.Switch.Components
         {
             // Init needs access to NewStateMachine. 
             RequireFeatureComponent<StateMachine.StateMachine, cNewStateMachine>();
-            RequirePreComponent<Controller, Brivevan.Cs.App.Alrivik.Controller.Components.cController>();
+            RequirePreComponent<Controller, Brivevan.Cs.App.Zydesk.Controller.Components.cController>();
         }
 
         /// <summary>

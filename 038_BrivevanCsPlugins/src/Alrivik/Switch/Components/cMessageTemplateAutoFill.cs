@@ -2,17 +2,17 @@ using System;
 using System.Timers;
 using StateMachine;
 using StateMachine.StateMachineEvents;
-using Brivevan.Cs.App.Alrivik;
-using Brivevan.Cs.App.Alrivik.Controller;
-using Brivevan.Cs.App.Alrivik.Features.MailSend;
-using Brivevan.Cs.App.Alrivik.Features.MailSend.Components;
-using Brivevan.Cs.App.Alrivik.Features.User.Components;
+using Brivevan.Cs.App.Zydesk;
+using Brivevan.Cs.App.Zydesk.Controller;
+using Brivevan.Cs.App.Zydesk.Features.MailSend;
+using Brivevan.Cs.App.Zydesk.Features.MailSend.Components;
+using Brivevan.Cs.App.Zydesk.Features.User.Components;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Plugins.Switch.Components;
 
-namespace Brivevan.Cs.Plugins.Alrivik.Switch.Components
+namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 {
     /// <summary>
     /// Fills the message form template with the caller's details, waiting briefly after state

@@ -198,7 +198,11 @@ namespace Brivevan.Cs.Mod.Ocs
         {
             Ad = 0,
             Username = 1,
-            Manual = 2
+            Manual = 2,
+            // The names the OCS plug-in's settings page uses.
+            SipUriServerLookup = Ad,
+            UserName = Username,
+            ManualSipUri = Manual
         }
         private SipUriLocation sipUriLocation;
 

@@ -14,6 +14,7 @@ namespace Brivevan.Cs.Lib.Net.Mail
         Room = 4,
         Unknown = 0,
         ZyCallQueue = 6,
+        DistributionList = Group,
         // names the user directory (Mod.User) uses
         User = 9, Organization, Queue, ConferenceRoom, HuntGroupMember, ZyCustomGroup, Undefined, W, enumResources, enumRoomsAndResources, group,
     }
