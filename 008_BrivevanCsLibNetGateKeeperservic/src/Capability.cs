@@ -84,6 +84,8 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
         VisualVoiceMail = 25,
         CallTransfer = 26,
         CallRecording = 27,
-        rulemode = 28
+        rulemode = 28,
+        // the call recorders of the switch views (054) ask for it
+        ApresaRecord = 29
     }
 }

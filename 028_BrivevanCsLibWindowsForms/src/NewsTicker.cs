@@ -521,6 +521,8 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         {
             sidescrolling = 0,
             upscrolling = 1,
+            // the contact-centre form (054) names the expandable line-by-line ticker so
+            Expand = upscrolling,
         }
     }
 }

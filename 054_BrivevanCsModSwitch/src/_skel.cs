@@ -1,5 +1,5 @@
 namespace Brivevan.Cs.Mod.Switch {
-  public class ActiveCallView : System.Windows.Forms.UserControl { public enum CallState { Unknown } public interface CallStateTranslator { string GetString(CallState state, bool muted, bool spying); } }
+  public class ActiveCallView : System.Windows.Forms.UserControl { public enum CallState { Unknown, Offered, EmailOffer, EmailAccepted } public interface CallStateTranslator { string GetString(CallState state, bool muted, bool spying); } }
   public class SecretaryControl : System.Windows.Forms.UserControl { public interface ILanguage {} }
 }
 namespace Brivevan.Cs.Mod.Switch.ActiveChannelView.Models { public class ChannelModel : System.ComponentModel.INotifyPropertyChanged { public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged; } }

@@ -8,7 +8,7 @@
  * to a room (sent by whoever opens the room) waits until the invited user accepts it, and the
  * members learn of joins, leaves and the closing of the room. Contacts, status and history are not
  * kept (NotSupported).
- * Start: mono bin/ChatServerStub.exe <port> "<connection string of ZYDB>"
+ * Start: mono bin/ChatServerStub.exe <port> <SQL Server address, e.g. 127.0.0.1,1433> <SQL user> <SQL password>
  */
 using System;
 using System.Collections.Generic;
@@ -48,7 +48,7 @@ namespace Stubs.ChatServer{
 		}
 
 		public static void Main(string[] args){
-			var master = new MasterResource(SqlConfig.Create(args[1]), "ZyChat");
+			var master = new MasterResource(SqlConfig.Create(args[1], args[2], args[3], "ZYDB"), "ZyChat");
 			master.SetControllerConstructor(tenant => new Controller());
 			master.Start();
 			var listener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);

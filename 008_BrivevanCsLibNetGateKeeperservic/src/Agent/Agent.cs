@@ -67,7 +67,15 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             ESTABLISHED_BY_SELF,
             ESTABLISHED_BY_UNKNOWN,
             WAITING_CALL_END_FOR_ALL,
-            WAITING_CALL_END_FOR_SELF
+            WAITING_CALL_END_FOR_SELF,
+            // names the switch views (054) use
+            Talking,
+            Muted,
+            Listening,
+            Hold,
+            ChangingState,
+            ChangingChannel,
+            NotEstablished = NOT_ESTABLISHED
         }
         public enum AgentDevice
         {
@@ -118,6 +126,19 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             CallNotReady,
             CallReady,
             On,
+            // names the switch views (054) use
+            LoggedIn,
+            LoggedInQueuesStandby,
+            Vowork,
+            TALKING,
+            DIRECT_TALKING,
+            NACW,
+            Redirected,
+            Available = Idle,
+            Wrapup = WrapUp,
+            wrapUp = WrapUp,
+            LoggedInWrapUp = WrapUp,
+            LoggedInBusy = Busy,
             NOT_READY = NotReady,
             READY = Ready,
             UNAVAILABLE = Unavailable,
@@ -180,6 +201,15 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             Departed,
             Ready,
             Recording,
+            // names the switch views (054) use
+            Wrapup,
+            Reoffered,
+            Opened,
+            onHold = Held,
+            Redirect = Redirecting,
+            TRANSFERRING = Transferring,
+            PARKED = Parked,
+            CAMPING = Camped,
             ALERTING = Alerting,
             DIALING = Dialing,
             ENGAGED = Engaged,
@@ -200,7 +230,15 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             Social,
             Broadworks,
             Xmpp,
-            CustomChat
+            CustomChat,
+            // names the switch views (054) use
+            ivr,
+            inbound,
+            outbound,
+            incomingchat,
+            outgoingchat,
+            chat = Chat,
+            email = Email
         }
         public enum ChatType
         {
@@ -245,7 +283,10 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             RepeatLeast,
             Simultaneous,
             REPEAT_LEAST = RepeatLeast,
-            SIMULTANEOUS = Simultaneous
+            SIMULTANEOUS = Simultaneous,
+            // names the switch views (054) use
+            Desktop_auto = Automatic,
+            Desktop_manual = Manual
         }
         public enum HistoricalState
         {
@@ -280,6 +321,33 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             Connected,
             Ringing,
             Transferred,
+            // names the switch views (054) use
+            ForwardedToQueue,
+            TRANSFER_SOURCE,
+            REVERT_ORIGINAL_CALLER,
+            TRANSFER_UNSUCCESSFUL_NOT_ALLOWED,
+            NEW = New,
+            TRANSFER_FAILED = TransferFailed,
+            TRANSFER_CANCEL = TransferCancelledByTransferer,
+            TRANSFER_BUSY = TransferFailedBusy,
+            TRANSFER_CONGESTION = TransferFailedCongestion,
+            TRANSFER_NOANSWER = TransferFailedTimeout,
+            TRANSFER_UNAVAILABLE = TransferFailedUnavailable,
+            TRANSFER_NOSUCHCHANNEL = TransferFailedNonExistent,
+            TRANSFER_DND = TransferFailedDoNotDisturb,
+            TRANSFER_SUCCES = TransferSuccess,
+            TRANSFER_SUCCESSFUL = TransferSuccess,
+            TRANSFER_WITHDRAWN = TransferWithdrawn,
+            TRANSFER_ERROR = TransferTransferError,
+            TRANSFER_UNSUCCESSFUL_BUSY = TransferFailedBusy,
+            TRANSFER_UNSUCCESSFUL_NO_ANSWER = TransferFailedTimeout,
+            TRANSFER_UNSUCCESSFUL_NUMBER_TEMPORARILY_UNAVAILABLE = TransferFailedUnavailable,
+            TRANSFER_UNSUCCESSFUL_INVALID_NUMBER = TransferFailedNonExistent,
+            SECRETARY_SUCCESSFUL = CampSuccess,
+            SECRETARY_NO_SERVICE = CampFailed,
+            SECRETARY_CAMPING_RETURNED = CampReturned,
+            SECRETARY_CAMPING_ERROR = CampTransferError,
+            SECRETARY_CAMPING_WITHDRAWN = CampWithdrawn,
             CampSucceeded = CampSuccess,
             CampTimeoutError = CampTimedOut,
             TransferSucceeded = TransferSuccess,
@@ -304,7 +372,10 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             Chat,
             Mail,
             Social,
-            Inbound
+            Inbound,
+            // names the switch views (054) use
+            Phone = Voice,
+            Email = Mail
         }
         public enum SocialType
         {
@@ -347,7 +418,9 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             Activity,
             None = Unknown,
             AgentDesktop,
-            Presence
+            Presence,
+            // the contact-centre panel (054) names the Lync voicemail target so
+            LyncVoicemail = Lync
         }
         public enum SubscriptionType
         {
@@ -363,7 +436,11 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             NotSubscribed,
             Standby,
             Undefined,
-            Virtual
+            Virtual,
+            // names the switch views (054) use
+            StandbyStatic,
+            StandbyFlex,
+            Invalid
         }
         public enum WorkState
         {
@@ -382,6 +459,17 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             PostCall,
             LoggedOff,
             NotReady,
+            // names the switch views (054) use
+            Ready,
+            Initial,
+            NotLoggedIn,
+            ManuelLogout,
+            Closed,
+            Notready = NotReady,
+            LoggedIn = Active,
+            LoggedInStandby = Standby,
+            LoggedOut = LoggedOff,
+            Logout = LoggedOff,
             NEUTRAL = Neutral,
             UNKNOWN = Unknown
         }

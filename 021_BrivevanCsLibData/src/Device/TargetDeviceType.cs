@@ -11,5 +11,6 @@ namespace Brivevan.Cs.Lib.Data.Device
         LyncVoicemail = 3,
         Unknown = 4,
         HEADNET = 5,
+        Other = 6,
     }
 }

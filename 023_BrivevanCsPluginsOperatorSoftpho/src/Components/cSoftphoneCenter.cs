@@ -52,7 +52,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
         private ActiveCallViewRecordInformation activeCallViewRecordInformation;
         private Brivevan.Cs.Mod.Operator.SoftphoneCenter.SoftphoneCenter softphoneCenter;
         private SoftphoneController softphoneController;
-        private ActiveCallState previousState = ActiveCallState.Idle;
+        private ActiveCallState previousState = ActiveCallState.Unknown;
         private string currentRecordingInfo = "";
         private bool callRecorderLicense;
         private UserProvider userprovider;
@@ -196,7 +196,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
             activeCallTimerState = new ActiveCallViewTimerState(188, softphoneCenter.TextBoxWaiting.Height + 22, true);
             activeCallTimerState.Init(this);
             activeCallTimerState.BackColor = System.Drawing.Color.Transparent;
-            activeCallTimerState.ActiveState = ActiveCallState.Idle;
+            activeCallTimerState.ActiveState = ActiveCallState.Unknown;
             softphoneCenter.PanelActiveCall.Controls.Add(activeCallTimerState);
 
             activeCallInformation = new ActiveCallViewCallInformation(10, softphoneCenter.TextBoxWaiting.Height + 22);
@@ -426,7 +426,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
         private void SoftphoneCenter_textBoxDialTextChanged(object sender, System.EventArgs e) {
             SetDialButton();
 
-            if (activeCallTimerState.ActiveState == ActiveCallState.Idle || activeCallTimerState.ActiveState == ActiveCallState.OnHold) {
+            if (activeCallTimerState.ActiveState == ActiveCallState.Unknown || activeCallTimerState.ActiveState == ActiveCallState.OnHold) {
                 SetActivityCall();
                 SetCallInformation();
             }
@@ -551,7 +551,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
                         softphoneController.End("", "");
                         // Set to Idle immediately; the next debounced refresh recomputes the real
                         // state from the controller.
-                        activeCallTimerState.ActiveState = ActiveCallState.Idle;
+                        activeCallTimerState.ActiveState = ActiveCallState.Unknown;
                         ResetDialTextBox();
                     }
                 } else {
@@ -633,7 +633,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
             }
             // Digits are sent as DTMF only in an ongoing or outgoing call, and are also appended
             // to the field when it is editable.
-            if (activeCallTimerState.ActiveState == ActiveCallState.Dialing || activeCallTimerState.ActiveState == ActiveCallState.OnCall) {
+            if (activeCallTimerState.ActiveState == ActiveCallState.Dialing || activeCallTimerState.ActiveState == ActiveCallState.Talking) {
                 softphoneController.Dtmf("", "", e.Digits);
             }
         }
@@ -677,7 +677,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
                     deviceOnHold(this, EventArgs.Empty);
                     return;
                 }
-            } else if (activeCallTimerState.ActiveState == ActiveCallState.OnCall) {
+            } else if (activeCallTimerState.ActiveState == ActiveCallState.Talking) {
                 // An OnCall reached from OnHold is reported as a resume; any other OnCall is
                 // reported as talking.
                 if (previousState == ActiveCallState.OnHold) {
@@ -978,12 +978,12 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
                 if (softphoneController.CanPick || softphoneController.Alerting) {
                     activeCallTimerState.ActiveState = ActiveCallState.Dialing;
                 } else {
-                    activeCallTimerState.ActiveState = ActiveCallState.Idle;
+                    activeCallTimerState.ActiveState = ActiveCallState.Unknown;
                 }
             } else if (softphoneController.CanEnd) {
-                activeCallTimerState.ActiveState = ActiveCallState.OnCall;
+                activeCallTimerState.ActiveState = ActiveCallState.Talking;
             } else if (softphoneController.CanHold) {
-                activeCallTimerState.ActiveState = ActiveCallState.OnCall;
+                activeCallTimerState.ActiveState = ActiveCallState.Talking;
             } else if (softphoneController.CanPick && !softphoneCallHistory.IsIncomingOnHold()) {
                 activeCallTimerState.ActiveState = ActiveCallState.Dialing;
             } else if (softphoneController.Alerting) {

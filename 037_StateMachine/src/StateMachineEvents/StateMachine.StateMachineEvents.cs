@@ -17,6 +17,10 @@ namespace StateMachine.StateMachineEvents
         Added,
         Updated,
         Removed,
+        // names the switch views (054) use
+        New = Added,
+        Changed = Updated,
+        RemovedFromActive = Removed,
     }
 
     public enum QueueEventType
@@ -24,6 +28,10 @@ namespace StateMachine.StateMachineEvents
         Added,
         Updated,
         Removed,
+        // names the switch views (054) use
+        INIT = Added,
+        UPDATE = Updated,
+        CLOSE = Removed,
     }
 
     public enum SpyAgentEventType

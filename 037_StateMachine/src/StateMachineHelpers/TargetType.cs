@@ -13,5 +13,7 @@ namespace StateMachine.StateMachineHelpers
         Channel,
         Extension,
         None,
+        // the dial box (054) calls a typed number so
+        CallControl = Extension,
     }
 }

@@ -6,7 +6,6 @@ using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.NAudioManager;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.Operator;
-using ZyDeskExe.FEATURES.License;
 using Brivevan.Cs.App.Zydesk.Features.License;
 
 

@@ -32,11 +32,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Search
 	using static Brivevan.Cs.Mod.User.User;
 	using Brivevan.Cs.Mod.ZydeskUser;
 
-	using AutoComplete;
-	using Shutdown;
 
-	using ZyCollections;
-	using ZyEvents;
     
     using Brivevan.Cs.App.Zydesk.Controller;
     using Brivevan.Cs.App.Zydesk.Features.Language;

@@ -15,6 +15,9 @@ namespace Brivevan.Cs.Mod.User.InnerTypes
         Lync,
         Mobile,
         SIP,
-        None
+        None,
+        // The operator softphone's phone types (023 checks them).
+        SIPEK,
+        LINSPHONE
     }
 }

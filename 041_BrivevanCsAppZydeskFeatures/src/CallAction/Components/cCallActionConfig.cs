@@ -5,7 +5,6 @@ namespace Brivevan.Cs.App.Zydesk.Features.CallAction.Components
     using System.Diagnostics;
     using System.IO;
     using System.Windows.Forms;
-    using CustomUIControls;
     using Brivevan.Cs.App.Zydesk.Controller;
     using Brivevan.Cs.App.Zydesk.Features.Configuration;
     using Brivevan.Cs.App.Zydesk.Features.Configuration.Components;

@@ -30,7 +30,6 @@ using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.App.Zydesk.Features.Gant.Components;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Lib.Net.Sockets;
-using static Communication.Control.EnumHelper;
 using Brivevan.Cs.App.Zydesk.Features.MailSend.ContactCard;
 
 namespace Brivevan.Cs.App.Zydesk.Features.MailSend.Components {

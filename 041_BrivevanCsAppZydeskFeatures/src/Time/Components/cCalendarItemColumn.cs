@@ -1,4 +1,3 @@
-using Ax.Windows.MsTaskDialog;
 using System;
 using System.Timers;
 using System.Windows.Controls;

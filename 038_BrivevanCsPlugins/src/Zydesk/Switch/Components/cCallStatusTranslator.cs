@@ -25,19 +25,19 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
             data = new CallStatusTranslator(this);
         }
 
-        public string Transfer => langconf.EntryString(LanguageIdentifiers.CallStatusTranslator_Transfer, "Transfer");
-        public string TransferCamp => langconf.EntryString(LanguageIdentifiers.CallStatusTranslator_TransferCamp, "Camp on");
-        public string TransferPark => langconf.EntryString(LanguageIdentifiers.CallStatusTranslator_TransferPark, "Park");
-        public string TransferSucces => langconf.EntryString(LanguageIdentifiers.CallStatusTranslator_TransferSucces, "Transfer succeeded");
-        public string TransferUnavailable => langconf.EntryString(LanguageIdentifiers.CallStatusTranslator_TransferUnavailable, "Unavailable");
-        public string TransferCongestion => langconf.EntryString(LanguageIdentifiers.CallStatusTranslator_TransferCongestion, "Congestion");
-        public string TransferDND => langconf.EntryString(LanguageIdentifiers.CallStatusTranslator_TransferDND, "Do not disturb");
-        public string TransferNoanswer => langconf.EntryString(LanguageIdentifiers.CallStatusTranslator_TransferNoanswer, "No answer");
-        public string TransferNosuchchannel => langconf.EntryString(LanguageIdentifiers.CallStatusTranslator_TransferNosuchchannel, "No such channel");
-        public string TransferBusy => langconf.EntryString(LanguageIdentifiers.CallStatusTranslator_TransferBusy, "Busy");
-        public string TransferCancel => langconf.EntryString(LanguageIdentifiers.CallStatusTranslator_TransferCancel, "Transfer cancelled");
-        public string TransferDefault => langconf.EntryString(LanguageIdentifiers.CallStatusTranslator_TransferDefault, "Transfer failed");
-        public string TransferAbort => langconf.EntryString(LanguageIdentifiers.CallStatusTranslator_TransferAbort, "Transfer aborted");
-        public string TransferTimeout => langconf.EntryString(LanguageIdentifiers.CallStatusTranslator_TransferTimeout, "Transfer timed out");
+        public string Transfer => langconf.EntryString(LanguageIdentifiers.switch_camp_status_transfer, "Transfer");
+        public string TransferCamp => langconf.EntryString(LanguageIdentifiers.switch_camp_status_camp, "Camp on");
+        public string TransferPark => langconf.EntryString(LanguageIdentifiers.switch_camp_status_parked, "Park");
+        public string TransferSucces => langconf.EntryString(LanguageIdentifiers.switch_camp_status_success, "Transfer succeeded");
+        public string TransferUnavailable => langconf.EntryString(LanguageIdentifiers.switch_camp_status_unavailable, "Unavailable");
+        public string TransferCongestion => langconf.EntryString(LanguageIdentifiers.switch_camp_status_congestion, "Congestion");
+        public string TransferDND => langconf.EntryString(LanguageIdentifiers.switch_camp_status_dnd, "Do not disturb");
+        public string TransferNoanswer => langconf.EntryString(LanguageIdentifiers.switch_camp_status_no_answer, "No answer");
+        public string TransferNosuchchannel => langconf.EntryString(LanguageIdentifiers.switch_camp_status_no_such_channel, "No such channel");
+        public string TransferBusy => langconf.EntryString(LanguageIdentifiers.switch_camp_status_busy, "Busy");
+        public string TransferCancel => langconf.EntryString(LanguageIdentifiers.switch_callhistory_cancelled, "Transfer cancelled");
+        public string TransferDefault => langconf.EntryString(LanguageIdentifiers.switch_callhistory_transfer_failed, "Transfer failed");
+        public string TransferAbort => langconf.EntryString(LanguageIdentifiers.switch_camp_status_abort, "Transfer aborted");
+        public string TransferTimeout => langconf.EntryString(LanguageIdentifiers.switch_camp_status_timeout, "Transfer timed out");
     }
 }

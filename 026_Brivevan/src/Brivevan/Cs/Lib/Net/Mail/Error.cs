@@ -52,7 +52,8 @@ namespace Brivevan.Cs.Lib.Net.Mail
       CouldNotFindAppointment,
       NoClientDefined,
       NotSupported,
-      FileTooLarge
+      FileTooLarge,
+      ErrorNoError = None
     }
 
     public readonly static Error None = new Error(Code.None);

@@ -17,5 +17,7 @@ namespace Brivevan.Cs.Lib.Net.Mail
         DistributionList = Group,
         // names the user directory (Mod.User) uses
         User = 9, Organization, Queue, ConferenceRoom, HuntGroupMember, ZyCustomGroup, Undefined, W, enumResources, enumRoomsAndResources, group,
+        // the dial-out scheduling (054) addresses mail recipients so
+        From,
     }
 }
