@@ -11,6 +11,7 @@ using Brivevan.Cs.Lib.Windows.Forms;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
 {
+    using Refresh = Brivevan.Cs.App.Zydesk.Features.Gant.Refresh;
     /// <summary>
     /// Publishes the timeline refresh action and keeps its key shortcut in step with the time
     /// configuration.

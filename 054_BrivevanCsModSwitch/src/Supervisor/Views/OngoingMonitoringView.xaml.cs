@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
+using Brivevan.Cs.Mod.Switch.Supervisor.ViewModels;
 
 namespace Brivevan.Cs.Mod.Switch.Supervisor.Views
 {
