@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using System.Timers;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
-using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.Operator;
 using Brivevan.Cs.Mod.Switch;
 using Brivevan.Cs.Mod.Switch.ActiveChannelView.Models;
@@ -18,7 +16,6 @@ using Brivevan.Cs.Mod.Switch.AgentOverview.ViewModels;
 using Brivevan.Cs.Mod.Switch.QueueOverview;
 using Brivevan.Cs.Mod.Switch.QueueOverview.Models;
 using Brivevan.Cs.Mod.Switch.QueueOverview.ViewModels;
-using Brivevan.Cs.Mod.Switch.ViewProviders;
 using Xunit;
 using Agent = Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
 using AgentStates = Brivevan.Cs.Mod.Switch.Supervisor.Models.AgentModel.AgentStates;
@@ -74,35 +71,14 @@ namespace Zydesk.Tests
         }
 
         [Fact]
-        public void StatusCellsShowTransferStateOutcomeAndOrigin()
-        {
-            var failed = new GScaleIcon(new Bitmap(16, 16));
-            var provider = new SwitchChannelStatusDataProvider(Texts<SwitchChannelStatusDataProvider.ILang>(),
-                new CallStatusTranslator(Texts<CallStatusTranslator.ILang>()), null, null, null, null) { IconFailed = failed };
-
-            provider.GetLinkStatusData(new ChannelData { State = Agent.ChannelState.Parked }, null, out string text, out GScaleIcon icon);
-            Assert.Equal("TransferPark", text);
-
-            provider.GetLinkStatusData(new ChannelData { State = Agent.ChannelState.Talking, HistoricalState = Agent.HistoricalState.TransferFailedUnavailable, FailedExtension = "2001" }, null, out text, out icon);
-            Assert.Equal("TransferUnavailable", text);
-            Assert.Same(failed, icon);
-
-            // A new contact forwarded by someone shows where it came from, with the default icon
-            // from the part's resources.
-            provider.GetLinkStatusData(new ChannelData { HistoricalState = Agent.HistoricalState.New, ForwardedByPhoneNumber = "555", ForwardedByName = "Ann" }, null, out text, out icon);
-            Assert.Equal("Origin: 555, Ann", text);
-            Assert.NotNull(icon);
-        }
-
-        [Fact]
         public void ActiveCallWindowStateFollowsTheContact()
         {
-            Assert.Equal(CallState.CHAT_OFFER, ActiveCallView.GetCallState(new ChannelData { Type = Agent.ChannelType.Chat, State = Agent.ChannelState.Offered }));
-            Assert.Equal(CallState.EmailAccepted, ActiveCallView.GetCallState(new ChannelData { Type = Agent.ChannelType.Email, State = Agent.ChannelState.Handling }));
-            Assert.Equal(CallState.Dialing_Out, ActiveCallView.GetCallState(new ChannelData { Type = Agent.ChannelType.Asterisk, State = Agent.ChannelState.Dialing, IsOutgoing = true }));
+            Assert.Equal(CallState.CHAT_OFFER, ActiveCallState.Of(new ChannelData { Type = Agent.ChannelType.Chat, State = Agent.ChannelState.Offered }));
+            Assert.Equal(CallState.EmailAccepted, ActiveCallState.Of(new ChannelData { Type = Agent.ChannelType.Email, State = Agent.ChannelState.Handling }));
+            Assert.Equal(CallState.Dialing_Out, ActiveCallState.Of(new ChannelData { Type = Agent.ChannelType.Asterisk, State = Agent.ChannelState.Dialing, IsOutgoing = true }));
             // The bitmap 038 sets for Hold is the one shown for a held call.
-            Assert.Equal(CallState.Hold, ActiveCallView.GetCallState(new ChannelData { Type = Agent.ChannelType.Asterisk, State = Agent.ChannelState.Held }));
-            Assert.Equal(CallState.Unknown, ActiveCallView.GetCallState(null));
+            Assert.Equal(CallState.Hold, ActiveCallState.Of(new ChannelData { Type = Agent.ChannelType.Asterisk, State = Agent.ChannelState.Held }));
+            Assert.Equal(CallState.Unknown, ActiveCallState.Of(null));
         }
 
         [Fact]

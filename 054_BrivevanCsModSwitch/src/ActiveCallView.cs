@@ -379,61 +379,61 @@ namespace Brivevan.Cs.Mod.Switch
     /// </summary>
     public static class ActiveCallState
     {
-    /// <summary>
-    /// The timer part's state for a contact: chats and mails by whether they are still
-    /// offered, calls by direction and channel state. Null gives Unknown.
-    /// </summary>
-    public static ActiveCallView.CallState Of(ChannelData channel)
-    {
-        if (channel == null)
-            return ActiveCallView.CallState.Unknown;
-
-        bool offered = channel.InState(Agent.ChannelState.Offered) || channel.InState(Agent.ChannelState.Offering)
-            || channel.InState(Agent.ChannelState.Alerting) || channel.InState(Agent.ChannelState.Ringing);
-        if (channel.IsChat)
-            return offered ? ActiveCallView.CallState.CHAT_OFFER : ActiveCallView.CallState.CHAT;
-        if (channel.IsMail)
-            return offered ? ActiveCallView.CallState.EMAIL_OFFER : ActiveCallView.CallState.WORKING_ON_EMAIL;
-
-        switch (channel.State)
+        /// <summary>
+        /// The timer part's state for a contact: chats and mails by whether they are still
+        /// offered, calls by direction and channel state. Null gives Unknown.
+        /// </summary>
+        public static ActiveCallView.CallState Of(ChannelData channel)
         {
-            case Agent.ChannelState.Dialing:
-            case Agent.ChannelState.Alerting:
-            case Agent.ChannelState.Ringing:
-                return channel.IsOutgoing ? ActiveCallView.CallState.Dialing_Out : ActiveCallView.CallState.Ringing;
-            case Agent.ChannelState.Offered:
-            case Agent.ChannelState.Offering:
-                return ActiveCallView.CallState.Offered;
-            case Agent.ChannelState.Queued:
-                return ActiveCallView.CallState.Queued;
-            case Agent.ChannelState.Announcing:
-                return ActiveCallView.CallState.Announcing;
-            case Agent.ChannelState.Held:
-            case Agent.ChannelState.Paused:
-                return ActiveCallView.CallState.OnHold;
-            case Agent.ChannelState.Parked:
-                return ActiveCallView.CallState.Holding;
-            case Agent.ChannelState.Transferring:
-            case Agent.ChannelState.Transfer:
-            case Agent.ChannelState.Camped:
-                return ActiveCallView.CallState.TransferPending;
-            case Agent.ChannelState.Accepted:
-            case Agent.ChannelState.Talking:
-            case Agent.ChannelState.Connected:
-            case Agent.ChannelState.Handling:
-            case Agent.ChannelState.Spying:
-                return ActiveCallView.CallState.Talking;
-            case Agent.ChannelState.Redirecting:
-                return ActiveCallView.CallState.Redirected;
-            case Agent.ChannelState.Handled:
-                return ActiveCallView.CallState.Handled;
-            case Agent.ChannelState.Removed:
-            case Agent.ChannelState.Departed:
-            case Agent.ChannelState.Destroyed:
-                return ActiveCallView.CallState.Released;
-            default:
+            if (channel == null)
                 return ActiveCallView.CallState.Unknown;
+
+            bool offered = channel.InState(Agent.ChannelState.Offered) || channel.InState(Agent.ChannelState.Offering)
+                || channel.InState(Agent.ChannelState.Alerting) || channel.InState(Agent.ChannelState.Ringing);
+            if (channel.IsChat)
+                return offered ? ActiveCallView.CallState.CHAT_OFFER : ActiveCallView.CallState.CHAT;
+            if (channel.IsMail)
+                return offered ? ActiveCallView.CallState.EMAIL_OFFER : ActiveCallView.CallState.WORKING_ON_EMAIL;
+
+            switch (channel.State)
+            {
+                case Agent.ChannelState.Dialing:
+                case Agent.ChannelState.Alerting:
+                case Agent.ChannelState.Ringing:
+                    return channel.IsOutgoing ? ActiveCallView.CallState.Dialing_Out : ActiveCallView.CallState.Ringing;
+                case Agent.ChannelState.Offered:
+                case Agent.ChannelState.Offering:
+                    return ActiveCallView.CallState.Offered;
+                case Agent.ChannelState.Queued:
+                    return ActiveCallView.CallState.Queued;
+                case Agent.ChannelState.Announcing:
+                    return ActiveCallView.CallState.Announcing;
+                case Agent.ChannelState.Held:
+                case Agent.ChannelState.Paused:
+                    return ActiveCallView.CallState.OnHold;
+                case Agent.ChannelState.Parked:
+                    return ActiveCallView.CallState.Holding;
+                case Agent.ChannelState.Transferring:
+                case Agent.ChannelState.Transfer:
+                case Agent.ChannelState.Camped:
+                    return ActiveCallView.CallState.TransferPending;
+                case Agent.ChannelState.Accepted:
+                case Agent.ChannelState.Talking:
+                case Agent.ChannelState.Connected:
+                case Agent.ChannelState.Handling:
+                case Agent.ChannelState.Spying:
+                    return ActiveCallView.CallState.Talking;
+                case Agent.ChannelState.Redirecting:
+                    return ActiveCallView.CallState.Redirected;
+                case Agent.ChannelState.Handled:
+                    return ActiveCallView.CallState.Handled;
+                case Agent.ChannelState.Removed:
+                case Agent.ChannelState.Departed:
+                case Agent.ChannelState.Destroyed:
+                    return ActiveCallView.CallState.Released;
+                default:
+                    return ActiveCallView.CallState.Unknown;
+            }
         }
-    }
     }
 }

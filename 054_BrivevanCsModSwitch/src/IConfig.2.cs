@@ -63,7 +63,16 @@ namespace Brivevan.Cs.Mod.Switch {
         /// No call is accepted when forwarding is activated.
         /// This break-through method provides unobtrusive behaviour and REQUIRES specific GateKeeper infrastructure.
         /// </summary>
-        BreakthroughForward
+        BreakthroughForward,
+
+        // the names the switch settings (038) read and store, as numbers after the ones above
+        Manual,
+        Soft,
+        POD,
+        POI,
+        Bad,
+        FOWARD_ONCE,
+        None = Disabled
     }
 
     /// <summary>
@@ -79,8 +88,17 @@ namespace Brivevan.Cs.Mod.Switch {
         /// Client disconnects on remote notify
         /// </summary>
         Notify,
+        /// <summary>
+        /// Call-centre distribution (the state machine logs in with it).
+        /// </summary>
+        CallCenter,
+        /// <summary>
+        /// Contact-centre agent without service-centre administration.
+        /// </summary>
+        ContactCenterAgent,
 
-        Unknown
+        Unknown,
+        Notified = Notify
     }
 
     /// <summary>
