@@ -13,7 +13,9 @@ using Brivevan.Cs.Mod.BroadWorks.Zy;
 using Brivevan.Cs.Mod.Calendar;
 using Brivevan.Cs.Mod.Presence.BroadWorksPresence;
 using Brivevan.Cs.Mod.Presence.PresenceClient;
+using Brivevan.Cs.Mod.SwitchMail;
 using Brivevan.Cs.Mod.SwitchSocial;
+using MimeKit;
 using Xunit;
 using ZyGoClient = Brivevan.Cs.Mod.Presence.PresenceClient.PresenceClient;
 using ZyGoData = Brivevan.Cs.Mod.Presence.PresenceClient.Data.PresenceData;
@@ -22,7 +24,7 @@ namespace Zydesk.Tests
 {
     /// <summary>
     /// The jobs that go through the server stand-ins in stubs/: BroadWorks proxy, ZyGo presence,
-    /// social queue handler and calendar gateway, each started on a free loopback port.
+    /// mail and social queue handler and calendar gateway, each started on a free loopback port.
     /// </summary>
     public class ServerStandInTests : IClassFixture<SqlServerFixture>
     {
@@ -193,6 +195,49 @@ namespace Zydesk.Tests
                     transporter.GetFeed("support", "zt-2");
                     Assert.True(done.WaitOne(10000));
                     Assert.Equal("not found", outcome);
+                }
+            }
+            finally
+            {
+                Directory.Delete(spool, true);
+            }
+        }
+
+        [Fact]
+        public void AMailFetchedFromTheQueueIsRepliedToAndAnUnknownOneIsAnError()
+        {
+            string spool = Path.Combine(Path.GetTempPath(), "zyspool" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(spool, "mail", "sales"));
+            var mail = new MimeMessage { Subject = "Order 17", Body = new TextPart("plain") { Text = "Where is my order?" } };
+            mail.From.Add(new MailboxAddress("Customer", "customer@example.com"));
+            mail.WriteTo(Path.Combine(spool, "mail", "sales", "7.eml"));
+            try
+            {
+                using (var handler = new StandIn("QueueHandlerStub.exe", "\"" + spool + "\""))
+                {
+                    var transporter = new MailTransporter("127.0.0.1", handler.Port.ToString());
+                    var done = new AutoResetEvent(false);
+                    string outcome = null;
+                    transporter.MailFetched += (s, e) => { outcome = "fetched"; done.Set(); };
+                    transporter.MailSent += (s, e) => { outcome = "sent"; done.Set(); };
+                    transporter.MailError += (s, e) => { outcome = "error"; done.Set(); };
+                    transporter.MailSentError += (s, e) => { outcome = "send error " + e.ErrorDesc; done.Set(); };
+
+                    transporter.FetchMail("sales", "zt-7", 7);
+                    Assert.True(done.WaitOne(10000));
+                    Assert.Equal("fetched", outcome);
+                    Assert.Equal("Order 17", transporter.LastMimeMessage.Subject);
+
+                    transporter.SendMail("Re: Order 17", new TextPart("plain") { Text = "It ships today" }, "customer@example.com");
+                    Assert.True(done.WaitOne(10000));
+                    Assert.Equal("sent", outcome);
+                    MimeMessage reply = MimeMessage.Load(Path.Combine(spool, "mail", "sales", "sent", "zt-7-1.eml"));
+                    Assert.Equal(new[] { "Re: Order 17", "customer@example.com", "It ships today" },
+                        new[] { reply.Subject, reply.To.Mailboxes.Single().Address, reply.TextBody.Trim() });
+
+                    transporter.FetchMail("sales", "zt-8", 8);
+                    Assert.True(done.WaitOne(10000));
+                    Assert.Equal("error", outcome);
                 }
             }
             finally
