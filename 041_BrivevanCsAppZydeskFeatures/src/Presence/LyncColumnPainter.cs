@@ -5,6 +5,7 @@ using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence
 {
+    using Lync = Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Lync;
     /// <summary>
     /// Draws one text field of the unified-communications presence, chosen by paintItem: the
     /// location, or the activity line with its duration.

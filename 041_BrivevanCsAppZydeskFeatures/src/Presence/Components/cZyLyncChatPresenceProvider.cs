@@ -1,3 +1,4 @@
+using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.App.Zydesk.Controller.Components;
 using Brivevan.Cs.Mod.Presence.PresenceClient;
 using Brivevan.Cs.App.Zydesk.Features.Configuration.Components;

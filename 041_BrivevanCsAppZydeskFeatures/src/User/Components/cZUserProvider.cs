@@ -28,9 +28,9 @@ namespace Brivevan.Cs.App.Zydesk.Features.User.Components {
 
       // These flags are static, so they affect every UserAlt instance in the process. Only the
       // exact value "1" enables them; any other value, including an empty one, leaves them off.
-      UserAlt.ADDescEnabled = confReader.GetUserDirecforyConfig()[Brivevan.Cs.Lib.Data.Sql.AbstractOms.UserDirectory.adKeywordFromDescription] == "1";
-      UserAlt.ADinfoEnabled = confReader.GetUserDirecforyConfig()[Brivevan.Cs.Lib.Data.Sql.AbstractOms.UserDirectory.adKeywordFromInfo] == "1";
-      UserAlt.ADDescSeperator = confReader.GetUserDirecforyConfig()[Brivevan.Cs.Lib.Data.Sql.AbstractOms.UserDirectory.adKeywordLineSeperator];
+      UserAlt.ADDescEnabled = confReader.GetUserDirecforyConfig()[UserDirectory.adKeywordFromDescription] == "1";
+      UserAlt.ADinfoEnabled = confReader.GetUserDirecforyConfig()[UserDirectory.adKeywordFromInfo] == "1";
+      UserAlt.ADDescSeperator = confReader.GetUserDirecforyConfig()[UserDirectory.adKeywordLineSeperator];
     }
 
   }

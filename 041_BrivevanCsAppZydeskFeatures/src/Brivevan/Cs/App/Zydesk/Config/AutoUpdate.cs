@@ -13,7 +13,7 @@ namespace Brivevan.Cs.App.Zydesk.Config
         {
             get
             {
-                var interfConf = Config.Extension.GetInterfacesConfig(confreader);
+                var interfConf = Extension.GetInterfacesConfig(confreader);
 
                 return interfConf[ConfInterfaces.zyDeskUpdate];
             }

@@ -30,7 +30,7 @@ namespace Brivevan.Cs.App.Zydesk.Config
                 }
                 else
                 {
-                    var interfConf = Config.Extension.GetInterfacesConfig(confreader);
+                    var interfConf = Extension.GetInterfacesConfig(confreader);
 
                     return new HostAddress(interfConf[ConfInterfaces.zcdAddress]);
                 }
@@ -49,7 +49,7 @@ namespace Brivevan.Cs.App.Zydesk.Config
                 }
                 else
                 {
-                    var interfConf = Config.Extension.GetInterfacesConfig(confreader);
+                    var interfConf = Extension.GetInterfacesConfig(confreader);
 
                     return new HostPort(interfConf.AsInt[ConfInterfaces.zcdPort]);
                 }
