@@ -367,6 +367,13 @@ CREATE TABLE entry_span (
     enddatetime DATETIME NOT NULL
 )
 GO
+-- The participants of an appointment: a directory dn, and the name for one outside the directory.
+CREATE TABLE entry_participant (
+    entry_id INT NOT NULL,
+    dn NVARCHAR(256) NOT NULL,
+    display_name NVARCHAR(256) NULL
+)
+GO
 CREATE TABLE xdom_entry (
     entry_id INT NOT NULL PRIMARY KEY,
     unid VARBINARY(MAX) NULL

@@ -720,14 +720,21 @@ namespace Brivevan.Cs.Mod.Form {
 		}
 
 		/// <summary>
-		/// The base handler runs first. A close by the user is always cancelled and becomes a hide
+		/// Whether a close by the user really closes the form; by default it only hides it.
+		/// </summary>
+		protected virtual bool AcceptUserClosing() {
+			return false;
+		}
+
+		/// <summary>
+		/// The base handler runs first. A close by the user, unless AcceptUserClosing allows it, is cancelled and becomes a hide
 		/// plus CloseClicked, so the form object stays alive; other close reasons, such as
 		/// application exit, still close it.
 		/// </summary>
 		protected override void OnFormClosing(FormClosingEventArgs e) {
 			base.OnFormClosing(e);
 
-			if (e.CloseReason == CloseReason.UserClosing) {
+			if (e.CloseReason == CloseReason.UserClosing && !AcceptUserClosing()) {
 				e.Cancel = true;
 				if (closePermitted) {
 					this.OnCloseClicked(EventArgs.Empty);

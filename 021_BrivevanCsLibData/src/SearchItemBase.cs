@@ -5,7 +5,14 @@ namespace Brivevan.Cs.Lib.Data
 	public enum SearchFlags
 	{
 		None,
-		Excact
+		Excact,
+		// The names the callers use: an exact match, or a match anywhere in / at the start of
+		// the value (the default, None).
+		Exact = Excact,
+		IsExact = Excact,
+		Strict = Excact,
+		Substring = None,
+		StartsWith = None
 	}
 
 	/// <summary>

@@ -38,7 +38,7 @@ internal class SendRecordingTask : BackgroundTask {
             for (int i = 0; i < receivers.Length; i++)
             {
                 string user = recordingReceivers[i].Trim();
-                receivers[i] = new MailItem(user, UsrTypeName.USR, user);
+                receivers[i] = new MailItem(user, UsrTypeName.Person, user);
             }
             // Only recording receivers get the zip at filePath attached.
             mailClient.SendMemo(receivers, title, userMessage, filePath);
@@ -51,7 +51,7 @@ internal class SendRecordingTask : BackgroundTask {
             for (int i = 0; i < receivers.Length; i++)
             {
                 string user = notificationReceivers[i].Trim();
-                receivers[i] = new MailItem(user, UsrTypeName.USR, user);
+                receivers[i] = new MailItem(user, UsrTypeName.Person, user);
             }
             // Notification receivers get the same subject and text with no attachment.
             mailClient.SendMemo(receivers, title, userMessage);

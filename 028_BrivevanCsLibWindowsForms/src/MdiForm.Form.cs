@@ -552,7 +552,13 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         private void HookManager_KeyDown(object sender, KeyEventArgs e)
         {
             if (isActive && Visible)
-                MdiFormKeyDown?.Invoke(this, e);
+                OnMdiFormKeyDown(e);
+        }
+
+        /// <summary>A key pressed while this form is active; raises MdiFormKeyDown.</summary>
+        protected virtual void OnMdiFormKeyDown(KeyEventArgs e)
+        {
+            MdiFormKeyDown?.Invoke(this, e);
         }
 
         private void HookManager_OnMouseActivity(object sender, MouseActivityEventArgs e)

@@ -31,6 +31,9 @@ using System.Timers;
 using Brivevan.Cs.Mod.Form;
 using System.Drawing;
 using Brivevan.Cs.Lib.DirectSound;
+using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
+using LayoutHandler = Brivevan.Cs.Mod.ZydeskUser.LayoutHandler;
+using Device = Brivevan.Cs.Lib.Data.Device;
 
 namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
     /// <summary>
@@ -127,7 +130,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
                                         Register(softphoneCenter);
 
             GetArgument<Brivevan.Cs.App.Zydesk.Controller.Controller>().ApplicationClose += cSoftphoneCenter_ApplicationClose;
-            KeyActionProvider.CancelKeyEvent += new EventHandler<KeyActionProvider.CancelKeyActionEventArgs>(KeyActionProvider_CancelKeyEvent);
+            KeyActionProvider.CancelKeyEvent += new System.EventHandler<KeyActionProvider.CancelKeyActionEventArgs>(KeyActionProvider_CancelKeyEvent);
             configurator.Apply += configurator_Apply;
 
             UpdateShortcuts();
@@ -183,7 +186,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
             }
             softphoneCenter.EnableRecord(callRecorderLicense);
 
-            var empfaenger = Brivevan.Cs.App.Zydesk.Features.Configuration.Extension.GetSoftPhoneConfig(GetArgument<ConfReader>());
+            var empfaenger = Extension.GetSoftPhoneConfig(GetArgument<ConfReader>());
             softphoneCallRecorder = GetArgument<SoftphoneCallRecorder>();
             softphoneCallRecorder.NotificationReceiver = empfaenger[ConfSwitch.callRecordingNotifyEmail];
             softphoneCallRecorder.RecordingReceiver = empfaenger[ConfSwitch.callRecordingSoundEmail];
@@ -813,7 +816,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
                     }
                     PhoneDirection pd = item.Direction;
                     string direction = null;
-                    if (pd == PhoneDirection.Incomming) {
+                    if (pd == PhoneDirection.incoming) {
                         direction = langconf.EntryString(LanguageIdentifiers.SYS_Operator_DirectionIn, "in");
                     } else {
                         direction = langconf.EntryString(LanguageIdentifiers.SYS_Operator_DirectionOut, "out");
@@ -1154,7 +1157,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
                 break;
             case CallInformationType.talking:
                 phonenumber = softphoneController.GetActiveCallInformation().CallingNumber;
-                if (softphoneCallHistory.DirectionOfTalking() == PhoneDirection.Incomming) {
+                if (softphoneCallHistory.DirectionOfTalking() == PhoneDirection.incoming) {
                     direction = langconf.EntryString(LanguageIdentifiers.SYS_Operator_TalkingWithIncomingCall, "Talking with incoming call");
                 } else {
                     direction = langconf.EntryString(LanguageIdentifiers.SYS_Operator_TalkingWithOutgoingCall, "Talking with outgoing call");

@@ -36,6 +36,8 @@ using System.Windows.Forms;
 using Brivevan.Cs.Mod.ZydeskUser;
 using Brivevan.Cs.App.Zydesk.Features.Skins.Components;
 using Brivevan.Cs.Lib.Windows.Forms;
+using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
+using cConfig = Brivevan.Cs.App.Zydesk.Features.StringFormatter.Components.cConfig;
 
 namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components
 {
@@ -180,7 +182,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components
             string string_value;
             // When no entry is stored, the empty string leaves the outer layout settings at their
             // defaults.
-            if(!configurator.StringConfigEntryHandler.Load(GetArgument<ZydeskUserIdentifier>().ZydeskUser.ID.Value, (int)ZydeskPredefinedLayoutIdentifiers.Default, ConfigIDs.ZYDESK_OUTERLAYOUT, out string_value))
+            if(!configurator.StringConfigEntryHandler.Load(GetArgument<ZydeskUserIdentifier>().ZydeskUser.ID.Value, (int)ConfigurationTypeID.MetaLevel, ConfigIDs.main_outerlayout_param, out string_value))
                 string_value = "";
             OuterLayoutParam = string_value;
 
@@ -252,12 +254,12 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components
         private void form_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Store dimensions
-            configurator.StringConfigEntryHandler.Save(GetArgument<ZydeskUserIdentifier>().ZydeskUser.ID.Value, (int)ZydeskPredefinedLayoutIdentifiers.Default, ConfigIDs.ZYDESK_OUTERLAYOUT, OuterLayoutParam, false);
+            configurator.StringConfigEntryHandler.Save(GetArgument<ZydeskUserIdentifier>().ZydeskUser.ID.Value, (int)ConfigurationTypeID.MetaLevel, ConfigIDs.main_outerlayout_param, OuterLayoutParam, false);
         }
 
         private void layouthandler_ItemsLoaded(Lib.Windows.Forms.LayoutHandler sender, Lib.Windows.Forms.TagEventArgs<Lib.Windows.Forms.Layoutset> e)
         {
-            UpdateMainFormText(e.Tag);
+            UpdateMainFormText(e.Taga0);
         }
 
         /// <summary>

@@ -37,6 +37,8 @@ using Brivevan.Cs.App.Zydesk.Components;
 using Brivevan.Cs.App.Zydesk.Features.Configuration.Components;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data.Sql;
+using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
+using cConfig = Brivevan.Cs.App.Zydesk.Features.StringFormatter.Components.cConfig;
 
 
 namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components

@@ -16,7 +16,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components
         public cSoftphoneSennheiserDriver() : base()
         {
             RequireFeatureComponent<DevicesAdaptor, cSoftphoneDevicesManager>();
-            RequirePreComponent<Controller.Controller, cController>();
+            RequirePreComponent<Brivevan.Cs.App.Zydesk.Controller.Controller, cController>();
         }
 
         protected override void Init(out SennheiserDriver data)

@@ -29,7 +29,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components
         public cSoftphoneSound() : base()
         {
             RequireFeatureComponent<AudioConfig, cAudioConfig>();
-            RequirePreComponent<Controller.Controller, cController>();
+            RequirePreComponent<Brivevan.Cs.App.Zydesk.Controller.Controller, cController>();
         }
 
         /// <summary>
@@ -50,8 +50,8 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components
             audioconfig = GetArgument<AudioConfig>();
             audioconfig.ringtoneChanged += Audioconfig_ringtoneChanged;
             audioconfig.AudioDevices.SoundDeviceRingingChanged += AudioDevices_SoundDeviceRingingChanged;
-            GetArgument<Controller.Controller>().ApplicationClose += cSoftphoneSound_ApplicationClose;
-            zydeskmainform = GetArgument<Controller.Controller>().ApplicationForm;
+            GetArgument<Brivevan.Cs.App.Zydesk.Controller.Controller>().ApplicationClose += cSoftphoneSound_ApplicationClose;
+            zydeskmainform = GetArgument<Brivevan.Cs.App.Zydesk.Controller.Controller>().ApplicationForm;
             // Subscriptions come first so that a device change after this point still reaches
             // InitSoundDevice.
             InitSoundDevice();

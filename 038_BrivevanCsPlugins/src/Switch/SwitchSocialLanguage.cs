@@ -1,6 +1,6 @@
 using Brivevan.Cs.App.Zydesk;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
-using Brivevan.Cs.Mod.SwitchSocial.SocialWindowControl;
+using static Brivevan.Cs.Mod.SwitchSocial.SocialWindowControl;
 
 namespace Brivevan.Cs.Plugins.Switch
 {

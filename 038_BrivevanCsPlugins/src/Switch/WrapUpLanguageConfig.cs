@@ -1,6 +1,5 @@
 using Brivevan.Cs.App.Zydesk;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
-using Brivevan.Cs.Mod.Switch.ContactCenter.WrapUp;
 
 
 namespace Brivevan.Cs.Plugins.Switch

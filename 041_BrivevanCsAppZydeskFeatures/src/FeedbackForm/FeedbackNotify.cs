@@ -1,4 +1,5 @@
 using System;
+using CustomUIControls;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;

@@ -453,7 +453,16 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm
         private void ZydeskForm_SizeChanged(object sender, EventArgs e)
         {
             Brivevan.Cs.Lib.Windows.Forms.Mouse.ChangeBounds(this.Bounds);
+            if (this.WindowState != this.lastWindowState)
+            {
+                this.lastWindowState = this.WindowState;
+                this.WindowStateChanged?.Invoke(this, EventArgs.Empty);
+            }
         }
+
+        /// <summary>Raised when the window is minimized, maximized or restored.</summary>
+        public event EventHandler WindowStateChanged;
+        private FormWindowState lastWindowState = FormWindowState.Normal;
 
         private void ZydeskForm_Move(object sender, EventArgs e)
         {

@@ -1,6 +1,5 @@
 namespace Brivevan.Cs.App.Zydesk.Features.Search
 {
-    using Config = Brivevan.Cs.App.Zydesk.Features.StringFormatter.Config.Config;
     using System;
     using System.Linq;
     using Brivevan.Cs.Lib.Data;
@@ -19,7 +18,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Search
         private SearchAccessor searchaccessor;
 
         private StateMachine.StateMachine newStateMachine;
-        private Config stringconfig;
+        private Features.StringFormatter.Config.Config stringconfig;
 
         private enum CallAutoLookup
         {
@@ -37,7 +36,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Search
             SearchAccessor searchaccessor, 
             int autoLookupForward, 
             int autoLookupDirect,
-            Config stringconfig )
+            Features.StringFormatter.Config.Config stringconfig )
         {
             this.newStateMachine = newStateMachine;
             this.searchaccessor = searchaccessor;

@@ -13,7 +13,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time
     /// the central configuration whose Language is empty or the current language. A template is
     /// shown until it is disabled.
     /// </summary>
-    public class CalendarItemColorProvider
+    public class CalendarItemColorProvider : Brivevan.Cs.Mod.Calendar.CalendarDetails.CalendarDetails.IColors
     {
         private const string logId = "CalendarItemColorProvider";
         private readonly List<ColorTemplate> templates = new List<ColorTemplate>();

@@ -86,7 +86,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time
             return displayHoursTo;
         }
 
-        public void setCalendarItemColumn(CalendarItemColumn column)
+        internal void setCalendarItemColumn(CalendarItemColumn column)
         {
             this.column = column;
         }

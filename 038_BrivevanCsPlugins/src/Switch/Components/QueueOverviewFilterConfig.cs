@@ -7,6 +7,7 @@ using Brivevan.Cs.Mod.Switch.QueueOverview;
 using Brivevan.Cs.Mod.ZydeskUser;
 using Brivevan.Cs.App.Zydesk.Features.License;
 using Brivevan.Cs.Mod.Switch.QueueOverview.ViewModels;
+using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
 
 namespace Brivevan.Cs.Plugins.Switch.Components
 {

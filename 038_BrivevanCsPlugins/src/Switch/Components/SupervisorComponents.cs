@@ -18,16 +18,14 @@ using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Mod.ZydeskUser;
 using Brivevan.Cs.Mod.Operator;
 using Brivevan.Common.Chat.Interface;
-using Brivevan.Cs.App.Zydesk.Features.Chat.Components;
 using Brivevan.Cs.Lib.NAudioManager;
 using Brivevan.Cs.Lib.Net.GateKeeper;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Switch.Action;
 using StateMachine;
-using StateMachine.InfoNotificationClient;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent;
 using GateKeeperTypes = Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent.StatusType;
 using static Brivevan.Cs.App.Zydesk.Features.Gant.Config.GridColumnOptionsData;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
+using GateKeeper = Brivevan.Cs.Lib.Net.GateKeeper.GateKeeper;
 
 namespace Brivevan.Cs.Plugins.Switch.Components
 {

@@ -27,6 +27,7 @@ using System.Linq;
 using Newtonsoft.Json;
 
 using System;
+using cConfig = Brivevan.Cs.App.Zydesk.Features.StringFormatter.Components.cConfig;
 
 namespace Brivevan.Cs.Plugins.Switch.Components
 {

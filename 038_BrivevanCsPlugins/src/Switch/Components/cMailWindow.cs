@@ -8,7 +8,7 @@ using Brivevan.Cs.App.Zydesk.Features.MainForm.Components;
 using Brivevan.Cs.Mod.Form;
 using Brivevan.Cs.Mod.Switch;
 using Brivevan.Cs.Mod.SwitchMail;
-using Brivevan.Cs.Mod.SwitchMail.MailWindowControl;
+using static Brivevan.Cs.Mod.SwitchMail.MailWindowControl;
 using Brivevan.Cs.Mod.ZydeskUser;
 using Brivevan.Cs.Plugins.Switch.Config;
 using Brivevan.Cs.Plugins.Zydesk.Switch;

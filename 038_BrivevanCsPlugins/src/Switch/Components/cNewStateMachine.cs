@@ -13,6 +13,8 @@ using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Mod.ZydeskUser;
 using Brivevan.Cs.Plugins.Zydesk.Switch.Config;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
+using GateKeeper = Brivevan.Cs.Lib.Net.GateKeeper.GateKeeper;
+using ProfileProvider = Brivevan.Cs.App.Zydesk.Features.License.ProfileProvider;
 
 namespace Brivevan.Cs.Plugins.Switch.Components
 {

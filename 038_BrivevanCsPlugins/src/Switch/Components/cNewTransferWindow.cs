@@ -15,6 +15,7 @@ using Brivevan.Cs.Mod.Switch.NewTransferWindow.Views;
 using Brivevan.Cs.Mod.Switch.NewTransferWindow.ViewModels;
 using Brivevan.Cs.Mod.ZydeskUser;
 using StateMachine.StateMachineHelpers;
+using LayoutHandler = Brivevan.Cs.Mod.ZydeskUser.LayoutHandler;
 
 namespace Brivevan.Cs.Plugins.Switch.Components
 {

@@ -6,7 +6,6 @@ using Brivevan.Cs.App.Zydesk.Features.Language.Components;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Net.GateKeeper.services;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Interface;
 using Brivevan.Cs.Lib.Net.Mail;
 using Brivevan.Cs.App.Zydesk.Features.Configuration.Components;
 using Brivevan.Cs.App.Zydesk.Features.License;

@@ -1,7 +1,6 @@
 using Brivevan.Cs.App.Zydesk;
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.Plugins.Zydesk.Switch.Components;
-using Brivevan.Cs.Plugins.Zydesk.Switch.Interface;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.Form;
@@ -30,6 +29,7 @@ using StateMachine.StateMachineHelpers;
 using Brivevan.Cs.App.Zydesk.Features.User.Components;
 using System.Windows.Forms;
 using Brivevan.Cs.App.Zydesk.Features.MainForm;
+using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
 
 namespace Brivevan.Cs.Plugins.Switch.Components
 {

@@ -9,10 +9,8 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using Brivevan.Cs.Plugins.Zydesk.Switch.Components;
-using Brivevan.Cs.Plugins.Zydesk.Switch.Util;
 using Brivevan.Cs.Mod.Switch.ContactCenter;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Call.Data;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Admin.Data;
 using System.Text;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
 using Brivevan.Cs.Mod.ZydeskUser;
@@ -23,11 +21,10 @@ using Brivevan.Cs.App.Zydesk.Features.Language.Components;
 using Brivevan.Cs.App.Zydesk.Components;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.App.Zydesk.Features.Layout.Components;
-using Brivevan.Cs.App.Zydesk.Features.MainForm.ContactCenterForm.Tabs;
-using Brivevan.Cs.Plugins.Zydesk.Switch.Config.Util;
 using Brivevan.Cs.App.Zydesk.Features.License;
 using Brivevan.Cs.App.Zydesk.Features.License.Components;
 using Brivevan.Cs.App.Zydesk.Features.User.Components;
+using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
 
 namespace Brivevan.Cs.Plugins.Switch.Components
 {

@@ -2,7 +2,6 @@ using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Data.Device;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Lib.Net.Mail;
-using Brivevan.Cs.Lib.Skinning;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.Form;
 using Brivevan.Cs.Mod.Switch;
@@ -27,6 +26,7 @@ using System;
 using System.Windows.Forms;
 using Brivevan.Cs.Plugins.Zydesk.Switch;
 using LayoutHandler = Brivevan.Cs.Mod.ZydeskUser.LayoutHandler;
+using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
 
 namespace Brivevan.Cs.Plugins.Switch.Components
 {

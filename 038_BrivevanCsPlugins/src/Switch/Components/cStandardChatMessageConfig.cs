@@ -1,6 +1,5 @@
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.Lib.Configuration;
-using Brivevan.Cs.App.Zydesk.Features.Configuration.Config;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.Mod.SwitchChat;
 using Brivevan.Cs.Plugins.Switch.Config;

@@ -13,6 +13,7 @@ using StateMachine;
 using System.Windows.Forms;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.App.Zydesk.Features.User;
+using LayoutHandler = Brivevan.Cs.Mod.ZydeskUser.LayoutHandler;
 
 namespace Brivevan.Cs.Plugins.Switch.Components
 {

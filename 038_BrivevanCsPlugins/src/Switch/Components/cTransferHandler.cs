@@ -13,6 +13,7 @@ using Brivevan.Cs.Plugins.Zydesk.Switch.Config;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using StateMachine;
 using StateMachine.StateMachineHelpers;
+using User = Brivevan.Cs.Mod.User.User;
 
 namespace Brivevan.Cs.Plugins.Switch.Components
 {

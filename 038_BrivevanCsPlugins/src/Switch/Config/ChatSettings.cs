@@ -2,15 +2,8 @@ using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.App.Zydesk;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.App.Zydesk.Features.Configuration;
-using Brivevan.Cs.App.Zydesk.Features.Contact;
-using Brivevan.Cs.App.Zydesk.Features.SwitchTerminal;
-using Brivevan.Cs.Lib.Interaction.VoiceChat;
-using Brivevan.Cs.Mod.SipekSoftphone.Forms.VoiceChat.Config;
-using Brivevan.Cs.App.Zydesk.Features.Chat.Presentation.Bubbleways;
 using System.Windows.Forms;
-using Brivevan.Cs.Resources.RessourceResolver;
 using Brivevan.Cs.Plugins.Switch.Config;
-using Brivevan.Cs.Plugins.Switch.Design;
 
 namespace Brivevan.Cs.Plugins.Switch.Config
 {

@@ -2,8 +2,6 @@ using System;
 using Brivevan.Cs.Lib.Controller;
 using Brivevan.Cs.Lib.Configuration;
 using System.Windows.Forms;
-using Brivevan.Cs.Mod.Switch.ActiveCallInfoTypes;
-using Brivevan.Cs.Lib.Configuration.Validation;
 using Brivevan.Cs.App.Zydesk.Features.Configuration;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using static Brivevan.Cs.App.Zydesk.Features.Language.Config.LanguageConfig;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Brivevan.Cs.Lib.Configuration;
-using Brivevan.Cs.Lib.Configuration.Validation;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using static Brivevan.Cs.App.Zydesk.Features.Language.Config.LanguageConfig;
 using Brivevan.Cs.App.Zydesk;

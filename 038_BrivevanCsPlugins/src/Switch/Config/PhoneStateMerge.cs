@@ -1,6 +1,4 @@
 using Brivevan.Cs.Lib.Configuration;
-using Brivevan.Cs.Lib.Configuration.Validation;
-using Brivevan.Cs.Lib.Windows.UserInterface;
 using System.Windows.Forms;
 using Brivevan.Cs.App.Zydesk.Features.Configuration;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;

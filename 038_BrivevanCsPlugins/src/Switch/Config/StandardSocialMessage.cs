@@ -1,9 +1,6 @@
 using Brivevan.Cs.Lib.Controller;
 using Brivevan.Cs.Lib.Configuration;
 using System.Windows.Forms;
-using Brivevan.Cs.Lib.Windows.UserInterface;
-using Brivevan.Cs.Lib.Configuration.Validation;
-using Brivevan.Cs.Mod.Switch.StateItems;
 using Brivevan.Cs.App.Zydesk.Features.Configuration;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using static Brivevan.Cs.App.Zydesk.Features.Language.Config.LanguageConfig;

@@ -2,7 +2,6 @@ using System;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Controller;
-using Brivevan.Cs.Lib.Controller.IO;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.Mod.SwitchSocial;

@@ -9,6 +9,7 @@ using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
 using Brivevan.Cs.Mod.Operator;
 using Brivevan.Cs.Mod.Switch.Supervisor;
 using Brivevan.Cs.Mod.User;
+using GateKeeper = Brivevan.Cs.Lib.Net.GateKeeper.GateKeeper;
 
 namespace Brivevan.Cs.Plugins.Switch
 {

@@ -1,6 +1,6 @@
 using Brivevan.Cs.App.Zydesk;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
-using Brivevan.Cs.Mod.Switch.ActiveCallView;
+using static Brivevan.Cs.Mod.Switch.ActiveCallView;
 
 namespace Brivevan.Cs.Plugins.Zydesk.Switch
 {

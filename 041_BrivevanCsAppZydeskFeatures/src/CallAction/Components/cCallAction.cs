@@ -27,7 +27,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.CallAction.Components
     {
         cCallActionConfig config;
         ActionController actionController;
-        Brivevan.Cs.Mod.CallAction.CallAction callAction;
+        Brivevan.Cs.App.Zydesk.Features.CallAction.CallAction callAction;
         LanguageConfig lang;
         CallCenterUserProvider callcenteruserprovider;
 
@@ -173,7 +173,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.CallAction.Components
             {
                 if (callAction == null)
                 {
-                    callAction = new Brivevan.Cs.Mod.CallAction.CallAction();
+                    callAction = new Brivevan.Cs.App.Zydesk.Features.CallAction.CallAction();
                     callAction.MessageReceived += new DeviceMessageEventHandler(ca_MessageReceived);
                     if (Start())
                     {

@@ -1,6 +1,7 @@
 namespace Brivevan.Cs.App.Zydesk.Features.CallAction.Components
 {
     using System;
+    using CustomUIControls;
     using System.Collections.Generic;
     using System.Diagnostics;
     using System.IO;
@@ -19,6 +20,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.CallAction.Components
     using Brivevan.Cs.Lib.Data.Sql;
     using Brivevan.Cs.Lib.Windows.Forms;
     using Brivevan.Cs.Mod.CallAction.configuration;
+    using Brivevan.Cs.Mod.CallAction.configuration.configurations;
     using Brivevan.Cs.Mod.ZydeskUser;
     using AuthLevel = Brivevan.Cs.Mod.CallAction.configuration.AuthLevel;
 
@@ -67,7 +69,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.CallAction.Components
         /// call-action module, which has its own AuthLevel type and works on JaldeRaTreeNodeType
         /// endpoints.
         /// </summary>
-        private class Endpointhandler : IEndpointHandler<JaldeRaTreeNodeType>
+        private class Endpointhandler : Mod.CallAction.configuration.IEndpointHandler<JaldeRaTreeNodeType>
         {
             private ConfigEndpointHandler<ConfigEndpoint> zendpointhandler;
 
@@ -80,7 +82,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.CallAction.Components
             /// Endpoints that have no owner are reported as AuthLevel.General, so callers always
             /// get a level back.
             /// </summary>
-            AuthLevel IEndpointHandler<JaldeRaTreeNodeType>.GetOwner(JaldeRaTreeNodeType endpoint)
+            AuthLevel Mod.CallAction.configuration.IEndpointHandler<JaldeRaTreeNodeType>.GetOwner(JaldeRaTreeNodeType endpoint)
             {
                 if (zendpointhandler.HasOwner(Convert(endpoint)))
                 {
@@ -93,7 +95,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.CallAction.Components
 
                 return Convert(Lib.Configuration.AuthLevel.General);
             }
-            void IEndpointHandler<JaldeRaTreeNodeType>.SetOwner(JaldeRaTreeNodeType endpoint, AuthLevel authlevel)
+            void Mod.CallAction.configuration.IEndpointHandler<JaldeRaTreeNodeType>.SetOwner(JaldeRaTreeNodeType endpoint, AuthLevel authlevel)
             {
                 this.zendpointhandler.SetOwner(Convert(endpoint), Convert(authlevel));
             }

@@ -26,7 +26,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.File.Components
             var languageConfig = this.GetArgument<LanguageConfig>();
             // The item id is fixed. The group is the localized misc shortcut group, and the
             // default text is replaced by cTrayItems.
-            data = new ToolStripItems.Connections("file_connections", languageConfig.EntryString(Features.Language.Config.LanguageConfig.LanguageIdentifiers.shortcutgroup_misc), this.GetArgument<ConnectionStatus>());
+            data = new ToolStripItems.Connections("file_connections", languageConfig.EntryString(LanguageIdentifiers.shortcutgroup_misc), this.GetArgument<ConnectionStatus>());
         }
     }
 }

@@ -28,15 +28,15 @@ namespace Brivevan.Cs.App.Zydesk.Features.File.Components
             connections = GetArgument<Connections>();
             var langconfig = GetArgument<Language.Config.LanguageConfig>();
             // Overwrites the default text of the shared Connections item with the localized one.
-            connections.Text = langconfig.EntryString(Language.Config.LanguageConfig.LanguageIdentifiers.connectionstatus);
+            connections.Text = langconfig.EntryString(LanguageIdentifiers.connectionstatus);
 
             ToolStripMenuItem logs = new ToolStripMenuItem("mainlog");
-            logs.Text = langconfig.EntryString(Language.Config.LanguageConfig.LanguageIdentifiers.trayicon_mainlog);
+            logs.Text = langconfig.EntryString(LanguageIdentifiers.trayicon_mainlog);
             logs.Click += new EventHandler(mainlog_Click);
             var trayicon = GetArgument<Lib.Windows.Forms.TrayIcon>();
 
             ToolStripMenuItem logDirMenu = new ToolStripMenuItem("Logs");
-            logDirMenu.Text = langconfig.EntryString(Language.Config.LanguageConfig.LanguageIdentifiers.trayicon_logs);
+            logDirMenu.Text = langconfig.EntryString(LanguageIdentifiers.trayicon_logs);
             logDirMenu.DropDownDirection = ToolStripDropDownDirection.Default;
             logDirMenu.DisplayStyle = ToolStripItemDisplayStyle.Text;
 

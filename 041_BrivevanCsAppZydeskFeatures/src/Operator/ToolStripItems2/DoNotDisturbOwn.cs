@@ -11,7 +11,6 @@ using Brivevan.Cs.Mod.Operator;
 using Brivevan.Cs.App.Zydesk.Features.Presence;
 using Brivevan.Cs.App.Zydesk.Features.Operator.Config;
 using Brivevan.Cs.App.Zydesk.Properties;
-using GroupLabel = Brivevan.Cs.App.Zydesk.Features.Operator.ToolStripItems.GroupLabel;
 
 
 namespace Brivevan.Cs.App.Zydesk.Features.Operator.ToolStripItems2

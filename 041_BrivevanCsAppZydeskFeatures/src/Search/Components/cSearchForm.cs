@@ -47,7 +47,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Search.Components
 		private Lib.Data.Sql.MsSqlHandler sqlHandler;
 		private LicenseModuleMapProvider moduleMap;
 		private bool showManagedBy;
-		private Search.Search search;
+		private Features.Search.Search search;
 		private KeyActionProvider keyActionProvider;
 		private DateTime lastlabeleditevent = DateTime.MinValue;
 		private bool layouthandleractive = false;

@@ -32,6 +32,7 @@ using CalendarDetails = Brivevan.Cs.Mod.Calendar.CalendarDetails.CalendarDetails
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time.Components {
     using CalendarEventArgs = Brivevan.Cs.App.Zydesk.Features.Calendar.CalendarEventArgs;
+    using CalendarDetails = Brivevan.Cs.Mod.Calendar.CalendarDetails.CalendarDetails;
     /// <summary>
     /// Calendar details window for the colleague selected in the gantt view; it also supplies every
     /// localized string the details controls ask for through their Language interfaces.

@@ -29,7 +29,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
         private CalendarItemDataProvider calendarItemDataProvider;
         private System.Timers.Timer timer;
         private int requests;
-        private Gant.IGant<Brivevan.Cs.Mod.User.User> gantt;
+        private IGant<Brivevan.Cs.Mod.User.User> gantt;
         private bool replicating = false;
 
         public cReplicator()
@@ -44,7 +44,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
             RequireFeatureComponent<TimeConfig, cTimeConfig>();
             RequireFeatureComponent<CalendarItemColumn, Components.cCalendarItemColumn>();
             RequireFeatureComponent<CalendarItemProvider, Components.cCalendarItemProvider>();
-            RequireFeatureComponent<Gant.IGant<Brivevan.Cs.Mod.User.User>, Brivevan.Cs.App.Zydesk.Features.Gant.Components.cGant>();
+            RequireFeatureComponent<IGant<Brivevan.Cs.Mod.User.User>, Brivevan.Cs.App.Zydesk.Features.Gant.Components.cGant>();
             RequireFeatureComponent<Gant.Refresh, Brivevan.Cs.App.Zydesk.Features.Gant.Components.cRefresh>();
             RequireFeatureComponent<CalendarItemDataProvider, Components.cCalendarItemDataProvider>();
 
@@ -67,7 +67,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
             Brivevan.Cs.App.Zydesk.Features.Gant.Refresh re = GetArgument<Gant.Refresh>();
             ProfileProvider p = GetArgument<ProfileProvider>();
             painter = GetArgument<CalendarItemPainter>();
-            gantt = GetArgument<Gant.IGant<Brivevan.Cs.Mod.User.User>>();
+            gantt = GetArgument<IGant<Brivevan.Cs.Mod.User.User>>();
             calendarItemSubjectColumn = GetArgument<CalendarItemSubjectColumn>();
             CalendarItemParser cip = GetArgument<CalendarItemParser>();
 

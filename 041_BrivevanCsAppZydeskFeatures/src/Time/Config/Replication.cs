@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data;
-using Terminal = Brivevan.Cs.Lib.Configuration.FormTerminals<Brivevan.Cs.App.Zydesk.Features.Time.Config.ConfigEndpoint>;
+using Terminal = Brivevan.Cs.Lib.Configuration.FormTerminals<Brivevan.Cs.App.Zydesk.ConfigEndpoint>;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time.Config {
     /// <summary>

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using Brivevan.Cs.Lib.Configuration;
-using Terminal = Brivevan.Cs.Lib.Configuration.FormTerminals<Brivevan.Cs.App.Zydesk.Features.Time.Config.ConfigEndpoint>;
+using Terminal = Brivevan.Cs.Lib.Configuration.FormTerminals<Brivevan.Cs.App.Zydesk.ConfigEndpoint>;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time.Config {
     /// <summary>

@@ -33,7 +33,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.User.Components
 			// Both the user provider and the static User.BaseProvider point at this instance;
 			// anything reading them before this line sees the old value.
 			userprovider.UserBaseProvider = data;
-			User.User.BaseProvider = data;
+			Mod.User.User.BaseProvider = data;
 
 			// The first load runs off the calling thread, so Users may be empty until Replicate
 			// finishes.

@@ -64,7 +64,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.User.Components
 			BeginShow(userColumn.LastSelected);
 		}
 
-		private void RequestBeginShow(User.User user)
+		private void RequestBeginShow(Mod.User.User user)
 		{
 
             updateRequests++;
@@ -74,7 +74,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.User.Components
 			timer.Start();
 		}
 
-		private void BeginShow(User.User user)
+		private void BeginShow(Mod.User.User user)
 		{
 			if (userdetails.InvokeRequired)
 			{
@@ -93,6 +93,6 @@ namespace Brivevan.Cs.App.Zydesk.Features.User.Components
 			}
 
 		}
-		private delegate void BeginShowHandler(User.User user);
+		private delegate void BeginShowHandler(Mod.User.User user);
 	}
 }

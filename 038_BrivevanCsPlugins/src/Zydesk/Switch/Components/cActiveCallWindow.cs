@@ -6,7 +6,6 @@ using Brivevan.Cs.App.Zydesk;
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.App.Zydesk.Features.Skins;
 using Brivevan.Cs.App.Zydesk.Features.Skins.Components;
-using Brivevan.Cs.App.Zydesk.Features.Comm;
 using Brivevan.Cs.App.Zydesk.Features.User;
 using Brivevan.Cs.App.Zydesk.Features.User.Components;
 using Brivevan.Cs.App.Zydesk.Features.StringFormatter.Components;
@@ -36,6 +35,8 @@ using Brivevan.Cs.Lib.Net.GateKeeper;
 
 using StateMachine;
 using Brivevan.Cs.Lib;
+using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
+using cConfig = Brivevan.Cs.App.Zydesk.Features.StringFormatter.Components.cConfig;
 
 namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 {

@@ -21,7 +21,6 @@ using Brivevan.Cs.Plugins.Zydesk.Switch.Config;
 using Brivevan.Cs.Mod.Switch.AgentOverview;
 using StateMachine.StateMachineHelpers;
 using Brivevan.Cs.App.Zydesk.Features.Layout.Components;
-using Brivevan.Cs.Mod.ZydeskUser.Config;
 using Brivevan.Cs.App.Zydesk.Components;
 using Brivevan.Cs.App.Zydesk.Features.Skins;
 using Brivevan.Cs.App.Zydesk.Features.Skins.Components;
@@ -32,6 +31,8 @@ using Brivevan.Cs.App.Zydesk.Features.License.Components;
 using Brivevan.Cs.Mod.Switch.AgentOverview.ViewModels;
 using Brivevan.Cs.App.Zydesk.Features.Configuration;
 using Brivevan.Cs.App.Zydesk.Features.MainForm.Components;
+using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
+using LayoutHandler = Brivevan.Cs.Mod.ZydeskUser.LayoutHandler;
 
 namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 {

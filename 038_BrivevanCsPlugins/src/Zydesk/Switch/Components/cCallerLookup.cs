@@ -20,12 +20,6 @@ using NDde.Client;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.App.Zydesk;
 using Brivevan.Cs.App.Zydesk.Controller;
-using Brivevan.Cs.App.Zydesk.Controller.BackendAdapters;
-using BrivevanZydeskHelper;
-using OpenLogicComponents.UI;
-using Brivevan.Cs.Lib.Windows.Forms.Data;
-using Brivevan.Cs.Lib.Data.Agent;
-using Brivevan.Cs.Lib.Data.File;
 using Brivevan.Cs.App.Zydesk.Features.MainForm;
 using Brivevan.Cs.Mod.Form;
 using Brivevan.Cs.Lib.Windows.Forms;
@@ -274,11 +268,11 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components {
             return false;
         }
 
-        private void OnChannelsChanged(object sender, Brivevan.Cs.Plugins.Switch.StateMachine.StateMachineEvents.ChannelsChangedEventArgs e)
+        private void OnChannelsChanged(object sender, global::StateMachine.StateMachineEvents.ChannelsChangedEventArgs e)
         {
             switch (e.EventType)
             {
-                case Plugins.Switch.StateMachine.StateMachineEvents.ChannelEventType.Removed:
+                case global::StateMachine.StateMachineEvents.ChannelEventType.Removed:
                     foreach (ChannelData channel in e.Channels)
                     {
                         // Only entries for channels this client owns are removed. For a callback

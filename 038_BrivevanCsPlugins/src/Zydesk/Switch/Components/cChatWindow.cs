@@ -7,7 +7,7 @@ using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.Form;
 using Brivevan.Cs.Mod.Switch;
 using Brivevan.Cs.Mod.SwitchChat;
-using Brivevan.Cs.Mod.SwitchChat.ChatWindowControl;
+using static Brivevan.Cs.Mod.SwitchChat.ChatWindowControl;
 using Brivevan.Cs.Plugins.Switch.Components;
 using Brivevan.Cs.Plugins.Zydesk.Switch.Config;
 

@@ -60,7 +60,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
             isContactCenter = GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.CC);
         }
 
-        private void NewStateMachine_StateChanged(object sender, StateMachineEvents.StateChangedEventArgs e)
+        private void NewStateMachine_StateChanged(object sender, StateMachine.StateMachineEvents.StateChangedEventArgs e)
         {
         	UpdateDisplay();
         }

@@ -28,8 +28,6 @@ using Brivevan.Cs.Plugins.Switch.Components;
 using PluginConfig = Brivevan.Cs.Plugins.Zydesk.Switch.Config;
 using Features = Brivevan.Cs.App.Zydesk.Features;
 using Brivevan.Cs.Mod.Operator;
-using Brivevan.Cs.Mod.Operator.Components;
-using Brivevan.Cs.Mod.SipekSoftphone.Components;
 using Brivevan.Cs.App.Zydesk.Features.Layout.Components;
 using Brivevan.Cs.Mod.Switch.AdministerQueues;
 using StateMachine.StateMachineHelpers;
@@ -47,11 +45,8 @@ using Brivevan.Cs.App.Zydesk.Features.Configuration;
 using Brivevan.Cs.Mod.SwitchSocial;
 using Brivevan.Cs.App.Zydesk.Features.Language;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
-using Brivevan.Cs.Mod.Zydesk;
 using Brivevan.Cs.Plugins.Switch;
 using Brivevan.Cs.Mod.SwitchMail;
-using Brivevan.Cs.Mod.SwitchMail.Components;
-using Brivevan.Cs.Mod.SwitchSocial.Tab;
 using StateMachine.ReasonCodes;
 using Brivevan.Cs.Mod.Form;
 using Brivevan.Cs.Mod.Switch.AgentOverview;
@@ -61,6 +56,8 @@ using Brivevan.Cs.App.Zydesk.Features.Operator;
 using Brivevan.Cs.Mod.Switch.ActiveChannelView;
 using Brivevan.Cs.App.Zydesk.Features.StringFormatter;
 using Brivevan.Cs.App.Zydesk.Features.Gant;
+using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
+using User = Brivevan.Cs.Mod.User.User;
 
 namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 {

@@ -23,6 +23,7 @@ using Brivevan.Cs.Mod.ZydeskUser;
 using StateMachine.StateMachineHelpers;
 using Brivevan.Cs.Plugins.Switch.Components;
 using Brivevan.Cs.App.Zydesk.Features.Layout.Components;
+using cConfig = Brivevan.Cs.App.Zydesk.Features.StringFormatter.Components.cConfig;
 
 namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 {

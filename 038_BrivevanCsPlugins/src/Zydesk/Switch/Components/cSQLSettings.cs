@@ -10,7 +10,6 @@ using Brivevan.Cs.App.Zydesk.Features.User.Components;
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.Lib.Controller;
 using Brivevan.Cs.Lib.Data.Sql;
-using Brivevan.Cs.Mod.Switch.Configuration;
 using Brivevan.Cs.App.Zydesk;
 using System.Threading;
 

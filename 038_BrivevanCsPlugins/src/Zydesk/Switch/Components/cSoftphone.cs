@@ -127,10 +127,10 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
                 if (TData.HasValidAccount)
                 {
 
-                    newStateMachine.StateChanged += new EventHandler<StateMachine.StateMachineEvents.StateChangedEventArgs>(NewStateMachine_StateChanged);
+                    newStateMachine.StateChanged += new System.EventHandler<StateMachine.StateMachineEvents.StateChangedEventArgs>(NewStateMachine_StateChanged);
                     newStateMachine.PropertyChanged += new PropertyChangedEventHandler(NewStateMachine_PropertyChanged);
                     newStateMachine.PerformedAction += NewStateMachine_PerformedAction;
-                    systemMesages.SystemMessageEvent += new EventHandler<SystemMessageEventArgs>(SystemMessages_SystemMessageEvent);
+                    systemMesages.SystemMessageEvent += new System.EventHandler<SystemMessageEventArgs>(SystemMessages_SystemMessageEvent);
  
                     GetArgument<Brivevan.Cs.App.Zydesk.Controller.Controller>().BeforeApplicationClose += CSoftphone_BeforeApplicationClose;
                     GetArgument<Brivevan.Cs.App.Zydesk.Controller.Controller>().ApplicationClose += cSoftphone_ApplicationClose;

@@ -1,4 +1,3 @@
-using Devices;
 using StateMachine;
 using System;
 using System.Linq;
@@ -18,7 +17,6 @@ using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent;
 using Brivevan.Cs.Mod.Devices;
 using Brivevan.Cs.Mod.Switch;
 using Brivevan.Cs.Plugins.Switch.Components;
-using Brivevan.Cs.Plugins.Zydesk.Switch.Components.OSS;
 using MethodInvoker = System.Windows.Forms.MethodInvoker;
 
 namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
@@ -60,7 +58,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
             RequireFeatureComponent<Config.SwitchConfig, cSwitchConfig>();
             RequireFeatureComponent<AudioConfig, cAudioConfig>();
             // Require higher level components to be loaded before building (constructing) this component
-            RequirePreComponent<Controller.Controller, cController>();
+            RequirePreComponent<Brivevan.Cs.App.Zydesk.Controller.Controller, cController>();
             RequireFeatureComponent<DevicesAdaptor, cDevicesManager>();
             RequireFeatureComponent<IZydeskForm, cIZydeskForm>();
         }
@@ -87,7 +85,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
             // wave on the current playback device.
             InitSoundDevice();
 
-            GetArgument<Controller.Controller>().ApplicationClose += cSound_ApplicationClose;
+            GetArgument<Brivevan.Cs.App.Zydesk.Controller.Controller>().ApplicationClose += cSound_ApplicationClose;
             audioconfig.Ringtone.ringtoneApplied += Ringtone_ringtoneApplied;
             audioconfig.MutePressed += Audioconfig_MutePressed;
 

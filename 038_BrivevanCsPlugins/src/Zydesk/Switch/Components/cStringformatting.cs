@@ -9,6 +9,9 @@ using Brivevan.Cs.App.Zydesk.Features.StringFormatter.Components;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Plugins.Switch.Components;
+using cConfig = Brivevan.Cs.App.Zydesk.Features.StringFormatter.Components.cConfig;
+using Brivevan.Cs.App.Zydesk.Features.Plugins.Components;
+using Features = Brivevan.Cs.App.Zydesk.Features;
 
 namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 {

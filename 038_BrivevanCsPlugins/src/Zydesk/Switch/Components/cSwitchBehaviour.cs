@@ -17,10 +17,9 @@ using Brivevan.Cs.App.Zydesk.Features.Skins.Components;
 using Brivevan.Cs.App.Zydesk.Features.StringFormatter.Components;
 using Brivevan.Cs.App.Zydesk.Features.StringFormatter.Config;
 using Brivevan.Cs.App.Zydesk.Features.User.Components;
-using Brivevan.Cs.App.Zydesk.Features.Windows;
 using Brivevan.Cs.Lib.Controller;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
+using static Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.Form;
@@ -36,6 +35,11 @@ using Brivevan.Cs.Plugins.Switch.Properties;
 using StateMachine;
 using StateMachine.StateMachineEvents;
 using StateMachine.StateMachineHelpers;
+using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
+using LayoutHandler = Brivevan.Cs.Mod.ZydeskUser.LayoutHandler;
+using cConfig = Brivevan.Cs.App.Zydesk.Features.StringFormatter.Components.cConfig;
+using LayoutEventArgs = System.Windows.Forms.LayoutEventArgs;
+using StringFormatter = Brivevan.Cs.App.Zydesk.Features.StringFormatter;
 
 namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 {

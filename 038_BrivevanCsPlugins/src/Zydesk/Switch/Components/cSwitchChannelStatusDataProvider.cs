@@ -14,6 +14,8 @@ using Brivevan.Cs.Plugins.Switch.Components;
 using Brivevan.Cs.Plugins.Switch.Properties;
 using StateMachine;
 using Brivevan.Cs.App.Zydesk.Features.ID.Components;
+using StringFormatter = Brivevan.Cs.App.Zydesk.Features.StringFormatter;
+using cConfig = Brivevan.Cs.App.Zydesk.Features.StringFormatter.Components.cConfig;
 
 namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 {

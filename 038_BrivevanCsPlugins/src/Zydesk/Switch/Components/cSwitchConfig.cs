@@ -21,7 +21,6 @@ using Brivevan.Cs.App.Zydesk.Misc.Component;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Mod.Switch;
-using Brivevan.Cs.Mod.Switch.Configuration;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Plugins.Zydesk.Switch.Config;
 

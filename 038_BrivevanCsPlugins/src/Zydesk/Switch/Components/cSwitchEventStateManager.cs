@@ -3,13 +3,6 @@ using System.Text;
 using Brivevan.Cs.App.Zydesk.Controller;
 using Brivevan.Cs.App.Zydesk;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Campaign.Data;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Campaign;
-using Brivevan.Cs.Plugins.Zydesk.Guest;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Mail.Data;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Mail;
-using Brivevan.Cs.Plugins.Generic.Components.Managers;
-using Brivevan.Cs.Lib.ComponentManager;
 
 namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 {

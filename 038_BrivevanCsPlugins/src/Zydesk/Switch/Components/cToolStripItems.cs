@@ -33,13 +33,15 @@ using Brivevan.Cs.App.Zydesk.Features.Search;
 using Brivevan.Cs.Plugins.Zydesk.Switch.Config;
 using StateMachine;
 using StateMachine.StateMachineHelpers;
-using PhoneAction;
+using static Brivevan.Cs.Plugins.Zydesk.Switch.PhoneAction;
 using Brivevan.Cs.App.Zydesk.Features.Search.Config;
 
 using S = Brivevan.Cs.Plugins.Zydesk.Switch.ToolStripItems;
 using ZC = Brivevan.Cs.App.Zydesk.Features.Configuration;
 using ZO = Brivevan.Cs.App.Zydesk.Features.Operator;
 using ZUser = Brivevan.Cs.Mod.User;
+using Keyboard = Brivevan.Cs.Lib.Windows.Forms.Keyboard;
+using CancelEventArgs = System.ComponentModel.CancelEventArgs;
 
 namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 {

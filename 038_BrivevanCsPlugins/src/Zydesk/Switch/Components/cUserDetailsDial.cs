@@ -13,7 +13,6 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
     using Brivevan.Cs.Lib.Windows.Forms;
     using Brivevan.Cs.Lib.WpfControls;
     using Brivevan.Cs.Mod.Switch;
-    using Brivevan.Cs.Mod.User.Call;
     using Brivevan.Cs.Mod.User;
 
 

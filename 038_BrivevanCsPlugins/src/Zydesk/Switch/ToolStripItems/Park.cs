@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 
 using Brivevan.Cs.Plugins.Switch;
 using Brivevan.Cs.Plugins.Zydesk.Switch.Config;
-using Brivevan.Cs.Lib.Configuration.Config.Loader;
 using Brivevan.Cs.Lib.Controller;
 using Brivevan.Cs.Lib.Windows.Forms;
 

@@ -2,11 +2,11 @@ using System;
 using Brivevan.Cs.Plugins.Switch;
 using Brivevan.Cs.Plugins.Zydesk.Switch.Components;
 using Brivevan.Cs.Plugins.Zydesk.Switch.Config;
-using Brivevan.Cs.Lib.Configuration.Config.Loader;
 using Brivevan.Cs.Lib.Controller;
 using Brivevan.Cs.Lib.Windows.Forms;
 using System.Threading.Tasks;
 using Brivevan.Cs.Lib.Data;
+using Task = System.Threading.Tasks.Task;
 
 namespace Brivevan.Cs.Plugins.Zydesk.Switch.ToolStripItems
 {

@@ -6,18 +6,11 @@ using System.Drawing.Imaging;
 using Brivevan.Cs.Plugins.Switch;
 using Brivevan.Cs.Plugins.Zydesk.Switch.Config;
 using Brivevan.Cs.Lib.Configuration;
-using Brivevan.Cs.Lib.Configuration.Config;
-using Brivevan.Cs.Lib.Configuration.Config.Loader;
-using Brivevan.Cs.Lib.Configuration.Config.Saver;
 using Brivevan.Cs.Lib.Controller;
 using Brivevan.Cs.Lib.Windows;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Lib.Data.DbConvert;
-using Brivevan.Cs.Lib.Data.DbCrypt;
 using Brivevan.Cs.Lib.Data.Sql;
-using Brivevan.Cs.Lib.Data.Sql.Query;
-using Brivevan.Cs.Lib.Data.Sql.Query.Status;
 
 
 namespace Brivevan.Cs.Plugins.Zydesk.Switch.ToolStripItems
@@ -40,8 +33,8 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.ToolStripItems
         { 
             // Both channel and state changes can change whether a voice call is being talked on,
             // so either one re-evaluates the enabled state.
-            statemachine.ChannelsChanged += new EventHandler<StateMachine.StateMachineEvents.ChannelsChangedEventArgs>(OnChannelsChanged);
-            statemachine.StateChanged += new EventHandler<StateMachine.StateMachineEvents.StateChangedEventArgs>(OnStateChanged);
+            statemachine.ChannelsChanged += new System.EventHandler<StateMachine.StateMachineEvents.ChannelsChangedEventArgs>(OnChannelsChanged);
+            statemachine.StateChanged += new System.EventHandler<StateMachine.StateMachineEvents.StateChangedEventArgs>(OnStateChanged);
             newStatemachine = statemachine;
 
             // Recording is started by checking the button; the handler clears Checked again, so

@@ -4,14 +4,12 @@ using System.Threading.Tasks;
 using Brivevan.Cs.Plugins.Switch;
 using Brivevan.Cs.Plugins.Zydesk.Switch.Config;
 using Brivevan.Cs.Lib.Configuration;
-using Brivevan.Cs.Lib.Configuration.Config;
-using Brivevan.Cs.Lib.Configuration.Config.Loader;
-using Brivevan.Cs.Lib.Configuration.Config.Saver;
 using Brivevan.Cs.Lib.Controller;
 using Brivevan.Cs.Lib.Windows;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Net.GateKeeper;
+using Task = System.Threading.Tasks.Task;
 
 
 namespace Brivevan.Cs.Plugins.Zydesk.Switch.ToolStripItems

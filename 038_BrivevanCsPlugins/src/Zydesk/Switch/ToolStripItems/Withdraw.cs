@@ -2,21 +2,15 @@ using System;
 using System.Threading.Tasks;
 
 using Brivevan.Cs.Lib.Configuration;
-using Brivevan.Cs.Lib.Configuration.Config;
-using Brivevan.Cs.Lib.Configuration.Config.Loader;
-using Brivevan.Cs.Lib.Configuration.Config.Saver;
 using Brivevan.Cs.Lib.Controller;
 using Brivevan.Cs.Lib.Data;
-using Brivevan.Cs.Lib.Data.DbConvert;
-using Brivevan.Cs.Lib.Data.DbCrypt;
 using Brivevan.Cs.Lib.Data.Sql;
-using Brivevan.Cs.Lib.Data.Sql.Query;
-using Brivevan.Cs.Lib.Data.Sql.Query.Status;
 using Brivevan.Cs.Lib.Windows;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Plugins.Switch;
 using Brivevan.Cs.Plugins.Zydesk.Switch.Components;
 using Brivevan.Cs.Plugins.Zydesk.Switch.Config;
+using Task = System.Threading.Tasks.Task;
 
 
 namespace Brivevan.Cs.Plugins.Zydesk.Switch.ToolStripItems
