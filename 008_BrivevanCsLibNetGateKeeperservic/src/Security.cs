@@ -32,7 +32,9 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             Supervisor,
             Activity,
             Directory_Management,
-            Unknown
+            Unknown,
+            // name ZyDesk's colleague grid uses for editing a user's directory entry
+            PTM_Provision = Directory_Management
         };
 
         protected override string ServiceName

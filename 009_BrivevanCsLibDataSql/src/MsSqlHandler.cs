@@ -64,7 +64,9 @@ namespace Brivevan.Cs.Lib.Data.Sql {
         public enum ErrorMessage {
             Generic,
             BadLogin,
-            None
+            None,
+            // name ZyDesk's start uses
+            WrongCredentials = BadLogin,
         }
 
         bool disposed;

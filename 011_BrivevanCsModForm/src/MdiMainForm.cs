@@ -242,6 +242,11 @@ namespace Brivevan.Cs.Mod.Form {
 			LayoutMain();
 		}
 
+		public bool ToolStripPanelsAutoScroll {
+			get { return toolStripPanel.AutoScroll; }
+			set { toolStripPanel.AutoScroll = value; }
+		}
+
 		/// <summary>
 		/// Unpins every window of the dock strips and hides it.
 		/// </summary>

@@ -15,7 +15,7 @@ namespace Brivevan.Cs.Lib.Configuration
     /// configuration "a"; a plain name "a" is section "a" of configuration "a". Names and keys
     /// match without regard to case.
     /// </summary>
-    public class ConfReader
+    public partial class ConfReader
     {
         private const string logId = "ConfReader";
 

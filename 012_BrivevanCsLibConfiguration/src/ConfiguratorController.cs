@@ -86,6 +86,12 @@ namespace Brivevan.Cs.Lib.Configuration
                 ShowPage();
         }
 
+        /// <summary>Adds a control to the page of the node's endpoint (see RegisterEndpointNode).</summary>
+        public void RegisterTerminal(TreeNode node, IFormTerminal<TEndpoint> terminal)
+        {
+            RegisterTerminal((TEndpoint)node.Tag, terminal);
+        }
+
         /// <summary>
         /// Removes the pages whose settings this user may not save: those owned by someone else,
         /// unless at the database level (-1) and not above the user's auth level.

@@ -39,6 +39,8 @@ namespace Brivevan.Cs.Mod.Operator
         Supervisor = 7,
         Activity = 8,
         EditUser = 9,
+        // name ZyDesk's group tree uses
+        Users_Edit = EditUser,
 	}
 
     public enum SecurityItemType

@@ -69,7 +69,20 @@ namespace Brivevan.Cs.Mod.Operator
         Resume,
         OffHook,
         Ending,
-        Unknown
+        Unknown,
+        // Line states ZyDesk's screens test that this module does not report, and other names of
+        // the states above that the screens use.
+        Idle,
+        NotRegistered,
+        registeredAndIdle,
+        Recocerablerror,
+        Applied,
+        Hold = OnHold,
+        Connected = Talking,
+        Alerting = Ringing,
+        RingOut = Dialing,
+        OnHoldInactive = OnHold,
+        ToUs = Ringing,
     }
 
     public enum UserServerState

@@ -10,6 +10,8 @@ namespace Brivevan.Cs.Mod.Presence.MobilePresence
         CFU,
         CFB,
         CFNRC,
-        CFNRY
+        CFNRY,
+        // name ZyDesk's mobile presence uses
+        forwarding = CFU,
     }
 }

@@ -13,6 +13,17 @@ namespace Brivevan.Cs.Mod.Presence.MobilePresence
         BusyQueue,
         OnHold,
         DoNotDisturb,
-        Ringing
+        Ringing,
+        // names ZyDesk's mobile presence and incoming-calls window use
+        CallBarged = 8,
+        Talking = 9,
+        SenseGotCallEventButDontKnowAboutThePhoneState = 10,
+        unknown = Unknown,
+        idle = Idle,
+        in_call = Busy,
+        ringing = Ringing,
+        dnd = DoNotDisturb,
+        unreachable = Off,
+        Hold = OnHold,
     }
 }

@@ -12,6 +12,10 @@ namespace Brivevan.Cs.Mod.Presence.MobilePresence
         TELIA_MOBILE_PRESENCE,
         BELVEREX_DK_MOBILE_PRESENCE,
         BELVEREX_NO_MOBILE_PRESENCE,
-        UNKNOWN
+        UNKNOWN,
+        // names ZyDesk's mobile presence uses
+        TDC = TDC_MOBILE_PRESENCE,
+        TELIA = TELIA_MOBILE_PRESENCE,
+        BELVEREX_DK = BELVEREX_DK_MOBILE_PRESENCE,
     }
 }

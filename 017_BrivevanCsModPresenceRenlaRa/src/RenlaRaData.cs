@@ -1038,7 +1038,11 @@ namespace Brivevan.Cs.Mod.Presence.RenlaRa
         DND,
         Away,
         Idle,
-        Offline
+        Offline,
+        // names ZyDesk's mobile presence uses
+        NoAnswer = 6,
+        Active = Idle,
+        DnD = DND,
     }
 
     public enum PresenceProvider

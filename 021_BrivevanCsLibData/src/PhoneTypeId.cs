@@ -17,5 +17,11 @@ namespace Brivevan.Cs.Lib.Data
         Broadworks = 2,
         Cisco = 1,
         None = 0,
+        // names ZyDesk's phone settings use
+        UserSelection = 12,
+        NoPhone = None,
+        SipPhone = SIP,
+        LyncPhone = Lync,
+        BroadToucPhone = BroadTouch,
     }
 }

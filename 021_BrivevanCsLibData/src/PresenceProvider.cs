@@ -62,7 +62,17 @@ namespace Brivevan.Cs.Lib.Data
             Away = 2,
             Busy = 3,
             Unknown = 0,
-            Offline = Unknown
+            Offline = Unknown,
+            // The names the presence columns use.
+            None = Unknown,
+            Undefined = Unknown,
+            Unavailable = Away,
+            unknown = Unknown,
+            none = Unknown,
+            available = Available,
+            present = Available,
+            away = Away,
+            busy = Busy
         }
 
         PresenceStatus status;

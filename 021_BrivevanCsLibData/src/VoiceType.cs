@@ -9,5 +9,8 @@ namespace Brivevan.Cs.Lib.Data
         Asterisk = 1,
         Broadworks = 2,
         Lync = 3,
+        // names ZyDesk's phone settings use
+        Normal = 4,
+        None = Unknown,
     }
 }

@@ -34,7 +34,9 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         /// <summary>
         /// vacation
         /// </summary>
-        Vacation
+        Vacation,
+        // name ZyDesk's calendar week button uses
+        Week = OneWeek,
     }
 
     /// <summary>

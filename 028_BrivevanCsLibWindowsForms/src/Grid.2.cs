@@ -13,7 +13,9 @@ namespace Brivevan.Cs.Lib.Windows.Forms
     {
         Fill,
         Border,
-        None
+        None,
+        // name ZyDesk's skins use
+        none = None,
     }
 
     /// <summary>
@@ -36,7 +38,11 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         EventsLocked,
         Normal = Unlocked,
         Continuous = Unlocked,
-        LayoutHandlerLoading = EventsLocked
+        LayoutHandlerLoading = EventsLocked,
+        // modes ZyDesk's search and Gantt binder set; this source treats them like Normal
+        Single = Unlocked,
+        Multi = Unlocked,
+        AddRemove = Unlocked,
     }
 
     public delegate void GridColumnEventHandler<T>(object sender, GridColumnEventArgs<T> e);

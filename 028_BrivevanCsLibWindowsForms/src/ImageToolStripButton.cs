@@ -17,6 +17,11 @@ namespace Brivevan.Cs.Lib.Windows.Forms
 
         public int TextPadding { get; set; }
 
+        /// <summary>
+        /// The button's shortcut text.
+        /// </summary>
+        public string Info { get; set; }
+
         public Image BaseBackgroundImage { get; private set; }
 
         public void Set(Color foreColor, Image image, Image background)

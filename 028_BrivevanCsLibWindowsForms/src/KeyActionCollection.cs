@@ -10,7 +10,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
     /// <summary>
     /// ActiveForm is value 0, the default of an unset field.
     /// </summary>
-    public enum KeyActionCollectionValid { ActiveForm, Allways, Never, ZyDeskFocus = ActiveForm }
+    public enum KeyActionCollectionValid { ActiveForm, Allways, Never, ZyDeskFocus = ActiveForm, WhenLoggedInAndConnectedImpliesConnected = Allways }
     #endregion
 
     /// <summary>

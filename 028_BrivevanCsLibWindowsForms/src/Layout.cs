@@ -53,7 +53,22 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         /// <summary>
         /// Child windows: docking, the step LoadState reports for Second.
         /// </summary>
-        Form = Second
+        Form = Second,
+        // The families ZyDesk's windows, grid columns and tool strip buttons name.
+        ZyDesk = Second,
+        Gant = Fourth,
+        Gantt = Fourth,
+        MainGantt = Fourth,
+        Time = Fourth,
+        Available = Fourth,
+        GROUPTREE_SIZE = Fourth,
+        Button = Fifth,
+        // The families the switch plug-in (038) names: its windows, the contact-centre form's snapping,
+        // the last-links grid columns and its tool strip buttons.
+        Window = Second,
+        SpecialUI_Instance = Sixth,
+        SpecialUI_1 = Fourth,
+        Application_V03 = Fifth
     }
 
     public delegate void LayoutEventHandler(object sender, LayoutEventArgs e);

@@ -14,7 +14,9 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         public enum LayoutsetType
         {
             Main,
-            View
+            View,
+            // name ZyDesk's layout handler uses
+            LAYOUT = Main,
         }
 
         public delegate IEnumerable<ILayoutItem> LayoutsetItemsHandlerReader(Layoutset set);

@@ -388,6 +388,8 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         public bool ResizableBottom { get; set; }
         public bool ResizableLeft { get; set; }
         public bool ResizableRight { get; set; }
+        public bool ResizableTopWithoutCorner { get; set; }
+        public bool ResizableBottomWithoutCorner { get; set; }
 
         /// <summary>
         /// Typed keys may be redirected to a search box while this form is active.
@@ -721,6 +723,15 @@ namespace Brivevan.Cs.Lib.Windows.Forms
                     OnUndockedWithMouseOnHeader(EventArgs.Empty);
                 return;
             }
+            HandleHeaderMove(e);
+        }
+
+        /// <summary>
+        /// Moves the free form by the header drag, snapping to the screen edges when that is on;
+        /// a form that snaps to other forms overrides it.
+        /// </summary>
+        protected virtual void HandleHeaderMove(FixPointEventArgs e)
+        {
             if (WindowState != FormWindowState.Normal)
                 return;
             Location = new Point(Left + e.Dx, Top + e.Dy);
@@ -792,9 +803,9 @@ namespace Brivevan.Cs.Lib.Windows.Forms
                 b = new Rectangle(b.X + e.Dx, b.Y, b.Width - e.Dx, b.Height);
             if (right && ResizableRight)
                 b.Width += e.Dx;
-            if (top && ResizableTop && b.Height - e.Dy >= MinimumSize.Height)
+            if (top && (ResizableTop || ResizableTopWithoutCorner && sender == topBorder) && b.Height - e.Dy >= MinimumSize.Height)
                 b = new Rectangle(b.X, b.Y + e.Dy, b.Width, b.Height - e.Dy);
-            if (bottom && ResizableBottom)
+            if (bottom && (ResizableBottom || ResizableBottomWithoutCorner && sender == bottomBorder))
                 b.Height += e.Dy;
             Bounds = b;
         }

@@ -62,6 +62,14 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             Middle = 3,
             Upper = 4,
             Top = 5,
+            // names ZyDesk's tray items use (exit last)
+            L_5 = Top,
+            L_4 = Upper,
+            Status = Upper,
+            Default = Middle,
+            Info = Middle,
+            System = Lower,
+            system = Bottom,
         }
 
         #endregion

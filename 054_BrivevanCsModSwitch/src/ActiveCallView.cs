@@ -136,15 +136,17 @@ namespace Brivevan.Cs.Mod.Switch
         public string ResetCallerIdText { get; set; } = "";
         public bool ShowChangeCallerIdLink { get; set; }
         public bool ShowResetCallerIdLink { get; set; }
+        public System.Drawing.Color CallerIdTextColor { get; set; } = System.Drawing.SystemColors.ControlText;
 
         /// <summary>
-        /// Shows the queue caller id texts and links as last set.
+        /// Shows the queue caller id texts, their colour and the links as last set.
         /// </summary>
         public void PushUpdateQueueCallerId()
         {
             RunOnUi(() =>
             {
                 queueInformationLabel.Text = string.IsNullOrEmpty(QueueInformationText) ? "" : MakeOutgoingCallAsText + " " + QueueInformationText;
+                queueInformationLabel.ForeColor = CallerIdTextColor;
                 changeCallerIdLink.Text = ChangeCallerIdLinkText;
                 changeCallerIdLink.Visible = ShowChangeCallerIdLink;
                 resetCallerIdLink.Text = ResetCallerIdText;

@@ -26,7 +26,7 @@ namespace Brivevan.Cs.Mod.Switch {
 
     public enum ConnectionState { DisConnected, Connected, Unavailable }
 
-    public enum GUILevel { Normal = 0, Admin = 1, }
+    public enum GUILevel { Normal = 0, Admin = 1, Operator = Normal, }
 
     /// <summary>
     /// Explicit values that may be stored or sent elsewhere: Secondary is 0, Backup is negative,

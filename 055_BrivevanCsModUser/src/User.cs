@@ -1299,7 +1299,9 @@ namespace Brivevan.Cs.Mod.User
 			OrganizationDn,
 			ShortPhoneNumber,
 			LyncNumber,
-			LyncSipUri
+			LyncSipUri,
+			// property ZyDesk's custom presence reads
+			extensionNumber = 29,
 		}
 	}
 }

@@ -134,6 +134,13 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             DIRECT_TALKING,
             NACW,
             Redirected,
+            OutboundBusy,
+            onhold,
+            concluding,
+            end,
+            selected,
+            inbound,
+            unreachable,
             Available = Idle,
             Wrapup = WrapUp,
             wrapUp = WrapUp,
@@ -142,7 +149,13 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             NOT_READY = NotReady,
             READY = Ready,
             UNAVAILABLE = Unavailable,
-            WRAPUP = WrapUp
+            WRAPUP = WrapUp,
+            // names the switch plug-in (038) uses
+            active = Active,
+            busy = Busy,
+            ready = Ready,
+            talking = TALKING,
+            hold = onhold
         }
         public enum ChannelResult
         {
@@ -282,11 +295,18 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             Enterprise,
             RepeatLeast,
             Simultaneous,
+            Poll,
+            CallCenter,
+            ServiceCenter,
             REPEAT_LEAST = RepeatLeast,
             SIMULTANEOUS = Simultaneous,
             // names the switch views (054) use
             Desktop_auto = Automatic,
-            Desktop_manual = Manual
+            Desktop_manual = Manual,
+            // names the switch plug-in (038) uses
+            automatic = Automatic,
+            manual = Manual,
+            Automated = Automatic
         }
         public enum HistoricalState
         {
@@ -420,7 +440,15 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             AgentDesktop,
             Presence,
             // the contact-centre panel (054) names the Lync voicemail target so
-            LyncVoicemail = Lync
+            LyncVoicemail = Lync,
+            // names the switch plug-in (038) uses
+            Cucm = OfficePhoneCucm,
+            BroadWorks = OfficePhoneBroadWorks,
+            Office = OfficePhone,
+            Mobile = MobilePhone,
+            VoicemailLync = LyncVoicemail,
+            VoicemailBroadworks = OfficePhoneBroadWorks,
+            WORK = OfficePhone
         }
         public enum SubscriptionType
         {
@@ -465,13 +493,28 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             NotLoggedIn,
             ManuelLogout,
             Closed,
+            Away,
             Notready = NotReady,
             LoggedIn = Active,
             LoggedInStandby = Standby,
             LoggedOut = LoggedOff,
             Logout = LoggedOff,
             NEUTRAL = Neutral,
-            UNKNOWN = Unknown
+            UNKNOWN = Unknown,
+            // names the switch plug-in (038) uses
+            active = Active,
+            inactive = Inactive,
+            standby = Standby,
+            available = Available,
+            notavailable = Unavailable,
+            away = Away,
+            Busy = Inactive,
+            busynotready = Busy,
+            breaknotready = Break,
+            supervisor = Monitor,
+            Prepaid = Standby,
+            InactivePressToStart = Inactive,
+            InactiveStopPressed = Inactive
         }
         #endregion
     }

@@ -20,6 +20,11 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Data
         Ringing = Alerting,
         Calling = Dialing,
         TwoSidedCall = Talking,
-        OnHoldCall = Held
+        OnHoldCall = Held,
+        // names ZyDesk's call actions use
+        CALLSTATE_Idle = NotInUse,
+        CALLSTATE_Ringing = Alerting,
+        CALLSTATE_Talking = Talking,
+        CALLSTATE_Held = Held,
     }
 }

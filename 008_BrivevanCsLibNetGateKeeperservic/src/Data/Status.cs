@@ -58,7 +58,17 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Data
             WorkFromHome,
             DND = DoNotDisturb,
             On_The_Phone = OnThePhone,
-            Work_From_Home = WorkFromHome
+            Work_From_Home = WorkFromHome,
+            // names ZyDesk's Jabber screens use
+            CONNECTING = 21,
+            BUSY_DND = 22,
+            BUSY_IDLE = 23,
+            NONE = Unknown,
+            OFFLINE = Offline,
+            ONLINE_DND = DoNotDisturb,
+            ONLINE_AWAY = Away,
+            ONLINE_XA = ExtendedAway,
+            ONLINE_FFC = Chat,
         }
 
         public enum LyncStatus
@@ -74,7 +84,23 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Data
             Other,
             BeRightBack,
             Forwarded,
-            ForwardedPermanent
+            ForwardedPermanent,
+            // names ZyDesk's Lync screens use
+            Gone = 12,
+            InActiveCall = 13,
+            InConferenceCall = 14,
+            NONE = Unknown,
+            ONLINE = Available,
+            AWAY = Away,
+            BUSY = Busy,
+            DND = DoNotDisturb,
+            INACTIVE = Inactive,
+            BUSY_IN_ACTIVE = BusyInactive,
+            OFFLINE = Offline,
+            OTHER = Other,
+            OUT_TO_LUNCH = BeRightBack,
+            FORWARD = Forwarded,
+            FORWARD_PERMANENT = ForwardedPermanent,
         }
 
         /// <summary>
@@ -98,7 +124,18 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Data
             Undefined,
             Available = Active,
             AvailableMobile = ActiveMobile,
-            DoNotDisturb = Dnd
+            DoNotDisturb = Dnd,
+            // names ZyDesk's Sametime screens use
+            Closed = 13,
+            EndConversation = 14,
+            Busy = 15,
+            Error = 16,
+            Idle = 17,
+            In_meeting = 18,
+            Reserved = 19,
+            Meeting = InMeeting,
+            Online = Active,
+            DND = Dnd,
         }
 
         public enum SutStatus
@@ -109,7 +146,19 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Data
             Dnd,
             NotSutUser,
             NotDefined,
-            Other
+            Other,
+            // names ZyDesk's Sametime screens use
+            Away = 7,
+            InMeeting = 8,
+            IvrHold = 9,
+            NoPhone = 10,
+            NotSubscribed = 11,
+            PhoneError = 12,
+            Reserved = 13,
+            Unkonwn = Unknown,
+            DontDisturb = Dnd,
+            PhoneBusy = Busy,
+            PhoneDND = Dnd,
         }
 
         public enum UnifiedAgentState

@@ -7,6 +7,10 @@ namespace Brivevan.Cs.Mod.Operator.PBX
     {
         Available,
         Offline,
-        ServiceNotAvailable
+        ServiceNotAvailable,
+        // names ZyDesk's hunt group form uses
+        loggin = Available,
+        loggout = Offline,
+        unavailable = ServiceNotAvailable,
     }
 }

@@ -14,6 +14,17 @@ namespace Brivevan.Cs.Mod.Operator.PBX
         None,
         Dtag,
         Siemens,
-        Alcatel
+        Alcatel,
+        // PBX kinds ZyDesk's user columns and settings name (Auto: detect from the user's data)
+        Unknown = 10,
+        ZPieNet = 11,
+        Asterisk = 12,
+        Auto = 13,
+        Xpbx = 14,
+        BellecomNet = 15,
+        Panasonic = 16,
+        BroadWorks = Broadworks,
+        CiscoUCM = CUCM,
+        Ocs = LYNC,
     }
 }

@@ -12,5 +12,15 @@ namespace Brivevan.Cs.Lib.Data.Device
         Unknown = 4,
         HEADNET = 5,
         Other = 6,
+        // names ZyDesk's screens use
+        OfficePhone = 7,
+        SoftClient = 8,
+        Cel = 9,
+        MobilePhone = 10,
+        IP = 11,
+        SipPhonenumber = 12,
+        // the switch's number formatting (038) names the SIP user agent so
+        UA = 13,
+        NONE = Unknown,
     }
 }

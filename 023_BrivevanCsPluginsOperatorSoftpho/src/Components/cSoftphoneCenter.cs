@@ -180,7 +180,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
             softphoneController.Open();
 
             LicenseModuleMapProvider lmmp = GetArgument<LicenseModuleMapProvider>();
-            callRecorderLicense = lmmp.HasModule(FeatureModule.OptionalRecording);
+            callRecorderLicense = lmmp.HasModule(FeatureModule.Operator_Softphone_Record);
             if (!callRecorderLicense) {
                 Log.LogOkLowLevel(logId, string.Format("Operator Softphone Call Recorder not loaded: Operator_Softphone_Record license = {0}", callRecorderLicense));
             }
@@ -358,7 +358,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
             string param;
             // Spaces are removed only when a user is selected and the lookup succeeded; any other
             // target number goes into the field unchanged.
-            if (targethandler.GetTarget(ref number, ref name, ref company, out type, out param, true) && !string.IsNullOrEmpty(number) && targethandler.SelectedUser != null) {
+            if (targethandler.GetTarget(out number, out name, out company, out type, out param, true) && !string.IsNullOrEmpty(number) && targethandler.SelectedUser != null) {
                 number = number.Replace(" ", "");
             }
             softphoneCenter.SetTextBoxTextBoxDial(number);

@@ -89,8 +89,8 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components
             get
             {
                 bool docked = GetArgument<OperatorConfig>().SoftphoneConfig.Docked;
-                bool isOperator = GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.OPERATOR);
-                bool hasLicense = GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.SIPEK);
+                bool isOperator = GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.Operator_Target);
+                bool hasLicense = GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.Operator_Softphone);
                 bool show = isOperator && hasLicense && docked;
                 Log.LogOkLowLevel(logId, string.Format("AbortInit, show = {0}, docked = {1}, isOperator = {2}, has license = {3}", show, docked, isOperator, hasLicense ));
                 return !show;

@@ -82,7 +82,7 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
         list.Add(_devicesMenuGroup);
 
         // Menus
-        _mainForm.RegisterToolStripMenuItems(MenuStripPath.UserMenu, list, MenuStripItemPosition.Top);
+        _mainForm.RegisterToolStripMenuItems(MenuStripPath.UserMenu, list, MenuStripItemPosition.TOP);
 
         // Menu des devices
         _devicesMenuGroup.DropDown.Items.Add(new ExtendedToolStripMenuItem("actions_devices_list_nodevice", _langConf.EntryString(LanguageIdentifiers.cmnu_NoDevices, "No device found")));

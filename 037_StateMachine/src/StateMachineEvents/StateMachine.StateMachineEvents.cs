@@ -17,10 +17,14 @@ namespace StateMachine.StateMachineEvents
         Added,
         Updated,
         Removed,
+        // the switch plug-in (038) names this one too
+        Set,
         // names the switch views (054) use
         New = Added,
         Changed = Updated,
         RemovedFromActive = Removed,
+        // name ZyDesk's auto search uses
+        Update = Updated,
     }
 
     public enum QueueEventType

@@ -1,3 +1,4 @@
+using Sipek.Common.CallControl;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -243,7 +244,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Configuration
         string deviceName = "";
 
         capture_list.Clear();
-        cdMan.PjsipAudio.GetCaptureDeviceList(ref capture_list);
+        cdMan.PjsipAudio.GetCaptureDeviceList(out capture_list);
 
         if (capture_list.Count > 0)
         {
@@ -257,7 +258,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Configuration
           List<string> playback_list = new List<string>();
 
           playback_list.Clear();
-          cdMan.PjsipAudio.GetPlaybackDeviceList(ref playback_list);
+          cdMan.PjsipAudio.GetPlaybackDeviceList(out playback_list);
           playback_device.SetItems(playback_list);
           getSelectedDevice(ConfigIDs.device_playback_device_name, out deviceName);
           playback_device.Value = deviceName;
@@ -297,7 +298,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Configuration
       int playbackDeviceIx = 0;
       int statusCode = 0;
 
-      statusCode = cdMan.PjsipAudio.GetSoundDevices(ref playbackDeviceIx, ref captureDeviceIx);
+      statusCode = cdMan.PjsipAudio.GetSoundDevices(out playbackDeviceIx, out captureDeviceIx);
       string DeviceDrv = "";
       int inputChWanted = 0;
 
@@ -305,8 +306,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.Configuration
       {
         // Name variables are crossed here and crossed back at the assignments below, so the
         // capture index's name ends up in Device_Capture_Device_Name.
-        statusCode |= cdMan.PjsipAudio.GetDeviceInfo(playbackDeviceIx, ref DeviceDrv, ref captureDeviceName, ref inputChWanted);
-        statusCode |= cdMan.PjsipAudio.GetDeviceInfo(captureDeviceIx, ref DeviceDrv, ref playbackDeviceName, ref inputChWanted);
+        statusCode |= cdMan.PjsipAudio.GetDeviceInfo(playbackDeviceIx, out DeviceDrv, out captureDeviceName, out inputChWanted);
+        statusCode |= cdMan.PjsipAudio.GetDeviceInfo(captureDeviceIx, out DeviceDrv, out playbackDeviceName, out inputChWanted);
         if (statusCode == 0)
         {
           miscdata.Device_Capture_Device_Name = playbackDeviceName;
@@ -349,8 +350,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.Configuration
       CdeviceManager cdMan = CdeviceManager.Instance;
       int playbackDeviceIx = 0;
       int captureDeviceIx = 0;
-      statusCode |= cdMan.PjsipAudio.GetDeviceIndex(captureDeviceName, ref captureDeviceIx);
-      statusCode |= cdMan.PjsipAudio.GetDeviceIndex(playbackDevicename, ref playbackDeviceIx);
+      statusCode |= cdMan.PjsipAudio.GetDeviceIndex(captureDeviceName, out captureDeviceIx);
+      statusCode |= cdMan.PjsipAudio.GetDeviceIndex(playbackDevicename, out playbackDeviceIx);
       if (statusCode == 0)
       {
         statusCode |= cdMan.SetSoundDevices(playbackDeviceIx, captureDeviceIx);

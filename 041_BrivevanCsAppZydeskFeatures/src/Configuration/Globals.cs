@@ -48,6 +48,23 @@ namespace Brivevan.Cs.App.Zydesk.Features.Configuration
 			);
 
 		/// <summary>
+		/// The named form the database reader builds the globals with. The queue manager takes the
+		/// AMI proxy fields, the headset mute keeps holding the call (as in Empty), and
+		/// usePjsipTransport has no field here.
+		/// </summary>
+		internal Globals(string softphoneServerIp, int softphoneServerPort, string softphoneOutboundProxy, string queueManagerIp, int queueManagerPort,
+			string internTrunk, string externTrunk, string lyncVmTrunk, string internPrefix, string externPrefix,
+			bool internAlwaysUseANumber, bool externAlwaysUseANumber, string dialLanguage, string dialMoH, string softphoneServerTransport,
+			bool? usePjsipTransport, string personalQueue, string personalQueueNumber, bool redirectPersonal, int siptrunkModeId,
+			string emailSignature, string chatDisplayname, bool overrideSmsText, string smsOverrideText, int maxCbPostpones)
+			: this(softphoneServerIp, softphoneServerPort, softphoneOutboundProxy, queueManagerIp, queueManagerPort,
+				internTrunk, externTrunk, lyncVmTrunk, internPrefix, externPrefix, internAlwaysUseANumber, externAlwaysUseANumber,
+				dialLanguage, dialMoH, softphoneServerTransport, true, personalQueue, personalQueueNumber, redirectPersonal,
+				siptrunkModeId, emailSignature, chatDisplayname, overrideSmsText, smsOverrideText, maxCbPostpones)
+		{
+		}
+
+		/// <summary>
 		/// Arguments are positional and many share a type, so a swapped pair of strings or bools
 		/// compiles silently; keep call sites in this exact order.
 		/// </summary>

@@ -7,6 +7,7 @@ using Brivevan.Cs.Mod.ZydeskUser;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Language
 {
+    using File = System.IO.File;
     /// <summary>
     /// User control listing the language packs of the handler, with a context menu to import,
     /// export and remove them; it reloads whenever the handler raises Update.

@@ -65,11 +65,11 @@ namespace Brivevan.Cs.App.Zydesk.Features.License
             // Keys must match a profile's ModuleName exactly, including case. Calling ConstructMap
             // a second time throws on the duplicate keys.
             licenseProfileMap.Add("Operator_Target", LicenseProfile.Operator);
-            licenseProfileMap.Add("ContactCenter_Target", LicenseProfile.ContactCenter);
-            licenseProfileMap.Add("ServiceCenter_Target", LicenseProfile.ServiceCenter);
+            licenseProfileMap.Add("ContactCenter_Target", LicenseProfile.Contact_Center);
+            licenseProfileMap.Add("ServiceCenter_Target", LicenseProfile.Service_Center);
             licenseProfileMap.Add("Switch_Target", LicenseProfile.Switch);
             licenseProfileMap.Add("Time_Target", LicenseProfile.Time);
-            licenseProfileMap.Add("CallAction_All", LicenseProfile.CallAction);
+            licenseProfileMap.Add("CallAction_All", LicenseProfile.Call_Action);
         }
 
         public List<LicenseProfile> GetLicenseProfile()
@@ -90,9 +90,9 @@ namespace Brivevan.Cs.App.Zydesk.Features.License
                     {
                         licenseProfile.Add(this.licenseProfileMap[licenseProfileString]);
                         // Add profile license for CallAction (even if this doesn't exist)
-                        if (this.licenseProfileMap[licenseProfileString] != LicenseProfile.CallAction && profile.HasCallAction)
+                        if (this.licenseProfileMap[licenseProfileString] != LicenseProfile.Call_Action && profile.HasCallAction)
                         {
-                            licenseProfile.Add(LicenseProfile.CallAction);
+                            licenseProfile.Add(LicenseProfile.Call_Action);
                         }
                     }
                     done = true;

@@ -11,6 +11,7 @@ using Brivevan.Cs.Mod.ZydeskUser;
 
 namespace Brivevan.Cs.App.Zydesk.Features.LoginForm
 {
+    using File = System.IO.File;
     /// <summary>
     /// Test helper that writes one fixed file_store blob to the temp folder.
     /// </summary>

@@ -12,6 +12,7 @@ using Brivevan.Cs.App.Zydesk.Misc;
 
 namespace Brivevan.Cs.App.Zydesk.Features.LoginForm
 {
+    using File = System.IO.File;
     /// <summary>
     /// Asks AutoUpdate.exe, in mode 0, whether this client may run or should update. The answer is
     /// given through UpdateAvailable, ForceUpdate and the finished event.

@@ -62,7 +62,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.LoginForm
                     // If several rows match, only the first one is used.
                     mdata.AutoUpdate_Version_DB = zydbVersion[0].ToString();
                 }
-                string[] interfaces = confreader.GetInterfacesConfig();
+                var interfaces = confreader.GetInterfacesConfig();
                 string path =
                     interfaces[ConfInterfaces.zyDeskUpdate];
                 mdata.AutoUpdate_Path = path;

@@ -15,6 +15,7 @@ using System.Reflection;
 
 namespace Brivevan.Cs.App.Zydesk.Features.LoginForm
 {
+    using File = System.IO.File;
     public class AutoupdateRun
     {
         private AutoupdatePreRun preRun;

@@ -8,6 +8,7 @@ using Ionic.Zip;
 
 namespace Brivevan.Cs.App.Zydesk.Features.MailSend
 {
+    using File = System.IO.File;
     /// <summary>
     /// Zips the application data folder and sends it as an error report
     /// </summary>

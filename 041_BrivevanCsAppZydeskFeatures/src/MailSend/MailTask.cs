@@ -108,7 +108,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.MailSend
 					string tempString = "";
 					// Details are appended only when an error code is set; otherwise the user sees
 					// just the localized text.
-					if (mailStatus.ErrorCode != ErrorCode.None)
+					if (mailStatus.ErrorCode != Error.Code.None)
 					{
 						tempString = Environment.NewLine + "Code: " + mailStatus.ErrorCode.ToString();
 						if (!string.IsNullOrEmpty(mailStatus.Message))

@@ -113,9 +113,9 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm
                     {
                         this.height = 600;
                     }
-                    if(Data.EnumMap<FormWindowState>.IsDefined(split[4]))
+                    if(Brivevan.Cs.Lib.Data.EnumMap<FormWindowState>.IsDefined(split[4]))
                     {
-                        this.windowstate = Data.EnumMap<FormWindowState>.Get(split[4]);
+                        this.windowstate = Brivevan.Cs.Lib.Data.EnumMap<FormWindowState>.Get(split[4]);
                     }
                     else
                     {

@@ -26,6 +26,7 @@ using Brivevan.Cs.App.Zydesk.Features.Layout;
 
 namespace Brivevan.Cs.App.Zydesk.Features.MainForm
 {
+    using LayoutEventHandler = System.Windows.Forms.LayoutEventHandler;
     using LayoutEventArgs = System.Windows.Forms.LayoutEventArgs;
     public class ZydeskForm : MdiMainForm, IZydeskForm, ILayoutItem, IComparable<ILayoutItem>
     {

@@ -8,6 +8,7 @@ using GkSecurity = Brivevan.Cs.Lib.Net.GateKeeper.services.Security;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Operator
 {
+    using GateKeeper = Brivevan.Cs.Lib.Net.GateKeeper.GateKeeper;
     /// <summary>
     /// The operator's rights on colleagues' lines, as the GateKeeper security service grants them.
     /// The synchronous questions answer from the last reply for that user and aspect and ask the

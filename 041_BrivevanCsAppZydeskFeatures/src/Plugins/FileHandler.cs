@@ -4,6 +4,7 @@ using Brivevan.Cs.Lib.Data;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Plugins
 {
+    using File = System.IO.File;
     public static class FileHandler
     {
         /// <summary>

@@ -65,13 +65,13 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
             PresenceInfo info = new PresenceInfo(PresenceInfo.PresenceStatus.Unknown, "");
             switch (status.Status)
             {
-                case Brivevan.Cs.Mod.Presence.Presence.JABBER.JABBERStatus.ONLINE:
+                case JABBERStatus.ONLINE:
                     info = new PresenceInfo(PresenceInfo.PresenceStatus.Available, status.Note);
                     break;
-                case Brivevan.Cs.Mod.Presence.Presence.JABBER.JABBERStatus.AWAY:
+                case JABBERStatus.AWAY:
                     info = new PresenceInfo(PresenceInfo.PresenceStatus.Away, status.Note);
                     break;
-                case Brivevan.Cs.Mod.Presence.Presence.JABBER.JABBERStatus.DND:
+                case JABBERStatus.DND:
                     info = new PresenceInfo(PresenceInfo.PresenceStatus.Busy, status.Note);
                     break;
             }

@@ -6,6 +6,7 @@ using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence
 {
+    using Lync = Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Lync;
     using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Unified-communications column for one person, also used by callers to check forwarding

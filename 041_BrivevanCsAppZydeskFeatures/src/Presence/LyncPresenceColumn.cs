@@ -8,6 +8,7 @@ using Brivevan.Cs.Lib.Data;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence
 {
+    using Lync = Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Lync;
     using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Icon-only presence column; the header text is hidden, and double-clicking starts a call to

@@ -10,6 +10,7 @@ using System.Text;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence
 {
+    using Lync = Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Lync;
     /// <summary>
     /// Paints the unified-communications presence icon and a multi-line tooltip with status,
     /// activity, duration, note, IP number, location and forward target.

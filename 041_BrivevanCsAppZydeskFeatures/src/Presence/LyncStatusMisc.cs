@@ -6,6 +6,7 @@ using GateKeeperLyncStatus = Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Status
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence
 {
+    using Lync = Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Lync;
 	/// <summary>
 	/// Turns presence values into display text in the configured language.
 	/// </summary>

@@ -11,6 +11,7 @@ using StatusValue = Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Status.StatusVa
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence
 {
+    using Mobile = Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Mobile;
     /// <summary>
     /// Draws a mobile phone's state as a centred 16-pixel icon with a roaming overlay, and sets the
     /// matching tooltip.

@@ -7,6 +7,8 @@ using Brivevan.Cs.Mod.Presence.RenlaRa;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence
 {
+    using ForwardStateData = Brivevan.Cs.Mod.Presence.RenlaRa.ForwardStateData;
+    using LocationData = Brivevan.Cs.Mod.Presence.RenlaRa.LocationData;
     /// <summary>
     /// Subscribes to mobile presence by phone number; every key, including the own number, passes
     /// through PreparePhonenumber so incoming event ids and grid rows match.

@@ -60,16 +60,16 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
             PresenceInfo info = new PresenceInfo(PresenceInfo.PresenceStatus.Unknown, "");
             switch (status.Status)
             {
-                case Brivevan.Cs.Mod.Presence.Presence.SAMETIME.STStatus.ACTIVE:
-                case Brivevan.Cs.Mod.Presence.Presence.SAMETIME.STStatus.ACTIVE_MOBILE:
-                case Brivevan.Cs.Mod.Presence.Presence.SAMETIME.STStatus.DONTCARE:
+                case STStatus.ACTIVE:
+                case STStatus.ACTIVE_MOBILE:
+                case STStatus.DONTCARE:
                     info = new PresenceInfo(PresenceInfo.PresenceStatus.Available, status.Msg);
                     break;
-                case Brivevan.Cs.Mod.Presence.Presence.SAMETIME.STStatus.AWAY:
+                case STStatus.AWAY:
                     info = new PresenceInfo(PresenceInfo.PresenceStatus.Away, status.Msg);
                     break;
-                case Brivevan.Cs.Mod.Presence.Presence.SAMETIME.STStatus.IN_MEETING:
-                case Brivevan.Cs.Mod.Presence.Presence.SAMETIME.STStatus.DND:
+                case STStatus.IN_MEETING:
+                case STStatus.DND:
                     info = new PresenceInfo(PresenceInfo.PresenceStatus.Busy, status.Msg);
                     break;
             }

@@ -1,5 +1,6 @@
 namespace Brivevan.Cs.App.Zydesk.Features.Search
 {
+    using Controller = Brivevan.Cs.App.Zydesk.Controller.Controller;
 	#region References
 	using System;
 	using System.Collections.Generic;
@@ -507,7 +508,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Search
             this.searchClearHover = new GScaleIcon(Resources.search_clear_enabled).AddGamma(0.7).Bitmap;
             this.searchHover = new GScaleIcon(Resources.search_enabled).AddGamma(0.7).Bitmap;
             
-            this.searchhandler.SearchPerformed += new EventHandler<SearchEventArgs<string, SearchIdentifiers>>(searchhandler_SearchPerformed);
+            this.searchhandler.SearchPerformed += new System.EventHandler<SearchEventArgs<string, SearchIdentifiers>>(searchhandler_SearchPerformed);
 
 			Localize(langconfig);
 

@@ -43,6 +43,13 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time
         public Color MajorLineColor { get; set; }
         public Color TimeLineColor { get; set; }
 
+        /// <summary>Font of the subject text; the grid's font when the skin sets none.</summary>
+        public Font ItemSubjectFont { get; set; }
+        /// <summary>Vertical offset of the subject text inside an item, in pixels.</summary>
+        public int ItemSubjectOffsetY { get; set; }
+        /// <summary>Share of the row height the items take (skin value, 1 = whole row).</summary>
+        public float CalendarItemHeight { get; set; } = 1f;
+
         /// <summary>Width of the time column on a printed page.</summary>
         public int TimeWidth { get { return 40; } }
 
@@ -214,6 +221,25 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time
                 PaintItems(user, g, area, font);
         }
 
+        /// <summary>
+        /// X position of t in a band of the given width that spans displayBegin to displayEnd,
+        /// clamped to the band.
+        /// </summary>
+        public static int ToX(DateTime t, DateTime displayBegin, DateTime displayEnd, int width)
+        {
+            double span = (displayEnd - displayBegin).TotalMinutes;
+            if (span <= 0)
+                return 0;
+            double minutes = Math.Max(0, Math.Min(span, (t - displayBegin).TotalMinutes));
+            return (int)(width * minutes / span);
+        }
+
+        /// <summary>Width of the time from begin to end in the same band.</summary>
+        public static int ToDX(DateTime begin, DateTime end, DateTime displayBegin, DateTime displayEnd, int width)
+        {
+            return ToX(end, displayBegin, displayEnd, width) - ToX(begin, displayBegin, displayEnd, width);
+        }
+
         private Rectangle DayRectangle(Rectangle r, int index)
         {
             int x = r.X;
@@ -245,7 +271,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time
                     int right = item.PeriodEnd > end ? day.Right : XOf(day, item.PeriodEnd);
                     int size = Math.Max(1, item.GroupSize);
                     int number = Math.Max(1, Math.Min(item.GroupNumber, size));
-                    int h = Math.Max(1, (r.Height - 2) / size);
+                    int h = Math.Max(1, (int)((r.Height - 2) * Math.Max(0.1f, Math.Min(1f, CalendarItemHeight))) / size);
                     Rectangle rect = new Rectangle(left, r.Y + 1 + (number - 1) * h, Math.Max(1, right - left), h);
                     ColorTemplate template = colors.Match(item);
                     Color back = template != null ? template.BackColor : colors.NoMatchBackColor;
@@ -257,7 +283,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time
                     g.DrawRectangle(Pens.Gray, rect);
                     if (PaintSubject && !string.IsNullOrEmpty(item.Subject) && rect.Width > 10)
                         using (Brush fb = new SolidBrush(fore))
-                            g.DrawString(item.Subject, font, fb, rect, new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter });
+                            g.DrawString(item.Subject, ItemSubjectFont ?? font, fb, new Rectangle(rect.X, rect.Y + ItemSubjectOffsetY, rect.Width, rect.Height), new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter });
                 }
             }
         }

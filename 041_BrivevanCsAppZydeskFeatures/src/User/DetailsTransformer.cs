@@ -50,6 +50,11 @@ namespace Brivevan.Cs.App.Zydesk.Features.User
         public Brivevan.Cs.Lib.Data.StringFormatter PhonenumberFormatter { get; set; }
 
         /// <summary>
+        /// Names the alternative contact of a colleague.
+        /// </summary>
+        public Mod.User.UserBaseProvider UserBaseProvider { get; set; }
+
+        /// <summary>
         /// The manager of a colleague, when the display knows one.
         /// </summary>
         public Func<User, string> ManagedBy { get; set; }
@@ -206,7 +211,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.User
                 case DetailTypes.keywordsAD: return u.UserAlt.UsrDescription;
                 case DetailTypes.note: return u.UserAlt.Text;
                 case DetailTypes.alternativeContact:
-                    return u.UserAlt.HasADn && User.BaseProvider != null ? User.BaseProvider.GetUserBaseFromDn(u.UserAlt.ADn).DisplayName : string.Empty;
+                    return u.UserAlt.HasADn && UserBaseProvider != null ? UserBaseProvider.GetUserBaseFromDn(u.UserAlt.ADn).DisplayName : string.Empty;
                 case DetailTypes.managedBy:
                     return ManagedBy != null ? ManagedBy(u) : null;
                 case DetailTypes.groups:

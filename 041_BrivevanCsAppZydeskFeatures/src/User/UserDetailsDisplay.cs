@@ -34,6 +34,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.User
             : this(new DetailsTransformer(null, display, lang))
         {
             transformer.PhonenumberFormatter = phonenumberformatter;
+            transformer.UserBaseProvider = userbaseprovider;
             transformer.Groups = u => groupprovider.LocalUsersGroups(u.Id, u.Dn).Select(g => g.Name).ToList();
             if (enablemanagedby)
             {

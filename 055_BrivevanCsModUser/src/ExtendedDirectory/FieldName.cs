@@ -34,6 +34,10 @@ namespace Brivevan.Cs.Mod.User.ExtendedDirectory
         dn_ou1,
         nt_account,
         nt_domain,
-        unknown
+        unknown,
+        // names ZyDesk's extended-directory settings use
+        loc = 29,
+        callback_priority = routingPriority,
+        queue_name = queueName,
     }
 }

@@ -7,6 +7,8 @@ namespace Brivevan.Cs.Mod.User.ExtendedDirectory
     {
         New,
         Override,
-        Unknown
+        Unknown,
+        // type ZyDesk's extended-directory settings give a new column
+        user = 3,
     }
 }

@@ -18,6 +18,14 @@ namespace Brivevan.Cs.Mod.User.InnerTypes
         None,
         // The operator softphone's phone types (023 checks them).
         SIPEK,
-        LINSPHONE
+        LINSPHONE,
+        // phone types ZyDesk's PBX detection maps
+        PBXwareLocal = 12,
+        YeaIpConnect = 13,
+        ZPieNetUserRights = 14,
+        SIP20FritzBos = 15,
+        YeaIp20 = 16,
+        // phone type ZyDesk's operator wraps call control for (BroadTouch desk phones)
+        Cdcm = 17,
     }
 }

@@ -7,6 +7,11 @@ namespace Brivevan.Cs.Mod.User.InnerTypes
     public enum SourceType
     {
         AD,
-        Custom
+        Custom,
+        // name ZyDesk's user column uses
+        SuitCustom = Custom,
+        // names the user editor uses
+        Ous = AD,
+        Files = Custom,
     }
 }

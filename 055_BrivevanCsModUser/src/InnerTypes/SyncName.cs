@@ -15,6 +15,10 @@ namespace Brivevan.Cs.Mod.User.InnerTypes
         ZyDesk,
         AD,
         ADGlobalContacts,
-        ADPublicFolder
+        ADPublicFolder,
+        // name ZyDesk's calendar column uses
+        Cal_Rooms = 10,
+        // the custom users directory, as the user editor names it
+        Brivevan_Custom_Users_Directory = Custom,
     }
 }

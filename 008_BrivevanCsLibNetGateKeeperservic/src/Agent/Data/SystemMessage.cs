@@ -31,6 +31,8 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data
             AcceptRequest = 9,
             Error = 10,
             Warning = 11,
+            // the switch plug-in's softphone (038) names this one too
+            PhoneState = 12,
             BROADCAST = Broadcast,
             MULTILOGIN = MultiLogin,
             SUPERVISORLOGIN = SupervisorLogin,

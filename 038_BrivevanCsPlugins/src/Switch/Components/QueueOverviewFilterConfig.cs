@@ -27,11 +27,11 @@ namespace Brivevan.Cs.Plugins.Switch.Components
             _configurator = configurator;
             _ownerID = userIdentifier.ZydeskUser.ID.Value;
             // Entries are always stored at user level, so each agent keeps their own filter.
-            _authLevel = (int)Brivevan.Cs.App.Zydesk.Features.License.Authorization.AuthorizationLevel.User;
+            _authLevel = (int)Brivevan.Cs.Lib.Configuration.AuthLevel.User;
 
-            if (licenseModuleMapProvider.HasModule(FeatureModule.ServiceCenter) == true)
+            if (licenseModuleMapProvider.HasModule(FeatureModule.ServiceCenter_Target) == true)
                 _configID = ConfigIDs.SwitchServiceCenterQueueOverviewFilter;
-            else if (licenseModuleMapProvider.HasModule(FeatureModule.ContactCenter) == true)
+            else if (licenseModuleMapProvider.HasModule(FeatureModule.ContactCenter_Target) == true)
                 _configID = ConfigIDs.SwitchContactCenterQueueOverviewFilter;
             else
                 _configID = ConfigIDs.SwitchSwitchboardQueueOverviewFilter;
@@ -41,7 +41,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
         {
             // The enum name is stored as text, so renaming a QueueOverviewFilter member makes
             // saved choices for that name unreadable.
-            _configurator.StringConfigEntryHandler.Save(_ownerID, _authLevel, (_configID), agentOverviewFilter.ToString());
+            _configurator.StringConfigEntryHandler.Save(_ownerID, _authLevel, (_configID), agentOverviewFilter.ToString(), false);
         }
 
         /// <summary>

@@ -23,7 +23,6 @@ using Brivevan.Cs.Lib.Net.GateKeeper;
 using StateMachine;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent;
 using GateKeeperTypes = Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Agent.StatusType;
-using static Brivevan.Cs.App.Zydesk.Features.Gant.Config.GridColumnOptionsData;
 using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using GateKeeper = Brivevan.Cs.Lib.Net.GateKeeper.GateKeeper;
 

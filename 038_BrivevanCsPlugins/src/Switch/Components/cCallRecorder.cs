@@ -117,7 +117,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
             var hasRecordingReceiver = !string.IsNullOrEmpty(emailAddress);
             // This local hides the callRecordingAlways field, so the field keeps its false value.
             var callRecordingAlways = confSection.AsBool.Read(ConfSwitch.callRecordingAlways, false);
-            bool hasRecordingModule = GetArgument<App.Zydesk.Features.License.LicenseModuleMapProvider>().HasModule(App.Zydesk.FeatureModule.SWITCH_RECORDING_MODULE);
+            bool hasRecordingModule = GetArgument<App.Zydesk.Features.License.LicenseModuleMapProvider>().HasModule(App.Zydesk.FeatureModule.Switch_CanRecord);
             if (!hasRecordingModule)
             {
                 Lib.Data.Log.LogWarningTopLevel("CallRecorder", "Cannot record, module disabled");

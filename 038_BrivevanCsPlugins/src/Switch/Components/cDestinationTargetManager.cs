@@ -63,7 +63,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
                 string columnTypeForCamp = "";
                 // With no phone type selected this call is skipped, so extension stays empty and
                 // the number falls back to the user's own numbers.
-                targerHandler.Selected?.GetDestination(selectedUser, ref extension, ref type, ref columnTypeForCamp);
+                targerHandler.Selected?.GetDestination(selectedUser, out extension, out type, out columnTypeForCamp);
 
                 if (Log.EnableExtendedLog)
                     Log.LogOkLowLevel("DestinationTargetManager", $"user = {selectedUser.DisplayName}, extension = {extension}, siptrunk = {type}, columnTypeForCamp = {columnTypeForCamp}");

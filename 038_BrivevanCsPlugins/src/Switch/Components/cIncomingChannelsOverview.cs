@@ -135,7 +135,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
             ColumnConfigs.Add(IncomingChannelColumn.ChannelType, new ColumnConfig { HeaderText = lang.ChannelTypeColumnHeader, Index = 0 });
             ColumnConfigs.Add(IncomingChannelColumn.QueueName, new ColumnConfig { HeaderText = lang.QueueNameColumnHeader, Index = 1 });
             ColumnConfigs.Add(IncomingChannelColumn.ChannelStatus, new ColumnConfig { HeaderText = lang.ChannelStatusColumnHeader, Index = 2 });
-            ColumnConfigs.Add(IncomingChannelColumn.ChannelInitiationTime, new ColumnConfig { HeaderText = lang.ChannelInitiationTimeColumnHeader, Index = 3 });
+            ColumnConfigs.Add(IncomingChannelColumn.ChannelInitiation, new ColumnConfig { HeaderText = lang.ChannelInitiationTimeColumnHeader, Index = 3 });
             ColumnConfigs.Add(IncomingChannelColumn.ChannelWaitTime, new ColumnConfig { HeaderText = lang.ChannelWaitTimeColumnHeader, IsEnabled = false,Index = 4 });
             ColumnConfigs.Add(IncomingChannelColumn.ChannelHistory, new ColumnConfig { HeaderText = lang.ChannelHistoryColumnHeader, Index = 5 });
             ColumnConfigs.Add(IncomingChannelColumn.ChannelNote, new ColumnConfig { HeaderText = lang.ChannelNoteColumnHeader, Index = 6 });
@@ -146,7 +146,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
             ColumnConfigs.Add(IncomingChannelColumn.Company, new ColumnConfig { HeaderText = lang.CompanyColumnHeader, Index = 11 });
             ColumnConfigs.Add(IncomingChannelColumn.City, new ColumnConfig { HeaderText = lang.CityColumnHeader, Index = 12 });
             ColumnConfigs.Add(IncomingChannelColumn.Address, new ColumnConfig { HeaderText = lang.AddressColumnHeader, Index = 13 });
-            ColumnConfigs.Add(IncomingChannelColumn.CustomerID, new ColumnConfig { HeaderText = lang.CustomerIdColumnHeader, Index = 14 });
+            ColumnConfigs.Add(IncomingChannelColumn.CustomerId, new ColumnConfig { HeaderText = lang.CustomerIdColumnHeader, Index = 14 });
             ColumnConfigs.Add(IncomingChannelColumn.CustomerInfo, new ColumnConfig { HeaderText = lang.CustomerInfoColumnHeader, Index = 15 });
             ColumnConfigs.Add(IncomingChannelColumn.Info, new ColumnConfig { HeaderText = lang.InfoColumnHeader, Index = 16 });
             ColumnConfigs.Add(IncomingChannelColumn.Priority, new ColumnConfig { HeaderText = lang.PriorityColumnHeader, Index = 17 });
@@ -303,7 +303,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
                                 mappedColumn = IncomingChannelColumn.Company;
                                 break;
                             case "switch_channelview_custid":
-                                mappedColumn = IncomingChannelColumn.CustomerID;
+                                mappedColumn = IncomingChannelColumn.CustomerId;
                                 break;
                             case "switch_channelview_custinfo":
                                 mappedColumn = IncomingChannelColumn.CustomerInfo;
@@ -372,7 +372,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
                     }
 
                     ColumnConfig waittimecolumnn;
-                    if (ColumnConfigs.TryGetValue(IncomingChannelColumn.ChannelInitiationTime, out waittimecolumnn))
+                    if (ColumnConfigs.TryGetValue(IncomingChannelColumn.ChannelInitiation, out waittimecolumnn))
                     {
                         waittimecolumnn.IsVisible = false;
                     }

@@ -17,6 +17,7 @@ using StateMachine;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.App.Zydesk.Features.User.Components;
 using Brivevan.Cs.Lib.Net.GateKeeper.services;
+using Brivevan.Cs.Plugins.Zydesk.Switch;
 namespace Brivevan.Cs.Plugins.Switch.Components
 {
     /// <summary>
@@ -113,7 +114,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
             data = this;
             ConfReader conf = this.GetArgument<ConfReader>();
 
-            if (conf.GetSwitchConfig().IsDefined(Brivevan.Cs.App.Zydesk.Switch.Mitel3300AX) && conf.GetSwitchConfig().AsBool[Brivevan.Cs.App.Zydesk.Switch.Mitel3300AX])
+            if (conf.GetSwitchConfig().IsDefined(Brivevan.Cs.Plugins.Zydesk.Switch.ConfSwitch.Mitel3300AX) && conf.GetSwitchConfig().AsBool[Brivevan.Cs.Plugins.Zydesk.Switch.ConfSwitch.Mitel3300AX])
             {
                 this.langconf = this.GetArgument<LanguageConfig>();
 

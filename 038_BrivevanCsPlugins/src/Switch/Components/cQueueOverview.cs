@@ -123,7 +123,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
             // it the component is not initialized at all.
             get
             {
-                return !GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.ServiceCenter);
+                return !GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.ServiceCenter_Target);
             }
         }
         #region Private members

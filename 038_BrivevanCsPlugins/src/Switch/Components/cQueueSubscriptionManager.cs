@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Brivevan.Cs.Plugins.Zydesk.Switch.Components;
 using Brivevan.Cs.Mod.Switch.ContactCenter;
-using Brivevan.Cs.Lib.Net.GateKeeper.services.Call.Data;
 using System.Text;
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data;
 using Brivevan.Cs.Mod.ZydeskUser;
@@ -99,8 +98,8 @@ namespace Brivevan.Cs.Plugins.Switch.Components
 
             var licenseModuleMapProvider = GetArgument<LicenseModuleMapProvider>();
 
-            iscontactcenter = licenseModuleMapProvider.HasModule(FeatureModule.ContactCenter);
-            isservicecenter = licenseModuleMapProvider.HasModule(FeatureModule.ServiceCenter);
+            iscontactcenter = licenseModuleMapProvider.HasModule(FeatureModule.ContactCenter_Target);
+            isservicecenter = licenseModuleMapProvider.HasModule(FeatureModule.ServiceCenter_Target);
 
             // Register hooks!
             newStateMachine.BeforeLogin += OnBeforLogin;
@@ -158,7 +157,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
             string s;
             var configid = GetConfigID();
             // When nothing is stored, the map keeps its current contents.
-            if (configurator.StringConfigEntryHandler.Load(userIdentifier.ZydeskUser.ID.Value, (int)(Brivevan.Cs.App.Zydesk.Features.License.Authorization.AuthorizationLevel.User), configid, out s))
+            if (configurator.StringConfigEntryHandler.Load(userIdentifier.ZydeskUser.ID.Value, (int)Brivevan.Cs.Lib.Configuration.AuthLevel.User, configid, out s))
             {
                 using (ZyLock.Lock(QueueSubscription))
                 {
@@ -244,11 +243,11 @@ namespace Brivevan.Cs.Plugins.Switch.Components
             Log.LogOkLowLevel("QueueSubscriptionManager", "QueueSubscriptionsChanged s = " + s);
 
             if (isservicecenter)
-                configurator.StringConfigEntryHandler.Save(userIdentifier.ZydeskUser.ID.Value, (int)Brivevan.Cs.App.Zydesk.Features.License.Authorization.AuthorizationLevel.User, ConfigIDs.SwitchServiceCenterQueueSubscriptions, s, false);
+                configurator.StringConfigEntryHandler.Save(userIdentifier.ZydeskUser.ID.Value, (int)Brivevan.Cs.Lib.Configuration.AuthLevel.User, ConfigIDs.SwitchServiceCenterQueueSubscriptions, s, false);
             else if (!iscontactcenter)
-                configurator.StringConfigEntryHandler.Save(userIdentifier.ZydeskUser.ID.Value, (int)Brivevan.Cs.App.Zydesk.Features.License.Authorization.AuthorizationLevel.User, ConfigIDs.SwitchboardQueueSubscriptions, s, false);
+                configurator.StringConfigEntryHandler.Save(userIdentifier.ZydeskUser.ID.Value, (int)Brivevan.Cs.Lib.Configuration.AuthLevel.User, ConfigIDs.SwitchboardQueueSubscriptions, s, false);
             else
-                configurator.StringConfigEntryHandler.Save(userIdentifier.ZydeskUser.ID.Value, (int)Brivevan.Cs.App.Zydesk.Features.License.Authorization.AuthorizationLevel.User, ConfigIDs.ContactCenterQueueSubscriptions, s, false);
+                configurator.StringConfigEntryHandler.Save(userIdentifier.ZydeskUser.ID.Value, (int)Brivevan.Cs.Lib.Configuration.AuthLevel.User, ConfigIDs.ContactCenterQueueSubscriptions, s, false);
         }
 
         /// <summary>

@@ -93,10 +93,10 @@ namespace Brivevan.Cs.Plugins.Switch.Components
     /// </summary>
     protected override void Init(out SecretaryForm data)
     {
-      moduleMap = (LicenseModuleMapProvider)GetArgument("licensemodulemapprovider");
-      MsSqlHandler mssqlhandler = (MsSqlHandler)GetArgument("mssqlhandler");
+      moduleMap = GetArgument<LicenseModuleMapProvider>();
+      MsSqlHandler mssqlhandler = GetArgument<MsSqlHandler>();
 
-      langconf = (LanguageConfig)GetArgument("languageconfig");
+      langconf = GetArgument<LanguageConfig>();
       targetHandler = GetArgument<PhoneActionTargetHandler>();
       newStateMachine = GetArgument<StateMachine.StateMachine>();
       // AgentID is only set from this handler, so until a login is reported it keeps its default
@@ -135,7 +135,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
       // or skinned, and the grid context-menu entry is never added.
       if ((_mainform != null))
       {
-        if (moduleMap.HasModule(FeatureModule.ViewSecretary))
+        if (moduleMap.HasModule(FeatureModule.Switch_Secretary))
         {
           _mainform.RegisterMdiChildForm(data, "secretaryform");
 

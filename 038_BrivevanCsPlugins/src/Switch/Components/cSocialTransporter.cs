@@ -34,9 +34,9 @@ namespace Brivevan.Cs.Plugins.Switch.Components
         reader.Read<SocialQueueHandler>("SocialQueueHandler", true);
 
       socialQueueHandlerHostName =
-        socialQueueHandlerConfSection[SocialQueueHandler.socialQueueHandlerHostName];
+        socialQueueHandlerConfSection[SocialQueueHandler.HostAddress];
       socialQueueHandlerClientPort =
-        socialQueueHandlerConfSection[SocialQueueHandler.socialQueueHandlerClientPort];
+        socialQueueHandlerConfSection[SocialQueueHandler.ClientPort];
 
       // Missing settings are only logged; the transporter is still created, possibly with null or
       // empty host and port.

@@ -15,7 +15,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
     class cStandardChatMessageConfig : FeatureComponent<StandardChatMessageConfig>
     {
         public cStandardChatMessageConfig()
-            : base(new FeatureLicense[] {ConfFeatureId.Switch})
+            : base(new FeatureLicense[] {FeatureLicense.Switch})
         {
             RequireBackendComponent<LanguageConfig, cLanguageConfig>();
             // A login component, so the configurator is available only after login, and this

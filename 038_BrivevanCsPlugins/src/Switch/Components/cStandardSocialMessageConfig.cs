@@ -1,7 +1,6 @@
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Mod.SwitchSocial;
 using Brivevan.Cs.Plugins.Switch.Config;
-using SocialMessage = Brivevan.Cs.Mod.SwitchSocial.Social.SocialMessage;
 using Brivevan.Cs.App.Zydesk;
 using Brivevan.Cs.App.Zydesk.Components;
 using Brivevan.Cs.App.Zydesk.Controller;

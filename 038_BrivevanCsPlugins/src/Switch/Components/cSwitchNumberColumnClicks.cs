@@ -73,7 +73,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
                 DataDevice.TargetDeviceType type = DataDevice.TargetDeviceType.Unknown;
                 if (othUser != null && pat.Selected != null)
                 {
-                    pat.Selected.GetDestination(othUser, ref destination, ref type, ref columType);
+                    pat.Selected.GetDestination(othUser, out destination, out type, out columType);
 
                     // An empty destination means the phone type gave no number for this person, so
                     // nothing is dialled.

@@ -14,6 +14,7 @@ using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using StateMachine;
 using StateMachine.StateMachineHelpers;
 using User = Brivevan.Cs.Mod.User.User;
+using StateMachine.RegulatorHelpers;
 
 namespace Brivevan.Cs.Plugins.Switch.Components
 {
@@ -141,7 +142,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
 
                 CallCenterUser ccUser = null;
                 if (hasRightData && !string.IsNullOrEmpty(callCenterUrl) && 
-                    callcenteruserprovider.SolveFromDn(dn, ref ccUser))
+                    callcenteruserprovider.SolveFromDn(dn, out ccUser))
                 {
                     return bw_userserviceprovider.HasService(ccUser.Base.Id, BroadworksUserService.VoiceMail);
                 }

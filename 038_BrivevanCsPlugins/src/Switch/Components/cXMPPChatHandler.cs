@@ -59,7 +59,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
             UserBase userBase = userBaseProvider.OwnUser;
 
             ConfReader confReader = this.GetArgument<ConfReader>();
-            string xmppUserHandlerConfig = Brivevan.Cs.App.Zydesk.Extension.GetXmppQueueHandlerConfig(confReader)[XmppQueueHandler.Address];
+            string xmppUserHandlerConfig = Brivevan.Cs.App.Zydesk.Extension.GetXmppQueueHandlerConfig(confReader)[XmppQueueHandler.serviceAddress];
             if (string.IsNullOrEmpty(xmppUserHandlerConfig)) // Couldnt get address, stop
             {
                 Log.LogOkLowLevel(logId, "No XMPP queue handler configured, not connecting to XMPP chat server");
@@ -116,7 +116,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
             controller.ApplicationClose += new EventHandler(cXMPPChatHandler_ApplicationClose);
             ConfSection<XmppUserProxy> confSectionXmpp = Brivevan.Cs.App.Zydesk.Extension.GetXmppUserHandlerConfig(confReader);          
             newStateMachine.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(NewStateMachine_PropertyChanged);
-            data = new ChatUserProxy(confSectionXmpp[XmppUserProxy.Address], confSectionXmpp.AsInt[XmppUserProxy.Port], this, username, password, resource);
+            data = new ChatUserProxy(confSectionXmpp[XmppUserProxy.serviceAddress], confSectionXmpp.AsInt[XmppUserProxy.clientPort], this, username, password, resource);
             iConnnectionWrapper = new IConnnectionWrapper(data, newStateMachine);
 		}
 

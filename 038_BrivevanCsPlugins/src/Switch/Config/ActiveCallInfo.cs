@@ -14,8 +14,8 @@ namespace Brivevan.Cs.Plugins.Switch.Config {
 			terminal = new Terminal(conf.StringConfigEntryHandler, activecallinfo);
 			// Same control is also registered under the active call info endpoint as an empty form
 			// terminal.
-			emptyTerm = new FormTerminals<ConfigEndpoint>.EmptyControl<ActiveCallInfoControl>(ConfigEndpoint.cfge_syst_activecallinfo, activecallinfo);
-			conf.RegisterTerminal(ConfigEndpoint.cfge_syst_activecallinfo, emptyTerm);
+			emptyTerm = new FormTerminals<ConfigEndpoint>.EmptyControl<ActiveCallInfoControl>(ConfigEndpoint.switch_activecall_info, activecallinfo);
+			conf.RegisterTerminal(ConfigEndpoint.switch_activecall_info, emptyTerm);
 			conf.RegisterTerminal(terminal);
 		}
 

@@ -31,20 +31,20 @@ namespace Brivevan.Cs.Plugins.Switch.Config
 
         public ContactCenterFilters(ConfiguratorController<ConfigEndpoint, ConfigIDs> conf, LanguageConfig langconf)
         {
-            showAllQueuesFilter = new FormTerminals<ConfigEndpoint>.CheckBox<ConfigIDs>(ConfigEndpoint.SWITCH_CONTACTCENTER_FILTERS, ConfigIDs.ShowAllQueuesFilter, conf.StringConfigEntryHandler);
+            showAllQueuesFilter = new FormTerminals<ConfigEndpoint>.CheckBox<ConfigIDs>(ConfigEndpoint.contactcenter_filter, ConfigIDs.ShowAllQueuesFilter, conf.StringConfigEntryHandler);
             showAllQueuesFilter.Desc = langconf.EntryString(LanguageIdentifiers.Show_all_queues_filter, "Show all queues filter");
             // Marked restart-required, yet OnUpdate still fires at once so listeners can react
             // before a restart.
             showAllQueuesFilter.RequiresRestart = true;
 
-            conf.RegisterTerminal(ConfigEndpoint.SWITCH_CONTACTCENTER_FILTERS, showAllQueuesFilter);
+            conf.RegisterTerminal(ConfigEndpoint.contactcenter_filter, showAllQueuesFilter);
             showAllQueuesFilter.ValueChanged += showAllQueuesFilter_ValueChanged;
 
-            showSameQueuesOnly = new FormTerminals<ConfigEndpoint>.CheckBox<ConfigIDs>(ConfigEndpoint.SWITCH_CONTACTCENTER_FILTERS, ConfigIDs.ShowSameQueues, conf.StringConfigEntryHandler);
+            showSameQueuesOnly = new FormTerminals<ConfigEndpoint>.CheckBox<ConfigIDs>(ConfigEndpoint.contactcenter_filter, ConfigIDs.ShowSameQueues, conf.StringConfigEntryHandler);
             showSameQueuesOnly.Desc = langconf.EntryString(LanguageIdentifiers.Show_only_agents_in_same_queues, "Show only agents in same queues");
             showSameQueuesOnly.RequiresRestart = true;
 
-            conf.RegisterTerminal(ConfigEndpoint.SWITCH_CONTACTCENTER_FILTERS, showSameQueuesOnly);
+            conf.RegisterTerminal(ConfigEndpoint.contactcenter_filter, showSameQueuesOnly);
             showSameQueuesOnly.ValueChanged += showSameQueuesOnly_ValueChanged;
         }
 

@@ -18,9 +18,9 @@ namespace Brivevan.Cs.Plugins.Switch.Config
             TreeNode knowledgeparent = configuration.RegisterNode(confstructure.Base_Interface, langconf.EntryString(LanguageIdentifiers.Knowledge_Base, "Knowledge Base"));
             // These three endpoints are also registered elsewhere under their own parents, so each
             // list can appear in more than one place in the tree.
-            configuration.RegisterEndpointNode(knowledgeparent, langconf.EntryString(LanguageIdentifiers.Chat_Standard_Messages, "Chat Standard Messages"), ConfigEndpoint.CHATSTANDARDMESSAGES_STATICTEXTENTRYLIST);
-            configuration.RegisterEndpointNode(knowledgeparent, langconf.EntryString(LanguageIdentifiers.Mail_Standard_Messages, "Mail Standard Messages"), ConfigEndpoint.MAILSTANDARDMESSAGES_STATICTEXTENTRYLIST);
-            configuration.RegisterEndpointNode(knowledgeparent, langconf.EntryString(LanguageIdentifiers.Social_Standard_Messages, "Social Standard Messages"), ConfigEndpoint.SOCIALSTANDARDMESSAGES_STATICTEXTENTRYLIST);
+            configuration.RegisterEndpointNode(knowledgeparent, langconf.EntryString(LanguageIdentifiers.Chat_Standard_Messages, "Chat Standard Messages"), ConfigEndpoint.switch_chat_standard_messages);
+            configuration.RegisterEndpointNode(knowledgeparent, langconf.EntryString(LanguageIdentifiers.Mail_Standard_Messages, "Mail Standard Messages"), ConfigEndpoint.switch_mail_standard_messages);
+            configuration.RegisterEndpointNode(knowledgeparent, langconf.EntryString(LanguageIdentifiers.Social_Standard_Messages, "Social Standard Messages"), ConfigEndpoint.switch_social_standard_messages);
         }
 
     }

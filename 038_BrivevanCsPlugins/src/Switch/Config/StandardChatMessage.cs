@@ -17,7 +17,7 @@ namespace Brivevan.Cs.Plugins.Switch.Config
         {
             // The fallback label differs from the Knowledge Base entry, which uses "Chat Standard
             // Messages".
-            TreeNode chatstandardmessageparent = configuration.RegisterEndpointNode(parent, langconf.EntryString(LanguageIdentifiers.Chat_Standard_Messages, "Standard Messages"), ConfigEndpoint.CHATSTANDARDMESSAGES_STATICTEXTENTRYLIST);
+            TreeNode chatstandardmessageparent = configuration.RegisterEndpointNode(parent, langconf.EntryString(LanguageIdentifiers.Chat_Standard_Messages, "Standard Messages"), ConfigEndpoint.switch_chat_standard_messages);
         }
     }
 }

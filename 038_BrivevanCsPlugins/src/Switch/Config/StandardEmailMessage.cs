@@ -16,7 +16,7 @@ namespace Brivevan.Cs.Plugins.Switch.Config
     {
         public StandardEmailMessage(ConfiguratorController<ConfigEndpoint, ConfigIDs> configuration, TreeNode parent, LanguageConfig langconf)
         {
-            TreeNode mailstandardmessageparent = configuration.RegisterEndpointNode(parent, langconf.EntryString(LanguageIdentifiers.Mail_Standard_Messages, "Standard Messages"), ConfigEndpoint.MAILSTANDARDMESSAGES_STATICTEXTENTRYLIST);
+            TreeNode mailstandardmessageparent = configuration.RegisterEndpointNode(parent, langconf.EntryString(LanguageIdentifiers.Mail_Standard_Messages, "Standard Messages"), ConfigEndpoint.switch_mail_standard_messages);
         }
     }
     /// <summary>

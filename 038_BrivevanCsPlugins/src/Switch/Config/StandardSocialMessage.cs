@@ -16,7 +16,7 @@ namespace Brivevan.Cs.Plugins.Switch.Config
     {
         public StandardSocialMessage(ConfiguratorController<ConfigEndpoint, ConfigIDs> configuration, TreeNode parent, LanguageConfig langconf)
         {
-            TreeNode socialstandardmessageparent = configuration.RegisterEndpointNode(parent, langconf.EntryString(LanguageIdentifiers.Social_Standard_Messages, "Social Standard Messages"), ConfigEndpoint.SOCIALSTANDARDMESSAGES_STATICTEXTENTRYLIST);
+            TreeNode socialstandardmessageparent = configuration.RegisterEndpointNode(parent, langconf.EntryString(LanguageIdentifiers.Social_Standard_Messages, "Social Standard Messages"), ConfigEndpoint.switch_social_standard_messages);
         }
     }
 }

@@ -34,7 +34,7 @@ namespace Brivevan.Cs.Plugins.Switch.Config
 			// the user standard social message endpoint.
 			ConfigTerminal cterminal = new ConfigTerminal (standardsocialmessagemanager, configcontroller.StringConfigEntryHandler, langconf);
 
-			configcontroller.RegisterTerminal (App.Zydesk.ConfigEndpoint.UserStandardSocialMessage, cterminal);
+			configcontroller.RegisterTerminal (App.Zydesk.ConfigEndpoint.switch_social_standard_messages, cterminal);
 			// Runs the terminal's create, set and init sequence at once, so the manager holds the
 			// stored messages right after construction instead of waiting for the settings form to
 			// open.
@@ -64,7 +64,7 @@ namespace Brivevan.Cs.Plugins.Switch.Config
 			}
 
 			public ConfigTerminal (StandardMessageManager standardsocialmessagemanager, IConfigEntryHandler<string, App.Zydesk.ConfigIDs> configentryhandler, LanguageConfig langconf)
-				: base (App.Zydesk.ConfigEndpoint.UserStandardSocialMessage, App.Zydesk.ConfigIDs.UserStandardSocialMessageMessages, configentryhandler)
+				: base (App.Zydesk.ConfigEndpoint.switch_social_standard_messages, App.Zydesk.ConfigIDs.switch_social_standard_messages, configentryhandler)
 			{
 				this.standardsocialmessagemanager = standardsocialmessagemanager;
 				_control = new ConfigStandardSocialMesssageManagerConfigurator ();

@@ -1,6 +1,6 @@
 using Brivevan.Cs.Mod.Switch.IncomingChannelsOverview.Views;
 
-namespace Brivevan.Cs.Plugins.Switch
+namespace Brivevan.Cs.Plugins.Switch.Components
 {
     /// <summary>
     /// MDI child window that shows the incoming channels overview (WPF) of

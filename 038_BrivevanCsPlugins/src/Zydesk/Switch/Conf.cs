@@ -37,6 +37,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch
 		RecordDTMF,
 		KeepDTMF,
 		campRetryColumn,
-		headsetMuteHoldsCall
+		headsetMuteHoldsCall,
+		Mitel3300AX
 	}
 }

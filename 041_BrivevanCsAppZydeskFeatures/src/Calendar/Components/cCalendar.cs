@@ -20,6 +20,7 @@ using LayoutHandler = Brivevan.Cs.Mod.ZydeskUser.LayoutHandler;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Calendar.Components
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Feature component that builds the calendar window, keeps its day and vacation ranges in step
     /// with the user settings, and moves it to today when the day changes or the PC resumes.
@@ -49,7 +50,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Calendar.Components
             RequireFeatureComponent<DatepickerConfig, cDatePickerConfig>();
             RequireFeatureComponent<IGant<User>, cGant>();
             RequireFeatureComponent<SkinProvider, cSkinProvider>();
-            RequireFeatureComponent<Gant.Refresh, Gant.Components.cRefresh>();
+            RequireFeatureComponent<Gant.Refresh, Brivevan.Cs.App.Zydesk.Features.Time.Components.cRefresh>();
         }
 
         protected override void Init(out Calendar data)

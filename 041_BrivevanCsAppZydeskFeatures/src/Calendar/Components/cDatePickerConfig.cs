@@ -3,6 +3,7 @@ using Brivevan.Cs.App.Zydesk.Features.Calendar.Config;
 using Brivevan.Cs.App.Zydesk.Features.Configuration.Components;
 using Brivevan.Cs.App.Zydesk.Features.Language;
 using Brivevan.Cs.App.Zydesk.Features.Language.Components;
+using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 using Brivevan.Cs.App.Zydesk.Features.Time.Config;
 using Brivevan.Cs.App.Zydesk.Features.Time.Components;
 using Brivevan.Cs.Lib.Configuration;

@@ -1,5 +1,6 @@
 namespace Brivevan.Cs.App.Zydesk.Features.CallAction.Components
 {
+    using ProfileProvider = Brivevan.Cs.App.Zydesk.Features.License.ProfileProvider;
     using System;
     using CustomUIControls;
     using System.Collections.Generic;
@@ -106,7 +107,9 @@ namespace Brivevan.Cs.App.Zydesk.Features.CallAction.Components
             /// <returns></returns>
             public JaldeRaTreeNodeType Convert(ConfigEndpoint endpoint)
             {
-                return endpoint;
+                // The enums share no numbering; the call-action settings have one endpoint,
+                // call_action, which stands for the tree's root node.
+                return JaldeRaTreeNodeType.GeneralSettings;
             }
             /// <summary>
             /// <see cref="IEndpointHandler{TEndpoint}.Convert(TEndpoint)"/>
@@ -115,7 +118,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.CallAction.Components
             /// <returns></returns>
             public ConfigEndpoint Convert(JaldeRaTreeNodeType endpoint)
             {
-                return endpoint;
+                // Every node of the call-action tree is owned through the one call-action endpoint.
+                return ConfigEndpoint.call_action;
             }
             /// <summary>
             /// <see cref="IEndpointHandler{TEndpoint}.Convert(AuthLevel)"/>

@@ -21,7 +21,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Configuration.Components
         public cConfReader()
         {
             // Declares the SQL handler so that GetArgument in Init can resolve it.
-            RequireBackendComponent<MsSqlHandler, Components.cMsSqlHandler>();
+            RequireBackendComponent<MsSqlHandler, Zydesk.Components.cMsSqlHandler>();
         }
     }
 }

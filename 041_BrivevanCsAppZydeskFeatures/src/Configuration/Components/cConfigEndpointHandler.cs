@@ -7,6 +7,7 @@ using Brivevan.Cs.App.Zydesk.Features.License.Components;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Configuration.Components
 {
+    using ProfileProvider = Brivevan.Cs.App.Zydesk.Features.License.ProfileProvider;
     /// <summary>
     /// The handler gets the active profile id and the user's active auth level at the time Init
     /// runs, so it is built per login.
@@ -28,8 +29,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.Configuration.Components
         /// </summary>
         public cConfigEndpointHandler()
         {
-            RequireBackendComponent<MsSqlHandler, Components.cMsSqlHandler>();
-            RequireBackendComponent<ZydeskUserIdentifier, Components.cZydeskUserIdentifier>();
+            RequireBackendComponent<MsSqlHandler, Zydesk.Components.cMsSqlHandler>();
+            RequireBackendComponent<ZydeskUserIdentifier, Zydesk.Components.cZydeskUserIdentifier>();
             RequireLoginComponent<ConfigEndpointParser, cConfigEndpointParser>();
             RequireBackendComponent<ProfileProvider, License.Components.cProfileProvider>();
         }

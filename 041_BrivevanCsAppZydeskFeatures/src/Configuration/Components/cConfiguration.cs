@@ -21,6 +21,7 @@ using Brivevan.Cs.App.Zydesk.Ini.Components;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Configuration.Components
 {
+    using ProfileProvider = Brivevan.Cs.App.Zydesk.Features.License.ProfileProvider;
    /// <summary>
    /// Represents the configurator component for Zydesk.
    /// </summary>

@@ -11,6 +11,7 @@ using Brivevan.Cs.App.Zydesk.Features.File.ToolStripItems;
 
 namespace Brivevan.Cs.App.Zydesk.Features.File.Components
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Builds the Print item from the gant, replicator, calendar column and main form.
     /// </summary>
@@ -34,7 +35,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.File.Components
             // The as-cast gives null when the registered form is not a ZydeskForm; that null is
             // then passed on as the dialog owner.
             MainForm.ZydeskForm mainform = this.GetArgument<IZydeskForm>() as MainForm.ZydeskForm;
-            data = new ToolStripItems.Print("file_print", langconfig.EntryString(LanguageConfig.LanguageIdentifiers.shortcutgroup_misc), gant, replicator, calendarColumn, mainform);
+            data = new ToolStripItems.Print("file_print", langconfig.EntryString(LanguageIdentifiers.shortcutgroup_misc), gant, replicator, calendarColumn, mainform);
         }
     }
 }

@@ -13,6 +13,8 @@ using Brivevan.Cs.App.Zydesk.Features.File.ToolStripItems;
 
 namespace Brivevan.Cs.App.Zydesk.Features.File.Components
 {
+    using Replicator = Brivevan.Cs.App.Zydesk.Features.Time.Replicator;
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Builds the PrintPreview item. It needs the language config as well, for its text and for the
     /// preview's error messages.
@@ -36,7 +38,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.File.Components
             CalendarItemColumn calendarColumn = this.GetArgument<CalendarItemColumn>();
             MainForm.ZydeskForm mainform = this.GetArgument<IZydeskForm>() as MainForm.ZydeskForm;
 
-            data = new ToolStripItems.PrintPreview("file_print_preview", translation.EntryString(LanguageConfig.LanguageIdentifiers.shortcutgroup_misc), gant, translation, replicator, calendarColumn, mainform);
+            data = new ToolStripItems.PrintPreview("file_print_preview", translation.EntryString(LanguageIdentifiers.shortcutgroup_misc), gant, translation, replicator, calendarColumn, mainform);
         }
     }
 }

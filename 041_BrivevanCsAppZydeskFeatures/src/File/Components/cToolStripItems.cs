@@ -27,7 +27,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.File.Components
 
         public cToolStripItems() : base(new FeatureLicense[] { FeatureLicense.Time }) 
         {
-            RequireFeatureComponent<Features.MainForm.IZydeskForm, cIZydeskForm>();
+            RequireFeatureComponent<IZydeskForm, cIZydeskForm>();
             RequireBackendComponent<LanguageConfig, cLanguageConfig>();
             RequireFeatureComponent<Features.File.ToolStripItems.Connections, cConnections>();
             RequireFeatureComponent<Features.File.ToolStripItems.Print, cPrint>();
@@ -54,13 +54,13 @@ namespace Brivevan.Cs.App.Zydesk.Features.File.Components
             Features.File.ToolStripItems.Print print = this.GetArgument<Features.File.ToolStripItems.Print>();
             Features.File.ToolStripItems.PrintPreview printPreview = this.GetArgument<Features.File.ToolStripItems.PrintPreview>();
             // Exit is created here rather than resolved as a component. It needs only the form.
-            Features.File.ToolStripItems.Exit exit = new ToolStripItems.Exit("file_exit", langconfig.EntryString(LanguageConfig.LanguageIdentifiers.shortcutgroup_misc), zydeskForm);
+            Features.File.ToolStripItems.Exit exit = new ToolStripItems.Exit("file_exit", langconfig.EntryString(LanguageIdentifiers.shortcutgroup_misc), zydeskForm);
 
-            exit.Text = langconfig.EntryString(LanguageConfig.LanguageIdentifiers.menu_file_exit);
+            exit.Text = langconfig.EntryString(LanguageIdentifiers.menu_file_exit);
             // These texts are localized here. The constructors set only defaults, and
             // PrintPreview's localized default is overwritten.
-            print.Text = langconfig.EntryString(LanguageConfig.LanguageIdentifiers.menu_file_print);
-            printPreview.Text = langconfig.EntryString(LanguageConfig.LanguageIdentifiers.menu_file_printpreview);
+            print.Text = langconfig.EntryString(LanguageIdentifiers.menu_file_print);
+            printPreview.Text = langconfig.EntryString(LanguageIdentifiers.menu_file_printpreview);
 
             // Print and preview appear only with the Operator or Time module.
             if (licence_hasOperator || licence_hasTime)
@@ -80,7 +80,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.File.Components
                 zydeskForm.RegisterToolStripMenuItem(MainForm.MenuStripPath.File, 
                 new ExtendedToolStripMenuItem(
                         "file_time_customization"
-                            , langconfig.EntryString(LanguageConfig.LanguageIdentifiers.time_preferences)
+                            , langconfig.EntryString(LanguageIdentifiers.time_preferences)
                             ,null
                             ,new System.EventHandler(this.TimePreferencesClicked),false)
                     , MainForm.MenuStripItemPosition.UPPER);
@@ -88,7 +88,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.File.Components
                 zydeskForm.RegisterToolStripMenuItem(MainForm.MenuStripPath.File,
  new ExtendedToolStripMenuItem(
                         "file_user_details"
-                            , langconfig.EntryString(LanguageConfig.LanguageIdentifiers.user_details)
+                            , langconfig.EntryString(LanguageIdentifiers.user_details)
                             ,null
                             ,new System.EventHandler(this.UserDetailsClicked), false)
                     , MainForm.MenuStripItemPosition.UPPER);

@@ -146,8 +146,8 @@ namespace  Brivevan.Cs.App.Zydesk.Features.File.ToolStripItems
                             catch (Exception ex)
                             {
                                 Log.LogExceptionLowLevel(logId, "showPrintDialog. Failed. No Printer installed", ex);
-                                MdiMessageBox.Show(langconfig.EntryString(LanguageConfig.LanguageIdentifiers.print_error_print_preview_cannot_be_performed_with_no_printer_installed) + ": " + ex.Message,
-                                                    langconfig.EntryString(LanguageConfig.LanguageIdentifiers.print_error_no_printer_installed));
+                                MdiMessageBox.Show(langconfig.EntryString(LanguageIdentifiers.print_error_print_preview_cannot_be_performed_with_no_printer_installed) + ": " + ex.Message,
+                                                    langconfig.EntryString(LanguageIdentifiers.print_error_no_printer_installed));
                                 // Leaves the refresh loop after a failure, so a failing preview is
                                 // not reopened over and over.
                                 break;
@@ -156,14 +156,14 @@ namespace  Brivevan.Cs.App.Zydesk.Features.File.ToolStripItems
                     }
                 }
                 else
-                    MdiMessageBox.Show(langconfig.EntryString(LanguageConfig.LanguageIdentifiers.print_error_print_preview_cannot_be_performed_with_no_printer_installed),
-                                langconfig.EntryString(LanguageConfig.LanguageIdentifiers.print_error_no_printer_installed));
+                    MdiMessageBox.Show(langconfig.EntryString(LanguageIdentifiers.print_error_print_preview_cannot_be_performed_with_no_printer_installed),
+                                langconfig.EntryString(LanguageIdentifiers.print_error_no_printer_installed));
             }
             catch (System.ComponentModel.Win32Exception ex)
             {
                 Log.LogExceptionMiddleLevel(logId, "Exception caught opening print dialogue. User notified graciously.", ex);
-                MdiMessageBox.Show(langconfig.EntryString(LanguageConfig.LanguageIdentifiers.print_error_print_preview_cannot_be_performed_with_no_printer_installed),
-                                    langconfig.EntryString(LanguageConfig.LanguageIdentifiers.print_error_no_printer_installed));
+                MdiMessageBox.Show(langconfig.EntryString(LanguageIdentifiers.print_error_print_preview_cannot_be_performed_with_no_printer_installed),
+                                    langconfig.EntryString(LanguageIdentifiers.print_error_no_printer_installed));
             }
         }
 

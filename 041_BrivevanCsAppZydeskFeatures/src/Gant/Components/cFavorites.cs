@@ -13,6 +13,7 @@ using Brivevan.Cs.Lib.Windows.Forms;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Gant.Components
 {
+    using cRefresh = Brivevan.Cs.App.Zydesk.Features.Time.Components.cRefresh;
 	using Brivevan.Cs.Mod.User;
 
 	/// <summary>

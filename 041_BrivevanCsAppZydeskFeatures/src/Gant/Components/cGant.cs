@@ -22,6 +22,7 @@ using System.Windows.Forms;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Gant.Components
 {
+    using cRefresh = Brivevan.Cs.App.Zydesk.Features.Time.Components.cRefresh;
     using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Feature component behind the timeline view, licensed under FeatureLicense.Time. Init builds

@@ -9,6 +9,7 @@ using Brivevan.Cs.Mod.User;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Gant.Components
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Exposes one user-controlled on/off switch per timeline shortcut through
     /// IMdiGridKeyboardEnabled. Each switch is a configuration checkbox stored under the timeline

@@ -19,6 +19,23 @@ namespace Brivevan.Cs.App.Zydesk.Features.Language.Config
         private List<Language<LanguageIdentifiers>> languages;
         private Language<LanguageIdentifiers> current;
 
+        /// <summary>
+        /// Lists the handler's languages (the provider's while the handler has none) and keeps the
+        /// list current when the handler's languages change.
+        /// </summary>
+        public LanguageTerminal(ConfigEndpoint endpointId, LanguageHandler<LanguageIdentifiers> languageHandler,
+            IConfigEntryHandler<Language<LanguageIdentifiers>> confighandler, LanguageProvider languageProvider)
+            : base(endpointId, confighandler)
+        {
+            this.languageHandler = languageHandler;
+            this.languageProvider = languageProvider;
+            // The stored choice counts as seen, so loading the list keeps it.
+            this.current = this.Value;
+            this.ValueChanged += this.LanguageTerminal_ValueChanged;
+            this.languageHandler.Update += this.languagehandler_Update;
+            LoadLanguages();
+        }
+
         private void LanguageTerminal_ValueChanged(object sender, EventArgs e)
         {
             Log.LogOkTopLevel("Language", string.Format("LanguageTerminal_ValueChanged: from {0} to {1}", current, this.Value));

@@ -23,6 +23,7 @@ using Brivevan.Cs.Mod.ZydeskUser.InnerTypes;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Layout.Components
 {
+    using ProfileProvider = Brivevan.Cs.App.Zydesk.Features.License.ProfileProvider;
     public class cLayoutHandler : FeatureComponent<Mod.ZydeskUser.LayoutHandler>
     {
         private const string logId = "LayoutHandler";

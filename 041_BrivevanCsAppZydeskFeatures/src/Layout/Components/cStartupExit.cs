@@ -14,6 +14,7 @@ using Brivevan.Cs.App.Zydesk.Features.Layout.Config;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Layout.Components
 {
+    using ProfileProvider = Brivevan.Cs.App.Zydesk.Features.License.ProfileProvider;
     /// <summary>
     /// Configurator for startup and exit settings.
     /// </summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brivevan.Cs.App.Zydesk.Controller;
+using Brivevan.Cs.Mod.ZydeskUser;
 using Brivevan.Cs.Mod.ZydeskUser.InnerTypes;
 using Brivevan.Cs.App.Zydesk.Features.License.Config;
 

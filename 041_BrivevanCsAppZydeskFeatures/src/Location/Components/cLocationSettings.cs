@@ -1,5 +1,6 @@
 namespace Brivevan.Cs.App.Zydesk.Features.Location.Components
 {
+    using Controller = Brivevan.Cs.App.Zydesk.Controller.Controller;
     using Brivevan.Cs.App.Zydesk.Controller;
     using Brivevan.Cs.App.Zydesk.Features.Location;
     using Brivevan.Cs.App.Zydesk.Features.Language;

@@ -37,7 +37,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Mail.Components
             if (usersource.IsLoggedIn)
                 smtpAddress = usersource.LoggedIn.SmtpAddress;
 
-            string NOTES_RETURNED_AN_ERROR = GetArgument<Language.Config.LanguageConfig>().EntryString(Language.Config.LanguageIdentifiers.error_notes_returned_an_error);
+            string NOTES_RETURNED_AN_ERROR = GetArgument<Language.Config.LanguageConfig>().EntryString(LanguageIdentifiers.error_notes_returned_an_error);
 
             data = new MailClient(smtpAddress, NOTES_RETURNED_AN_ERROR);
 

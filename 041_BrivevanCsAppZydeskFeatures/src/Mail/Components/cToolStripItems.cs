@@ -12,6 +12,7 @@ using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Mail.Components
 {
+    using LayoutHandler = Brivevan.Cs.Mod.ZydeskUser.LayoutHandler;
     /// <summary>
     /// Adds the calendar menu and the mail toolbar with appointment, meeting, memo and
     /// out-of-office entries.

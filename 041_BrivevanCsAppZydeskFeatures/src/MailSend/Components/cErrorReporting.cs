@@ -15,6 +15,7 @@ using System.Windows.Forms;
 
 namespace Brivevan.Cs.App.Zydesk.Features.MailSend.Components
 {
+    using File = System.IO.File;
     public class cErrorReporting : FeatureComponent<ErrorReporting>
     {
         private const string logId = "ErrorReporting";

@@ -25,6 +25,7 @@ using Brivevan.Cs.App.Zydesk.Features.MailSend.ContactCard;
 
 namespace Brivevan.Cs.App.Zydesk.Features.MailSend.Components
 {
+    using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
   /// <summary>
   /// Feature component that builds the shared MessageForm, which the mail, phone-message and SMS
   /// components all register their transmitters on.

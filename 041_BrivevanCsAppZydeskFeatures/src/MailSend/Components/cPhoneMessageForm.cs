@@ -18,6 +18,7 @@ using Brivevan.Cs.App.Zydesk.Features.Mail.Components;
 
 namespace Brivevan.Cs.App.Zydesk.Features.MailSend.Components
 {
+    using LayoutHandler = Brivevan.Cs.Mod.ZydeskUser.LayoutHandler;
     using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Feature component that owns the phone message dialog, adds a "phone message" entry to the

@@ -25,6 +25,7 @@ using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Mod.Presence;
 using Brivevan.Cs.App.Zydesk.Features.Mail.Components;
+using Brivevan.Cs.App.Zydesk.Features.Mail.Config;
 using Brivevan.Cs.Mod.Operator;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.App.Zydesk.Features.Gant.Components;

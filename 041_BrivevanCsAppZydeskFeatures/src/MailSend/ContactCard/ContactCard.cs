@@ -13,6 +13,7 @@ using System.Collections.Generic;
 
 namespace Brivevan.Cs.App.Zydesk.Features.MailSend.ContactCard
 {
+    using File = System.IO.File;
 
     /// <summary>
     /// Holds one user's contact details and renders them as an HTML card, a plain-text body, a

@@ -20,6 +20,7 @@ using Brivevan.Cs.App.Zydesk.Features.Layout.Components;
 
 namespace Brivevan.Cs.App.Zydesk.Features.MainForm.Components
 {
+    using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
     using TrayIcon = Brivevan.Cs.Lib.Windows.Forms.TrayIcon;
 
     /// <summary>

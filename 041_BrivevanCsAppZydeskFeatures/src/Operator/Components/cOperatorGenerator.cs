@@ -34,8 +34,10 @@ using Brivevan.Cs.Mod.Operator.PBX.Unified;
 using Brivevan.Cs.Mod.Presence.BroadWorksPresence;
 using Brivevan.Cs.Mod.User;
 
+using Brivevan.Cs.App.Zydesk.Features.Operator.Config;
 namespace Brivevan.Cs.App.Zydesk.Features.Operator.Components
 {
+    using GateKeeper = Brivevan.Cs.Lib.Net.GateKeeper.GateKeeper;
     public class cOperatorGenerator : FeatureComponent<Mod.Operator.OperatorGenerator>
     {
         bool OwnUserFreeSeating { get; set; } = false;
@@ -80,7 +82,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Operator.Components
             ICallController callController = new Brivevan.Cs.Mod.Operator.PBX.Unified.CallControlViaGateKeeper(GetArgument<GateKeeper>());
             // On Cdcm phones the gatekeeper controller is wrapped, so calls go through BroadTouch
             // with the gatekeeper controller as inner controller.
-            if (GetArgument<UserPbxProvider>().PhoneType == InnerTypes.PhoneType.Cdcm)
+            if (GetArgument<UserPbxProvider>().PhoneType == Brivevan.Cs.Mod.User.InnerTypes.PhoneType.Cdcm)
             {
                 callController = new Brivevan.Cs.Mod.Operator.PBX.Broadworks.CallControllerViaBtbc(callController, GetArgument<BroadTouch>());
             }

@@ -13,6 +13,7 @@ using Brivevan.Cs.App.Zydesk.Features.Language.Config;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Operator.Components
 {
+    using User = Brivevan.Cs.Mod.User.User;
 	/// <summary>
 	/// Builds the painter that draws each colleague's phone state in the scheduling chart, from
 	/// localized texts, state icons and the phone-number formatter.

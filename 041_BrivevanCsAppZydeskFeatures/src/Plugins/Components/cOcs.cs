@@ -7,6 +7,7 @@ using Brivevan.Cs.Lib.Data;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Plugins.Components
 {
+    using File = System.IO.File;
     class cOcs : SetupComponent<cOcs>
     {
         /// <summary>

@@ -6,6 +6,7 @@ using Brivevan.Cs.App.Zydesk.Features.License.Components;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Plugins.Components
 {
+    using File = System.IO.File;
     class cSametime : SetupComponent<cSametime>
     {
         /// <summary>

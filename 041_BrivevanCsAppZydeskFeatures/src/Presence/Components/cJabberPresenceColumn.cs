@@ -16,6 +16,7 @@ using Brivevan.Cs.Mod.ZydeskUser;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
 {
+    using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
     using User = Brivevan.Cs.Mod.User.User;
     using LayoutHandler = Brivevan.Cs.Mod.ZydeskUser.LayoutHandler;
 

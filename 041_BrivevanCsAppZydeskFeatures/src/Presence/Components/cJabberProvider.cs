@@ -34,7 +34,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
 
             this.RequireLoginComponent<ConfiguratorController<ConfigEndpoint, ConfigIDs>, cConfiguration>();
 
-            this.RequireBackendComponent<User.UserBaseProvider, User.Components.cUserBaseProvider>();
+            this.RequireBackendComponent<Brivevan.Cs.Mod.User.UserBaseProvider, Features.User.Components.cUserBaseProvider>();
         }
 
         /// <summary>

@@ -19,6 +19,8 @@ using Brivevan.Cs.Mod.ZydeskUser;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
 {
+    using Lync = Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Lync;
+    using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
     using User = Brivevan.Cs.Mod.User.User;
     using LayoutHandler = Brivevan.Cs.Mod.ZydeskUser.LayoutHandler;
 
@@ -88,7 +90,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
         {
             get
             {
-                return !GetArgument<LicenseModuleMapProvider>().HasModule(Lib.Net.GateKeeper.services.Data.FeatureModule.Time_OCS);
+                return !GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.Time_OCS);
             }
         }
 

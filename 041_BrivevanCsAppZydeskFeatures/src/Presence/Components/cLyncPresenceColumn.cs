@@ -8,6 +8,7 @@ using Brivevan.Cs.Lib.Windows.Forms;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
 {
+    using Lync = Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Lync;
 	using Brivevan.Cs.Mod.User;
 	using ZydeskUser = Brivevan.Cs.Mod.ZydeskUser;
 
@@ -59,7 +60,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
 			GateKeeperPresenceManager manager = GetArgument<GateKeeperPresenceManager>();
 			GateKeeperPresenceProvider<Lync> gateKeeperPresenceProvider = new GateKeeperPresenceProvider<Lync>(
 				manager,
-				Lync.type,
+				Lib.Net.GateKeeper.services.Data.Status.StatusType.Lync,
         this,
         GetArgument<Brivevan.Cs.Mod.User.UserBaseProvider>().OwnUser.Dn);
 

@@ -38,11 +38,11 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
             this.RequireLoginComponent<ConfiguratorController<ConfigEndpoint, ConfigIDs>, cConfiguration>();
 
             this.RequireBackendComponent<MsSqlHandler, cMsSqlHandler>();
-            this.RequireBackendComponent<User.UserBaseProvider, User.Components.cUserBaseProvider>();
+            this.RequireBackendComponent<Brivevan.Cs.Mod.User.UserBaseProvider, Features.User.Components.cUserBaseProvider>();
 
             this.RequireBackendComponent<License.LicenseModuleMapProvider, License.Components.cLicenseModuleMapProvider>();
 
-            this.RequireBackendComponent<Configuration.ConfReader, Configuration.Components.cConfReader>();
+            this.RequireBackendComponent<Lib.Configuration.ConfReader, Configuration.Components.cConfReader>();
 
             this.RequireBackendComponent<Language.Config.LanguageConfig, Language.Components.cLanguageConfig>();
         }
@@ -62,9 +62,9 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
             var presenceClient = GetArgument<PresenceDataProvider>();
             // All three Lync settings are read once here; later configuration changes do not
             // rebuild the provider.
-            bool sipAddrSameAsEmail = GetArgument<Configuration.ConfReader>().GetLyncConfig().AsBool[Lync.sipAddrSameAsEmail];
-            string presenceurl = GetArgument<Configuration.ConfReader>().GetLyncPresenceConfig()[LyncPresence.hostName];
-            string clientport = GetArgument<Configuration.ConfReader>().GetLyncPresenceConfig()[LyncPresence.clientPort];
+            bool sipAddrSameAsEmail = GetArgument<Lib.Configuration.ConfReader>().GetLyncConfig().AsBool[Lync.sipAddrSameAsEmail];
+            string presenceurl = GetArgument<Lib.Configuration.ConfReader>().GetLyncPresenceConfig()[LyncPresence.hostName];
+            string clientport = GetArgument<Lib.Configuration.ConfReader>().GetLyncPresenceConfig()[LyncPresence.clientPort];
             var langconf = GetArgument<Language.Config.LanguageConfig>();
 
             // Unlike the Jabber and Sametime sources, this provider is not registered as a

@@ -15,6 +15,7 @@ using Brivevan.Cs.Mod.Operator;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
 {
+    using Mobile = Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Mobile;
 	using Brivevan.Cs.Mod.User;
 	using ZydeskUser = Brivevan.Cs.Mod.ZydeskUser;
 
@@ -68,7 +69,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
 			GateKeeperPresenceManager manager = GetArgument<GateKeeperPresenceManager>();
 			this.gateKeeperPresenceProvider = new GateKeeperPresenceProvider<Mobile>(
 				manager,
-				Mobile.type,
+				Lib.Net.GateKeeper.services.Data.Status.StatusType.MobilePhone,
 				this,
 				GetArgument<Brivevan.Cs.Mod.User.UserBaseProvider>().OwnUser.Dn);
 
@@ -76,7 +77,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
 			StringFormatter.Config.Config conf = GetArgument<StringFormatter.Config.Config>();
 			ISecurityProvider secProv = GetArgument<ISecurityProvider>();
 			// The country code comes from the mobile configuration and is handed to the painter.
-			string countryCode = Extension.GetMobileConfig(GetArgument<ConfReader>())[Mobile.countryCode];
+			string countryCode = Extension.GetMobileConfig(GetArgument<ConfReader>())[Brivevan.Cs.App.Zydesk.Mobile.countryCode];
 			MobilePresenceColumnPainter painter = new MobilePresenceColumnPainter(this.langconf, conf, secProv, countryCode);
 
 			Features.User.ZUserColumn userColumn = GetArgument<Features.User.ZUserColumn>();

@@ -25,7 +25,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
 
 		protected override void Init(out PresenceAggregatorColumn data)
 		{
-			PresenceAggregator pa = GetArgument<Components.PresenceAggregator>();
+			PresenceAggregator pa = GetArgument<PresenceAggregator>();
 			PresenceAggregatorColumnPainter painter = new PresenceAggregatorColumnPainter();
 			LanguageConfig langconf = GetArgument<LanguageConfig>();
 			data = new PresenceAggregatorColumn(langconf.EntryString(LanguageIdentifiers.aggregated_presence), pa, painter);

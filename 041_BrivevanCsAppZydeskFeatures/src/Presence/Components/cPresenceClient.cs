@@ -27,7 +27,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
             // before this component, even though Init does not read them.
             this.RequireBackendComponent<License.LicenseModuleMapProvider, License.Components.cLicenseModuleMapProvider>();
             this.RequirePreComponent<IniData, cIniData>();
-            this.RequireBackendComponent<Configuration.ConfReader, Configuration.Components.cConfReader>();
+            this.RequireBackendComponent<Lib.Configuration.ConfReader, Configuration.Components.cConfReader>();
         }
 
         protected override void Init(out Mod.Presence.PresenceClient.PresenceClient data)

@@ -14,6 +14,7 @@ using Brivevan.Cs.Lib.Data;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
 {
+    using ConnectionStatus = Brivevan.Cs.App.Zydesk.Features.MainForm.ConnectionStatus;
     /// <summary>
     /// Builds the connection to the presence server, registers it with the connection status
     /// display and disconnects on application close.
@@ -63,7 +64,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
             this.RequireBackendComponent<License.LicenseModuleMapProvider, License.Components.cLicenseModuleMapProvider>();
             this.RequirePreComponent<IniData, cIniData>();
             this.RequirePreComponent<Controller.Controller, cController>();
-            this.RequireBackendComponent<Configuration.ConfReader, Configuration.Components.cConfReader>();
+            this.RequireBackendComponent<Lib.Configuration.ConfReader, Configuration.Components.cConfReader>();
         }
 
         protected override void Init(out PresenceDataProvider data)
@@ -78,7 +79,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
             // time.
             controller.ApplicationClose += controller_ApplicationClose;
 
-            var confInterfaces = GetArgument<Configuration.ConfReader>().GetInterfacesConfig();
+            var confInterfaces = GetArgument<Lib.Configuration.ConfReader>().GetInterfacesConfig();
 
             var zygoAddress = confInterfaces[ConfInterfaces.zygoAddress];
             var zygoPort = confInterfaces.AsInt[ConfInterfaces.zygoPort];

@@ -121,7 +121,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Search.Components
 
 			mainLayout.Register(data.SearchOptions);
 			// Register for saving the mainlayout with or without a search
-			mainLayout.BeforeSave += new EventHandler<LayoutHandler.LayoutSetEventsArgs>(mainLayout_BeforeSave);
+			mainLayout.BeforeSave += new System.EventHandler<LayoutHandler.LayoutSetEventsArgs>(mainLayout_BeforeSave);
 
 			// Register Clear-button for the mainform
 			clear = new ToolStripItemProvider("search_clear", langconf.EntryString(LanguageIdentifiers.shortcutgroup_search),
@@ -153,8 +153,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.Search.Components
 			// Lets the search child window's position and state be stored in and restored from
 			// layouts under "mdichildformsearch".
 			mainLayout.Register(new MdiChildLayoutHandler(menu, data, (MdiMainForm)zydeskform, "mdichildformsearch"));
-			mainLayout.BeforeLoadItems += new TagEventHandler<LayoutHandler, Layoutset>(mainLayout_BeforeLoadItems);
-			mainLayout.ItemsLoaded += new TagEventHandler<LayoutHandler, Layoutset>(mainLayout_ItemsLoaded);
+			mainLayout.BeforeLoadItems += new TagEventHandler<Brivevan.Cs.Lib.Windows.Forms.LayoutHandler, Layoutset>(mainLayout_BeforeLoadItems);
+			mainLayout.ItemsLoaded += new TagEventHandler<Brivevan.Cs.Lib.Windows.Forms.LayoutHandler, Layoutset>(mainLayout_ItemsLoaded);
 			data.SearchOptions.CheckedChanged += new EventHandler(SearchOptions_CheckedChanged);
 			GetArgument<SkinProvider>().Register((MdiChildForm)data).Register(data).Register(data.DockStripPainter);
 			// From this point performSearch runs again, until a layout load sets the flag through
@@ -450,12 +450,12 @@ namespace Brivevan.Cs.App.Zydesk.Features.Search.Components
             }
 		}
 
-		private void mainLayout_BeforeLoadItems(LayoutHandler sender, TagEventArgs<Layoutset> e)
+		private void mainLayout_BeforeLoadItems(Brivevan.Cs.Lib.Windows.Forms.LayoutHandler sender, TagEventArgs<Layoutset> e)
 		{
 			layouthandleractive = true;
 		}
 
-		private void mainLayout_ItemsLoaded(LayoutHandler sender, TagEventArgs<Layoutset> e)
+		private void mainLayout_ItemsLoaded(Brivevan.Cs.Lib.Windows.Forms.LayoutHandler sender, TagEventArgs<Layoutset> e)
 		{
 			layouthandleractive = false;
 		}

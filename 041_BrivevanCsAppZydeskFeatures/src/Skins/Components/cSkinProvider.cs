@@ -12,6 +12,7 @@ using Brivevan.Cs.App.Zydesk.Features.Configuration.Components;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Skins.Components
 {
+    using File = System.IO.File;
     public class cSkinProvider : FeatureComponent<SkinProvider>
     {
         SkinConfig skinconfig;

@@ -31,6 +31,7 @@ using Brivevan.Cs.Mod.ZydeskUser;
 using CalendarDetails = Brivevan.Cs.Mod.Calendar.CalendarDetails.CalendarDetails;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time.Components {
+    using ToolStripItemProvider = Brivevan.Cs.Lib.Windows.Forms.ToolStripItemProvider;
     using CalendarEventArgs = Brivevan.Cs.App.Zydesk.Features.Calendar.CalendarEventArgs;
     using CalendarDetails = Brivevan.Cs.Mod.Calendar.CalendarDetails.CalendarDetails;
     /// <summary>

@@ -446,7 +446,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
                 Error error = this.task();
                 // Any code other than Ok marks the task as failed; the exception is logged when
                 // the Error carries one.
-                if (error.ErrorCode != Lib.Net.Mail.ErrorCode.Ok)
+                if (error.ErrorCode != Lib.Net.Mail.Error.Code.None)
                 {
                     this.Failed = true;
 

@@ -5,6 +5,7 @@ using Brivevan.Cs.Mod.Calendar;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
 {
+    using CalendarEventHandler = Brivevan.Cs.App.Zydesk.Features.Calendar.CalendarEventHandler;
     using CalendarEventArgs = Brivevan.Cs.App.Zydesk.Features.Calendar.CalendarEventArgs;
     /// <summary>
     /// Creates the painter for calendar entries, keeps its Periods in step with the selected date

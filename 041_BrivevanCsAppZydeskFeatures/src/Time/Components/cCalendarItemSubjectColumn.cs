@@ -14,6 +14,7 @@ using Brivevan.Cs.App.Zydesk.Controller;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
 {
+    using CalendarEventHandler = Brivevan.Cs.App.Zydesk.Features.Calendar.CalendarEventHandler;
     /// <summary>
     /// Adds the subject column to the schedule grid, keeps its layout saved with the other columns,
     /// and redraws it when the calendar selection changes.

@@ -1,3 +1,4 @@
+using Brivevan.Cs.App.Zydesk.Features.User;
 using Brivevan.Cs.App.Zydesk.Features.User.Components;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Mod.Calendar;

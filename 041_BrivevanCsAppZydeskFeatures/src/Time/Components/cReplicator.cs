@@ -16,6 +16,7 @@ using cTaskManager = Brivevan.Cs.App.Zydesk.Features.Replicator.Components.cTask
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
 {
+    using ProfileProvider = Brivevan.Cs.App.Zydesk.Features.License.ProfileProvider;
     /// <summary>
     /// Feature component that batches calendar period requests and feeds each batch to the
     /// Replicator; results come back through ReplicateHandler and are merged into CalendarUser
@@ -45,7 +46,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
             RequireFeatureComponent<CalendarItemColumn, Components.cCalendarItemColumn>();
             RequireFeatureComponent<CalendarItemProvider, Components.cCalendarItemProvider>();
             RequireFeatureComponent<IGant<Brivevan.Cs.Mod.User.User>, Brivevan.Cs.App.Zydesk.Features.Gant.Components.cGant>();
-            RequireFeatureComponent<Gant.Refresh, Brivevan.Cs.App.Zydesk.Features.Gant.Components.cRefresh>();
+            RequireFeatureComponent<Gant.Refresh, Brivevan.Cs.App.Zydesk.Features.Time.Components.cRefresh>();
             RequireFeatureComponent<CalendarItemDataProvider, Components.cCalendarItemDataProvider>();
 
             RequirePreComponent<Controller.Controller, Controller.Components.cController>();

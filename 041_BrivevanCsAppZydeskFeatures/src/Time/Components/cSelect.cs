@@ -6,11 +6,14 @@ using Brivevan.Cs.App.Zydesk.Features.License.Components;
 using Brivevan.Cs.App.Zydesk.Features.MainForm;
 using Brivevan.Cs.App.Zydesk.Features.MainForm.Components;
 using Brivevan.Cs.App.Zydesk.Features.Time.Components;
+using Brivevan.Cs.App.Zydesk.Features.Gant;
+using Brivevan.Cs.App.Zydesk.Features.Gant.Components;
 using Brivevan.Cs.Lib.Windows.Forms;
 using Brivevan.Cs.Mod.User;
 
 namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
 {
+    using User = Brivevan.Cs.Mod.User.User;
     /// <summary>
     /// Adds refresh, select-all and unselect-all to the Actions menu.
     /// </summary>

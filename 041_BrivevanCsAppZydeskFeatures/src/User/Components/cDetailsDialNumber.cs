@@ -6,6 +6,7 @@ using Brivevan.Cs.Mod.Operator;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User.Components
 {
+    using CallCenter = Brivevan.Cs.App.Zydesk.Features.Operator.CallCenter;
 	/// <summary>
 	/// Dials the number behind a double-clicked detail entry.
 	/// </summary>

@@ -29,7 +29,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.User.Components
             RequireLoginComponent<ZydeskUsrImporter, cZydeskUsrImporter>();
             RequireBackendComponent<LanguageConfig, Language.Components.cLanguageConfig>();
             // The refresh component is needed only to reload the display after an editor closes.
-            RequireFeatureComponent<Refresh, Gant.Components.cRefresh>();
+            RequireFeatureComponent<Refresh, Brivevan.Cs.App.Zydesk.Features.Time.Components.cRefresh>();
         }
         /// <summary>
         /// Stores the importer, language config and refresh as fields because the label getters and

@@ -18,6 +18,7 @@ using Brivevan.Cs.App.Zydesk.Components;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User.Components
 {
+    using InnerTypes = Brivevan.Cs.Mod.User.InnerTypes;
     /// <summary>
     /// Supplies the user context menu in the group tree and also answers the menu's admin questions
     /// about which users may be edited.

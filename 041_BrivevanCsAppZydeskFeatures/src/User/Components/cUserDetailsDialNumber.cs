@@ -10,6 +10,7 @@ using Brivevan.Cs.Mod.Operator;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User.Components
 {
+    using CallCenter = Brivevan.Cs.App.Zydesk.Features.Operator.CallCenter;
     /// <summary>
     /// Bridges double-clicks in the colleague details view to calling, choosing between raising
     /// events and dialling the own terminal directly by licence.

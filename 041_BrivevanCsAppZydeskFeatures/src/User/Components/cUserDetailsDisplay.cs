@@ -23,6 +23,7 @@ using Brivevan.Cs.Lib.Windows.Forms;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User.Components
 {
+    using Config = Brivevan.Cs.App.Zydesk.Features.StringFormatter.Config.Config;
     /// <summary>
     /// Builds the colleague details display from config, user, group, search, grid and presence
     /// providers.

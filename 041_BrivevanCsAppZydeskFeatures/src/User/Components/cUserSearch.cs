@@ -13,6 +13,8 @@ using Brivevan.Cs.Lib.Data.Sql;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User.Components
 {
+    using cMsSqlHandler = Brivevan.Cs.App.Zydesk.Components.cMsSqlHandler;
+    using Config = Brivevan.Cs.App.Zydesk.Features.StringFormatter.Config.Config;
 	/// <summary>
 	/// Registers the user search with the search handler and keeps its And/Or mode in step with the
 	/// configuration.

@@ -33,6 +33,7 @@ using Brivevan.Cs.Lib.Windows.Forms.DataTree;
 using System.Windows.Forms.Integration;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User.Components {
+    using File = System.IO.File;
     using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
   /// <summary>
   /// Feature component that builds the group directory window, fills its tree with section
@@ -475,7 +476,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.User.Components {
 
       // reading the config file
       var confReader = GetArgument<ConfReader>();
-      string clientgroups = confReader.GetSecurityConfig().Read<string>(Features.Configuration.ConfSecurity.hiddenClientGroups, "");
+      string clientgroups = confReader.GetSecurityConfig().Read<string>(ConfSecurity.hiddenClientGroups, "");
 
       // The provider receives the user's ID as a string, not the user object.
       string OMSUser = zydeskusr.ZydeskUser.ID.ToString();

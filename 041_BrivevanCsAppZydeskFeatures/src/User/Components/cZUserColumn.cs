@@ -39,6 +39,7 @@ using Brivevan.Cs.Mod.ZydeskUser;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User.Components
 {
+    using cConfig = Brivevan.Cs.App.Zydesk.Features.StringFormatter.Components.cConfig;
     using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
     public class cZUserColumn : FeatureComponent<ZUserColumn>
     {
@@ -131,9 +132,9 @@ namespace Brivevan.Cs.App.Zydesk.Features.User.Components
 
             ConfReader confReader = GetArgument<ConfReader>();
 
-            ConfSection<Interfaces.ConfInterfaces> interfaces = confReader.GetInterfacesConfig();
+            ConfSection<ConfInterfaces> interfaces = confReader.GetInterfacesConfig();
             MobilePresenceProvider.MobileNumberColumn mobilecolumn = interfaces.AsEnum<Features.Presence.MobilePresenceProvider.MobileNumberColumn>()
-              .Read(Interfaces.ConfInterfaces.mobileNumberColumn, Features.Presence.MobilePresenceProvider.MobileNumberColumn.mobile_phonenumber);
+              .Read(ConfInterfaces.mobileNumberColumn, Features.Presence.MobilePresenceProvider.MobileNumberColumn.mobile_phonenumber);
 
             UserPbxProvider pbxprovider = GetArgument<UserPbxProvider>();
 
@@ -152,7 +153,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.User.Components
                     break;
                 case Pbx.CiscoUCM:
                     protocol = "cucm.address";
-                    endpointPartition = confReader.GetCiscoUserProxyConfig()[Configuration.CiscoUserProxy.overridePartition]; ;
+                    endpointPartition = confReader.GetCiscoUserProxyConfig()[CiscoUserProxy.overridePartition]; ;
                     break;
                 case Pbx.Panasonic:
                     protocol = "office.presence";
@@ -1139,7 +1140,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.User.Components
             // Edits of custom contacts can change the custom tree, so it is rebuilt and redrawn.
             if (user.SourceType == SourceType.SuitCustom)
             {
-                groupDisplay.GroupTreeCustomSectionProvider.RebuildCustomTree();
+                groupDisplay.GroupTreeCustomSectionProvider.RebuildCustomTree(false);
                 groupDisplay.UpdateTree();
             }
 
@@ -1161,7 +1162,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.User.Components
                 // The custom tree is rebuilt only for custom source users.
                 if (tUser.SourceType == SourceType.SuitCustom)
                 {
-                    groupDisplay.GroupTreeCustomSectionProvider.RebuildCustomTree();
+                    groupDisplay.GroupTreeCustomSectionProvider.RebuildCustomTree(false);
                     groupDisplay.UpdateTree();
                 }
             }

@@ -56,6 +56,13 @@ namespace Brivevan.Cs.App.Zydesk.Features.User.Settings
     {
         private UserDetailsConfigurator     control;
 
+        public MyTerminal(IConfigEntryHandler<string, ConfigIDs> confighandler, UserDetailsConfigurator control)
+            : base(ConfigEndpoint.user_details, ConfigIDs.user_display_configuration, confighandler)
+        {
+            this.control = control;
+            this.ValueChanged += MyTerminal_ValueChanged;
+        }
+
         void MyTerminal_ValueChanged(object sender, EventArgs e)
         {
             this.control.Deserialize(this.Value);

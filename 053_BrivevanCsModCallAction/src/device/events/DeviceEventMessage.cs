@@ -13,7 +13,14 @@ namespace Brivevan.Cs.Mod.CallAction.device.events {
         public enum EventID { INCOMING, ACTIVATION, OFFHOOK, OUTGOING,
                               RESUME, HOLDING, ENDING, EMLOGIN,
                               EMLOGOUT, USERCHANGE, FORWARDCHANGE,
-                              MULTILOGOUT, UNKNOWN
+                              MULTILOGOUT, UNKNOWN,
+                              // names ZyDesk's call actions use
+                              Incoming = INCOMING,
+                              Activation = ACTIVATION,
+                              Outgoing = OUTGOING,
+                              Resume = RESUME,
+                              Holding = HOLDING,
+                              Ending = ENDING,
         };
 
         public EventID ID { get; } // This is readonly for outside. Only within constructor it can be set.

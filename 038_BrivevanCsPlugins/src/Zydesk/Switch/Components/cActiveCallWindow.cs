@@ -183,7 +183,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
             data.ActiveCallView.ActiveCallViewTimerStateOutgoing.CallDirectionText = langconf.EntryString(Brivevan.Cs.App.Zydesk.LanguageIdentifiers.Switch_PhoneCallDirectionOutgoing);
 
             //Change the ServiceCenter-button when ServiceCenter license is enabled
-            data.ActiveCallView.IsServiceCenter = GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.ServiceCenter);
+            data.ActiveCallView.IsServiceCenter = GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.ServiceCenter_Target);
             // The five channel bitmaps are passed in a fixed order: transfer withdrawn, transfer
             // failed, camp withdrawn, camp returned, camp failed; swapping two would swap their
             // icons in the history.
@@ -267,7 +267,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         }
 
         // Only init if user has the license for switch or service center
-        override protected bool AbortInit => !(GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.Switch) || GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.ServiceCenter)); 
+        override protected bool AbortInit => !(GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.Switch_Target) || GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.ServiceCenter_Target)); 
 
         /// <summary>
         /// Raised by the devices adaptor; e.muted switches the mute indicator on the incoming
@@ -304,7 +304,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
             // The assignment writes IsServiceCenter as a side effect; the lookup, playback and
             // dial shortcuts are registered only when the ServiceCenter module is licensed, so a
             // switch-only licence gets the notes shortcut alone.
-            bool showcallerlookup = activeCallView.IsServiceCenter = GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.ServiceCenter);
+            bool showcallerlookup = activeCallView.IsServiceCenter = GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.ServiceCenter_Target);
             if (showcallerlookup)
             {
                 keyactionprovider.RegisterShortCut(config.Shortcuts.Lookup, this.OnShortcut_Lookup,

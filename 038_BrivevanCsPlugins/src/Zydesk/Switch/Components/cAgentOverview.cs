@@ -125,7 +125,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             this._configurator = configurator;
             this._ownerID = userIdentifier.ZydeskUser.ID.Value;
-            this._authLevel = (int)ZydeskUserAuthLevel.User;
+            this._authLevel = (int)Brivevan.Cs.Lib.Configuration.AuthLevel.User;
 
             // Order matters: a license with both modules uses the FilterCM key, so a filter saved
             // under another key is not seen after a license change.

@@ -21,7 +21,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             this.RequireFeatureComponent<StateMachine.StateMachine, cNewStateMachine>();
             this.RequireFeatureComponent<SearchAccessor, cSearchAccessor>();
-            this.RequireFeatureComponent<Config, cConfig>();
+            this.RequireFeatureComponent<Brivevan.Cs.App.Zydesk.Features.StringFormatter.Config.Config, cConfig>();
             this.RequireBackendComponent<ConfReader, cConfReader>();
         }
 
@@ -29,7 +29,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             var search = GetArgument<SearchAccessor>();
             var statemachine = GetArgument<StateMachine.StateMachine>();
-            var config = GetArgument<Config>();
+            var config = GetArgument<Brivevan.Cs.App.Zydesk.Features.StringFormatter.Config.Config>();
             var confReader = GetArgument<ConfReader>();
             // Both lookup settings are read once here, so later changes to the switch config take
             // effect only after this component is created again.

@@ -18,7 +18,7 @@ using Brivevan.Cs.Mod.Operator;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Plugins.Switch.Components;
 using Brivevan.Cs.Plugins.Zydesk.Switch.Config;
-using CallCenter = Brivevan.Cs.Mod.Operator.CallCenter;
+using CallCenter = Brivevan.Cs.App.Zydesk.Features.Operator.CallCenter;
 
 namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 {

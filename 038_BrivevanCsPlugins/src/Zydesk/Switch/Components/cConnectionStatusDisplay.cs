@@ -57,7 +57,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 
             // The UpdateDisplay call above runs before this flag is set, so the first label always
             // uses the Automated text. Only updates after a state change see the licence module.
-            isContactCenter = GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.CC);
+            isContactCenter = GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.ContactCenter_Target);
         }
 
         private void NewStateMachine_StateChanged(object sender, StateMachine.StateMachineEvents.StateChangedEventArgs e)

@@ -700,7 +700,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                return !GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.Switch);
+                return !GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.Switch_Target);
             }
         }
         bool headsetMuted = false;

@@ -40,6 +40,7 @@ using LayoutHandler = Brivevan.Cs.Mod.ZydeskUser.LayoutHandler;
 using cConfig = Brivevan.Cs.App.Zydesk.Features.StringFormatter.Components.cConfig;
 using LayoutEventArgs = System.Windows.Forms.LayoutEventArgs;
 using StringFormatter = Brivevan.Cs.App.Zydesk.Features.StringFormatter;
+using Brivevan.Cs.App.Zydesk.Features.Configuration.Components;
 
 namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 {
@@ -122,7 +123,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
       // Stays empty unless the Service Center module is licensed, so the bottom label is blank
       // without it.
       string bottomLabel1 = "";
-      if (GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.BrivevanServiceCenter))
+      if (GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.ServiceCenter_Target))
       {
         bottomLabel1 = "Brivevan Service Center";
       }
@@ -152,7 +153,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 
       // The Layout hook is what restores on un-minimise. Without the Service Center module,
       // un-minimising never calls RestoreMainform from here.
-      if (GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.BrivevanServiceCenter))
+      if (GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.ServiceCenter_Target))
       {
         // Register for layout changes
         zydeskform.Layout += form_Layout;
@@ -237,7 +238,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
     private void CheckNotify(ChannelData channel)
     {
       // Early exit if no license
-      if (!GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.BrivevanServiceCenter))
+      if (!GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.ServiceCenter_Target))
       {
         return;
       }
@@ -369,7 +370,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         // With the Contact Center module, the form named "Contact Center Form" is brought forward
         // instead of the main form. If GetMdiForm returns null for that name, the next line
         // throws.
-        if (GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.ContactCenter))
+        if (GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.ContactCenter_Target))
         {
           MdiForm activeform = MdiForm.GetMdiForm("Contact Center Form");
           activeform.BeginShowAndActivate();

@@ -94,14 +94,14 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
                 if (AsEventNotifier(sender, out notifier))
                 {
 
-                    if (notifier.EventStateResult == EventManagerState.Fail)
+                    if (notifier.EventStateResult == EventManagerState.StateNotReached)
                     {
                         // ok, we found a problem. Let's start with a general error message to the log.
                         StringBuilder sb = new StringBuilder();
                         sb.AppendFormat(
                             "{0}: {1}",
                             notifier.Identifier,
-                            EventManagerState.Fail
+                            EventManagerState.StateNotReached
                         );
                         // One indented line is written per provider, giving its event id, state
                         // and description below the header line.

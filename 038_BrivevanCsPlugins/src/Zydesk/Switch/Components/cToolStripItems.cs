@@ -206,7 +206,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 		protected override bool AbortInit {
 			get {
 				var license = GetArgument<LicenseModuleMapProvider>();
-				return !license.HasModule(FeatureModule.ZydeskSwitch);
+				return !license.HasModule(FeatureModule.Switch_Target);
 			}
 		}
 
@@ -219,7 +219,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 			var iconf = Brivevan.Cs.App.Zydesk.Extension.GetInterfacesConfig(GetArgument<ConfReader>());
 
             var sconf = Extension.GetSwitchConfig(GetArgument<ConfReader>());
-			statUrl = iconf[ConfInterfaces.StatUrl];
+			statUrl = iconf[ConfInterfaces.statUrl];
 			
             this.connectionStatus = GetArgument<ConnectionStatus>();
 
@@ -395,7 +395,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 				switchtoolstripextendwrapupitem = null, 
 				switchtoolstriprecorditem = null;		
 
-			if(licenseMaps.HasModule(FeatureModule.ZydeskSwitchFollowMeFeature))
+			if(licenseMaps.HasModule(FeatureModule.Switch_FollowMe))
 			{
 				switchtoolstripfollowmeitem
 				= this.mainform.RegisterToolStrip(
@@ -580,7 +580,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 			transfer.KeyShortcut = config.Shortcuts.Transfer;
             transfer.CheckedChanged += transfer_CheckedChanged;
 			
-			if(licenseMaps.HasModule(FeatureModule.ZydeskSwitchCampFeature))
+			if(licenseMaps.HasModule(FeatureModule.Switch_CampOnBusy))
 			{
 				var campRetryColumn = sconf[ConfSwitch.campRetryColumn];
 				// The configured columns are lowercased and split on commas. An empty setting
@@ -748,7 +748,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 
             mainform.RegisterToolStripMenuItems (MenuStripPath.Tools, manageitems, MenuStripItemPosition.Header);
 			
-			if(licenseMaps.HasModule(FeatureModule.ZydeskSwitchFollowMeFeature))
+			if(licenseMaps.HasModule(FeatureModule.Switch_FollowMe))
 			{
 				followmebutton = new S.FollowMe("switch_follow_me", langconf.EntryString( LanguageIdentifiers.Plugins ), newStateMachine, 
                         config, langconf.EntryString(LanguageIdentifiers.FollowMeCancel), this);
@@ -772,7 +772,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 			search.SoundexInputBox.RedirectNumpad = !config.Behaviour.KeyboardDirectNumpad.Value;
 			search.SoundexInputBox.BeforeRedirect += SoundexInputBox_BeforeRedirect;
 
-			if(licenseMaps.HasModule(FeatureModule.ZydeskSwitch) || licenseMaps.HasModule(FeatureModule.ZydeskSwitchStandbyFeature))
+			if(licenseMaps.HasModule(FeatureModule.Switch_Target) || licenseMaps.HasModule(FeatureModule.ZydeskSwitchStandbyFeature))
 			{	
 				var activeCallWindow = GetArgument<ActiveCallWindow>();
 				activeCallWindow.HistoryButtonClicked += this.ShowNotesActiveCallHistoryButtonClicked;
@@ -813,7 +813,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
             layout.Register(new ControlDesignerLayoutSizeModifier(historyform.History.LastLinksGrid.Designer, "lastlinks_designer_sizemod"));
 
 
-            if (licenseMaps.HasModule(FeatureModule.ZydeskSwitch))
+            if (licenseMaps.HasModule(FeatureModule.Switch_Target))
 			{
 				switchtoolstripendwrapupitem
 				= this.mainform.RegisterToolStrip(
@@ -1244,7 +1244,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 		private void ShowAdminsterQueuesOnStartup()
 		{
 			var license = GetArgument<LicenseModuleMapProvider>();
-			if (license.HasModule(FeatureModule.ZydeskSwitch))
+			if (license.HasModule(FeatureModule.Switch_Target))
 			{
 				if (this.config.Behaviour.ShowAdministerQueueAtStartup.Value == true && config.Behaviour.ConnectAtStartup == true)
 				{

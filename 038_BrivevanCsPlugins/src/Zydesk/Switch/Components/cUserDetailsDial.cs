@@ -123,7 +123,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
                         if (!string.IsNullOrEmpty(number))
                         {
                             Log.LogOkLowLevel("UserDetailsDial", "detailsDialNumber_Dial (Can Transfer). DialExtension, number = " + number);
-                            this.newStateMachine.DialExtension(number, toName: "");
+                            this.newStateMachine.DialExtension(number, info: "");
                         }
                     }
                 }
@@ -144,7 +144,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
                     if (!string.IsNullOrEmpty(number))
                     {
                         Log.LogOkLowLevel("UserDetailsDial", "detailsDialNumber_Dial. DialExtension, number = " + number);
-                        this.newStateMachine.DialExtension(number, toName: "");
+                        this.newStateMachine.DialExtension(number, info: "");
                     }
                 }
             }

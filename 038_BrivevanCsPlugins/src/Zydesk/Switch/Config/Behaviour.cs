@@ -84,29 +84,29 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Config
                 Desc = langconf.EntryString(App.Zydesk.LanguageIdentifiers.StartupActive, "Start up as 'Active'")
             };
 
-            showadministerqueueatstartup = new FormTerminals<App.Zydesk.ConfigEndpoint>.CheckBox<App.Zydesk.ConfigIDs>(App.Zydesk.ConfigEndpoint.Startup, App.Zydesk.ConfigIDs.ShowAdministerQueuesAtStartup, conf.StringConfigEntryHandler)
+            showadministerqueueatstartup = new FormTerminals<App.Zydesk.ConfigEndpoint>.CheckBox<App.Zydesk.ConfigIDs>(App.Zydesk.ConfigEndpoint.switch_startup, App.Zydesk.ConfigIDs.switch_administer_queue_at_startup, conf.StringConfigEntryHandler)
             {
                 Desc = langconf.EntryString(App.Zydesk.LanguageIdentifiers.ShowAdministerQueuesAtStartup, "Show Administer Queues dialog at startup")
             };
 
-            keyboarddirectnumpad = new FormTerminals<App.Zydesk.ConfigEndpoint>.CheckBox<App.Zydesk.ConfigIDs>(App.Zydesk.ConfigEndpoint.LimitedBehaviour, App.Zydesk.ConfigIDs.KeyboardDirectNumpad, conf.StringConfigEntryHandler)
+            keyboarddirectnumpad = new FormTerminals<App.Zydesk.ConfigEndpoint>.CheckBox<App.Zydesk.ConfigIDs>(App.Zydesk.ConfigEndpoint.LimitedBehaviour, App.Zydesk.ConfigIDs.switch_keyboard, conf.StringConfigEntryHandler)
             {
                 Desc = langconf.EntryString(App.Zydesk.LanguageIdentifiers.KeyboardDirectNumpad, "Redirect numpad to dial field")
             };
 
-            useenteranddial = new FormTerminals<App.Zydesk.ConfigEndpoint>.CheckBox<App.Zydesk.ConfigIDs>(App.Zydesk.ConfigEndpoint.LimitedBehaviour, App.Zydesk.ConfigIDs.UseEnterAndDial, conf.StringConfigEntryHandler)
+            useenteranddial = new FormTerminals<App.Zydesk.ConfigEndpoint>.CheckBox<App.Zydesk.ConfigIDs>(App.Zydesk.ConfigEndpoint.LimitedBehaviour, App.Zydesk.ConfigIDs.switch_keyboard_enterdial, conf.StringConfigEntryHandler)
             {
                 Desc = langconf.EntryString(App.Zydesk.LanguageIdentifiers.UseEnterAndDial, "Use Enter to dial from textbox")
             };
 
             // Default false: if the stored value cannot be loaded the warning stays off.
-            showqueuewarning = new DCheckBox(false, App.Zydesk.ConfigEndpoint.Behaviour, App.Zydesk.ConfigIDs.ShowLastSubscriberStopsQueueWarning, conf.StringConfigEntryHandler)
+            showqueuewarning = new DCheckBox(false, App.Zydesk.ConfigEndpoint.Behaviour, App.Zydesk.ConfigIDs.switch_show_queue_warning, conf.StringConfigEntryHandler)
             {
                 Desc = langconf.EntryString(App.Zydesk.LanguageIdentifiers.ShowLastSubscriberStopsQueueWarning, "Show warning when unsubscribing queue and last subscriber"),
                 Group = langconf.EntryString(App.Zydesk.LanguageIdentifiers.QueuesEntryGroup, "Administer Queues")
             };
 
-            setInactiveWhenWindowsIsLocked = new DCheckBox(false, App.Zydesk.ConfigEndpoint.Behaviour, App.Zydesk.ConfigIDs.SetInactiveWhenWindowsIsLocked, conf.StringConfigEntryHandler)
+            setInactiveWhenWindowsIsLocked = new DCheckBox(false, App.Zydesk.ConfigEndpoint.Behaviour, App.Zydesk.ConfigIDs.switch_set_inactive_when_windows_is_locked, conf.StringConfigEntryHandler)
             {
                 Desc = langconf.EntryString(App.Zydesk.LanguageIdentifiers.SetInactiveWhenWindowsIsLocked, "Set agent inactive when windows is locked"),
                 Group = langconf.EntryString(App.Zydesk.LanguageIdentifiers.WorkmodeGroup, "Workmode")
@@ -115,7 +115,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Config
             // These two are registered whatever modules are licensed; the rest depend on the
             // module checks below.
             conf.RegisterTerminal(App.Zydesk.ConfigEndpoint.Behaviour, setInactiveWhenWindowsIsLocked);
-            conf.RegisterTerminal(App.Zydesk.ConfigEndpoint.Startup, connectatstartup);
+            conf.RegisterTerminal(App.Zydesk.ConfigEndpoint.switch_startup, connectatstartup);
 
             // The queue-related options, including the administer-queues startup dialog, only make
             // sense with the Queue module.
@@ -123,7 +123,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Config
             {
                 conf.RegisterTerminal(App.Zydesk.ConfigEndpoint.Behaviour, showqueuewarning);
                 conf.RegisterTerminal(App.Zydesk.ConfigEndpoint.LimitedBehaviour, keyboarddirectnumpad);
-                conf.RegisterTerminal(App.Zydesk.ConfigEndpoint.Startup, showadministerqueueatstartup);
+                conf.RegisterTerminal(App.Zydesk.ConfigEndpoint.switch_startup, showadministerqueueatstartup);
 
                 // Subscribed only with the Queue module, since the handler drives
                 // showadministerqueueatstartup, which is registered only in this branch.
@@ -186,7 +186,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Config
         class ConnectionStartupTerminal : FormTerminals<App.Zydesk.ConfigEndpoint>.CheckBox<App.Zydesk.ConfigIDs>
         {
             public ConnectionStartupTerminal(IConfigEntryHandler<string, App.Zydesk.ConfigIDs> entryhandler)
-                : base(App.Zydesk.ConfigEndpoint.Startup, App.Zydesk.ConfigIDs.ConnectOnStartup, entryhandler)
+                : base(App.Zydesk.ConfigEndpoint.switch_startup, App.Zydesk.ConfigIDs.switch_connectstartup, entryhandler)
             { }
 
             protected override void HandleLoadError(ref bool value)

@@ -95,36 +95,36 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Config {
 		public Shortcuts(ConfiguratorController<ConfigEndpoint, ConfigIDs> conf, LanguageConfig langconf, LicenseModuleMapProvider moduleMap) {
 			// Every box is bound to the same configurator and string handler; only the ConfigIDs
 			// value differs, and it selects the stored entry.
-			this.pick = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.Pick, conf.StringConfigEntryHandler, conf);
-			this.globalpick = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.GlobalPick, conf.StringConfigEntryHandler, conf);
-			this.dial = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.Dial, conf.StringConfigEntryHandler, conf);
-			this.end = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.End, conf.StringConfigEntryHandler, conf);
-			this.hold = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.Hold, conf.StringConfigEntryHandler, conf);
-			this.park = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.Park, conf.StringConfigEntryHandler, conf);
-			this.resume = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.Resume, conf.StringConfigEntryHandler, conf);
-			this.toggle = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.Toggle, conf.StringConfigEntryHandler, conf);
-			this.transfer = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.Transfer, conf.StringConfigEntryHandler, conf);
-			this.camp = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.Camp, conf.StringConfigEntryHandler, conf);
-			this.rejectchannel = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.RejectChannel, conf.StringConfigEntryHandler, conf);
-			this.rejectqueue = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.RejectQueue, conf.StringConfigEntryHandler, conf);
-			this.rejectall = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.RejectAll, conf.StringConfigEntryHandler, conf);
-			this.withdraw = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.Withdraw, conf.StringConfigEntryHandler, conf);
-			this.endWrapup = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.EndWrapup, conf.StringConfigEntryHandler, conf);
-			this.extendWrapup = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.ExtendWrapup, conf.StringConfigEntryHandler, conf);
-			this.playCallbackMessage = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.PlayCallbackMessage, conf.StringConfigEntryHandler, conf);
-			this.dialCallback = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.DialCallback, conf.StringConfigEntryHandler, conf);
-			this.lookup = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.Lookup, conf.StringConfigEntryHandler, conf);
-			this.setstatusunavailable = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.SetStatusUnavailable, conf.StringConfigEntryHandler, conf);
-			this.setstatusavailable = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.SetStatusAvailable, conf.StringConfigEntryHandler, conf);
-			this.setstatusoffline = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.SetStatusOffline, conf.StringConfigEntryHandler, conf);
-			this.setstatusstandby = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.SetStatusStandby, conf.StringConfigEntryHandler, conf);
-			this.record = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.Record, conf.StringConfigEntryHandler, conf);
-			this.notes = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.Notes, conf.StringConfigEntryHandler, conf);
-			this.dtmf = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.DTMF, conf.StringConfigEntryHandler, conf);
-			this.administerqueue = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.AdministerQueue, conf.StringConfigEntryHandler, conf);
-			this.followme = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.FollowMe, conf.StringConfigEntryHandler, conf);
-			this.finish = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.Finish, conf.StringConfigEntryHandler, conf);
-			this.callhistory = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.CallHistory, conf.StringConfigEntryHandler, conf);
+			this.pick = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_pickfromqueue, conf.StringConfigEntryHandler, conf);
+			this.globalpick = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_globalpickfromqueue, conf.StringConfigEntryHandler, conf);
+			this.dial = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_dial, conf.StringConfigEntryHandler, conf);
+			this.end = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_end, conf.StringConfigEntryHandler, conf);
+			this.hold = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_hold, conf.StringConfigEntryHandler, conf);
+			this.park = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_park, conf.StringConfigEntryHandler, conf);
+			this.resume = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_resume, conf.StringConfigEntryHandler, conf);
+			this.toggle = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_toggle, conf.StringConfigEntryHandler, conf);
+			this.transfer = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_transfer, conf.StringConfigEntryHandler, conf);
+			this.camp = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_camponhold, conf.StringConfigEntryHandler, conf);
+			this.rejectchannel = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_rejectchannel, conf.StringConfigEntryHandler, conf);
+			this.rejectqueue = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_rejectqueue, conf.StringConfigEntryHandler, conf);
+			this.rejectall = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_rejectall, conf.StringConfigEntryHandler, conf);
+			this.withdraw = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_withdraw, conf.StringConfigEntryHandler, conf);
+			this.endWrapup = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_endWrapup, conf.StringConfigEntryHandler, conf);
+			this.extendWrapup = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_extendWrapup, conf.StringConfigEntryHandler, conf);
+			this.playCallbackMessage = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_playCallbackMessage, conf.StringConfigEntryHandler, conf);
+			this.dialCallback = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_dialcallback, conf.StringConfigEntryHandler, conf);
+			this.lookup = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_lookup, conf.StringConfigEntryHandler, conf);
+			this.setstatusunavailable = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_setstatusunavailable, conf.StringConfigEntryHandler, conf);
+			this.setstatusavailable = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_setstatusavailable, conf.StringConfigEntryHandler, conf);
+			this.setstatusoffline = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_setstatusoffline, conf.StringConfigEntryHandler, conf);
+			this.setstatusstandby = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_setstatusstandby, conf.StringConfigEntryHandler, conf);
+			this.record = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_record, conf.StringConfigEntryHandler, conf);
+			this.notes = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_notes, conf.StringConfigEntryHandler, conf);
+			this.dtmf = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_dtmfpad, conf.StringConfigEntryHandler, conf);
+			this.administerqueue = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_administerqueue, conf.StringConfigEntryHandler, conf);
+			this.followme = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_followme, conf.StringConfigEntryHandler, conf);
+			this.finish = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_reason_finish, conf.StringConfigEntryHandler, conf);
+			this.callhistory = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(ConfigEndpoint.General, ConfigIDs.switch_shortcuts_callhistory, conf.StringConfigEntryHandler, conf);
 
 			// Each Id is a fixed key for the shortcut; several differ from the field or ConfigIDs
 			// name ("EndCall", "WithDraw", "ExtendedWrapup", "ShowDTMF", "ShowAdministerQueues"),

@@ -54,12 +54,12 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Config
 
         public FollowMe(ConfiguratorController<App.Zydesk.ConfigEndpoint, App.Zydesk.ConfigIDs> conf, LanguageConfig langconf)
         {
-            extension = new FormTerminals<App.Zydesk.ConfigEndpoint>.TextBox.String<App.Zydesk.ConfigIDs>(App.Zydesk.ConfigEndpoint.FollowMe, App.Zydesk.ConfigIDs.FollowMeExtension, conf.StringConfigEntryHandler)
+            extension = new FormTerminals<App.Zydesk.ConfigEndpoint>.TextBox.String<App.Zydesk.ConfigIDs>(App.Zydesk.ConfigEndpoint.switch_followme, App.Zydesk.ConfigIDs.switch_followme_extension, conf.StringConfigEntryHandler)
             {
                 Desc = langconf.EntryString(LanguageIdentifiers.SwitchBehaviourEntryFollowMeExtension)
             };
 
-            conf.RegisterTerminal(App.Zydesk.ConfigEndpoint.FollowMe, extension);
+            conf.RegisterTerminal(App.Zydesk.ConfigEndpoint.switch_followme, extension);
             conf.AfterApply += conf_AfterApply;
             extension.ValueChanged += extension_ValueChanged;
         }

@@ -226,39 +226,39 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Config
             conf.RegisterEndpointNode(confstructure.Node_Shortcuts, langconf.EntryString(LanguageIdentifiers.SHORTCUTS, "Keyboard"), ConfigEndpoint.SHORTCUTS);
 
 
-            conf.RegisterEndpointNode(node, langconf.EntryString(LanguageIdentifiers.TARGET), ConfigEndpoint.TARGETDEVICE);
+            conf.RegisterEndpointNode(node, langconf.EntryString(LanguageIdentifiers.TARGET), ConfigEndpoint.switch_extension);
             // Kept in a variable so it can be removed below when the user is no longer an agent.
             TreeNode qlook = conf.RegisterEndpointNode(node, langconf.EntryString(LanguageIdentifiers.LOOKUP, "Lookup"), ConfigEndpoint.TARGETDEVICE_LOOKUP);
-            TreeNode cc = conf.RegisterEndpointNode(node, langconf.EntryString(LanguageIdentifiers.CONTACTCENTER), ConfigEndpoint.CONTACTCENTER);
-            TreeNode fm = conf.RegisterEndpointNode(node, langconf.EntryString(LanguageIdentifiers.FOLLOWME), ConfigEndpoint.FOLLOWME);
+            TreeNode cc = conf.RegisterEndpointNode(node, langconf.EntryString(LanguageIdentifiers.CONTACTCENTER), ConfigEndpoint.contactcenter);
+            TreeNode fm = conf.RegisterEndpointNode(node, langconf.EntryString(LanguageIdentifiers.FOLLOWME), ConfigEndpoint.switch_followme);
             conf.RegisterEndpointNode(qattr, langconf.EntryString(LanguageIdentifiers.GENERAL, "General"), ConfigEndpoint.ACDADMINISTRATESTANDARD);
-            conf.RegisterEndpointNode(qattr, langconf.EntryString(LanguageIdentifiers.ACDADMISTERQUEUES, "Administrate Queues"), ConfigEndpoint.ACDADMINISTRATENORMALQUEUE);
+            conf.RegisterEndpointNode(qattr, langconf.EntryString(LanguageIdentifiers.ACDADMISTERQUEUES, "Administrate Queues"), ConfigEndpoint.contactcenter_admin_queues);
             // With agent mode, Filters and Phone sit directly under the switch node. Otherwise
             // they are placed under the queue-attributes node and share its visibility.
             if (modulemap.HasModule(FeatureModule.SWITCHAGENTMODE))
             {
-                TreeNode acdqu = conf.RegisterEndpointNode(node, langconf.EntryString(LanguageIdentifiers.USEREXTRA, "Active Call Information"), ConfigEndpoint.ACTIVE_CALL_INFORMATION);
-                conf.RegisterEndpointNode(node, langconf.EntryString(LanguageIdentifiers.FILTER, "Filters"), ConfigEndpoint.FILTER);
-                conf.RegisterEndpointNode(node, langconf.EntryString(LanguageIdentifiers.PHONE, "Phone"), ConfigEndpoint.PHONE);
+                TreeNode acdqu = conf.RegisterEndpointNode(node, langconf.EntryString(LanguageIdentifiers.USEREXTRA, "Active Call Information"), ConfigEndpoint.switch_activecall_info);
+                conf.RegisterEndpointNode(node, langconf.EntryString(LanguageIdentifiers.FILTER, "Filters"), ConfigEndpoint.contactcenter_filter);
+                conf.RegisterEndpointNode(node, langconf.EntryString(LanguageIdentifiers.PHONE, "Phone"), ConfigEndpoint.contactcenter_phone);
                 
             }
             else
             {
-                conf.RegisterEndpointNode(qattr, langconf.EntryString(LanguageIdentifiers.FILTER, "Filters"), ConfigEndpoint.FILTER);
-                conf.RegisterEndpointNode(qattr, langconf.EntryString(LanguageIdentifiers.PHONE, "Phone"), ConfigEndpoint.PHONE);
+                conf.RegisterEndpointNode(qattr, langconf.EntryString(LanguageIdentifiers.FILTER, "Filters"), ConfigEndpoint.contactcenter_filter);
+                conf.RegisterEndpointNode(qattr, langconf.EntryString(LanguageIdentifiers.PHONE, "Phone"), ConfigEndpoint.contactcenter_phone);
             }
 
 
             // The checkbox belongs to the Phone page and stores its value under the SIPPhone
             // listen-greeting id. It must be created after the Phone endpoint is registered above.
             listenGreetingsBox = new FormTerminals<ConfigEndpoint>.CheckBox<ConfigIDs>(
-                ConfigEndpoint.PHONE,
+                ConfigEndpoint.contactcenter_phone,
                 ConfigIDs.SIPPhone_ListenGreeting,
                 conf.StringConfigEntryHandler)
             { Desc = langconf.EntryString(LanguageIdentifiers.LISTENGREETING, "Listen greeting") };
 
             conf.RegisterTerminal(
-                ConfigEndpoint.PHONE,
+                ConfigEndpoint.contactcenter_phone,
                 listenGreetingsBox);
 
             // Handlers are attached in the constructor and never detached, so this object lives as

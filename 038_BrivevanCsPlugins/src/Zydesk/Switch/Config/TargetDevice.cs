@@ -86,13 +86,13 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Config
             this.inisettingssoftphone = inisettingssoftphone;
 
             // creates the FormTerminal class for universal configuration
-            workmode = new FormTerminals<ConfigEndpoint>.ComboBox.EnumItem<SwitchUserMode, ConfigIDs>(ConfigEndpoint.trn_ClientAuth, ConfigIDs.switch_userMode, conf.StringConfigEntryHandler);
+            workmode = new FormTerminals<ConfigEndpoint>.ComboBox.EnumItem<SwitchUserMode, ConfigIDs>(ConfigEndpoint.trn_ClientAuth, ConfigIDs.switch_extension_workmode, conf.StringConfigEntryHandler);
 
             // Only Notified and Request are offered; other SwitchUserMode values cannot be chosen
             // here.
             workmode.SetItems(new EnumItem<SwitchUserMode>[] { notify, request });
             workmode.Desc = langconf.EntryString(LanguageIdentifiers.Switch_UserMode);
-            hideSetOwnForward = new FormTerminals<ConfigEndpoint>.CheckBox<ConfigIDs>(ConfigEndpoint.trn_ClientAuth, ConfigIDs.switch_hideSetOwnForward, conf.StringConfigEntryHandler);
+            hideSetOwnForward = new FormTerminals<ConfigEndpoint>.CheckBox<ConfigIDs>(ConfigEndpoint.trn_ClientAuth, ConfigIDs.switch_extension_hide_set_own_forward, conf.StringConfigEntryHandler);
             hideSetOwnForward.Desc = langconf.EntryString(LanguageIdentifiers.Switch_HideSetOwnForward, "Hide the menu option 'Forward to'");
 
             // With the hybrid agent module the work mode is not shown on the form, yet WorkingMode

@@ -40,6 +40,7 @@ namespace Brivevan.Cs.App.Zydesk
     using Brivevan.Cs.App.Zydesk.Features.File.Components;
     using Brivevan.Cs.App.Zydesk.Features.Gant;
     using Brivevan.Cs.App.Zydesk.Features.Language;
+    using Brivevan.Cs.App.Zydesk.Features.Logging.Components;
     using Brivevan.Cs.App.Zydesk.Features.Layout.Components;
     using Brivevan.Cs.App.Zydesk.Features.License;
     using Brivevan.Cs.App.Zydesk.Features.Mail.Components;

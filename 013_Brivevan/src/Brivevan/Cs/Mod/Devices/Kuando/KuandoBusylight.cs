@@ -25,7 +25,10 @@ namespace Brivevan.Cs.Mod.Devices.Kuando
 	    orange,
 	    grey,
 	    white,
-	    off
+	    off,
+	    purple,
+	    // names the switch plug-in's busylight component uses
+	    Blue = blue, Green = green, Orange = orange, White = white, Off = off, Purple = purple
 	};
 
 	private BusyLigthColors currentColor = BusyLigthColors.off;
@@ -115,6 +118,9 @@ namespace Brivevan.Cs.Mod.Devices.Kuando
                         break;
                     case BusyLigthColors.white:
                         busylight.Light((byte)100, (byte)100, (byte)100);
+                        break;
+                    case BusyLigthColors.purple:
+                        busylight.Light((byte)100, (byte)0, (byte)100);
                         break;
                     default:
                         // Off and any value outside the enum turn the light off.

@@ -53,7 +53,9 @@ namespace Brivevan.Cs.Lib.Net.Mail
       NoClientDefined,
       NotSupported,
       FileTooLarge,
-      ErrorNoError = None
+      ErrorNoError = None,
+      // name ZyDesk's error reporting uses
+      ok = None,
     }
 
     public readonly static Error None = new Error(Code.None);

@@ -11,6 +11,17 @@ namespace Brivevan.Cs.Lib.Net.Mail
         Builtin = 4,
         Notes = 1,
         NOT_CONFIGURED = 0,
-        Outlook = 2
+        Outlook = 2,
+        // names ZyDesk's mail settings, calendar and message screens use
+        Unknown = 6,
+        VOICEMAIL = 7,
+        notes = Notes,
+        Lotus = Notes,
+        outlook = Outlook,
+        generic = Generic,
+        builtin = Builtin,
+        none = None,
+        Off = None,
+        NoneAvailable = NOT_CONFIGURED,
     }
 }

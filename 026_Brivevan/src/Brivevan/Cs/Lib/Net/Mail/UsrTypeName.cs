@@ -19,5 +19,11 @@ namespace Brivevan.Cs.Lib.Net.Mail
         User = 9, Organization, Queue, ConferenceRoom, HuntGroupMember, ZyCustomGroup, Undefined, W, enumResources, enumRoomsAndResources, group,
         // the dial-out scheduling (054) addresses mail recipients so
         From,
+        // the switch plug-in (038) names the zone definitions and the product's own users (Brivevan, below) so
+        ZoneDefinition,
+        // names the colleague grid, contact card and message sending use
+        SIPuser, Contactcard, SmtpDefault, centrex, MSTeamsApp,
+        GROUP = Group, Lotus_Resource = Resource, Lotus_Room = Room, mail = SmtpDefault,
+        Brivevan = User,
     }
 }

@@ -62,6 +62,54 @@ namespace Brivevan.Cs.App.Zydesk.Misc {
             }
         }
 
+        public string Autoupdate_Version_VTM {
+            get {
+                string val;
+
+                if (!this.GetString(MiscKey.Autoupdate_Version_VTM, out val)) {
+                    this.Set(MiscKey.Autoupdate_Version_VTM, "");
+                    return "";
+                } else {
+                    return val;
+                }
+            }
+            set {
+                this.Set(MiscKey.Autoupdate_Version_VTM, value);
+            }
+        }
+
+        public bool Supervisor_Enabled {
+            get {
+                bool val;
+
+                if (!this.GetBool(MiscKey.Supervisor_Enabled, out val)) {
+                    this.Set(MiscKey.Supervisor_Enabled, false);
+                    return false;
+                } else {
+                    return val;
+                }
+            }
+            set {
+                this.Set(MiscKey.Supervisor_Enabled, value);
+            }
+        }
+
+        public bool Environment_AutoRestartEnabled {
+            get {
+                bool val;
+
+                if (!this.GetBool(MiscKey.Environment_AutoRestartEnabled, out val)) {
+                    this.Set(MiscKey.Environment_AutoRestartEnabled, false);
+                    return false;
+                } else {
+                    return val;
+                }
+            }
+            set {
+                this.Set(MiscKey.Environment_AutoRestartEnabled, value);
+            }
+        }
+
         private string Language_Proxy {
             get {
                 string val;

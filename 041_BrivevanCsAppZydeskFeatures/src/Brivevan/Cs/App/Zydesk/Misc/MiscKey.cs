@@ -15,6 +15,11 @@ namespace Brivevan.Cs.App.Zydesk.Misc
 
         Autoupdate_Version_DB,
 
+        /// <summary>
+        /// The client version the auto update offers; nothing in this program writes it.
+        /// </summary>
+        Autoupdate_Version_VTM,
+
         Supervisor_Enabled,
 
         /// <summary>

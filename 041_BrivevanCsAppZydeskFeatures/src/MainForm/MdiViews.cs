@@ -1,0 +1,49 @@
+using System.Windows.Forms;
+using Brivevan.Cs.Lib.Windows.Forms;
+using Brivevan.Cs.Mod.Form;
+
+namespace Brivevan.Cs.App.Zydesk.Features.MainForm
+{
+    /// <summary>
+    /// Grid type 1 of the main window's content area: the left, middle and right columns side by
+    /// side, the middle column split into top, centre and bottom. Every dock position a window can
+    /// have has its container.
+    /// </summary>
+    public class MdiView1 : MdiView
+    {
+        public MdiView1(MdiForm parentForm)
+            : base(parentForm)
+        {
+            Orientation = Orientation.Horizontal;
+            AddDesignable(new ViewContainer(this, parentForm, DockPosition.Left));
+            ViewSplitter middle = new ViewSplitter(this, parentForm);
+            middle.Orientation = Orientation.Vertical;
+            middle.AddDesignable(new ViewContainer(middle, parentForm, DockPosition.Top));
+            middle.AddDesignable(new ViewContainer(middle, parentForm, DockPosition.Center));
+            middle.AddDesignable(new ViewContainer(middle, parentForm, DockPosition.Bottom));
+            AddDesignable(middle);
+            AddDesignable(new ViewContainer(this, parentForm, DockPosition.Right));
+        }
+    }
+
+    /// <summary>
+    /// Grid type 2: the top, middle and bottom rows stacked, the middle row split into left,
+    /// centre and right.
+    /// </summary>
+    public class MdiView2 : MdiView
+    {
+        public MdiView2(MdiForm parentForm)
+            : base(parentForm)
+        {
+            Orientation = Orientation.Vertical;
+            AddDesignable(new ViewContainer(this, parentForm, DockPosition.Top));
+            ViewSplitter middle = new ViewSplitter(this, parentForm);
+            middle.Orientation = Orientation.Horizontal;
+            middle.AddDesignable(new ViewContainer(middle, parentForm, DockPosition.Left));
+            middle.AddDesignable(new ViewContainer(middle, parentForm, DockPosition.Center));
+            middle.AddDesignable(new ViewContainer(middle, parentForm, DockPosition.Right));
+            AddDesignable(middle);
+            AddDesignable(new ViewContainer(this, parentForm, DockPosition.Bottom));
+        }
+    }
+}
