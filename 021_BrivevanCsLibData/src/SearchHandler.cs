@@ -209,7 +209,9 @@ namespace Brivevan.Cs.Lib.Data
                     foreach (TOwner owner in owners)
                         all.Add(new SearchItem<TOwner, TIdentifier>(owner, default(TIdentifier)));
                 }
-                Report(guid, all, original);
+                // Reported from the pool like every other search, so handlers of the event that
+                // started the search (a group selection) have all run first.
+                ThreadPool.QueueUserWorkItem(WorkerWrapper.PrepareWaitCallBack(state => Report(guid, all, original)));
                 return;
             }
 
@@ -230,11 +232,6 @@ namespace Brivevan.Cs.Lib.Data
             SearchObject<TIdentifier, TOwner> search = new SearchObject<TIdentifier, TOwner>(guid, original, ors.ToArray(), tree.Ands, identifiers.ToArray(),
                 owners, flags, config, configidentifiers, GroupDN, UserDN);
 
-            if (sources.Length == 0)
-            {
-                Report(guid, new List<SearchItem<TOwner, TIdentifier>>(), original);
-                return;
-            }
             ThreadPool.QueueUserWorkItem(WorkerWrapper.PrepareWaitCallBack(state => Run(guid, search, sources, original)));
         }
 

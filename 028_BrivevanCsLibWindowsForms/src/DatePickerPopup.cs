@@ -57,7 +57,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             Mouse.MouseDown += new EventHandler(Mouse_MouseDown);
         }
 
-        public void Localize(string[] daynames)
+        public void Localize(params string[] daynames)
         {
             datePicker1.DayNames = daynames;
         }

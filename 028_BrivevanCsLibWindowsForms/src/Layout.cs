@@ -68,7 +68,22 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         Window = Second,
         SpecialUI_Instance = Sixth,
         SpecialUI_1 = Fourth,
-        Application_V03 = Fifth
+        Application_V03 = Fifth,
+        // The other families ZyDesk names: the main window first, then the calendar, grid and
+        // component items, the tool strips after them and the unique items last.
+        MainForm = First,
+        MAINFORM = First,
+        UserClient = First,
+        Calendar = Fourth,
+        General = Fourth,
+        Public = Fourth,
+        STANDARD = Fourth,
+        Account = Fourth,
+        Component = Fourth,
+        MOVABLE = Fifth,
+        TOOLSTRIP = Fifth,
+        UNIQUE = Sixth,
+        END_UNIQUE = Final
     }
 
     public delegate void LayoutEventHandler(object sender, LayoutEventArgs e);

@@ -21,7 +21,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
 
         public bool Disabled { get; set; }
 
-        public CustomPresenceProvider(string displayName, ICollectionProvider collectionProvider, string ownDn, User.Property mapping) : base(displayName, collectionProvider, ownDn)
+        public CustomPresenceProvider(Brivevan.Cs.Mod.Presence.PresenceClient.PresenceDataProvider provider, string displayName, ICollectionProvider collectionProvider, string ownDn, User.Property mapping) : base(provider, displayName, collectionProvider, ownDn)
         {
             this.mapping = mapping;
         }
@@ -52,7 +52,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
 
         public override IGridColumnDataProvider<User, CustomPresence> Clone()
         {
-            return new CustomPresenceProvider(displayName, collectionProvider, ownDn, mapping);
+            return new CustomPresenceProvider(provider, displayName, collectionProvider, ownDn, mapping);
         }
 
         /// <summary>

@@ -512,7 +512,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time
             {
                 if (CanUseAll) users.AddRange(gant.Grid.GridSource.Collection);
             }
-            users.RemoveAll(u => u.SourceType != CalendarSourceTypes.ZUser);
+            users.RemoveAll(u => u.SourceType != Brivevan.Cs.Mod.User.InnerTypes.SourceType.AD);
 
             users.Sort();
 

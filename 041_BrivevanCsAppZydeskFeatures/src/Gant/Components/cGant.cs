@@ -99,7 +99,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Gant.Components
             data.RegisterColumn(expandcollapsecolumn);
             base.GetArgument<Refresh>().CheckedChanged += new EventHandler(Refresh_CheckedChanged);
 
-            layouthandler.Register(new GridColumnLayoutHandler<Mod.User.User>(expandcollapsecolumn, "gantcolumnexpandcollapse"));
+            layouthandler.Register(new GridColumnLayoutHandler<Mod.User.User>(expandcollapsecolumn, "gantcolumnexpandcollapse", LayoutFamily.Gant));
 
             //skinning
             base.GetArgument<SkinProvider>()

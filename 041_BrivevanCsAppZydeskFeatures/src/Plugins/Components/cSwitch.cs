@@ -37,7 +37,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Plugins.Components
             data = this;
             Features.License.LicenseManager licenseManager = GetArgument<LicenseManager>();
             
-            if (licenseManager.HasFeature(Features.FeatureLicense.Switch))
+            if (licenseManager.HasFeature(FeatureLicense.Switch))
             {
                 // When the build folder is absent, nothing is copied and loading relies on copies
                 // already beside the executable.

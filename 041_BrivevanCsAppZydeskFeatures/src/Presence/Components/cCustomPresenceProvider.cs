@@ -42,7 +42,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence.Components
 
             var title = lang.EntryString(LanguageIdentifiers.presence_custom, "Custom presence");
 
-            var s = Extension.GetCustomPresenceConfig(cfg)[CustomPresence.mapping];
+            var s = Extension.GetCustomPresenceConfig(cfg)[Brivevan.Cs.App.Zydesk.CustomPresence.mapping];
             // An empty or unrecognized mapping falls back to extensionNumber. An empty mapping
             // also disables the column.
             var property = ParseMapping(s);

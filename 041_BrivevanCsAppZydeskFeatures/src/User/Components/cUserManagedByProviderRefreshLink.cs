@@ -5,6 +5,7 @@ using Brivevan.Cs.App.Zydesk.Features.Gant.Components;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User.Components
 {
+    using cRefresh = Brivevan.Cs.App.Zydesk.Features.Time.Components.cRefresh;
     using UserManagedByProvider = Brivevan.Cs.Mod.User.UserManagedByProvider;
     /// <summary>
     /// Empties the managed-by cache whenever the user presses Refresh, so it is rebuilt on next

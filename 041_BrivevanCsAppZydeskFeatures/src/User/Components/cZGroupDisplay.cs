@@ -33,6 +33,7 @@ using Brivevan.Cs.Lib.Windows.Forms.DataTree;
 using System.Windows.Forms.Integration;
 
 namespace Brivevan.Cs.App.Zydesk.Features.User.Components {
+    using cRefresh = Brivevan.Cs.App.Zydesk.Features.Time.Components.cRefresh;
     using File = System.IO.File;
     using LicenseModuleMapProvider = Brivevan.Cs.App.Zydesk.Features.License.LicenseModuleMapProvider;
   /// <summary>

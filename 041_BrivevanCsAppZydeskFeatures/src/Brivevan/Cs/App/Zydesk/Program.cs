@@ -36,6 +36,7 @@ namespace Brivevan.Cs.App.Zydesk
     using System.Windows.Forms;
     using System.Windows.Forms.Integration;
     using Brivevan.Cs.App.Zydesk.Components;
+    using Brivevan.Cs.App.Zydesk.Features.Absence.Components;
     using Brivevan.Cs.App.Zydesk.Features.EventIntent.Components;
     using Brivevan.Cs.App.Zydesk.Features.File.Components;
     using Brivevan.Cs.App.Zydesk.Features.Gant;
@@ -299,6 +300,144 @@ namespace Brivevan.Cs.App.Zydesk
             }
         }
 
+        /// <summary>
+        /// Registers a component whose class holds WPF types (windows, views, controls). Mono has
+        /// no WPF: there the class cannot be loaded, so the component is left out with a log entry
+        /// and the components that need it do not start. The factory is a separate method, so Main
+        /// itself is compiled without these classes.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void AddWpfComponent (Controller.Controller controller, Func<RootComponent> create)
+        {
+            try
+            {
+                controller.AddComponent (create());
+            }
+            catch (Exception ex) when (ex is TypeLoadException || ex is FileNotFoundException || ex is FileLoadException)
+            {
+                Log.LogWarningTopLevel (logId, "Component left out, its WPF types cannot be loaded: " + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The login window and profile selector (WPF), shown until a login succeeds and a profile
+        /// is selected; closing them ends the application. Kept out of Main and never inlined, so
+        /// Main is compiled without the WPF types.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void ShowLoginWindows (Features.LoginForm.ApplicationUtil loginUtil, List<Process> otherProcesses)
+        {
+                bool loginOK = false;
+
+                // login did not succeed bor we restart or we set another profile directly
+                bool doGoBack = false;
+                bool profileSelected = false;
+
+                UnifiedLoginWindow loginForm;
+
+                // The loop repeats until a login succeeds and a profile is selected. Going back
+                // from the profile selector leaves profileSelected false, so the loop comes around
+                // with doGoBack set and shows the full login window.
+                while (!loginOK)
+                {
+                    // to bypass login the profileId needs to be in the startup config
+                    // or also via command line -ProfileId nnn
+                    // or via agent env -ProfileId
+                    // remark: the profile needs to be accessable (by the loginname).
+                    // otherwise login is not bypassed
+                    if (!doGoBack && !unifiedLoginData.CtrlPressed && !unifiedLoginData.AlwaysShowLogin
+                        && unifiedLoginData.LoginRemember && !String.IsNullOrEmpty (unifiedLoginData.LoginName)
+                        && !String.IsNullOrEmpty (unifiedLoginData.LoginPassword))
+                    {
+                        // SSO-Login (auto check on login window) - no need to show login dialog
+                        loginForm = new Features.LoginForm.UnifiedLoginWindow (unifiedLoginData, false);
+                        // Needed so a WPF window opened from this WinForms thread gets keyboard
+                        // input such as typing and Tab.
+                        ElementHost.EnableModelessKeyboardInterop (loginForm);
+
+                        if (!loginForm.loginSuccessful)
+                        {
+                            loginForm.ShowDialog();
+                        }
+
+                        if (!loginForm.loginSuccessful)
+                        {
+                            // A failed or cancelled login ends the application through the
+                            // utility. The other processes found at startup are passed along.
+                            loginUtil.CloseApplication (otherProcesses);
+                        }
+                    }
+                    else
+                    {
+                        // auto SSO login not possible - show login window
+                        loginForm = new Features.LoginForm.UnifiedLoginWindow (unifiedLoginData, true);
+                        ElementHost.EnableModelessKeyboardInterop (loginForm);
+
+                        loginForm.ShowDialog();
+
+                        if (!loginForm.loginSuccessful)
+                        {
+                            loginUtil.CloseApplication (otherProcesses);
+                        }
+                    }
+
+                    string[] ___accessableProfiles = unifiedLoginData.GetAccessableProfiles (unifiedLoginData.UnifiedLoginName);
+
+                    // The profile selector is shown unless the user has at most one profile and
+                    // the configured authentication level is non-zero. Ctrl held by an
+                    // administrator always forces it. With no profiles and a non-zero level,
+                    // nothing is selected and the loop asks for the login again.
+                    if (!(___accessableProfiles.Length <= 1 && unifiedLoginData.LoginAuthenticationLevelConfig != 0) ||
+                        (unifiedLoginData.CtrlPressed && unifiedLoginData.UnifiedLoginZydeskUser.AuthLevel == AuthLevel.Administrator))
+                    {
+                        // select profile if num accessable profile greater than 1
+                        Features.LoginForm.ProfileSelectorWindow pr = new Features.LoginForm.ProfileSelectorWindow (unifiedLoginData);
+                        ElementHost.EnableModelessKeyboardInterop(pr);
+
+                        // profile selection dialog
+                        pr.ShowDialog();
+
+                        doGoBack = pr.GoBack;
+                        profileSelected = pr.ProfileSelected;
+
+                        // Closing the selector without choosing a profile and without going back
+                        // ends the application.
+                        if (!doGoBack && !profileSelected)
+                        {
+                            loginUtil.CloseApplication (otherProcesses);
+                        }
+                    }
+                    else
+                    {
+                        // With exactly one accessible profile, it is selected without asking. With
+                        // zero, profileSelected keeps its previous value.
+                        if (___accessableProfiles.Length == 1)
+                        {
+                            // select the only option
+                            unifiedLoginData.SetSelectedProfileIndex (0);
+                            profileSelected = true;
+                        }
+                    }
+
+                    // login real ok if unified login window OK and profile selected
+                    string loginName = loginForm.loginData.LoginName;
+                    Log.LogOkLowLevel (logId, "ZyDesk Login Name = " + loginName);
+                    WriteToStartupLog ("ZyDesk Login Name = " + loginName);
+
+                    // Both parts are required. A successful login without a selected profile
+                    // repeats the loop.
+                    loginOK = loginForm.loginSuccessful && profileSelected;
+                }
+
+                if (!loginOK)
+                {
+                    loginUtil.CloseApplication (otherProcesses);
+                }
+                else
+                    WriteToStartupLog (string.Format ("ZyDesk Profile = {0}", unifiedLoginData.UnifiedLoginProfile));
+
+        }
+
         [STAThread]
         public static void Main(string[] args)
         {
@@ -533,115 +672,9 @@ namespace Brivevan.Cs.App.Zydesk
 
             if (showLogin)
             {
-                bool loginOK = false;
-
-                // login did not succeed bor we restart or we set another profile directly
-                bool doGoBack = false;
-                bool profileSelected = false;
-
-                UnifiedLoginWindow loginForm;
-
-                // The loop repeats until a login succeeds and a profile is selected. Going back
-                // from the profile selector leaves profileSelected false, so the loop comes around
-                // with doGoBack set and shows the full login window.
-                while (!loginOK)
-                {
-                    // to bypass login the profileId needs to be in the startup config
-                    // or also via command line -ProfileId nnn
-                    // or via agent env -ProfileId
-                    // remark: the profile needs to be accessable (by the loginname).
-                    // otherwise login is not bypassed
-                    if (!doGoBack && !unifiedLoginData.CtrlPressed && !unifiedLoginData.AlwaysShowLogin
-                        && unifiedLoginData.LoginRemember && !String.IsNullOrEmpty (unifiedLoginData.LoginName)
-                        && !String.IsNullOrEmpty (unifiedLoginData.LoginPassword))
-                    {
-                        // SSO-Login (auto check on login window) - no need to show login dialog
-                        loginForm = new Features.LoginForm.UnifiedLoginWindow (unifiedLoginData, false);
-                        // Needed so a WPF window opened from this WinForms thread gets keyboard
-                        // input such as typing and Tab.
-                        ElementHost.EnableModelessKeyboardInterop (loginForm);
-
-                        if (!loginForm.loginSuccessful)
-                        {
-                            loginForm.ShowDialog();
-                        }
-
-                        if (!loginForm.loginSuccessful)
-                        {
-                            // A failed or cancelled login ends the application through the
-                            // utility. The other processes found at startup are passed along.
-                            loginUtil.CloseApplication (otherProcesses);
-                        }
-                    }
-                    else
-                    {
-                        // auto SSO login not possible - show login window
-                        loginForm = new Features.LoginForm.UnifiedLoginWindow (unifiedLoginData, true);
-                        ElementHost.EnableModelessKeyboardInterop (loginForm);
-
-                        loginForm.ShowDialog();
-
-                        if (!loginForm.loginSuccessful)
-                        {
-                            loginUtil.CloseApplication (otherProcesses);
-                        }
-                    }
-
-                    string[] ___accessableProfiles = unifiedLoginData.GetAccessableProfiles (unifiedLoginData.UnifiedLoginName);
-
-                    // The profile selector is shown unless the user has at most one profile and
-                    // the configured authentication level is non-zero. Ctrl held by an
-                    // administrator always forces it. With no profiles and a non-zero level,
-                    // nothing is selected and the loop asks for the login again.
-                    if (!(___accessableProfiles.Length <= 1 && unifiedLoginData.LoginAuthenticationLevelConfig != 0) ||
-                        (unifiedLoginData.CtrlPressed && unifiedLoginData.UnifiedLoginZydeskUser.AuthLevel == AuthLevel.Administrator))
-                    {
-                        // select profile if num accessable profile greater than 1
-                        Features.LoginForm.ProfileSelectorWindow pr = new Features.LoginForm.ProfileSelectorWindow (unifiedLoginData);
-                        ElementHost.EnableModelessKeyboardInterop(pr);
-
-                        // profile selection dialog
-                        pr.ShowDialog();
-
-                        doGoBack = pr.GoBack;
-                        profileSelected = pr.ProfileSelected;
-
-                        // Closing the selector without choosing a profile and without going back
-                        // ends the application.
-                        if (!doGoBack && !profileSelected)
-                        {
-                            loginUtil.CloseApplication (otherProcesses);
-                        }
-                    }
-                    else
-                    {
-                        // With exactly one accessible profile, it is selected without asking. With
-                        // zero, profileSelected keeps its previous value.
-                        if (___accessableProfiles.Length == 1)
-                        {
-                            // select the only option
-                            unifiedLoginData.SetSelectedProfileIndex (0);
-                            profileSelected = true;
-                        }
-                    }
-
-                    // login real ok if unified login window OK and profile selected
-                    string loginName = loginForm.loginData.LoginName;
-                    Log.LogOkLowLevel (logId, "ZyDesk Login Name = " + loginName);
-                    WriteToStartupLog ("ZyDesk Login Name = " + loginName);
-
-                    // Both parts are required. A successful login without a selected profile
-                    // repeats the loop.
-                    loginOK = loginForm.loginSuccessful && profileSelected;
-                }
-
-                if (!loginOK)
-                {
-                    loginUtil.CloseApplication (otherProcesses);
-                }
-                else
-                    WriteToStartupLog (string.Format ("ZyDesk Profile = {0}", unifiedLoginData.UnifiedLoginProfile));
-
+                // The login windows are WPF, which Mono does not have: they live in a method of
+                // their own, so Main itself runs under Mono when the start passes the login.
+                ShowLoginWindows (loginUtil, otherProcesses);
             }
             
             // The login data is closed before the components are created, whichever path was taken
@@ -850,7 +883,7 @@ namespace Brivevan.Cs.App.Zydesk
             controller.AddComponent (new cWindowsToolStrip());
             controller.AddComponent (new cMainFormLayout());
             controller.AddComponent (new cMdiViews());
-            controller.AddComponent (new cHelpMenuStrip());
+            AddWpfComponent (controller, () => new cHelpMenuStrip());
             controller.AddComponent (new Brivevan.Cs.App.Zydesk.Features.MainForm.Components.cConfig());
             controller.AddComponent (__trayIcon);
             controller.AddComponent (new cBackgroundScheduler());
@@ -938,7 +971,7 @@ namespace Brivevan.Cs.App.Zydesk
             controller.AddComponent (__freeSeating);
             controller.AddComponent (new cBroadWorksServiceProvider());
             controller.AddComponent (new cBroadWorksServiceProviderGanttLink());
-            controller.AddComponent (new CHuntGroupDisplay());
+            AddWpfComponent (controller, () => new CHuntGroupDisplay());
 
 
             controller.AddComponent (new cCalendar());
@@ -963,12 +996,12 @@ namespace Brivevan.Cs.App.Zydesk
             controller.AddComponent (new cCalendarItemParser());
             controller.AddComponent (new cCalendarItemProvider());
             controller.AddComponent (new cCalendarItemDataProvider());
-            controller.AddComponent (new cCalendarItemColumn());
+            AddWpfComponent (controller, () => new cCalendarItemColumn());
             controller.AddComponent (new cCalendarItemPainter());
             controller.AddComponent (new cCalendarDetailsSecond());
             controller.AddComponent (new cCalendarEntryParticipantsProvider());
             controller.AddComponent (new cCalendarEntryParticipantsParser());
-            controller.AddComponent (new cCalendarEntryParticipantsDisplay());
+            AddWpfComponent (controller, () => new cCalendarEntryParticipantsDisplay());
             controller.AddComponent (new Brivevan.Cs.App.Zydesk.Features.Time.Components.cToolStripItems());
             controller.AddComponent (new cCalendarItemColorProvider());
             controller.AddComponent (new cReplicator());
@@ -1013,12 +1046,12 @@ namespace Brivevan.Cs.App.Zydesk
 
             controller.AddComponent (new cPhoneMessageForm());
             controller.AddComponent (new cPhoneMessageConfig());
-            controller.AddComponent (new cSendMail());
+            AddWpfComponent (controller, () => new cSendMail());
             controller.AddComponent (new cMessageForm());
             controller.AddComponent (new cSendPhoneMessage());
-            controller.AddComponent (new cSendSms());
+            AddWpfComponent (controller, () => new cSendSms());
             controller.AddComponent (new cErrorReporting());
-            controller.AddComponent (new cContactCardWindow());
+            AddWpfComponent (controller, () => new cContactCardWindow());
 
             controller.AddComponent (new cLinkCollectionConfig());
             controller.AddComponent (new cSearchHandler());
@@ -1042,7 +1075,7 @@ namespace Brivevan.Cs.App.Zydesk
             controller.AddComponent (new cDedicatedTouch());
 
             controller.AddComponent (new Brivevan.Cs.App.Zydesk.Features.Operator.Components.cNumberColumnClicks());
-            controller.AddComponent (new Brivevan.Cs.App.Zydesk.Features.LinkCollection.Components.cLinkCollection());
+            AddWpfComponent (controller, () => new Brivevan.Cs.App.Zydesk.Features.LinkCollection.Components.cLinkCollection());
 
             Log.LogOkTopLevel (logId, "Components added");
 

@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using Brivevan.Cs.App.Zydesk.Features.Search;
+using Brivevan.Cs.App.Zydesk.Features.User;
+using Brivevan.Cs.Lib.Configuration;
+using Brivevan.Cs.Lib.Data;
+using Brivevan.Cs.Lib.Data.Sql;
+using Brivevan.Cs.Mod.ZydeskUser;
+using Xunit;
+using SearchHandler = Brivevan.Cs.App.Zydesk.Features.Search.SearchHandler;
+
+namespace Zydesk.Tests
+{
+    /// <summary>
+    /// The directory jobs of ZyDesk.exe's user and search features against the SQL Server
+    /// stand-in with the ZYDB seed (colleague "Operator", company ZyDesk, department Reception):
+    /// the custom users a desk user keeps (zydesk_usr) and the search over the directory.
+    /// </summary>
+    public class ZyDesk2Tests : IClassFixture<SqlServerFixture>
+    {
+        private const string OperatorDn = "CN=Operator,OU=Users,O=ZyDesk";
+        private readonly SqlServerFixture fixture;
+
+        public ZyDesk2Tests(SqlServerFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        private ZydeskUsrImporter Importer(string ownerDn)
+        {
+            var identifier = new ZydeskUserIdentifier(fixture.Handler(), false);
+            identifier.ZydeskUser = new ZydeskUser(ownerDn, null, null, null, null, AuthLevel.AUTHORIZED, null);
+            return new ZydeskUsrImporter(fixture.Handler(), identifier);
+        }
+
+        private class Options : ISearchConfig
+        {
+            public bool UseAndOr => false;
+            public bool ShowAllWhenEmpty => false;
+            public bool HideFavoritesWhenSearch => false;
+            public bool UseWhitespaceAsWordDelimiter => true;
+            public bool UseSoundex => false;
+        }
+
+        private static List<string> Search(MsSqlHandler sql, string text)
+        {
+            var handler = new SearchHandler(new Options());
+            handler.Register(new UserSearch(sql, handler, null, null, false));
+            var done = new ManualResetEventSlim();
+            List<string> found = null;
+            handler.SearchPerformed += (s, e) => { found = e.ResultSet.Select(i => i.OwnerId).ToList(); done.Set(); };
+            handler.BeginSearch(text, false);
+            Assert.True(done.Wait(10000), "no search result for " + text);
+            return found;
+        }
+
+        [Fact]
+        public void CustomUsersImportedFromTextAreStoredForTheirOwnerAndExportedInTheSameForm()
+        {
+            string owner = "CN=ImportOwner,OU=Users,O=ZyDesk";
+            ZydeskUsrImporter importer = Importer(owner);
+            List<ZydeskUsr> read = importer.ImportFromLines(new[]
+            {
+                "company\tDisplayName\tnickname\tdn",
+                "Brivevan\tAnna Andersen\tann\tCN=anna,OU=Custom",
+                "Brivevan\t\tnobody\t",
+                "Acme\tBo Berg\t\t"
+            });
+
+            // The row without a display name is skipped, an unknown column ignored, a missing dn made.
+            Assert.Equal(new[] { "Anna Andersen", "Bo Berg" }, read.Select(u => u.DisplayName));
+            Assert.Equal("CN=anna,OU=Custom", read[0].Dn);
+            Assert.StartsWith("CN=", read[1].Dn);
+            Assert.Equal("Acme", read[1]["company"]);
+
+            importer.SetUsrs(read);
+            string exported = importer.ExportUsrsToString();
+            List<ZydeskUsr> again = importer.ImportFromLines(exported.Split(new[] { Environment.NewLine }, StringSplitOptions.None));
+            Assert.Equal(read.Select(u => u.Dn + "|" + u.DisplayName + "|" + u["company"]),
+                again.Select(u => u.Dn + "|" + u.DisplayName + "|" + u["company"]));
+
+            // Replacing the owned users drops those not given again.
+            importer.SetUsrs(again.Take(1));
+            Assert.True(importer.GetUsrsOwned(out List<ZydeskUsr> owned));
+            Assert.Equal(new[] { "Anna Andersen" }, owned.Select(u => u.DisplayName));
+        }
+
+        [Fact]
+        public void OthersSeeOnlyTheCustomUsersTheirOwnerLeftPublic()
+        {
+            ZydeskUsrImporter owner = Importer("CN=Sharer,OU=Users,O=ZyDesk");
+            string privateDn = owner.CreateNew("Private Contact");
+            List<ZydeskUsr> users = owner.ImportFromLines(new[] { "displayname\tshowforme", "Public Contact\t0" });
+            Assert.True(owner.GetUsrsOwned(out List<ZydeskUsr> existing));
+            owner.SetUsrs(existing.Concat(users));
+
+            string[] seenByOwner = owner.AllVisibleUsers().Select(u => u.DisplayName).ToArray();
+            Assert.Contains("Private Contact", seenByOwner);
+            Assert.Contains("Public Contact", seenByOwner);
+
+            ZydeskUsrImporter other = Importer("CN=Other,OU=Users,O=ZyDesk");
+            string[] seenByOther = other.AllVisibleUsers().Select(u => u.DisplayName).ToArray();
+            Assert.Contains("Public Contact", seenByOther);
+            Assert.DoesNotContain("Private Contact", seenByOther);
+
+            // Only the owner can delete.
+            other.Delete(privateDn);
+            Assert.Contains("Private Contact", owner.AllVisibleUsers().Select(u => u.DisplayName));
+            owner.Delete(privateDn);
+            Assert.DoesNotContain("Private Contact", owner.AllVisibleUsers().Select(u => u.DisplayName));
+        }
+
+        [Fact]
+        public void SearchFindsColleaguesAndCustomUsersByTheWordsOfTheText()
+        {
+            MsSqlHandler sql = fixture.Handler();
+            ZydeskUsrImporter importer = Importer("CN=Searcher,OU=Users,O=ZyDesk");
+            importer.SetUsrs(importer.ImportFromLines(new[] { "dn\tdisplayname\tcompany\tdepartment", "CN=carl,OU=Custom\tCarl Custom\tZyDesk\tSales" }));
+
+            // A word matches a part of a default field: department, company ...
+            Assert.Contains(OperatorDn, Search(sql, "recep"));
+            List<string> company = Search(sql, "zydesk");
+            Assert.Contains(OperatorDn, company);
+            Assert.Contains("CN=carl,OU=Custom", company);
+
+            // Without AND/OR the text is one term whose words must all be found.
+            Assert.Equal(new[] { "CN=carl,OU=Custom" }, Search(sql, "zydesk sales"));
+            Assert.Empty(Search(sql, "reception sales"));
+
+            // ":aoe" turns AND/OR on: groups separated by ',' must all match, the words of a group any.
+            Assert.Equal(new[] { "CN=carl,OU=Custom" }, Search(sql, "zydesk, sales :aoe"));
+            Assert.Empty(Search(sql, ":aoe zydesk, nowhere"));
+            List<string> either = Search(sql, ":aoe reception sales");
+            Assert.Contains(OperatorDn, either);
+            Assert.Contains("CN=carl,OU=Custom", either);
+        }
+    }
+}
