@@ -6,11 +6,13 @@ using System.IO;
 using System.Windows.Forms;
 using Brivevan.Cs.App.Zydesk;
 using Brivevan.Cs.App.Zydesk.Features.Configuration;
+using Brivevan.Cs.App.Zydesk.Features.Gant;
 using Brivevan.Cs.App.Zydesk.Features.Language;
 using Brivevan.Cs.App.Zydesk.Features.MainForm;
 using Brivevan.Cs.App.Zydesk.Features.Skins;
 using Brivevan.Cs.App.Zydesk.Misc;
 using Brivevan.Cs.Lib.Data;
+using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Mod.ZydeskUser;
 using Xunit;
@@ -165,6 +167,21 @@ namespace Zydesk.Tests
             Assert.Equal("key_f5=refresh", intents.Serialize());
             trigger.Fire();
             Assert.Equal(1, handler.Handled);
+        }
+
+        [Fact]
+        public void TheGanttRefreshButtonRefreshesOncePerPressAndSpringsBack()
+        {
+            var refresh = new Refresh("gant_refresh", "view", "Refresh");
+            int refreshed = 0;
+            refresh.RefreshPressed += (s, e) => refreshed++;
+
+            refresh.Checked = true;
+            Assert.Equal(1, refreshed);
+            Assert.False(refresh.Checked);
+
+            refresh.OnRefresh();
+            Assert.Equal(2, refreshed);
         }
     }
 }

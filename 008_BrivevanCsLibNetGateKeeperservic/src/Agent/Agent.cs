@@ -437,8 +437,8 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             Cup,
             Activity,
             None = Unknown,
-            AgentDesktop,
-            Presence,
+            AgentDesktop = Activity + 1,
+            Presence = Activity + 2,
             // the contact-centre panel (054) names the Lync voicemail target so
             LyncVoicemail = Lync,
             // names the switch plug-in (038) uses
