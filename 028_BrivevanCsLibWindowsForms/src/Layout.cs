@@ -83,7 +83,10 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         MOVABLE = Fifth,
         TOOLSTRIP = Fifth,
         UNIQUE = Sixth,
-        END_UNIQUE = Final
+        END_UNIQUE = Final,
+        // The grid columns of the Sametime (001) and OCS (034) plug-ins.
+        Unlocked = Fourth,
+        LYT_LYNC_GANTSET = Fourth
     }
 
     public delegate void LayoutEventHandler(object sender, LayoutEventArgs e);

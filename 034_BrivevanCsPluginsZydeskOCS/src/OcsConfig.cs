@@ -133,7 +133,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.OCS {
     /// Lets other code put extra terminals on the same presence page.
     /// </summary>
     public void AddTerminal(IFormTerminal terminal) {
-      configuration.RegisterTerminal(ConfigEndpoint.ZYDESK_CLIENTS_PRESENCE, terminal);
+      configuration.RegisterTerminal(ConfigEndpoint.ZYDESK_CLIENTS_PRESENCE, (IFormTerminal<ConfigEndpoint>)terminal);
     }
 
     /// <summary>

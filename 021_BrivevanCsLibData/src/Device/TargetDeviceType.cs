@@ -21,6 +21,9 @@ namespace Brivevan.Cs.Lib.Data.Device
         SipPhonenumber = 12,
         // the switch's number formatting (038) names the SIP user agent so
         UA = 13,
+        // the OCS plug-in (034) names a Lync contact and a SIP URI so
+        Lync = 14,
+        SipUri = 15,
         NONE = Unknown,
     }
 }

@@ -16,7 +16,6 @@ using Brivevan.Cs.App.Zydesk.Features.User;
 using Brivevan.Cs.App.Zydesk.Features.User.Components;
 using Brivevan.Cs.App.Zydesk.Misc;
 using Brivevan.Cs.App.Zydesk.Misc.Component;
-using Brivevan.Cs.App.Zydesk.Views;
 using Brivevan.Cs.Lib;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Controller;
@@ -24,15 +23,14 @@ using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Data.Device;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Lib.Windows.Forms;
-using Brivevan.Cs.Lib.Windows.Gfx;
 using Brivevan.Cs.Mod.Form;
 using Brivevan.Cs.Mod.Ocs;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Mod.ZydeskUser;
 using System.Timers;
 using Brivevan.Cs.App.Zydesk.Controller;
-using Brivevan.Cs.Controller;
 using Brivevan.Cs.App.Zydesk.Components;
+using ConnectionStatus = Brivevan.Cs.App.Zydesk.Features.MainForm.ConnectionStatus;
 
 namespace Brivevan.Cs.Plugins.Zydesk.OCS.Components {
     /// <summary>

@@ -13,7 +13,12 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm
 
         LOWER,
 
-        BOTTOM
+        BOTTOM,
+
+        /// <summary>Names the plug-ins use for the top of a menu.</summary>
+        First = TOP,
+
+        Header = TOP
     }
 
     /// <summary>
@@ -39,7 +44,10 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm
 
         Help,
 
-        Debugging
+        Debugging,
+
+        /// <summary>The user's actions menu under the names the plug-ins use.</summary>
+        UserMenu = Actions
     }
 
     public enum ToolStrips

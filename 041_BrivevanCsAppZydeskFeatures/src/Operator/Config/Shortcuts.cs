@@ -16,7 +16,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Operator.Config
         private readonly string group;
 
         private readonly FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs> pickown, dialuser, dialnumber, endcall, hold, resume, transferdirect,
-            transfer, redirect, toggleownforward, xfertovm, transferto;
+            transfer, redirect, toggleownforward, xfertovm, transferto, cleardialfield, togglebuttonlayout;
 
         public Shortcuts(ConfiguratorController<ConfigEndpoint, ConfigIDs> configuration, TreeNode parent, LanguageConfig langconf)
         {
@@ -35,6 +35,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.Operator.Config
             toggleownforward = Box(ConfigIDs.operator_shortcut_toggle_own_forward, "ToggleOwnForward", langconf.EntryString(LanguageIdentifiers.user_settings_shortcuts_operator_toggle_own_forward));
             xfertovm = Box(ConfigIDs.operator_shortcut_xfer_to_vm, "XferToVM", langconf.EntryString(LanguageIdentifiers.user_settings_shortcuts_operator_transfer_to_voice_mail));
             transferto = Box(ConfigIDs.operator_shortcut_transferto, "TransferTo", langconf.EntryString(LanguageIdentifiers.user_settings_shortcuts_operator_transfer_to));
+            cleardialfield = Box(ConfigIDs.operator_softphone_cleardialfield, "ClearDialField", langconf.EntryString(LanguageIdentifiers.user_settings_shortcuts_operator_cleardialfield));
+            togglebuttonlayout = Box(ConfigIDs.operator_shortcut_toggle_button_layout, "ToggleButtonLayout", langconf.EntryString(LanguageIdentifiers.user_settings_shortcuts_operator_toggle_button_layout));
         }
 
         private FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs> Box(ConfigIDs id, string name, string desc)
@@ -61,5 +63,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Operator.Config
         public KeyActionCollection ToggleOwnForward => toggleownforward.Value;
         public KeyActionCollection XferToVM => xfertovm.Value;
         public KeyActionCollection TransferTo => transferto.Value;
+        public KeyActionCollection ClearDialField => cleardialfield.Value;
+        public KeyActionCollection ToggleButtonLayout => togglebuttonlayout.Value;
     }
 }

@@ -236,5 +236,8 @@ namespace Brivevan.Cs.App.Zydesk
         UrlLocalBrowser = 50202,
         RunautoSettings = 50203,
         USER_PRIVATE = 2147483647,
+        /// <summary>The presence endpoints under the names the Sametime and OCS plug-ins use.</summary>
+        SametimeConnection = presence_sametime,
+        ZYDESK_CLIENTS_PRESENCE = presence_ocs,
     }
 }

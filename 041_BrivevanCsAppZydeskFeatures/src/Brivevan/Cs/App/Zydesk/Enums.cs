@@ -530,7 +530,13 @@ namespace Brivevan.Cs.App.Zydesk
 
         supervisor_enabled = 1801,
 
-        device_capture_device_name = 1851, device_playback_device_name = 1852
+        device_capture_device_name = 1851, device_playback_device_name = 1852,
+
+        /// <summary>The presence settings under the names the Sametime and OCS plug-ins use.</summary>
+        stm_enabled = presence_sametime_enabled, stm_username = presence_sametime_username,
+        stm_password = presence_sametime_password, stm_jvmpath = presence_sametime_jvm_path,
+        PresenceEnabled = presence_ocs_enabled, WindowsAuthentication = presence_ocs_use_windows_authentication,
+        PresenceUsername = presence_ocs_username, PresencePassword = presence_ocs_password, PresenceSipUri = presence_ocs_sipUri
     }
 
 
@@ -556,7 +562,19 @@ namespace Brivevan.Cs.App.Zydesk
 
         Time = 10,
 
+        /// <summary>Sametime presence (SametimePlugin.dll).</summary>
+        Sametime = 11,
+
+        /// <summary>OCS/Lync presence (OcsPlugin.dll).</summary>
+        LIC_ZYDESK_OCS = 12,
+
         Operator = 20,
+
+        /// <summary>The operator softphone plug-in's SIP softphone.</summary>
+        SIPEK_SOFTPHONE = 21,
+
+        /// <summary>The operator softphone plug-in's optional softphone centre.</summary>
+        OptionalSoftphone = 22,
 
         Switch = 30,
 

@@ -62,7 +62,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Sametime.Components
             Mod.ZydeskUser.LayoutHandler layoutHandler = GetArgument<Mod.ZydeskUser.LayoutHandler>();
             langconf = GetArgument<LanguageConfig>();
             ZUserSource userSource = GetArgument<ZUserSource>();
-            bool loggedIn = userSource.LoggedIn;
+            bool loggedIn = userSource.IsLoggedIn;
             config = GetArgument<SametimeConfig>();
             connectionStatus = GetArgument<global::Brivevan.Cs.App.Zydesk.Features.MainForm.ConnectionStatus>();
             misc = GetArgument<MiscData>();
