@@ -29,9 +29,11 @@ INSERT INTO device (device_id, system_id) VALUES (1, 1)
 INSERT INTO switch_phones (usr_dn, PhoneTypeID, switch_extension, sip_callernumber, sip_displayname)
 VALUES (N'CN=Operator,OU=Users,O=ZyDesk', 0, N'100', N'100', N'Operator')
 
--- The statistics database is served next to this one, on the default port.
-INSERT INTO switch_globals (statDB_IP, statDB_Port, statDB_Instance, statDB_Usr, statDB_Pwd, statDB_DbName)
-VALUES (N'127.0.0.1', 1433, NULL, N'zydesk', N'zydesk', N'StatDB')
+-- The statistics database is served next to this one, on the default port; the softphones'
+-- SIP server is this machine.
+INSERT INTO switch_globals (statDB_IP, statDB_Port, statDB_Instance, statDB_Usr, statDB_Pwd, statDB_DbName,
+    SoftphoneServerIP, SoftphoneServerPort, SoftphoneServerTransport)
+VALUES (N'127.0.0.1', 1433, NULL, N'zydesk', N'zydesk', N'StatDB', N'127.0.0.1', 5060, N'udp')
 
 -- What ZyDesk's start reads from the configuration (041): the sign-in server (stubs/Identity on
 -- 127.0.0.1:14502, as start.sh starts it), the GateKeeper licence server (stubs/GateKeeper on

@@ -402,14 +402,19 @@ CREATE TABLE calendar_gateway (
 GO
 
 -- ---------------------------------------------------------------- switch and contact centre
--- switch_globals has one row: where the statistics database (StatDB) is.
+-- switch_globals has one row: where the statistics database (StatDB) is, and the SIP server the
+-- softphones register with.
 CREATE TABLE switch_globals (
     statDB_IP NVARCHAR(256) NULL,
     statDB_Port INT NULL,
     statDB_Instance NVARCHAR(64) NULL,
     statDB_Usr NVARCHAR(64) NULL,
     statDB_Pwd NVARCHAR(64) NULL,
-    statDB_DbName NVARCHAR(64) NULL
+    statDB_DbName NVARCHAR(64) NULL,
+    SoftphoneServerIP NVARCHAR(256) NULL,
+    SoftphoneServerPort INT NULL,
+    SoftphoneServerProxy NVARCHAR(256) NULL,
+    SoftphoneServerTransport NVARCHAR(16) NULL
 )
 GO
 CREATE TABLE switch_clienttimers (
@@ -577,6 +582,11 @@ GO
 CREATE PROCEDURE switch_adm_statDb
 AS
 SELECT TOP(1) statDB_IP, statDB_Port, statDB_DbName, statDB_Usr, statDB_Pwd, statDB_Instance FROM switch_globals
+GO
+-- The globals ZyDesk reads for a user (041 SQLGlobalSettings).
+CREATE PROCEDURE switch_zydesk_globals @p_usr_dn NVARCHAR(256)
+AS
+SELECT TOP(1) SoftphoneServerIP, SoftphoneServerPort, SoftphoneServerProxy, SoftphoneServerTransport FROM switch_globals
 GO
 CREATE PROCEDURE switch_zydesk_timers @p_profile_id INT
 AS

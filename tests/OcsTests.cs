@@ -14,7 +14,7 @@ namespace Zydesk.Tests
     /// </summary>
     public class OcsTests
     {
-        private class Texts : DataProvider.Language
+        internal class Texts : DataProvider.Language
         {
             public string Connected { get { return "Connected"; } }
             public string Connecting { get { return "Connecting"; } }

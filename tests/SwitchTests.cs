@@ -35,6 +35,10 @@ namespace Zydesk.Tests
         public SwitchTests(SqlServerFixture fixture)
         {
             this.fixture = fixture;
+            // QueueModel's methods name 037's StateMachine, whose WPF-typed properties Mono can't
+            // load; once it has failed, Mono refuses every class with a StateMachine field. ZyDesk's
+            // Controller is one, and other tests need it: load it first, as the program does.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Brivevan.Cs.App.Zydesk.Controller.Controller).TypeHandle);
         }
 
         // A language interface whose every text is its own name.

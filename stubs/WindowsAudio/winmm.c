@@ -17,3 +17,10 @@ int waveOutOpen(void **handle, void *deviceId, const void *format, void *callbac
     *handle = 0;
     return MMSYSERR_BADDEVICEID;
 }
+
+/* WaveOut's dispose closes its handle, opened or not; with no device none is open. */
+int waveOutClose(void *handle)
+{
+    (void)handle;
+    return 5; /* MMSYSERR_INVALHANDLE */
+}

@@ -729,8 +729,10 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
         /// </summary>
         private void SetEndRecording() {
             if (softphoneCallRecorder.IsRecording(currentRecordingInfo) && !softphoneController.CallActive(currentRecordingInfo)) {
-                EndRecording();
+                // Stopped first: the termination runs on a pool thread, sends only a stopped
+                // recording and then forgets the number.
                 softphoneCallRecorder.RecordingStopped(currentRecordingInfo);
+                EndRecording();
                 currentRecordingInfo = "";
                 SetRecordingButton();
                 softphoneCallRecorder.SaveRecording(currentRecordingInfo);

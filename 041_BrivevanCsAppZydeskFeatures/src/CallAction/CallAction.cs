@@ -10,7 +10,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.CallAction
     /// Compares each snapshot of the operator's office phone with the last one and raises
     /// MessageReceived for ring, connect, hold, resume and end.
     /// </summary>
-    class CallAction : IDeviceMessageManager
+    public class CallAction : IDeviceMessageManager
 
     {
         public event DeviceMessageEventHandler MessageReceived;

@@ -10,7 +10,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.MailSend
 	/// <summary>
 	/// Mailtask that can be added to a taskqueue. Sends an email using the configured email client.
 	/// </summary>
-	class MailTask : BackgroundTask
+	public class MailTask : BackgroundTask
 	{
 		private MailClient client;
 

@@ -15,7 +15,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.MailSend
     /// "from" is the configured custom sender or left out; in the own name it is the own mobile
     /// number. A failure is thrown, so the scheduler reports the task as failed.
     /// </summary>
-    class SmsTask : BackgroundTask
+    public class SmsTask : BackgroundTask
     {
         private readonly Language.Config.LanguageConfig langconf;
         private readonly Mod.User.User user;

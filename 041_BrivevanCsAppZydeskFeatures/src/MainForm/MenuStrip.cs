@@ -18,7 +18,10 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm
         /// <summary>Names the plug-ins use for the top of a menu.</summary>
         First = TOP,
 
-        Header = TOP
+        Header = TOP,
+
+        /// <summary>After the items already in the menu (the caller leads with a separator).</summary>
+        MSIP_AFTER_ITEM_WITH_NAME = BOTTOM
     }
 
     /// <summary>
@@ -47,7 +50,12 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm
         Debugging,
 
         /// <summary>The user's actions menu under the names the plug-ins use.</summary>
-        UserMenu = Actions
+        UserMenu = Actions,
+
+        /// <summary>This version's main window has no Tools menu: tool items go to Actions.</summary>
+        Tools = Actions,
+
+        MSP_TOOLS = Actions
     }
 
     public enum ToolStrips

@@ -154,6 +154,17 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm
             return false;
         }
 
+        /// <summary>
+        /// Brings the window back from the tray or from minimised to its normal state.
+        /// </summary>
+        public void Restore()
+        {
+            if (!this.Visible)
+                this.Show();
+            if (this.WindowState == FormWindowState.Minimized)
+                this.WindowState = FormWindowState.Normal;
+        }
+
         public IEnumerable<MdiChildForm> Components
         {
             get

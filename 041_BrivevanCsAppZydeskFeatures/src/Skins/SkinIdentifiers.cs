@@ -125,6 +125,27 @@ namespace Brivevan.Cs.App.Zydesk.Features.Skins
         LoggedInForeColor,
         LoggedOutForeColor,
         LoggedInBackColor,
-        LoggedOutBackColor
+        LoggedOutBackColor,
+        /// <summary>
+        /// The switch plug-in's contact-centre buttons (styled with the dial-pad keys) and panel.
+        /// </summary>
+        SwitchContactCenterButton,
+        DialPadButtonFont,
+        DialPadButtonForeColor,
+        DialPadButtonBackColor,
+        DialPadButtonBackColor2,
+        DialPadButtonDisabledBackColor,
+        DialPadButtonDisabledBackColor2,
+        DialPadButtonHoverColor,
+        DialPadButtonHoverColor2,
+        DialPadButtonPressColor,
+        DialPadButtonPressColor2,
+        DialPadButtonCheckedColor,
+        DialPadButtonCheckedColor2,
+        DialPadButtonCornerRadius,
+        SwitchContactCenterLoggedInForeColor,
+        SwitchContactCenterLoggedOutForeColor,
+        SwitchContactCenterLoggedInBackColor,
+        SwitchContactCenterLoggedOutBackColor
     }
 }

@@ -16,7 +16,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time {
     /// Queues one-shot replication requests for users and periods on the task manager and re-raises
     /// each task's completion as TaskRan with the task attached.
     /// </summary>
-    class Replicator {
+    public class Replicator {
         #region private
         TaskManager taskManager;
         MsSqlHandler msSqlHandler;

@@ -195,7 +195,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
     {
       Brivevan.Cs.Mod.User.User user = gant?.LastSelected;
       if (user == null || user.TypeName == UsrTypeName.ZoneDefinition) return;
-      if (moduleMap.HasModule(FeatureModule.DialOut))
+      if (moduleMap.HasModule(FeatureModule.Switch_DialOut))
       {
         // A separator is added only when the menu already has items, so an otherwise empty menu
         // does not start with one.

@@ -8,7 +8,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Calendar.ToolStripItems
     /// <summary>
     /// Toolbar button that switches the calendar to single-day selection.
     /// </summary>
-    class DisplayDay : DisplayState
+    public class DisplayDay : DisplayState
     {
         public DisplayDay(string itemid, string logicalGroup, Calendar calendar, string text) : base(itemid, logicalGroup, calendar, DatePickerSelectionState.Day)
         {

@@ -10,7 +10,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Calendar.ToolStripItems
     /// Radio-style toolbar button tied to one DatePickerSelectionState. Its Checked value follows
     /// the calendar's SelectionState in both directions.
     /// </summary>
-    class DisplayState : ToolStripItemProvider
+    public class DisplayState : ToolStripItemProvider
     {
         Calendar calendar;
         DatePickerSelectionState state;

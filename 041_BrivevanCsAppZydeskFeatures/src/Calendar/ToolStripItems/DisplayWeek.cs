@@ -8,7 +8,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Calendar.ToolStripItems
     /// <summary>
     /// Toolbar button that switches the calendar to week selection.
     /// </summary>
-    class DisplayWeek : DisplayState
+    public class DisplayWeek : DisplayState
     {
         public DisplayWeek(string itemid, string logicalGroup, Calendar calendar, string text) : base(itemid, logicalGroup, calendar, DatePickerSelectionState.Week)
         {

@@ -46,7 +46,6 @@ namespace Brivevan.Cs.App.Zydesk.Features.Location.Config
                 () => new ListItem<AuthLevelConfig>(misc.Environment_AuthLevelConfig, misc.Environment_AuthLevelConfig.ToString()),
                 v => misc.Environment_AuthLevelConfig = v.Data);
 
-            configurator.RegisterEndpointNode(structure.Base_Interface, langconf.EntryString(LanguageIdentifiers.settings_interface_startup_login), ConfigEndpoint.startup_login);
             LocationSettingsControl control = new LocationSettingsControl(identifier.ZydeskUser.ActiveAuthLevel, langconf, identifier, this);
             configurator.RegisterTerminal(ConfigEndpoint.startup_login, new FormTerminals<ConfigEndpoint>.EmptyControl<LocationSettingsControl>(ConfigEndpoint.startup_login, control));
         }

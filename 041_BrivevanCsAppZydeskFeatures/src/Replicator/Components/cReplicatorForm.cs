@@ -41,6 +41,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.Replicator.Components
             // The form subscribes to the task manager's events in its constructor, so it shows
             // tasks from the moment it is built.
             data = new ReplicatorForm(taskmanager, langconf);
+            GetArgument<IZydeskForm>().RegisterMdiChildForm(data, "replicator_replicatorform");
+            GetArgument<SkinProvider>().Register((Brivevan.Cs.Mod.Form.MdiChildForm)data);
         }
     }
 }

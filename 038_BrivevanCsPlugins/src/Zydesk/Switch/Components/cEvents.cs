@@ -58,7 +58,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
             StateMachine.StateMachine stateMachine = GetArgument<StateMachine.StateMachine>();
 
             // shortcut intents
-            if (GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.SwitchQueueWindow) || GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.SwitchCallWindow))
+            if (GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.Switch_QueueWindow) || GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.Switch_CallWindow))
             {
                 // The active call window handlers are registered only when the license includes
                 // the queue window or the call window module. The queue window handlers further

@@ -111,7 +111,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 
             // Automatic recording is turned on only when the license includes the
             // PresenceAndService module.
-            data.AutoRec = GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.PresenceAndService);
+            data.AutoRec = GetArgument<LicenseModuleMapProvider>().HasModule(FeatureModule.Switch_PresenceAndService);
 
             IniSettingsSoftPhone iniSettingsSoftPhone = GetArgument<IniSettingsSoftPhone>();
 

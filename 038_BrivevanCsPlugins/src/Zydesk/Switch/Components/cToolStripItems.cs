@@ -772,7 +772,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 			search.SoundexInputBox.RedirectNumpad = !config.Behaviour.KeyboardDirectNumpad.Value;
 			search.SoundexInputBox.BeforeRedirect += SoundexInputBox_BeforeRedirect;
 
-			if(licenseMaps.HasModule(FeatureModule.Switch_Target) || licenseMaps.HasModule(FeatureModule.ZydeskSwitchStandbyFeature))
+			if(licenseMaps.HasModule(FeatureModule.Switch_Target) || licenseMaps.HasModule(FeatureModule.Switch_Standby))
 			{	
 				var activeCallWindow = GetArgument<ActiveCallWindow>();
 				activeCallWindow.HistoryButtonClicked += this.ShowNotesActiveCallHistoryButtonClicked;

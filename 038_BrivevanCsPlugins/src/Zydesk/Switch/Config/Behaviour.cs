@@ -119,7 +119,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Config
 
             // The queue-related options, including the administer-queues startup dialog, only make
             // sense with the Queue module.
-            if (modulemap.HasModule(App.Zydesk.FeatureModule.Queue))
+            if (modulemap.HasModule(App.Zydesk.FeatureModule.Switch_Queue))
             {
                 conf.RegisterTerminal(App.Zydesk.ConfigEndpoint.Behaviour, showqueuewarning);
                 conf.RegisterTerminal(App.Zydesk.ConfigEndpoint.LimitedBehaviour, keyboarddirectnumpad);
@@ -132,7 +132,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Config
 
             // With both Queue and ExternalDialing licensed, showqueuewarning is passed to
             // RegisterTerminal a second time under the same endpoint.
-            if (modulemap.HasModule(App.Zydesk.FeatureModule.ExternalDialing))
+            if (modulemap.HasModule(App.Zydesk.FeatureModule.Switch_ExternalDialing))
             {
                 conf.RegisterTerminal(App.Zydesk.ConfigEndpoint.Behaviour, showqueuewarning);
             }

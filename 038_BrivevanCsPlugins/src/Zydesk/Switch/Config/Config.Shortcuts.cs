@@ -215,14 +215,14 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Config {
 			// The record shortcut is only offered when the chat log module is licensed; otherwise
 			// the box exists and its Record property still reads the stored value, but it never
 			// shows in settings.
-			if (moduleMap.HasModule(FeatureModule.SwitchChatLog)) {
+			if (moduleMap.HasModule(FeatureModule.Switch_ChatLog)) {
 				conf.RegisterTerminal(ConfigEndpoint.General, record);
 			}
 			// Runs after the unconditional registrations, so with AdvancedQueueing the two status
 			// boxes get back their standard descriptions; this branch and the AgentBasic-only
 			// branch below are the only places that set them, and the AgentBasic-only branch
 			// renames them to toggle actions.
-			if (moduleMap.HasModule(FeatureModule.AdvancedQueueing)) {
+			if (moduleMap.HasModule(FeatureModule.Switch_AdvancedQueueing)) {
 				setstatusunavailable.Desc = langconf.EntryString(LanguageIdentifiers.ST_SWITCH_SHORTCUT_SETSTATUSUNAVAILABLE);
 				setstatusavailable.Desc = langconf.EntryString(LanguageIdentifiers.ST_SWITCH_SHORTCUT_SETSTATUSAVAILABLE);
 				conf.RegisterTerminal(ConfigEndpoint.General, park);
@@ -233,12 +233,12 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Config {
 			// plus the callback message, AdvancedQueueing gets the full set. With neither module
 			// only the offline status shortcut is added. Each box is registered at most once on
 			// every path, so playCallbackMessage and setstatusoffline appear in two branches each.
-			if (moduleMap.HasModule(FeatureModule.AgentBasic) || moduleMap.HasModule(FeatureModule.AdvancedQueueing)) {
+			if (moduleMap.HasModule(FeatureModule.Switch_AgentBasic) || moduleMap.HasModule(FeatureModule.Switch_AdvancedQueueing)) {
 				conf.RegisterTerminal(ConfigEndpoint.General, administerqueue);
 				conf.RegisterTerminal(ConfigEndpoint.General, endWrapup);
 				conf.RegisterTerminal(ConfigEndpoint.General, lookup);
 				conf.RegisterTerminal(ConfigEndpoint.General, finish);
-				if (moduleMap.HasModule(FeatureModule.AdvancedQueueing)) {
+				if (moduleMap.HasModule(FeatureModule.Switch_AdvancedQueueing)) {
 					conf.RegisterTerminal(ConfigEndpoint.General, extendWrapup);
 					conf.RegisterTerminal(ConfigEndpoint.General, setstatusoffline);
 					conf.RegisterTerminal(ConfigEndpoint.General, setstatusstandby);

@@ -219,7 +219,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Config
             conf.RegisterEndpointNode(node, langconf.EntryString(LanguageIdentifiers.VOICEMAIL), ConfigEndpoint.VOICEMAIL);
             // Both branches register the same endpoint. Only the caption changes, depending on
             // whether ACD administration is licensed.
-            if (modulemap.HasModule(FeatureModule.ACDADMINISTRATE))
+            if (modulemap.HasModule(FeatureModule.Switch_AcdAdministrate))
                 conf.RegisterEndpointNode(confstructure.Node_Shortcuts, langconf.EntryString(LanguageIdentifiers.SHORTCUTNAMECC, "Contact Center"), ConfigEndpoint.KEYBOARD_SHORTCUTS);
             else
                 conf.RegisterEndpointNode(confstructure.Node_Shortcuts, langconf.EntryString(LanguageIdentifiers.KEYBOARDSHORTCUTDESC), ConfigEndpoint.KEYBOARD_SHORTCUTS);
@@ -235,7 +235,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Config
             conf.RegisterEndpointNode(qattr, langconf.EntryString(LanguageIdentifiers.ACDADMISTERQUEUES, "Administrate Queues"), ConfigEndpoint.contactcenter_admin_queues);
             // With agent mode, Filters and Phone sit directly under the switch node. Otherwise
             // they are placed under the queue-attributes node and share its visibility.
-            if (modulemap.HasModule(FeatureModule.SWITCHAGENTMODE))
+            if (modulemap.HasModule(FeatureModule.Switch_AgentMode))
             {
                 TreeNode acdqu = conf.RegisterEndpointNode(node, langconf.EntryString(LanguageIdentifiers.USEREXTRA, "Active Call Information"), ConfigEndpoint.switch_activecall_info);
                 conf.RegisterEndpointNode(node, langconf.EntryString(LanguageIdentifiers.FILTER, "Filters"), ConfigEndpoint.contactcenter_filter);
@@ -308,7 +308,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Config
 
             // ActiveCallInfo
             #region ActiveCallInfo
-            if (modulemap.HasModule(FeatureModule.SWITCHAGENTMODE))
+            if (modulemap.HasModule(FeatureModule.Switch_AgentMode))
             {
                 // Created only with agent mode. Otherwise ActiveCallInfo stays null and callers
                 // must check for it.
@@ -318,12 +318,12 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Config
             #region iscontactcenteragent
             // A user counts as a contact-center agent with either agent mode or ACD
             // administration. Service center requires agent mode alone.
-            if (modulemap.HasModule(FeatureModule.SWITCHAGENTMODE) ||
-                modulemap.HasModule(FeatureModule.ACDADMINISTRATE))
+            if (modulemap.HasModule(FeatureModule.Switch_AgentMode) ||
+                modulemap.HasModule(FeatureModule.Switch_AcdAdministrate))
                 iscontactcenteragent = true;
             #endregion iscontactcenteragent
             #region isservicecenter
-            if (modulemap.HasModule(FeatureModule.SWITCHAGENTMODE))
+            if (modulemap.HasModule(FeatureModule.Switch_AgentMode))
                 isservicecenter = true;
             #endregion isservicecenter
             #region CanuseACD
@@ -338,7 +338,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Config
             // Without ACD administration the whole queue-attributes branch is dropped. In that
             // case, when agent mode is also missing, the Filters and Phone pages go with it,
             // because they hang under that branch.
-            if (!modulemap.HasModule(FeatureModule.ACDADMINISTRATE))
+            if (!modulemap.HasModule(FeatureModule.Switch_AcdAdministrate))
             {
                 qattr.Remove();
             }

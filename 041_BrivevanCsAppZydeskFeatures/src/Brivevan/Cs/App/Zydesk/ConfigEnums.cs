@@ -22,6 +22,7 @@ namespace Brivevan.Cs.App.Zydesk
     {
         useBwAuthForClients,
         voicemailPrefix,
+        CallCenterUrl,
     }
 
     public enum CiscoUserProxy
@@ -87,6 +88,11 @@ namespace Brivevan.Cs.App.Zydesk
         launchCommand,
         identityServerAddress,
         authProvider,
+        thisIP,
+        switchmail_outgoing_uniquehandle,
+        switchmail_outgoing_cmdline,
+        UC,
+        BackendDistributionHost,
     }
 
     public enum ConfNumberplan
@@ -239,5 +245,22 @@ namespace Brivevan.Cs.App.Zydesk
         /// <summary>The presence endpoints under the names the Sametime and OCS plug-ins use.</summary>
         SametimeConnection = presence_sametime,
         ZYDESK_CLIENTS_PRESENCE = presence_ocs,
+        /// <summary>The switch plug-in's pages under the names it uses.</summary>
+        OCSPRESENCE = presence_ocs,
+        StringFormatters = stringformatter_base,
+        Behaviour = app_behaviour,
+        General = switch_shortcuts,
+        KEYBOARD_SHORTCUTS = switch_shortcuts,
+        SHORTCUTS = switch_keyboard,
+        LimitedBehaviour = switch_keyboard,
+        trn_ClientAuth = switch_extension,
+        SWITCHCONTACTCENTER = contactcenter,
+        ROPRIVATEDATA = switch_autolookup,
+        TARGETDEVICE_LOOKUP = switch_autolookup,
+        ACDADMINISTRATESTANDARD = contactcenter_general,
+        VOICEMAIL = 1194,
+        CONTACTCENTER_QUEUEATTRIBUTES = 225,
+        SWITHCONTACTCENTERFILTERUPDATE = 226,
+        SWITCHPRESENCE = 206,
     }
 }

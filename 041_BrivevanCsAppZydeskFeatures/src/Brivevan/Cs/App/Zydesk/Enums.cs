@@ -79,7 +79,27 @@ namespace Brivevan.Cs.App.Zydesk
         /// <summary>
         /// Time_Gantt_Queues is the last member, so appending after it shifts no other value.
         /// </summary>
-        Time_Gantt_Queues
+        Time_Gantt_Queues,
+
+        /// <summary>
+        /// The switch plug-in's modules, appended so no earlier value shifts.
+        /// </summary>
+        Switch_AgentMode,
+        Switch_AcdAdministrate,
+        Switch_AdvancedQueueing,
+        Switch_AgentBasic,
+        Switch_Queue,
+        Switch_ExternalDialing,
+        Switch_DialOut,
+        Switch_QueueWindow,
+        Switch_CallWindow,
+        Switch_ChatLog,
+        Switch_Standby,
+        Switch_PresenceAndService,
+        Switch_HybridAgent,
+        Switch_AgentOverview,
+        UCCS_Standard,
+        CallControl_ChangeCallerIdOnCall
     };
 
     public enum GateKeeperConfig
@@ -536,7 +556,30 @@ namespace Brivevan.Cs.App.Zydesk
         stm_enabled = presence_sametime_enabled, stm_username = presence_sametime_username,
         stm_password = presence_sametime_password, stm_jvmpath = presence_sametime_jvm_path,
         PresenceEnabled = presence_ocs_enabled, WindowsAuthentication = presence_ocs_use_windows_authentication,
-        PresenceUsername = presence_ocs_username, PresencePassword = presence_ocs_password, PresenceSipUri = presence_ocs_sipUri
+        PresenceUsername = presence_ocs_username, PresencePassword = presence_ocs_password, PresenceSipUri = presence_ocs_sipUri,
+
+        /// <summary>The switch plug-in's settings under the names it uses.</summary>
+        ContactCenterQueueSubscriptions = contactcenter_subscribed_queues,
+        SwitchServiceCenterQueueSubscriptions = servicecenter_subscribed_queues,
+        SwitchboardQueueSubscriptions = switch_subscribed_queues,
+        SwitchServiceCenterQueueOverviewFilter = servicecenter_queueoverview_filter,
+        SwitchContactCenterQueueOverviewFilter = contactcenter_queueoverview_filter,
+        SwitchSwitchboardQueueOverviewFilter = switch_queueoverview_filter,
+        AgentOverview_FilterSwitch = switch_agentoverview_filter,
+        AutoLookup = contactcenter_autolookup,
+        Activate_centered_call_view = contactcenter_activate_on_call,
+        ShowAllQueuesFilter = contactcenter_allqueues_filter,
+        ShowSameQueues = contactcenter_samequeuesonly_filter,
+        SIPPhone_ListenGreeting = contactcenter_phone_listengreeting,
+        OCSSetSwitchStatus = presence_ocs_sets_switch_status,
+        SwitchSetOCSStatus = presence_switch_sets_ocs_status,
+        StringFormatterEditorPrepareExtension = stringformatter_switch_prepareextension,
+
+        /// <summary>Disable_help_on_control is the inverse of contactcenter_can_show_help.</summary>
+        Disable_help_on_control = 1608, AdministrateFilterUpdate = 1609,
+        AgentOverview_FilterCM = 1753, AgentOverview_FilterBW = 1754,
+        EnableSIPMerge = 1579,
+        ZyDesk_CC_Layout = 10070
     }
 
 
@@ -581,6 +624,60 @@ namespace Brivevan.Cs.App.Zydesk
         ContactCenter = 40,
 
         ServiceCenter = 50,
+
+        /// <summary>The switch plug-in's licence under the names its components use.</summary>
+        SWITCH_PLUGIN_LICENSE_TYPE = Switch,
+
+        ZydeskSwitch = Switch,
+
+        /// <summary>Further licences that the switch plug-in's components ask for.</summary>
+        SwitchCallCenter = 31,
+
+        SwitchGold = 32,
+
+        SwitchFullAccess = 33,
+
+        SwitchTransferWindow = 34,
+
+        SwitchChat = 35,
+
+        Switch_AdvancedAgentView = 36,
+
+        FAC_SWITCH = 37,
+
+        CONNECTIONSTATUSDISPLAY = 38,
+
+        NewContactCenter = 41,
+
+        CallCenter = 42,
+
+        Agenten = 43,
+
+        EnhancedPerformanceMetrics = 44,
+
+        TextChat = 60,
+
+        CallControl = 61,
+
+        CallerLookup = 62,
+
+        Media = 63,
+
+        Core = 64,
+
+        LiveLicense = 65,
+
+        LAN_LIC = 66,
+
+        RPC_GenesysCtiLicense = 67,
+
+        STANDARD = 68,
+
+        ENTERPRISE = 69,
+
+        Zeta = 70,
+
+        Iota = 71,
     }
 
 

@@ -19,7 +19,8 @@ namespace Brivevan.Cs.App.Zydesk
             get
             {
                 return new string[] { Interfaces, Security, Numberplan, "UserDirectory", "CiscoUserProxy", "SipUserProxy", "Lync", "LyncPresence",
-                    "JaldeRaID", "Mobile", "CustomPresence", "Internet", "GateKeeperConfig", "ClientManager", "BroadWorks", "Absence" };
+                    "JaldeRaID", "Mobile", "CustomPresence", "Internet", "GateKeeperConfig", "ClientManager", "BroadWorks", "Absence",
+                    "XmppQueueHandler", "XmppUserProxy", "SocialQueueHandler" };
             }
         }
 
@@ -39,5 +40,8 @@ namespace Brivevan.Cs.App.Zydesk
         public static ConfSection<ClientManager> GetClientManagerConfig(this ConfReader reader) { return reader.Read<ClientManager>("ClientManager"); }
         public static ConfSection<BroadWorks> GetBroadWorksConfig(this ConfReader reader) { return reader.Read<BroadWorks>("BroadWorks"); }
         public static ConfSection<Absence> GetAbsenceConfig(this ConfReader reader) { return reader.Read<Absence>("Absence"); }
+        public static ConfSection<XmppQueueHandler> GetXmppQueueHandlerConfig(this ConfReader reader) { return reader.Read<XmppQueueHandler>("XmppQueueHandler"); }
+        public static ConfSection<XmppUserProxy> GetXmppUserHandlerConfig(this ConfReader reader) { return reader.Read<XmppUserProxy>("XmppUserProxy"); }
+        public static ConfSection<SocialQueueHandler> GetSocialQueueHandlerConfig(this ConfReader reader) { return reader.Read<SocialQueueHandler>("SocialQueueHandler"); }
     }
 }

@@ -1073,6 +1073,7 @@ namespace Brivevan.Cs.App.Zydesk
 
             controller.AddComponent (new cTouch());
             controller.AddComponent (new cDedicatedTouch());
+            controller.AddComponent (new cLogForm());
 
             controller.AddComponent (new Brivevan.Cs.App.Zydesk.Features.Operator.Components.cNumberColumnClicks());
             AddWpfComponent (controller, () => new Brivevan.Cs.App.Zydesk.Features.LinkCollection.Components.cLinkCollection());

@@ -1,0 +1,284 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Brivevan.Cs.App.Zydesk;
+using Brivevan.Cs.App.Zydesk.Features.Configuration;
+using Brivevan.Cs.App.Zydesk.Features.ID.Config;
+using Brivevan.Cs.App.Zydesk.Features.Language;
+using Brivevan.Cs.App.Zydesk.Features.Language.Config;
+using Brivevan.Cs.App.Zydesk.Features.Layout;
+using Brivevan.Cs.App.Zydesk.Features.Layout.Config;
+using Brivevan.Cs.App.Zydesk.Features.LinkCollection.Config;
+using Brivevan.Cs.App.Zydesk.Features.Location.Config;
+using Brivevan.Cs.App.Zydesk.Features.Logging;
+using Brivevan.Cs.App.Zydesk.Misc;
+using Brivevan.Cs.Lib.Configuration;
+using Brivevan.Cs.Lib.Data;
+using Brivevan.Cs.Lib.Data.Sql;
+using Brivevan.Cs.Lib.Windows.Forms;
+using Brivevan.Cs.Mod.ID;
+using Brivevan.Cs.Mod.Operator;
+using Brivevan.Cs.Mod.User;
+using Brivevan.Cs.Mod.ZydeskUser;
+using Brivevan.Cs.Mod.ZydeskUser.InnerTypes;
+using Xunit;
+using NumberConfig = Brivevan.Cs.App.Zydesk.Features.StringFormatter.Config.Config;
+
+namespace Zydesk.Tests
+{
+    /// <summary>
+    /// More jobs of ZyDesk.exe's feature folders (041): caller id, number formatting, layouts, link
+    /// collection, location, log window and feedback, each through the program's own classes; the
+    /// settings are those of the operator (a plain user of profile 1) in the SQL Server stand-in.
+    /// </summary>
+    public class ZyDesk4Tests : IClassFixture<SqlServerFixture>
+    {
+        private const string OperatorId = "0000000000000000000000000000000a";
+        private const string OperatorDn = "CN=Operator,OU=Users,O=ZyDesk";
+        private readonly SqlServerFixture fixture;
+        private readonly string store = "test-" + Guid.NewGuid().ToString("N") + ".sqlite";
+
+        public ZyDesk4Tests(SqlServerFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        private void Run(string sql) => fixture.Handler().Request(new Statement(sql));
+
+        private void Central(string config, string key, string value) =>
+            Run($"INSERT INTO configuration (conf_name, parent_section_name, section_name, conf_key, conf_value) VALUES (N'{config}', NULL, N'{config}', N'{key}', N'{value}')");
+
+        private void Setting(ConfigIDs key, string value) =>
+            new ConfigEntryHandler<ConfigIDs>(fixture.Handler(), new ConfigEntriesParser(), 1).Save(OperatorId, (int)AuthLevel.User, key, value, false);
+
+        private class Buttons : ConfiguratorControl.ILang
+        {
+            public string ResetAll => "";
+            public string UseDefault => "";
+            public string Ok => "";
+            public string Cancel => "";
+            public string Apply => "";
+            public string Import => "";
+            public string Export => "";
+        }
+
+        // The local store, the language and the settings tree as cMiscData, cLanguageConfig,
+        // cConfiguration and cConfigurationStructure build them for the operator.
+        private void WithSettings(Action<MiscData, LanguageConfig, ConfiguratorController<ConfigEndpoint, ConfigIDs>, ConfigurationStructure> test)
+        {
+            SQLiteConnectionStrings.Init();
+            try
+            {
+                MsSqlHandler sql = fixture.Handler();
+                var misc = new MiscData(store);
+                var lang = new LanguageConfig(new LanguageProvider(sql, misc));
+                var endpoints = new ConfigEndpointHandler<ConfigEndpoint>(sql, new ConfigEndpointParser(), new ProfileId(1), AuthLevel.User);
+                var settings = new ConfiguratorController<ConfigEndpoint, ConfigIDs>(new Configurator<ConfigEndpoint>(OperatorId, AuthLevel.User, endpoints),
+                    new ConfigEntryHandler<ConfigIDs>(sql, new ConfigEntriesParser(), 1), new Buttons());
+                var structure = new ConfigurationStructure();
+                structure.Set(settings, lang);
+                test(misc, lang, settings, structure);
+            }
+            finally
+            {
+                SQLiteConnection.ClearAllPools();
+                File.Delete(SQLiteConnectionStrings.Folder + store);
+            }
+        }
+
+        [Fact]
+        public void ACallersNumberIsResolvedToTheColleagueWhileTheInternalDirectoryIsAnIdSource()
+        {
+            var users = new UserProvider(fixture.Handler(), null);
+            users.SetProfileId(1);
+            users.SetUsrDnAndIsAdmin(OperatorDn, false);
+            Func<Brivevan.Cs.Mod.ID.IConfig, CallInformation> lookup = config =>
+            {
+                // As cIDProvider and cUserNumberProvider join them.
+                var ids = new CallIDProvider(null, config);
+                ids.AddProvider(ProviderID.cti_cache, new UserNumberProvider(users, config));
+                var done = new ManualResetEventSlim();
+                CallInformation found = null;
+                ids.BeginRequest(new RequestKey("test", "100"), r => { found = r; done.Set(); });
+                Assert.True(done.Wait(10000));
+                return found;
+            };
+            Central("interfaces", "idUrl", "");
+            WithSettings((misc, lang, settings, structure) =>
+            {
+                var config = new IDConfig(new ConfReader(fixture.Handler()), structure, settings, lang);
+                // Nothing stored: the internal directory is on, and no external host is set.
+                Assert.Equal("", ((Brivevan.Cs.Mod.ID.IConfig)config).ExternalIDHost);
+                Assert.Equal(OperatorDn, lookup(config).Dn);
+            });
+
+            Setting(ConfigIDs.idlookup_internaldb_enabled, false.ToString());
+            WithSettings((misc, lang, settings, structure) =>
+            {
+                var config = new IDConfig(new ConfReader(fixture.Handler()), structure, settings, lang);
+                CallInformation none = lookup(config);
+                Assert.True(none == null || none.IsEmpty);
+            });
+        }
+
+        [Fact]
+        public void NumbersAreFormattedByTheStoredScriptsWithTheNumberingPlan()
+        {
+            Central("numberplan", "countrycode", "45");
+            Central("numberplan", "countrycodePrefix", "+");
+            Central("numberplan", "shortnumberLength", "3");
+            string script = "remove all ' '" + Environment.NewLine + "replace begin concat @landcode_prefix @landcode with ''";
+            Setting(ConfigIDs.stringformatter_db_phonenumber, Convert.ToBase64String(Encoding.ASCII.GetBytes(script)));
+            Setting(ConfigIDs.stringformatter_outgoingprefix, Convert.ToBase64String(Encoding.ASCII.GetBytes("if length greater than @internal_length" + Environment.NewLine + "{" + Environment.NewLine + "prefix '0'" + Environment.NewLine + "}")));
+
+            WithSettings((misc, lang, settings, structure) =>
+            {
+                var numbers = new NumberConfig(settings, structure, lang, new ConfReader(fixture.Handler()));
+                Assert.Equal("12345678", numbers.PhonenumberDBFormatter.FormatString("+45 1234 5678"));
+                Assert.Equal("4711", numbers.PhonenumberDBFormatter.FormatString("47 11"));
+                // An unset script leaves the number as it is.
+                Assert.Equal("+45 1234 5678", numbers.PhonenumberGridFormatter.FormatString("+45 1234 5678"));
+
+                IPhonenumberFormatter dialling = numbers;
+                Assert.True(dialling.IsInternal("100"));
+                Assert.False(dialling.IsInternal("1000"));
+                Assert.Equal("012345678", dialling.PrefixNumber("12345678"));
+                Assert.Equal("100", dialling.PrefixNumber("100"));
+            });
+        }
+
+        [Fact]
+        public void TheLayoutSetUsedLastIsTheOneOpenedAtTheNextStart()
+        {
+            Setting(ConfigIDs.window_startup_startuplayout, StartupExitControl.USE_LAST_LAYOUT_SET);
+            var profile = new Profile(new ProfileId(1), new ProfileDesc("Reception"), 0);
+            // The operator's own copy of the profile's shared set, as the layout handler saves it.
+            var copy = new Layoutset(1, OperatorId, (int)AuthLevel.User, "Reception", 0, Layoutset.LayoutsetType.Main, "shared-set");
+            WithSettings((misc, lang, settings, structure) =>
+            {
+                var startup = new StartupExit(settings, new StartupExitControl(lang), null, profile);
+                Assert.True(startup.AutoSaveLayout);
+                Assert.Equal("", startup.StartLayoutId);
+                // On closing.
+                startup.SetLastLayout(copy);
+            });
+            WithSettings((misc, lang, settings, structure) =>
+                Assert.Equal("shared-set", new StartupExit(settings, new StartupExitControl(lang), null, profile).StartLayoutId));
+        }
+
+        [Fact]
+        public void TheLinkCollectionListsTheConfiguredLinksOfItsThreeSlots()
+        {
+            Setting(ConfigIDs.linkcollection_label1, "Intranet");
+            Setting(ConfigIDs.linkcollection_url1, "http://127.0.0.1/intranet");
+            Setting(ConfigIDs.linkcollection_label3, "Wiki");
+            Setting(ConfigIDs.linkcollection_url3, "http://127.0.0.1/wiki");
+            WithSettings((misc, lang, settings, structure) =>
+            {
+                var links = new LinksConfig(settings, lang);
+                Assert.Equal(new[] { "Intranet", "http://127.0.0.1/intranet", "", "", "Wiki", "http://127.0.0.1/wiki" },
+                    new[] { links.linklabel1, links.linkurl1, links.linklabel2, links.linkurl2, links.linklabel3, links.linkurl3 });
+            });
+        }
+
+        [Fact]
+        public void TheStartupLoginChoicesOfTheSettingsPageAreKeptForTheNextStart()
+        {
+            WithSettings((misc, lang, settings, structure) =>
+            {
+                var identifier = new ZydeskUserIdentifier(fixture.Handler(), false);
+                identifier.ZydeskUser = new ZydeskUser(OperatorDn, null, null, null, null, AuthLevel.User, null);
+                var location = new LocationConfig(settings, structure, lang, identifier, misc);
+                var page = new LocationSettingsControl(AuthLevel.User, lang, identifier, location);
+                CheckBox showLogin = page.Controls.OfType<CheckBox>().Single();
+
+                showLogin.Checked = true;
+                page.LevelComboBox.SelectedIndex = 0;
+                var next = new MiscData(store);
+                Assert.True(next.Startup_PromptLocationForm);
+                Assert.Equal(AuthLevelConfig.AlwaysShow, next.Environment_AuthLevelConfig);
+
+                showLogin.Checked = false;
+                page.LevelComboBox.SelectedIndex = 1;
+                next = new MiscData(store);
+                Assert.False(next.Startup_PromptLocationForm);
+                Assert.Equal(AuthLevelConfig.SkipWhenPossible, next.Environment_AuthLevelConfig);
+            });
+        }
+
+        [Fact]
+        public void TheLogWindowShowsTheEntriesAsTheyAreLogged()
+        {
+            var window = new LogForm();
+            try
+            {
+                Log.LogOkLowLevel("ZyDesk4Tests", "first entry");
+                Log.LogWarningLowLevel("ZyDesk4Tests", "second entry");
+                TextBox text = Descendants(window).OfType<TextBox>().Single();
+                string[] lines = text.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+                Assert.Contains("first entry", lines[lines.Length - 2]);
+                Assert.Contains("second entry", lines[lines.Length - 1]);
+            }
+            finally
+            {
+                // The program keeps its one log window; this one leaves the log's listeners.
+                FieldInfo field = typeof(Log).GetField("LogMessage", BindingFlags.Static | BindingFlags.NonPublic);
+                var listeners = (Delegate)field.GetValue(null);
+                foreach (Delegate d in listeners.GetInvocationList().Where(d => d.Target == window))
+                    field.SetValue(null, Delegate.Remove((Delegate)field.GetValue(null), d));
+                window.Dispose();
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
+        // Hands the requests for the feedback server's address to a listener on this machine.
+        private class ToLoopback : IWebRequestCreate
+        {
+            private readonly int port;
+            public ToLoopback(int port) { this.port = port; }
+            public WebRequest Create(Uri uri) => WebRequest.Create("http://127.0.0.1:" + port + uri.PathAndQuery);
+        }
+
+        [Fact]
+        public void FeedbackIsSentWithTheUsersRatingAndComment()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                WebRequest.RegisterPrefix("https://autoconf.feedback.example:8451/", new ToLoopback(((IPEndPoint)listener.LocalEndpoint).Port));
+                Type clientType = typeof(LogForm).Assembly.GetType("Brivevan.Cs.App.Zydesk.Features.FeedbackForm.FeedbackRestClient");
+                object client = Activator.CreateInstance(clientType, true);
+                var sent = new ManualResetEventSlim();
+                clientType.GetEvent("FeedbackSubmissionSuccess").AddEventHandler(client, (EventHandler)((s, e) => sent.Set()));
+                MethodInfo submit = clientType.GetMethod("SubmitFeedback");
+                object happy = Enum.Parse(submit.GetParameters()[3].ParameterType, "Happy");
+                submit.Invoke(client, new object[] { "operator@zydesk.local", "ZyDesk", "6.0", happy, "works well" });
+
+                using (TcpClient peer = listener.AcceptTcpClient())
+                {
+                    var reader = new StreamReader(peer.GetStream(), Encoding.ASCII);
+                    string request = reader.ReadLine();
+                    while (reader.ReadLine().Length > 0) { }
+                    byte[] ok = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
+                    peer.GetStream().Write(ok, 0, ok.Length);
+                    Assert.Equal("GET /Autoconf/feedback?aspect=Feedback&username=operator%40zydesk.local&system=Zydesk&application=ZyDesk&version=6.0&rating=1&freehand=works+well HTTP/1.1", request);
+                    Assert.True(sent.Wait(10000));
+                }
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+    }
+}
