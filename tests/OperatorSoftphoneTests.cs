@@ -139,7 +139,8 @@ namespace Zydesk.Tests
             var identifier = new ZydeskUserIdentifier(sql, false) { ZydeskUser = new ZydeskUser(user.Dn, null, null, null, null, AuthLevel.User, null) };
             var gant = (IGant<Brivevan.Cs.Mod.User.User>)Activator.CreateInstance(typeof(ZydeskForm).Assembly.GetType("Brivevan.Cs.App.Zydesk.Features.Gant.Gant"), language);
             var mainForm = new ZydeskForm(language, "ZyDesk", false, new MainFormConfig(config, structure, identifier, language, endpoints));
-            Control pump = null;
+            Control pump = null, keeper = null;
+            Thread ui = null;
             var connections = new ConnectionStatus();
             var parts = new RootComponent[]
             {
@@ -176,10 +177,12 @@ namespace Zydesk.Tests
                 // serves the windows made there.
                 Exception error = null;
                 var done = new ManualResetEventSlim();
-                var ui = new Thread(() =>
+                ui = new Thread(() =>
                 {
                     try { Application.Run(new Loader(controller)); }
                     catch (Exception ex) { error = ex; }
+                    keeper = new Control();
+                    keeper.CreateControl();
                     done.Set();
                     Application.Run();
                 });
@@ -232,7 +235,9 @@ namespace Zydesk.Tests
             }
             finally
             {
-                pump?.BeginInvoke((MethodInvoker)Application.ExitThread);
+                // Ends the UI thread's loop: left running, it takes X events other tests wait for.
+                keeper?.BeginInvoke((MethodInvoker)Application.ExitThread);
+                ui?.Join(10000);
                 controller.CloseApplication();
                 SQLiteConnection.ClearAllPools();
                 File.Delete(SQLiteConnectionStrings.Folder + misc);
