@@ -71,6 +71,19 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void ASettingNeverStoredReadsAsItsTerminalsDefault()
+        {
+            var controller = NewController();
+            var volume = new FormTerminals<Ep>.NumericUpDown<Id>(Ep.Phone, Id.Volume, controller.StringConfigEntryHandler);
+            var shortcut = new FormTerminals<Ep>.ShortcutBox<Id>(Ep.Phone, Id.Signature, controller.StringConfigEntryHandler, controller);
+            controller.RegisterTerminal(Ep.Phone, volume);
+            controller.RegisterTerminal(Ep.Phone, shortcut);
+
+            Assert.Equal(1m, volume.Value);
+            Assert.Equal("", shortcut.Value.ToString());
+        }
+
+        [Fact]
         public void SettingIsReadShownInItsTerminalAndAppliedChangeIsSaved()
         {
             entries.Store[Entries.Key("u1", 1, Id.Signature)] = "Regards";

@@ -120,16 +120,16 @@ namespace Brivevan.Cs.Lib.Configuration
         protected abstract string ToString(T t);
         protected abstract T FromString(string s);
 
+        /// <summary>
+        /// A setting that isn't stored reads as FromString of what the handler gives back (the
+        /// terminals parse an empty or null text to their default), then HandleLoadError.
+        /// </summary>
         protected override bool Load(string ownerId, int authlevel, out T value)
         {
             string s;
-            if (confighandler.Load(ownerId, authlevel, configId, out s))
-            {
-                value = FromString(s);
-                return true;
-            }
-            value = default(T);
-            return false;
+            bool loaded = confighandler.Load(ownerId, authlevel, configId, out s);
+            value = FromString(s);
+            return loaded;
         }
 
         protected override void Save(string ownerId, int authlevel, T value, bool authLevelChanged)
