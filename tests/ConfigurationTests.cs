@@ -38,7 +38,7 @@ namespace Zydesk.Tests
             public string DefaultOwner => "7";
         }
 
-        private class Lang : ConfiguratorControl.ILang
+        internal class Lang : ConfiguratorControl.ILang
         {
             public string ResetAll => "Reset all";
             public string UseDefault => "Use default";

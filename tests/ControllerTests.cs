@@ -20,6 +20,14 @@ namespace Brivevan.Cs.Plugins.Zydesk
 
 namespace Zydesk.Tests
 {
+    /// <summary>A part of the program, handed to the components that require its type.</summary>
+    internal sealed class Given<T> : Component_i<T>
+    {
+        private readonly T value;
+        public Given(T value) { this.value = value; }
+        protected override void Init(out T data) { data = value; }
+    }
+
     public class ControllerTests
     {
         public class A { }

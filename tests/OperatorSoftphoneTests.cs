@@ -57,24 +57,7 @@ namespace Zydesk.Tests
             this.fixture = fixture;
         }
 
-        /// <summary>A part of the program, handed to the components that require its type.</summary>
-        private sealed class Given<T> : Component_i<T>
-        {
-            private readonly T value;
-            public Given(T value) { this.value = value; }
-            protected override void Init(out T data) { data = value; }
-        }
 
-        private sealed class ConfigLang : ConfiguratorControl.ILang
-        {
-            public string ResetAll => "";
-            public string UseDefault => "";
-            public string Ok => "";
-            public string Cancel => "";
-            public string Apply => "";
-            public string Import => "";
-            public string Export => "";
-        }
 
         private static IEnumerable<Control> Controls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x)));
 
@@ -127,7 +110,7 @@ namespace Zydesk.Tests
             foreach (var key in keys)
                 entries.Save(OperatorId, (int)AuthLevel.User, key.Key, key.Value, false);
             var endpoints = new ConfigEndpointHandler<ConfigEndpoint>(sql, new ConfigEndpointParser(), new Brivevan.Cs.Mod.ZydeskUser.InnerTypes.ProfileId(1), AuthLevel.User);
-            var config = new ConfiguratorController<ConfigEndpoint, ConfigIDs>(new Configurator<ConfigEndpoint>(OperatorId, AuthLevel.User, endpoints), entries, new ConfigLang());
+            var config = new ConfiguratorController<ConfigEndpoint, ConfigIDs>(new Configurator<ConfigEndpoint>(OperatorId, AuthLevel.User, endpoints), entries, new ConfigurationTests.Lang());
             var structure = new ConfigurationStructure();
             structure.Set(config, language);
             var phoneSettings = new SQLPhoneSettings(sql, user);
@@ -139,7 +122,8 @@ namespace Zydesk.Tests
             var identifier = new ZydeskUserIdentifier(sql, false) { ZydeskUser = new ZydeskUser(user.Dn, null, null, null, null, AuthLevel.User, null) };
             var gant = (IGant<Brivevan.Cs.Mod.User.User>)Activator.CreateInstance(typeof(ZydeskForm).Assembly.GetType("Brivevan.Cs.App.Zydesk.Features.Gant.Gant"), language);
             var mainForm = new ZydeskForm(language, "ZyDesk", false, new MainFormConfig(config, structure, identifier, language, endpoints));
-            Control pump = null, keeper = null;
+            Control pump = null;
+            var stop = new ManualResetEventSlim();
             Thread ui = null;
             var connections = new ConnectionStatus();
             var parts = new RootComponent[]
@@ -181,10 +165,12 @@ namespace Zydesk.Tests
                 {
                     try { Application.Run(new Loader(controller)); }
                     catch (Exception ex) { error = ex; }
-                    keeper = new Control();
-                    keeper.CreateControl();
                     done.Set();
-                    Application.Run();
+                    while (!stop.IsSet)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(10);
+                    }
                 });
                 ui.IsBackground = true;
                 ui.Start();
@@ -236,7 +222,7 @@ namespace Zydesk.Tests
             finally
             {
                 // Ends the UI thread's loop: left running, it takes X events other tests wait for.
-                keeper?.BeginInvoke((MethodInvoker)Application.ExitThread);
+                stop.Set();
                 ui?.Join(10000);
                 controller.CloseApplication();
                 SQLiteConnection.ClearAllPools();

@@ -47,24 +47,7 @@ namespace Zydesk.Tests
             this.fixture = fixture;
         }
 
-        /// <summary>A part of the program, handed to the components that require its type.</summary>
-        private sealed class Given<T> : Component_i<T>
-        {
-            private readonly T value;
-            public Given(T value) { this.value = value; }
-            protected override void Init(out T data) { data = value; }
-        }
 
-        private sealed class ConfigLang : ConfiguratorControl.ILang
-        {
-            public string ResetAll => "Reset all";
-            public string UseDefault => "Use default";
-            public string Ok => "OK";
-            public string Cancel => "Cancel";
-            public string Apply => "Apply";
-            public string Import => "Import";
-            public string Export => "Export";
-        }
 
         /// <summary>The program's start: the plug-in folder is read from the working directory bin/.</summary>
         private static void AddPlugIns(Brivevan.Cs.Lib.Controller.Controller controller, string file = null)
@@ -116,7 +99,7 @@ namespace Zydesk.Tests
                 var language = Language = new LanguageConfig(new LanguageProvider(sql, miscData));
                 Entries = new ConfigEntryHandler<ConfigIDs>(sql, new ConfigEntriesParser(), 1);
                 var endpoints = new ConfigEndpointHandler<ConfigEndpoint>(sql, new ConfigEndpointParser(), new ProfileId(1), AuthLevel.User);
-                var config = new ConfiguratorController<ConfigEndpoint, ConfigIDs>(new Configurator<ConfigEndpoint>(OperatorId, AuthLevel.User, endpoints), Entries, new ConfigLang());
+                var config = new ConfiguratorController<ConfigEndpoint, ConfigIDs>(new Configurator<ConfigEndpoint>(OperatorId, AuthLevel.User, endpoints), Entries, new ConfigurationTests.Lang());
                 var structure = new ConfigurationStructure();
                 structure.Set(config, language);
                 // The program's grid window (cGant makes it behind the licence check).

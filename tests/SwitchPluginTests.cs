@@ -65,19 +65,9 @@ namespace Zydesk.Tests
             public string DefaultOwner => "7";
         }
 
-        private class Lang : ConfiguratorControl.ILang
-        {
-            public string ResetAll => "";
-            public string UseDefault => "";
-            public string Ok => "OK";
-            public string Cancel => "";
-            public string Apply => "";
-            public string Import => "";
-            public string Export => "";
-        }
 
         private static ConfiguratorController<ConfigEndpoint, ConfigIDs> Settings(Entries entries) =>
-            new ConfiguratorController<ConfigEndpoint, ConfigIDs>(new Configurator<ConfigEndpoint>(UserId, AuthLevel.User, new Owners()), entries, new Lang());
+            new ConfiguratorController<ConfigEndpoint, ConfigIDs>(new Configurator<ConfigEndpoint>(UserId, AuthLevel.User, new Owners()), entries, new ConfigurationTests.Lang());
 
         // The program's texts, from a language store of its own that is removed afterwards.
         private void WithTexts(Action<LanguageConfig> test)

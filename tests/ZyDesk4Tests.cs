@@ -58,16 +58,6 @@ namespace Zydesk.Tests
         private void Setting(ConfigIDs key, string value) =>
             new ConfigEntryHandler<ConfigIDs>(fixture.Handler(), new ConfigEntriesParser(), 1).Save(OperatorId, (int)AuthLevel.User, key, value, false);
 
-        private class Buttons : ConfiguratorControl.ILang
-        {
-            public string ResetAll => "";
-            public string UseDefault => "";
-            public string Ok => "";
-            public string Cancel => "";
-            public string Apply => "";
-            public string Import => "";
-            public string Export => "";
-        }
 
         // The local store, the language and the settings tree as cMiscData, cLanguageConfig,
         // cConfiguration and cConfigurationStructure build them for the operator.
@@ -81,7 +71,7 @@ namespace Zydesk.Tests
                 var lang = new LanguageConfig(new LanguageProvider(sql, misc));
                 var endpoints = new ConfigEndpointHandler<ConfigEndpoint>(sql, new ConfigEndpointParser(), new ProfileId(1), AuthLevel.User);
                 var settings = new ConfiguratorController<ConfigEndpoint, ConfigIDs>(new Configurator<ConfigEndpoint>(OperatorId, AuthLevel.User, endpoints),
-                    new ConfigEntryHandler<ConfigIDs>(sql, new ConfigEntriesParser(), 1), new Buttons());
+                    new ConfigEntryHandler<ConfigIDs>(sql, new ConfigEntriesParser(), 1), new ConfigurationTests.Lang());
                 var structure = new ConfigurationStructure();
                 structure.Set(settings, lang);
                 test(misc, lang, settings, structure);
