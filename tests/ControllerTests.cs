@@ -83,7 +83,7 @@ namespace Zydesk.Tests
         }
 
         /// <summary>Runs the controller's components through its Loader form, as the program's splash screen does.</summary>
-        private static void Load(Controller controller)
+        internal static void Load(Controller controller)
         {
             Exception error = null;
             var t = new Thread(() =>

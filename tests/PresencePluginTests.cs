@@ -69,15 +69,7 @@ namespace Zydesk.Tests
 
         private static void Load(Controller controller)
         {
-            Exception error = null;
-            var t = new Thread(() =>
-            {
-                try { Application.Run(new Loader(controller)); }
-                catch (Exception ex) { error = ex; }
-            });
-            t.Start();
-            Assert.True(t.Join(30000), "loader did not finish");
-            Assert.Null(error);
+            ControllerTests.Load(controller);
             Assert.True(controller.AllInitialized, controller.ErrorMsg);
         }
 

@@ -69,21 +69,6 @@ namespace Zydesk.Tests
         private static ConfiguratorController<ConfigEndpoint, ConfigIDs> Settings(Entries entries) =>
             new ConfiguratorController<ConfigEndpoint, ConfigIDs>(new Configurator<ConfigEndpoint>(UserId, AuthLevel.User, new Owners()), entries, new ConfigurationTests.Lang());
 
-        // The program's texts, from a language store of its own that is removed afterwards.
-        private void WithTexts(Action<LanguageConfig> test)
-        {
-            SQLiteConnectionStrings.Init();
-            string name = "test-" + Guid.NewGuid().ToString("N") + ".sqlite";
-            try
-            {
-                test(new LanguageConfig(new LanguageProvider(fixture.Handler(), new MiscData(name))));
-            }
-            finally
-            {
-                SQLiteConnection.ClearAllPools();
-                File.Delete(SQLiteConnectionStrings.Folder + name);
-            }
-        }
 
         [Fact]
         public void ContactCentreSettingsAreReadFromTheProgramsKeysAndTheLookupChangeIsToldOnApply()
@@ -92,7 +77,7 @@ namespace Zydesk.Tests
             foreach (var id in new[] { ConfigIDs.contactcenter_activate_on_call, ConfigIDs.contactcenter_autolookup,
                 ConfigIDs.contactcenter_allqueues_filter, ConfigIDs.presence_ocs_sets_switch_status })
                 entries.Store[Entries.Key(UserId, 1, id)] = "True";
-            WithTexts(texts =>
+            ZyDesk3Tests.WithLanguage(fixture, texts =>
             {
                 var conf = Settings(entries);
                 var contactcenter = new ContactCenter(conf, texts);
@@ -149,7 +134,7 @@ namespace Zydesk.Tests
         [Fact]
         public void ActiveCallStatesReadTheirTextsListeningBeforeMuted()
         {
-            WithTexts(texts =>
+            ZyDesk3Tests.WithLanguage(fixture, texts =>
             {
                 ICallStateTranslator translator = new Brivevan.Cs.Plugins.Zydesk.Switch.CallStateTranslator(texts);
 
@@ -166,7 +151,7 @@ namespace Zydesk.Tests
             var entries = new Entries();
             entries.Store[Entries.Key(UserId, 1, ConfigIDs.stringformatter_switch_prepareextension)] =
                 Convert.ToBase64String(Encoding.ASCII.GetBytes("replace begin @internalprefix with ''"));
-            WithTexts(texts =>
+            ZyDesk3Tests.WithLanguage(fixture, texts =>
             {
                 var conf = Settings(entries);
                 var structure = new ConfigurationStructure();

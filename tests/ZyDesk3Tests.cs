@@ -60,7 +60,7 @@ namespace Zydesk.Tests
         }
 
         // The language config as cLanguageConfig builds it, over a local store removed afterwards.
-        private void WithLanguage(Action<LanguageConfig> test)
+        internal static void WithLanguage(SqlServerFixture fixture, Action<LanguageConfig> test)
         {
             SQLiteConnectionStrings.Init();
             string name = "test-" + Guid.NewGuid().ToString("N") + ".sqlite";
@@ -93,7 +93,7 @@ namespace Zydesk.Tests
         [Fact]
         public void TheWeekButtonMakesTheCalendarSelectTheWholeWeekOfADay()
         {
-            WithLanguage(lang =>
+            WithLanguage(fixture, lang =>
             {
                 using (var calendar = new ZyCalendar(lang))
                 {
@@ -172,7 +172,7 @@ namespace Zydesk.Tests
         {
             const int userId = 32;
             Entry(userId, "Replicated", Day.AddHours(9), Day.AddHours(10));
-            WithLanguage(lang =>
+            WithLanguage(fixture, lang =>
             {
                 var taskManager = new TaskManager { Enabled = false };
                 using (var window = new ReplicatorForm(taskManager, lang))
@@ -229,7 +229,7 @@ namespace Zydesk.Tests
             served.Start();
             try
             {
-                WithLanguage(lang =>
+                WithLanguage(fixture, lang =>
                 {
                     // As cMailClient and cInternalMailClient: the built-in client sends through the messaging server.
                     var client = new MailClient("operator@zydesk.local", "notes error", MailsClients.builtin);
@@ -297,7 +297,7 @@ namespace Zydesk.Tests
             gk.ConnectionChanged += (s, e) => loggedIn.Set();
             Write("-10", "{\"authorization\":{\"token\":\"t1\",\"uid\":\"op\",\"version\":\"6.1\",\"license_expiration\":\"2099-01-31T00:00:00Z\",\"capabilities\":[{\"value\":\"rulemode\"}],\"config\":{}}}", false);
             Assert.True(loggedIn.Wait(10000));
-            WithLanguage(lang =>
+            WithLanguage(fixture, lang =>
             {
                 // As cOperatorGenerator and cCallCenter join them, over the GateKeeper presence manager.
                 var users = new UserBaseProvider(new User(1, "op", "Operator"), new UserProvider(fixture.Handler(), null));
