@@ -182,7 +182,7 @@ namespace Zydesk.Tests
         public void LogsInWithRsaThenTakesAuthorization()
         {
             var pending = new ManualResetEventSlim();
-            gk.ConnectionChanged += (s, e) => pending.Set();
+            gk.ConnectionChanged += (s, e) => { if (gk.Connected) pending.Set(); };
             var auth = Accept();
 
             Assert.Equal("agent@example.org", (string)auth["username"]);
@@ -198,7 +198,8 @@ namespace Zydesk.Tests
             Assert.Equal("agent@example.org", gk.Dn);
             Assert.Equal("6.1", gk.ClientManagerVersion);
             Assert.Equal(2099, gk.LicenseExpiration.Year);
-            Assert.True(gk.Config.HasCapability(Capability.Absence));
+            // The server's settings are taken just after the connection is reported.
+            Assert.True(SpinWait.SpinUntil(() => gk.Config.HasCapability(Capability.Absence), 5000));
             Assert.False(gk.Config.HasCapability(Capability.ContactCenter));
         }
 
