@@ -39,7 +39,9 @@ namespace Zydesk.Tests
         string ReadRequest()
         {
             var sb = new StringBuilder();
-            while (!sb.ToString().EndsWith("\r\n\r\n")) sb.Append((char)server.ReadByte());
+            int b;
+            // Stops at the end of the stream, so a connection the client closed fails the test.
+            while (!sb.ToString().EndsWith("\r\n\r\n") && (b = server.ReadByte()) != -1) sb.Append((char)b);
             return sb.ToString();
         }
 
@@ -57,6 +59,7 @@ namespace Zydesk.Tests
         {
             Assert.Equal(0, client.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
             server = listener.AcceptTcpClient().GetStream();
+            server.ReadTimeout = 10000;
             Assert.Equal("Request: GetNonce\r\n\r\n", ReadRequest());
             // The reply arrives in two pieces, cut inside a header.
             return Await<ConnectedEventArgs>(f => client.OnConnected += (s, e) => f(e), () =>
