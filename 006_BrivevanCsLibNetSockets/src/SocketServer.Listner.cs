@@ -102,6 +102,275 @@ namespace Brivevan.Cs.Lib.Net.Sockets
             void ClosedClientConnection(ClientSocketConnection clientSocketConnection);
         }
 
+        // An older copy of the top-level ClientSocketConnection, the one its callers and this class
+        // use; built once, so this copy stays out of the build (README).
+#if OLDER_NESTED_CLIENT_SOCKET_CONNECTION
+        /// <summary>
+        /// One accepted client, with its received bytes collected in a message buffer and read back
+        /// through SocketReader.
+        /// </summary>
+        public class ClientSocketConnection : IDisposable
+        {
+            #region Constructors
+
+            internal event EventHandler DataReceived;
+            public event EventHandler Disposed;
+
+            private const string logId = "ClientSocketConnection";
+            public bool IsDisposed
+            {
+                get
+                {
+                    return disposed;
+                }
+            }
+            public SocketStringReader SocketReader
+            {
+                get { return socketreader; }
+            }
+            public string RemoteEndpoint
+            {
+                get
+                {
+                    return remoteEndPoint;
+                }
+            }
+            public ClientSocketConnection(Socket socket, ISocketOptions socketOptions)
+            {
+                remoteEndPoint = socket.RemoteEndPoint.ToString();
+                this.socket = socket;
+                this.encoding = socketOptions.Encoding;
+                // With no encoding in the options, code page 1252 is used with "?" replacement
+                // both ways, so characters it can't map become "?" instead of throwing.
+                this.encoding = this.encoding ?? System.Text.Encoding.GetEncoding(1252, new EncoderReplacementFallback("?"), new DecoderReplacementFallback("?"));
+                // The reader must read from the same buffer that HandleReceive appends to, so both
+                // come from one CreateMessagingBuffer call.
+                socketOptions.CreateMessagingBuffer(out messageBuffer, out socketreader);
+            }
+            #endregion
+
+            #region Fields
+            private Encoding encoding;
+            private Socket socket;
+            #region receiveBuffer
+            /// <summary>
+            /// Each receive takes at most 4096 bytes; a longer message arrives over several
+            /// receives and is joined in messageBuffer.
+            /// </summary>
+            private const int BufferSize = 4096;
+            private byte[] receiveBuffer = new byte[BufferSize];
+            #endregion
+
+            StringConstructor messageBuffer;
+            SocketStringReader socketreader;
+
+            #endregion
+
+            #region Functions
+            public void BeginReceive()
+            {
+                try
+                {
+                    if (!this.disposed && socket != null && !shutdownSet && socket.Connected)
+                    {
+                        socket.BeginReceive(receiveBuffer, 0, receiveBuffer.Length, SocketFlags.None, HandleReceive, this);
+                    }
+                }
+                catch (Exception e) { Log.LogExceptionLowLevel(logId, "BeginReceive error, Closing", e); Dispose(); }
+            }
+            private void HandleReceive(IAsyncResult ar)
+            {
+                if (!this.disposed && socket != null && !shutdownSet && socket.Connected)
+                {
+                    try
+                    {
+                        int bytesRead = socket.EndReceive(ar);
+                        // Zero bytes read means the remote side closed its end.
+                        if (bytesRead > 0)
+                        {
+                            messageBuffer.Append(receiveBuffer, 0, bytesRead);
+                        // The next receive is posted only after DataReceived returns, so data
+                        // events for one connection never overlap.
+                        DataReceived(this, null);
+                        BeginReceive();
+                    }
+                    else
+                    {
+                        Dispose();
+                        // client disconnected
+                    }
+                }
+                catch (Exception e) { Log.LogExceptionTopLevel(logId, "Socket EndReceive error, closing socket", e); Dispose(); }
+            }
+            }
+            private bool disposed;
+            /// <summary>
+            /// On a closed or shut-down socket this disposes the connection instead of sending.
+            /// </summary>
+            public void Send(string message)
+            {
+                if (socket != null && !shutdownSet && socket.Connected)
+                {
+                    Send(encoding.GetBytes(message));
+                }
+                else
+                {
+                    Dispose();
+                }
+            }
+            public void SendAndClose(string message)
+            {
+                if (socket != null && !shutdownSet && socket.Connected)
+                {
+                    SendAndClose(encoding.GetBytes(message));
+                }
+                else
+                {
+                    Dispose();
+                }
+            }
+            /// <summary>
+            /// Errors starting the send are rethrown as SocketSendException with the original as
+            /// inner exception.
+            /// </summary>
+            protected void Send(byte[] bytes)
+            {
+                try { socket.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, HandleSend, this); }
+                catch (Exception e)
+                {
+                    throw new SocketSendException("Could not send data", e);
+                }
+            }
+            protected void SendAndClose(byte[] bytes)
+            {
+                try { socket.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, HandleSendAndClose, this); }
+                catch (Exception e)
+                {
+                    throw new SocketSendException("Could not send data", e);
+                }
+            }
+            private void HandleSend(IAsyncResult ar)
+            {
+                try
+                {
+                    // Once the connection is disposed or shut down, send completions are dropped
+                    // without EndSend.
+                    if (!disposed && !shutdownSet)
+                    {
+                        socket.EndSend(ar);
+                    }
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine(e.ToString());
+                    /* ignored */
+                }
+            }
+            private void HandleSendAndClose(IAsyncResult ar)
+            {
+                try
+                {
+                    if (!disposed)
+                    {
+                        socket.EndSend(ar);
+                    }
+                }
+                catch (Exception e)
+                { Console.WriteLine(e.ToString()); /* ignored */ }
+                finally
+                {
+                    // The connection is disposed after the send completes, whether or not EndSend
+                    // failed.
+                    Dispose();
+                }
+            }
+
+            #region Close and Dispose
+
+            /// <summary>
+            /// Closes the connection and releases any resource from the connection
+            /// </summary>
+            public void Close()
+            {
+                try
+                {
+                    // Set before the socket is shut down so receive and send callbacks still in
+                    // flight see it and stop.
+                    shutdownSet = true;
+                    if (socket != null) socket.Shutdown(SocketShutdown.Both);
+                }
+                catch (Exception e) { Log.LogExceptionLowLevel(logId, "Close, socket.shutdown error: ", e); }
+                // Separate try blocks so Close still runs when Shutdown throws.
+                try { if (socket != null) socket.Close(); }
+                catch (Exception e) { Log.LogExceptionLowLevel(logId, "Close, socet.close error: ", e); }
+                socket = null;
+            }
+            /// <summary>
+            /// Call close to close the connection and the call dispose to release resourses.
+            /// Cleans up unmanaged resources
+            /// </summary>
+            public void Dispose()
+            {
+                // Repeated calls are no-ops, so Disposed is raised at most once.
+                if (disposed || shutdownSet) return;
+                Close();
+                if (messageBuffer != null)
+                {
+                    messageBuffer.Dispose();
+                    messageBuffer = null;
+                }
+                OnDisposed(EventArgs.Empty);
+            }
+            private bool shutdownSet = false;
+            private void OnDisposed(EventArgs e)
+            {
+                if (!disposed)
+                {
+                    // Marked disposed before raising the event so handlers that call Dispose again
+                    // return at once.
+                    disposed = true;
+
+                    if (Disposed != null)
+                    {
+                        Disposed(this, e);
+                    }
+                }
+            }
+            #endregion
+            #endregion
+
+            #region Object overrides
+            /// <summary>
+            /// Equality and hash use only the remote endpoint text (address and port), so two
+            /// connection objects from the same endpoint compare equal.
+            /// </summary>
+            protected bool Equals(ClientSocketConnection other)
+            {
+                return string.Equals(remoteEndPoint, other.remoteEndPoint);
+            }
+
+            public override bool Equals(object obj)
+            {
+                if (ReferenceEquals(null, obj)) return false;
+                if (ReferenceEquals(this, obj)) return true;
+                if (obj.GetType() != this.GetType()) return false;
+                return Equals((ClientSocketConnection)obj);
+            }
+
+            public override int GetHashCode()
+            {
+                return this.remoteEndPoint?.GetHashCode() ?? 0;
+            }
+
+            public override string ToString()
+            {
+                return remoteEndPoint;
+            }
+
+            #endregion Object overrides
+            private readonly string remoteEndPoint;
+        }
+#endif
         #region Constructors
 
         public SocketServer(int port, ISocketServerConnectionHandler conHandler) :

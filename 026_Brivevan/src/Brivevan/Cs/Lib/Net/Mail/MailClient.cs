@@ -6,6 +6,32 @@ using DateTime = System.DateTime;
 
 namespace Brivevan.Cs.Lib.Net.Mail
 {
+  // An older MailsClients; the one built is MailsClients.cs, whose values its callers compare.
+#if OLDER_MAILSCLIENTS
+  /// <summary>
+  /// All values that can be used to identify a mail library.
+  /// </summary>
+  public enum MailsClients
+  {
+    /// <summary>
+    /// No client active.
+    /// </summary>
+    None,
+    /// <summary>
+    /// using notes as mail client.
+    /// </summary>
+    Notes,
+    /// <summary>
+    /// using outlook as mail client.
+    /// </summary>
+    Outlook,
+    /// <summary>
+    /// Using a generic client, shell command opening "mailto:".
+    /// </summary>
+    Generic
+  }
+#endif
+
   /// <summary>
   /// An generic object that implements the IMailClient interface
   /// but also gives static functions to create and retrive UserID xeidlongs.
