@@ -1,6 +1,12 @@
 using Brivevan.Cs.Lib.Data;
 
 namespace Brivevan.Cs.Mod.Switch {
+    // A repeat of ContinueDialDelegate.cs's delegate, which is built.
+#if REPEATED_CONTINUE_DIAL_DELEGATE
+    // Signature changed here so this can be used automatically by the form designer
+    public delegate void ContinueDialDelegate();
+#endif
+
     /// <summary>
     /// Explicit numbers keep the stored codes stable; NULL (16) means no action and must never be
     /// sent as a request.
