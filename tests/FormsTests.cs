@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Brivevan.Cs.Lib.Windows.Forms;
@@ -184,6 +185,69 @@ namespace Zydesk.Tests
             Assert.Equal(3, merged.TrimmedArray.Length);
             Assert.Equal(3, merged.ShortcutCollectionArray.Length);
             Assert.False(merged.AsKeyValue(out keyData));
+        }
+
+        /// <summary>
+        /// Ctrl+F pressed on the X display while a window has the focus: the key messages reach
+        /// the provider, which keeps Ctrl in its held keys only while GetKeyState (user32) reports
+        /// it down, and runs the registered shortcut.
+        /// </summary>
+        [Fact]
+        public void ShortcutRunsWhileItsKeysAreHeld()
+        {
+            IntPtr display = ZyDeskStartTests.XOpenDisplay(Environment.GetEnvironmentVariable("DISPLAY"));
+            Assert.NotEqual(IntPtr.Zero, display);
+            uint ctrl = ZyDeskStartTests.XKeysymToKeycode(display, (UIntPtr)0xffe3);
+            uint f = ZyDeskStartTests.XKeysymToKeycode(display, (UIntPtr)0x66);
+            int fired = 0;
+            bool enabled = KeyActionProvider.Enabled;
+            KeyActionProvider provider = new KeyActionProvider();
+            KeyActionCollection find = KeyActionCollection.ParseFromString("find-test", "Find", "ControlKey+F", false);
+            ShortcutHandler handler = (s, e) => { fired++; return true; };
+            using (Form form = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(0, 0), Size = new Size(300, 200) })
+            {
+                TextBox box = new TextBox();
+                form.Controls.Add(box);
+                try
+                {
+                    KeyActionProvider.Enabled = true;
+                    provider.RegisterShortCut(find, handler, "test");
+                    form.Show();
+                    Application.DoEvents();
+                    // No window manager under Xvfb: the window takes the keyboard focus itself.
+                    XSetInputFocus(display, form.Handle, 2, IntPtr.Zero);
+                    ZyDeskStartTests.XFlush(display);
+                    box.Focus();
+                    Assert.True(Pump(() => Form.ActiveForm == form, 10), "active");
+
+                    ZyDeskStartTests.XTestFakeKeyEvent(display, ctrl, true, UIntPtr.Zero);
+                    ZyDeskStartTests.XTestFakeKeyEvent(display, f, true, UIntPtr.Zero);
+                    ZyDeskStartTests.XFlush(display);
+                    Assert.True(Pump(() => fired > 0, 10));
+                }
+                finally
+                {
+                    ZyDeskStartTests.XTestFakeKeyEvent(display, f, false, UIntPtr.Zero);
+                    ZyDeskStartTests.XTestFakeKeyEvent(display, ctrl, false, UIntPtr.Zero);
+                    ZyDeskStartTests.XFlush(display);
+                    ZyDeskStartTests.XCloseDisplay(display);
+                    provider.UnregisterShortCut(find, handler, "test");
+                    KeyActionProvider.Enabled = enabled;
+                }
+            }
+            Assert.Equal(1, fired);
+        }
+
+        [DllImport("libX11.so.6")] private static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+
+        private static bool Pump(Func<bool> condition, int seconds)
+        {
+            for (int i = 0; i < seconds * 20 && !condition(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            return condition();
         }
     }
 }

@@ -27,11 +27,11 @@ namespace Zydesk.Tests
             this.fixture = fixture;
         }
 
-        [DllImport("libX11.so.6")] private static extern IntPtr XOpenDisplay(string name);
-        [DllImport("libX11.so.6")] private static extern int XCloseDisplay(IntPtr display);
-        [DllImport("libX11.so.6")] private static extern int XFlush(IntPtr display);
-        [DllImport("libX11.so.6")] private static extern byte XKeysymToKeycode(IntPtr display, UIntPtr keysym);
-        [DllImport("libXtst.so.6")] private static extern int XTestFakeKeyEvent(IntPtr display, uint keycode, bool press, UIntPtr delay);
+        [DllImport("libX11.so.6")] internal static extern IntPtr XOpenDisplay(string name);
+        [DllImport("libX11.so.6")] internal static extern int XCloseDisplay(IntPtr display);
+        [DllImport("libX11.so.6")] internal static extern int XFlush(IntPtr display);
+        [DllImport("libX11.so.6")] internal static extern byte XKeysymToKeycode(IntPtr display, UIntPtr keysym);
+        [DllImport("libXtst.so.6")] internal static extern int XTestFakeKeyEvent(IntPtr display, uint keycode, bool press, UIntPtr delay);
 
         // Confirms the focused message box, as a user pressing Return.
         private static void PressReturn(string displayName)

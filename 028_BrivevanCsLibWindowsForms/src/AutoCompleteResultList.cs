@@ -43,9 +43,9 @@ namespace Brivevan.Cs.Lib.Windows.Forms
                 frm.Left, frm.Top, frm.Width, frm.Height,
                 SWP_NOACTIVATE);
             }
-            catch (DllNotFoundException)
+            catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException)
             {
-                // No user32 (Mono on Linux): the managed calls do the same.
+                // No user32, or one without these calls (Mono on Linux): the managed calls do the same.
                 frm.TopMost = true;
                 frm.Visible = true;
             }

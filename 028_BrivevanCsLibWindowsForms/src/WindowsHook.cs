@@ -52,7 +52,6 @@ namespace Brivevan.Cs.Lib.Windows.Forms.WindowsHook
         private const int WM_MOUSEMOVE = 0x200, WM_LBUTTONDOWN = 0x201, WM_LBUTTONUP = 0x202, WM_RBUTTONDOWN = 0x204,
             WM_RBUTTONUP = 0x205, WM_MBUTTONDOWN = 0x207, WM_MBUTTONUP = 0x208, WM_MOUSEWHEEL = 0x20A;
 
-        private static readonly HashSet<Keys> keysDown = new HashSet<Keys>();
         private static Filter filter;
 
         public static event KeyEventHandler KeyDown { add { Install(); keyDown += value; } remove { keyDown -= value; } }
@@ -73,15 +72,6 @@ namespace Brivevan.Cs.Lib.Windows.Forms.WindowsHook
         public static bool ApplicationIsActivated()
         {
             return Form.ActiveForm != null;
-        }
-
-        /// <summary>
-        /// True while the key is held, as far as the filter has seen it.
-        /// </summary>
-        public static bool IsKeyDown(Keys key)
-        {
-            lock (keysDown)
-                return keysDown.Contains(key);
         }
 
         public static void Install()
@@ -105,13 +95,6 @@ namespace Brivevan.Cs.Lib.Windows.Forms.WindowsHook
                     case WM_SYSKEYUP:
                         bool down = m.Msg == WM_KEYDOWN || m.Msg == WM_SYSKEYDOWN;
                         Keys code = (Keys)(int)m.WParam & Keys.KeyCode;
-                        lock (keysDown)
-                        {
-                            if (down)
-                                keysDown.Add(code);
-                            else
-                                keysDown.Remove(code);
-                        }
                         KeyEventArgs e = new KeyEventArgs(code | Control.ModifierKeys);
                         (down ? keyDownExt : keyUpExt)?.Invoke(null, e, 0);
                         (down ? keyDown : keyUp)?.Invoke(null, e);
