@@ -128,6 +128,34 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void MessageBoxShowsItsButtonsAndAnswersAClick()
+        {
+            // One button (every licence and error message) and two (every question): the
+            // rightmost is the one that fell outside the box.
+            foreach (var buttons in new[] { MessageBoxButtons.OK, MessageBoxButtons.YesNo })
+            {
+                using (MdiMessageBoxDialog dialog = new MdiMessageBoxDialog("Licence Exceeded", "Licence Verification Failed", buttons))
+                {
+                    dialog.Seconds = 10;
+                    string[] outside = null;
+                    dialog.Shown += (s, e) =>
+                    {
+                        Application.DoEvents();
+                        Button[] shown = dialog.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().ToArray();
+                        outside = shown.Where(b => !dialog.ClientRectangle.Contains(dialog.RectangleToClient(b.RectangleToScreen(b.ClientRectangle)))).Select(b => b.Text).ToArray();
+                        Point centre = shown[0].PointToScreen(new Point(shown[0].Width / 2, shown[0].Height / 2));
+                        string display = Environment.GetEnvironmentVariable("DISPLAY");
+                        new Thread(() => ZyDeskStartTests.Click(display, centre.X, centre.Y)).Start();
+                    };
+
+                    DialogResult result = dialog.ShowDialog();
+                    Assert.Empty(outside);
+                    Assert.Equal(buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.No, result);
+                }
+            }
+        }
+
+        [Fact]
         public void DatePickerPopupReturnsThePickedDate()
         {
             DateTime day = new DateTime(2024, 5, 15);

@@ -32,6 +32,20 @@ namespace Zydesk.Tests
         [DllImport("libX11.so.6")] private static extern int XFlush(IntPtr display);
         [DllImport("libX11.so.6")] private static extern byte XKeysymToKeycode(IntPtr display, UIntPtr keysym);
         [DllImport("libXtst.so.6")] private static extern int XTestFakeKeyEvent(IntPtr display, uint keycode, bool press, UIntPtr delay);
+        [DllImport("libXtst.so.6")] private static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, UIntPtr delay);
+        [DllImport("libXtst.so.6")] private static extern int XTestFakeButtonEvent(IntPtr display, uint button, bool press, UIntPtr delay);
+
+        // Clicks the left mouse button at a screen point, as a user would.
+        internal static void Click(string displayName, int x, int y)
+        {
+            IntPtr display = XOpenDisplay(displayName);
+            Assert.NotEqual(IntPtr.Zero, display);
+            XTestFakeMotionEvent(display, -1, x, y, UIntPtr.Zero);
+            XTestFakeButtonEvent(display, 1, true, (UIntPtr)50);
+            XTestFakeButtonEvent(display, 1, false, (UIntPtr)50);
+            XFlush(display);
+            XCloseDisplay(display);
+        }
 
         // Confirms the focused message box, as a user pressing Return.
         private static void PressReturn(string displayName)

@@ -90,6 +90,9 @@ namespace Brivevan.Cs.Mod.Form {
 			label.MaximumSize = new Size(420, 0);
 			buttonPanel.FlowDirection = FlowDirection.RightToLeft;
 			buttonPanel.AutoSize = true;
+			// Shrinks to its buttons: with the default GrowOnly the panel keeps its 200 pixels and,
+			// laid out right to left, puts the buttons outside the box.
+			buttonPanel.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 			string[] texts = { button1Text, button2Text, button3Text };
 			DialogResult[] results = Results(buttons);
 			for (int i = results.Length - 1; i >= 0; i--) {
