@@ -67,7 +67,8 @@ namespace Zydesk.Tests
 
         private static bool WaitFor(Func<bool> condition, int seconds)
         {
-            for (int i = 0; i < seconds * 5; i++)
+            Stopwatch clock = Stopwatch.StartNew();
+            while (clock.Elapsed.TotalSeconds < seconds)
             {
                 if (condition()) return true;
                 Thread.Sleep(200);
@@ -77,6 +78,20 @@ namespace Zydesk.Tests
 
         [Fact]
         public void TheStartRunsToTheLicenceRefusalAndShutsDown()
+        {
+            RunTheStart(false);
+        }
+
+        // The licence check waits 15 s (a constant) for the GateKeeper; when the refusal's message
+        // is still open then, the timeout's message follows it. Confirmed only after that, the
+        // program still closes itself.
+        [Fact]
+        public void TheStartShutsDownWhenTheLicenceMessagesAreConfirmedLate()
+        {
+            RunTheStart(true);
+        }
+
+        private void RunTheStart(bool confirmLate)
         {
             string bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ".."));
             string display = Environment.GetEnvironmentVariable("DISPLAY");
@@ -138,6 +153,12 @@ namespace Zydesk.Tests
                     Assert.True(WaitFor(() => text().Contains("NOT Verified by GateKeeper (LicenceExceeded)"), 120), text());
                     Assert.Contains("LoginUser. loginName = operator@zydesk.local", text());
                     Assert.Contains("Component initialized", text());
+
+                    if (confirmLate)
+                    {
+                        Assert.True(WaitFor(() => text().Contains("NOT Verified by GateKeeper (Connection timeout)"), 30), text());
+                        Thread.Sleep(2000);     // the timeout's message opens over the refusal's
+                    }
 
                     // The licence message waits for its OK; then the program closes itself.
                     Assert.True(WaitFor(() => { PressReturn(display); return zydesk.WaitForExit(2000); }, 60), text());

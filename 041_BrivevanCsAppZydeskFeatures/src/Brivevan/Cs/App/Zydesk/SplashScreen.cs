@@ -54,6 +54,27 @@ namespace Brivevan.Cs.App.Zydesk
             };
         }
 
+        /// <summary>
+        /// Under Mono a modal box disables every window of the process, also one shown on another
+        /// thread (the licence refusal's message, raised on the GateKeeper's thread), and such a
+        /// window drops its WM_CLOSE. The loader's close then still ends the splash's message loop,
+        /// as it does where a modal box holds only its own thread.
+        /// </summary>
+        private bool closed;
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg == 0x0010 && !closed)     // WM_CLOSE
+                Application.ExitThread();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            closed = true;
+            base.OnFormClosed(e);
+        }
+
         /// <summary>The progress picture of the licensed product; generic until the licence map is known.</summary>
         private Image ProgressImage
         {
