@@ -32,6 +32,20 @@ namespace Zydesk.Tests
         [DllImport("libX11.so.6")] internal static extern int XFlush(IntPtr display);
         [DllImport("libX11.so.6")] internal static extern byte XKeysymToKeycode(IntPtr display, UIntPtr keysym);
         [DllImport("libXtst.so.6")] internal static extern int XTestFakeKeyEvent(IntPtr display, uint keycode, bool press, UIntPtr delay);
+        [DllImport("libXtst.so.6")] internal static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, UIntPtr delay);
+        [DllImport("libXtst.so.6")] internal static extern int XTestFakeButtonEvent(IntPtr display, uint button, bool press, UIntPtr delay);
+
+        // Clicks the left mouse button at a screen point, as a user would.
+        internal static void Click(string displayName, int x, int y)
+        {
+            IntPtr display = XOpenDisplay(displayName);
+            Assert.NotEqual(IntPtr.Zero, display);
+            XTestFakeMotionEvent(display, -1, x, y, UIntPtr.Zero);
+            XTestFakeButtonEvent(display, 1, true, (UIntPtr)50);
+            XTestFakeButtonEvent(display, 1, false, (UIntPtr)50);
+            XFlush(display);
+            XCloseDisplay(display);
+        }
 
         // Confirms the focused message box, as a user pressing Return.
         private static void PressReturn(string displayName)
@@ -53,7 +67,8 @@ namespace Zydesk.Tests
 
         private static bool WaitFor(Func<bool> condition, int seconds)
         {
-            for (int i = 0; i < seconds * 5; i++)
+            Stopwatch clock = Stopwatch.StartNew();
+            while (clock.Elapsed.TotalSeconds < seconds)
             {
                 if (condition()) return true;
                 Thread.Sleep(200);
@@ -63,6 +78,20 @@ namespace Zydesk.Tests
 
         [Fact]
         public void TheStartRunsToTheLicenceRefusalAndShutsDown()
+        {
+            RunTheStart(false);
+        }
+
+        // The licence check waits 15 s (a constant) for the GateKeeper; when the refusal's message
+        // is still open then, the timeout's message follows it. Confirmed only after that, the
+        // program still closes itself.
+        [Fact]
+        public void TheStartShutsDownWhenTheLicenceMessagesAreConfirmedLate()
+        {
+            RunTheStart(true);
+        }
+
+        private void RunTheStart(bool confirmLate)
         {
             string bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ".."));
             string display = Environment.GetEnvironmentVariable("DISPLAY");
@@ -124,6 +153,12 @@ namespace Zydesk.Tests
                     Assert.True(WaitFor(() => text().Contains("NOT Verified by GateKeeper (LicenceExceeded)"), 120), text());
                     Assert.Contains("LoginUser. loginName = operator@zydesk.local", text());
                     Assert.Contains("Component initialized", text());
+
+                    if (confirmLate)
+                    {
+                        Assert.True(WaitFor(() => text().Contains("NOT Verified by GateKeeper (Connection timeout)"), 30), text());
+                        Thread.Sleep(2000);     // the timeout's message opens over the refusal's
+                    }
 
                     // The licence message waits for its OK; then the program closes itself.
                     Assert.True(WaitFor(() => { PressReturn(display); return zydesk.WaitForExit(2000); }, 60), text());
