@@ -97,22 +97,22 @@ INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (
 INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (1, 'Time_SMS')
 INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (1, 'Time_Sametime')
 
--- A contact-centre agent (agent@zydesk.local, extension 101) with profile 2 "Agent": the Switch
--- plug-in (Switch_Target and the Switch modules its components check) and the operator softphone
--- (Operator_Target with Operator_Softphone).
+-- A contact-centre agent (agent@zydesk.local, extension 101) with profile 2 "Agent": the modules of
+-- the operator profile (the Switch licence brings the operator components too), the Switch plug-in
+-- (Switch_Target and the Switch modules its components check) and the operator softphone
+-- (Operator_Softphone and its recording, whose licences are the softphone plug-in's own).
 INSERT INTO usr (dn, display_name, smtp_address, usr_type_name, system_name, orig_system_name, pbx_id, usrExtendedID,
                  name, surname, company, department, office_phonenumber, mobile_phonenumber, phoneType, routingPriority)
 VALUES (N'CN=Agent,OU=Users,O=ZyDesk', N'Agent', N'agent@zydesk.local', 'Person', 'ZyDesk', 'ZyDesk', N'101', 3,
         N'Anna', N'Agent', N'ZyDesk', N'Contact Centre', N'101', N'+4512345679', 'Office', 0)
-INSERT INTO member (usr_id, group_id) VALUES (3, 2)
 INSERT INTO usr_extended (usr_id, manager, description) VALUES (3, N'', N'')
 INSERT INTO zydesk_user (user_id, usr_dn) VALUES ('0000000000000000000000000000000b', N'CN=Agent,OU=Users,O=ZyDesk')
 INSERT INTO switch_phones (usr_dn, PhoneTypeID, switch_extension, sip_callernumber, sip_displayname)
 VALUES (N'CN=Agent,OU=Users,O=ZyDesk', 0, N'101', N'101', N'Agent')
 INSERT INTO zydesk_profile (profile_name, group_sync_method, clienttimer_id) VALUES (N'Agent', 0, 1)
 INSERT INTO zydesk_profile_usr_map (profile_id, usr_dn, access) VALUES (2, N'CN=Agent,OU=Users,O=ZyDesk', 1)
-INSERT INTO zydesk_license_module (module_name, license_name) VALUES ('Operator_Softphone', 'Operator')
-INSERT INTO zydesk_license_module (module_name, license_name) VALUES ('Operator_Softphone_Record', 'Operator')
+INSERT INTO zydesk_license_module (module_name, license_name) VALUES ('Operator_Softphone', 'SIPEK_SOFTPHONE')
+INSERT INTO zydesk_license_module (module_name, license_name) VALUES ('Operator_Softphone_Record', 'OptionalSoftphone')
 INSERT INTO zydesk_license_module (module_name, license_name) VALUES ('Switch_Target', 'Switch')
 INSERT INTO zydesk_license_module (module_name, license_name) VALUES ('Switch_AcdAdministrate', 'Switch')
 INSERT INTO zydesk_license_module (module_name, license_name) VALUES ('Switch_AdvancedQueueing', 'Switch')
@@ -152,6 +152,26 @@ INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (
 INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Switch_Secretary')
 INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Switch_Standby')
 INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Operator_Target')
+INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Operator_Gantt_Phone_Status_Column')
+INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Operator_Huntgroups')
+INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Operator_Log_Window')
+INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Operator_Shortcuts')
+INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Time_Absence')
+INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Time_Absence_Quick')
+INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Time_ContactCenterColumn')
+INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Time_Custom_User')
+INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Time_Dockstrip')
+INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Time_Extend_User')
+INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Time_Gantt_Queues')
+INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Time_Main_Window')
+INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Time_ManagedByColumn')
+INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Time_Mobile_Presence')
+INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Time_OCS')
+INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Time_OutOfOffice')
+INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Time_ProfilePicture')
+INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Time_Replication_Window')
+INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Time_SMS')
+INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Time_Sametime')
 INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Operator_Softphone')
 INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Operator_Softphone_Record')
 

@@ -139,6 +139,7 @@ namespace Zydesk.Tests
         public void SametimeColumnJoinsTheGridAndTheConnectionsAndTakesADoubleClickForAChat()
         {
             fixture.Handler().Request(new Statement(
+                "DELETE FROM zydesk_language_items WHERE language_identifier = 'gantcolumnSametimePresence'\n" +
                 "INSERT INTO zydesk_language_items (language_id, language_identifier, language_value) VALUES ('en', 'gantcolumnSametimePresence', N'Sametime presence')"));
             using (var host = new Host(fixture.Handler()))
             {

@@ -95,6 +95,7 @@ namespace Zydesk.Tests
         public void TextsComeFromTheSelectedLanguageWithTheCallersDefaultAsFallback()
         {
             fixture.Handler().Request(new Statement(
+                "DELETE FROM zydesk_language_items WHERE language_identifier = 'warning'\n" +
                 "INSERT INTO zydesk_language_items (language_id, language_identifier, language_value) VALUES ('en', 'warning', N'Careful')\n" +
                 "INSERT INTO zydesk_language_items (language_id, language_identifier, language_value) VALUES ('en', 'error_startup_failed', N'/')"));
             WithMiscStore(name =>

@@ -106,8 +106,7 @@ namespace Zydesk.Tests
             Assert.Equal("Operator", profile.ProfileDesc.Value);
             Assert.Equal("Operator_Target", profile.ModuleName);
             Assert.False(profile.HasCallAction);
-            var module = maps.ProfileLicenseModuleMaps(profile).Single().LicenseModule;
-            Assert.Equal(new[] { "Operator_Target", "Operator" }, new[] { module.Name, module.LicenseName });
+            Assert.Contains(maps.ProfileLicenseModuleMaps(profile), m => m.LicenseModule.Name == "Operator_Target" && m.LicenseModule.LicenseName == "Operator");
         }
 
         private class IntKeys : ConfigEntriesParser<int>
