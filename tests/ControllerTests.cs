@@ -71,6 +71,11 @@ namespace Zydesk.Tests
             public cNeedsMissing() { _RequireComponent_i<Missing, cMissing>(); }
             protected override void Init(out D data) { order.Add("NeedsMissing"); data = new D(); }
         }
+        public class cNeedsD : Component_ii<E>
+        {
+            public cNeedsD() { _RequireComponent_ii<D, cNeedsMissing>(); }
+            protected override void Init(out E data) { order.Add("NeedsD"); data = new E(); }
+        }
         /// <summary>Host component whose data type (from the framework) the plug-in copy shares.</summary>
         public class cHost : Component_i<System.Text.StringBuilder>
         {
@@ -138,6 +143,24 @@ namespace Zydesk.Tests
             {
                 Directory.Delete(dir, true);
             }
+        }
+
+        [Fact]
+        public void ALeftOutComponentCancelsWhatRequiresItWhileTheOthersInitialise()
+        {
+            // As Main leaves out a component whose class cannot be loaded (WPF under Mono).
+            order.Clear();
+            var controller = new Controller();
+            controller.LeaveOut(typeof(Missing).FullName);
+            controller.AddComponent(new cNeedsD());
+            controller.AddComponent(new cNeedsMissing());
+            controller.AddComponent(new cA());
+            controller.AddComponent(new cC());
+            controller.AddComponent(new cB());
+            Load(controller);
+            Assert.Equal(new[] { "A", "B", "C" }, order.ToArray());
+            Assert.True(controller.AllInitialized);
+            Assert.Equal("", controller.ErrorMsg);
         }
 
         [Fact]

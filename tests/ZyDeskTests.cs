@@ -106,6 +106,34 @@ namespace Zydesk.Tests
             });
         }
 
+        /// <summary>The program's skin provider: its setters can be registered once a process.</summary>
+        internal static readonly Lazy<SkinProvider> Skins = new Lazy<SkinProvider>(() => new SkinProvider());
+
+        [Fact]
+        public void TheShippedDefaultSkinIsReadWholeWhereTheProgramLooksForIt()
+        {
+            // SkinConfig lists the skins in Data\Skins\ beside the program; cSkinProvider falls
+            // back to Skins/Default.txt in the working folder (both bin/ when the program starts).
+            Assert.True(File.Exists(Path.Combine("Data", "Skins", "Default.txt")));
+            var errors = new List<string>();
+            Brivevan.Cs.Lib.Windows.Forms.SkinProvider<SkinIdentifiers>.MessageEventHandler onError = (s, e) => errors.Add(e.Message);
+            Skins.Value.ErrorMessage += onError;
+            try
+            {
+                using (var form = new Brivevan.Cs.Mod.Form.MdiMainForm())
+                {
+                    Skins.Value.Register(form);
+                    Skins.Value.ReadSkin("Skins/Default.txt");
+                    Assert.Empty(errors);
+                    Assert.Equal(12f, form.MainMenuStripFont.Size);
+                }
+            }
+            finally
+            {
+                Skins.Value.ErrorMessage -= onError;
+            }
+        }
+
         [Fact]
         public void SkinValuesReadTheSameInEveryCulture()
         {

@@ -31,6 +31,11 @@ namespace Brivevan.Cs.Lib.Controller
         /// requirements.
         /// </summary>
         List<RootComponent> removedcomponents = new List<RootComponent>(); // Removed components
+        /// <summary>
+        /// Full names of the data types of components left out before they could be added (see
+        /// LeaveOut), and of the components cancelled because they require one.
+        /// </summary>
+        List<string> leftout = new List<string>();
 
         /// <summary>
         /// Finished components, including aborted ones, in completion order. Components added late
@@ -203,6 +208,35 @@ namespace Brivevan.Cs.Lib.Controller
             components.Add(component);
         }
 
+        /// <summary>
+        /// Leaves out a component that could not be created (its class cannot be loaded here),
+        /// by its data type: the components that require it are cancelled, as are those that
+        /// require them, instead of waiting for it.
+        /// </summary>
+        /// <param name="data">The full name of the left-out component's data type (a type whose
+        /// class cannot be loaded cannot be named by a Type there).</param>
+        public void LeaveOut(string data)
+        {
+            leftout.Add(data);
+        }
+
+        /// <summary>
+        /// Whether the component requires a left-out one; if so, its own data type is left out too
+        /// and the cancel is logged.
+        /// </summary>
+        bool RequiresLeftOut(RootComponent component)
+        {
+            Type needed = component.Types.Find(t => leftout.Contains(t.FullName));
+            if (needed == null)
+                return false;
+            Type own;
+            // IsInTypes hands out the component's own data type whatever it answers.
+            component.IsInTypes(component, out own);
+            leftout.Add(own.FullName);
+            Log.LogWarningLowLevel(logId, String.Format("Component cancelled, {0}: it requires {1}, which is left out", component, needed));
+            return true;
+        }
+
         /// <summary>Enumerates the components in init order, yielding each component that should be initialized next.</summary>
         public IEnumerable<RootComponent> TryInitComponents()
         {
@@ -239,6 +273,19 @@ namespace Brivevan.Cs.Lib.Controller
                     }
 
                     currentFamily.Add(component);
+                }
+
+                // A component that requires a left-out component is cancelled too, and so, in
+                // turn, is what requires it; the pass starts over, as an earlier component may
+                // require the one just cancelled.
+                for (int cI = 0; cI < currentFamily.Count; cI++)
+                {
+                    if (RequiresLeftOut(currentFamily[cI]))
+                    {
+                        remove.Add(currentFamily[cI]);
+                        currentFamily.RemoveAt(cI);
+                        cI = -1;
+                    }
                 }
 
                 removedcomponents.AddRange(remove);

@@ -303,11 +303,13 @@ namespace Brivevan.Cs.App.Zydesk
         /// <summary>
         /// Registers a component whose class holds WPF types (windows, views, controls). Mono has
         /// no WPF: there the class cannot be loaded, so the component is left out with a log entry
-        /// and the components that need it do not start. The factory is a separate method, so Main
-        /// itself is compiled without these classes.
+        /// and the controller cancels the components that require its data (and what requires
+        /// those). The factory is a separate method, so Main itself is compiled without these
+        /// classes; the data type is named by its full name, as a WPF type cannot even be named
+        /// there.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static void AddWpfComponent (Controller.Controller controller, Func<RootComponent> create)
+        private static void AddWpfComponent (Controller.Controller controller, string data, Func<RootComponent> create)
         {
             try
             {
@@ -316,6 +318,7 @@ namespace Brivevan.Cs.App.Zydesk
             catch (Exception ex) when (ex is TypeLoadException || ex is FileNotFoundException || ex is FileLoadException)
             {
                 Log.LogWarningTopLevel (logId, "Component left out, its WPF types cannot be loaded: " + ex.Message);
+                controller.LeaveOut (data);
             }
         }
 
@@ -883,7 +886,7 @@ namespace Brivevan.Cs.App.Zydesk
             controller.AddComponent (new cWindowsToolStrip());
             controller.AddComponent (new cMainFormLayout());
             controller.AddComponent (new cMdiViews());
-            AddWpfComponent (controller, () => new cHelpMenuStrip());
+            AddWpfComponent (controller, "Brivevan.Cs.App.Zydesk.Features.MainForm.Components.cHelpMenuStrip", () => new cHelpMenuStrip());
             controller.AddComponent (new Brivevan.Cs.App.Zydesk.Features.MainForm.Components.cConfig());
             controller.AddComponent (__trayIcon);
             controller.AddComponent (new cBackgroundScheduler());
@@ -971,7 +974,7 @@ namespace Brivevan.Cs.App.Zydesk
             controller.AddComponent (__freeSeating);
             controller.AddComponent (new cBroadWorksServiceProvider());
             controller.AddComponent (new cBroadWorksServiceProviderGanttLink());
-            AddWpfComponent (controller, () => new CHuntGroupDisplay());
+            AddWpfComponent (controller, "Brivevan.Cs.App.Zydesk.Features.Operator.Components.CHuntGroupDisplay", () => new CHuntGroupDisplay());
 
 
             controller.AddComponent (new cCalendar());
@@ -996,12 +999,12 @@ namespace Brivevan.Cs.App.Zydesk
             controller.AddComponent (new cCalendarItemParser());
             controller.AddComponent (new cCalendarItemProvider());
             controller.AddComponent (new cCalendarItemDataProvider());
-            AddWpfComponent (controller, () => new cCalendarItemColumn());
+            AddWpfComponent (controller, "Brivevan.Cs.App.Zydesk.Features.Time.CalendarItemColumn", () => new cCalendarItemColumn());
             controller.AddComponent (new cCalendarItemPainter());
             controller.AddComponent (new cCalendarDetailsSecond());
             controller.AddComponent (new cCalendarEntryParticipantsProvider());
             controller.AddComponent (new cCalendarEntryParticipantsParser());
-            AddWpfComponent (controller, () => new cCalendarEntryParticipantsDisplay());
+            AddWpfComponent (controller, "Brivevan.Cs.App.Zydesk.Features.Time.Components.cCalendarEntryParticipantsDisplay", () => new cCalendarEntryParticipantsDisplay());
             controller.AddComponent (new Brivevan.Cs.App.Zydesk.Features.Time.Components.cToolStripItems());
             controller.AddComponent (new cCalendarItemColorProvider());
             controller.AddComponent (new cReplicator());
@@ -1046,12 +1049,12 @@ namespace Brivevan.Cs.App.Zydesk
 
             controller.AddComponent (new cPhoneMessageForm());
             controller.AddComponent (new cPhoneMessageConfig());
-            AddWpfComponent (controller, () => new cSendMail());
+            AddWpfComponent (controller, "Brivevan.Cs.App.Zydesk.Features.MailSend.SendMail", () => new cSendMail());
             controller.AddComponent (new cMessageForm());
             controller.AddComponent (new cSendPhoneMessage());
-            AddWpfComponent (controller, () => new cSendSms());
+            AddWpfComponent (controller, "Brivevan.Cs.App.Zydesk.Features.MailSend.SendSms", () => new cSendSms());
             controller.AddComponent (new cErrorReporting());
-            AddWpfComponent (controller, () => new cContactCardWindow());
+            AddWpfComponent (controller, "Brivevan.Cs.App.Zydesk.Features.MailSend.ContactCard.ContactCardControl", () => new cContactCardWindow());
 
             controller.AddComponent (new cLinkCollectionConfig());
             controller.AddComponent (new cSearchHandler());
@@ -1076,7 +1079,7 @@ namespace Brivevan.Cs.App.Zydesk
             controller.AddComponent (new cLogForm());
 
             controller.AddComponent (new Brivevan.Cs.App.Zydesk.Features.Operator.Components.cNumberColumnClicks());
-            AddWpfComponent (controller, () => new Brivevan.Cs.App.Zydesk.Features.LinkCollection.Components.cLinkCollection());
+            AddWpfComponent (controller, "Brivevan.Cs.App.Zydesk.Features.LinkCollection.Views.LinkCollectionHost", () => new Brivevan.Cs.App.Zydesk.Features.LinkCollection.Components.cLinkCollection());
 
             Log.LogOkTopLevel (logId, "Components added");
 
