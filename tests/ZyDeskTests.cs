@@ -95,6 +95,7 @@ namespace Zydesk.Tests
         public void TextsComeFromTheSelectedLanguageWithTheCallersDefaultAsFallback()
         {
             fixture.Handler().Request(new Statement(
+                "DELETE FROM zydesk_language_items WHERE language_identifier = 'warning'\n" +
                 "INSERT INTO zydesk_language_items (language_id, language_identifier, language_value) VALUES ('en', 'warning', N'Careful')\n" +
                 "INSERT INTO zydesk_language_items (language_id, language_identifier, language_value) VALUES ('en', 'error_startup_failed', N'/')"));
             WithMiscStore(name =>
@@ -104,6 +105,34 @@ namespace Zydesk.Tests
                 Assert.Equal("", languages.EntryString(LanguageIdentifiers.error_startup_failed, "Startup failed"));
                 Assert.Equal("Release notes", languages.EntryString(LanguageIdentifiers.menu_help_releasenotes, "Release notes"));
             });
+        }
+
+        /// <summary>The program's skin provider: its setters can be registered once a process.</summary>
+        internal static readonly Lazy<SkinProvider> Skins = new Lazy<SkinProvider>(() => new SkinProvider());
+
+        [Fact]
+        public void TheShippedDefaultSkinIsReadWholeWhereTheProgramLooksForIt()
+        {
+            // SkinConfig lists the skins in Data\Skins\ beside the program; cSkinProvider falls
+            // back to Skins/Default.txt in the working folder (both bin/ when the program starts).
+            Assert.True(File.Exists(Path.Combine("Data", "Skins", "Default.txt")));
+            var errors = new List<string>();
+            Brivevan.Cs.Lib.Windows.Forms.SkinProvider<SkinIdentifiers>.MessageEventHandler onError = (s, e) => errors.Add(e.Message);
+            Skins.Value.ErrorMessage += onError;
+            try
+            {
+                using (var form = new Brivevan.Cs.Mod.Form.MdiMainForm())
+                {
+                    Skins.Value.Register(form);
+                    Skins.Value.ReadSkin("Skins/Default.txt");
+                    Assert.Empty(errors);
+                    Assert.Equal(12f, form.MainMenuStripFont.Size);
+                }
+            }
+            finally
+            {
+                Skins.Value.ErrorMessage -= onError;
+            }
         }
 
         [Fact]
