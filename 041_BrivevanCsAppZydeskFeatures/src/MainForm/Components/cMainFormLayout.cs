@@ -21,6 +21,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm.Components
         {
 			RequireFeatureComponent<LayoutHandler, cLayoutHandler>();
 			RequireFeatureComponent<IZydeskForm, cIZydeskForm>();
+			// The view handler below takes form.View, which cMdiViews sets.
+			RequireFeatureComponent<cMdiViews, cMdiViews>();
         }
 
         /// <summary>
