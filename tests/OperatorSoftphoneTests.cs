@@ -139,7 +139,7 @@ namespace Zydesk.Tests
                 new Given<FormatterConfig>(new FormatterConfig(config, structure, language, new ConfReader(sql))),
                 new Given<PhoneActionTargetHandler>(new PhoneActionTargetHandler(gant, new ZUserColumn(gant.Grid, null, new ZUserColumnPainter(gant.Grid.ToolTipHandler, null), language))),
                 new Given<LayoutHandler>(new LayoutHandler(AuthLevel.User, sql)), new Given<LicenseModuleMapProvider>(modules),
-                new Given<SkinProvider>(new SkinProvider()), new Given<ConfReader>(new ConfReader(sql)), new Given<MsSqlHandler>(sql),
+                new Given<SkinProvider>(ZyDesk4Tests.Skins.Value), new Given<ConfReader>(new ConfReader(sql)), new Given<MsSqlHandler>(sql),
                 new Given<ZydeskUserIdentifier>(identifier), new Given<UserProvider>(users),
                 new Given<ConfiguratorController<ConfigEndpoint, ConfigIDs>>(config), new Given<ConnectionStatus>(connections),
                 new Given<OperatorConfig>(new OperatorConfig(config, structure, language, null, null, modules, new UserBaseProvider(user, users), false)),

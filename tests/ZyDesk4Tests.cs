@@ -18,17 +18,24 @@ using Brivevan.Cs.App.Zydesk.Features.Layout.Config;
 using Brivevan.Cs.App.Zydesk.Features.LinkCollection.Config;
 using Brivevan.Cs.App.Zydesk.Features.Location.Config;
 using Brivevan.Cs.App.Zydesk.Features.Logging;
+using Brivevan.Cs.App.Zydesk.Features.MainForm;
+using Brivevan.Cs.App.Zydesk.Features.MainForm.Components;
+using Brivevan.Cs.App.Zydesk.Features.Skins;
 using Brivevan.Cs.App.Zydesk.Misc;
 using Brivevan.Cs.Lib.Configuration;
+using Brivevan.Cs.Lib.Controller;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Lib.Windows.Forms;
+using Brivevan.Cs.Mod.Form;
 using Brivevan.Cs.Mod.ID;
 using Brivevan.Cs.Mod.Operator;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Mod.ZydeskUser;
 using Brivevan.Cs.Mod.ZydeskUser.InnerTypes;
 using Xunit;
+using LayoutHandler = Brivevan.Cs.Mod.ZydeskUser.LayoutHandler;
+using MainFormConfig = Brivevan.Cs.App.Zydesk.Features.MainForm.Config.Config;
 using NumberConfig = Brivevan.Cs.App.Zydesk.Features.StringFormatter.Config.Config;
 
 namespace Zydesk.Tests
@@ -44,6 +51,9 @@ namespace Zydesk.Tests
         private const string OperatorDn = "CN=Operator,OU=Users,O=ZyDesk";
         private readonly SqlServerFixture fixture;
         private readonly string store = "test-" + Guid.NewGuid().ToString("N") + ".sqlite";
+
+        // The program's skin provider keeps its skinnable types in static tables: one a process.
+        internal static readonly Lazy<SkinProvider> Skins = new Lazy<SkinProvider>(() => new SkinProvider());
 
         public ZyDesk4Tests(SqlServerFixture fixture)
         {
@@ -161,6 +171,81 @@ namespace Zydesk.Tests
             });
             WithSettings((misc, lang, settings, structure) =>
                 Assert.Equal("shared-set", new StartupExit(settings, new StartupExitControl(lang), null, profile).StartLayoutId));
+        }
+
+        // The main window with its views and layout items, as cIZydeskForm, cMainFormLayout and
+        // cMdiViews make them in Program's order, and the operator's layout handler.
+        private void WithMainWindow(Action<ZydeskForm, LayoutHandler, LanguageConfig> test)
+        {
+            WithSettings((misc, lang, settings, structure) =>
+            {
+                MsSqlHandler sql = fixture.Handler();
+                var endpoints = new ConfigEndpointHandler<ConfigEndpoint>(sql, new ConfigEndpointParser(), new ProfileId(1), AuthLevel.User);
+                var identifier = new ZydeskUserIdentifier(sql, false) { ZydeskUser = new ZydeskUser(OperatorDn, null, null, null, null, AuthLevel.User, null) };
+                var layouts = new LayoutHandler(AuthLevel.User, sql);
+                using (var form = new ZydeskForm(lang, "ZyDesk", false, new MainFormConfig(settings, structure, identifier, lang, endpoints)))
+                {
+                    var controller = new Brivevan.Cs.Lib.Controller.Controller();
+                    foreach (RootComponent part in new RootComponent[] { new Given<IZydeskForm>(form), new Given<LayoutHandler>(layouts),
+                        new Given<LanguageConfig>(lang), new Given<SkinProvider>(Skins.Value),
+                        (RootComponent)Activator.CreateInstance(typeof(cMdiViews).Assembly.GetType(typeof(cMdiViews).Namespace + ".cMainFormLayout")), new cMdiViews() })
+                        controller.AddComponent(part);
+                    ControllerTests.Load(controller);
+                    Assert.True(controller.AllInitialized, controller.ErrorMsg);
+                    test(form, layouts, lang);
+                }
+            });
+        }
+
+        [Fact]
+        public void TheMainWindowsLayoutIsCreatedLoadedAndDeleted()
+        {
+            WithMainWindow((form, layouts, lang) =>
+            {
+                form.Bounds = new System.Drawing.Rectangle(10, 20, 900, 500);
+                // As Layouts -> Create does: a new set, saved at once with the current layout.
+                var set = new Layoutset(1, OperatorId, (int)AuthLevel.User, "New Layout", 0, Layoutset.LayoutsetType.LAYOUT);
+                Assert.True(layouts.InsertNew(set));
+                Assert.True(layouts.SaveState(set));
+                string[] stored = fixture.Handler().Request(new Statement("SELECT layout_identifier FROM zydesk_layout_items WHERE layout_id = '" + set.LayoutID + "'"),
+                    r => r.GetString(0));
+                Assert.Contains("mdimainformview", stored);
+                Assert.Contains("mdiview1", stored);
+
+                // Loading it (Layouts -> its name) gives the window its size back.
+                Layoutset listed = layouts.GetSetsMS(1, OperatorId, Layoutset.LayoutsetType.LAYOUT, AuthLevel.User).Single(s => s.LayoutID == set.LayoutID);
+                form.Bounds = new System.Drawing.Rectangle(50, 60, 700, 400);
+                Assert.True(layouts.LoadState(listed));
+                Assert.Equal(new System.Drawing.Size(900, 500), form.Size);
+
+                // Layouts -> Delete.
+                Assert.True(layouts.Delete(listed));
+                Assert.DoesNotContain(layouts.GetSetsMS(1, OperatorId, Layoutset.LayoutsetType.LAYOUT, AuthLevel.User), s => s.LayoutID == set.LayoutID);
+            });
+        }
+
+        [Fact]
+        public void AtAFirstStartTheProfilesLayoutDocksTheMainViews()
+        {
+            WithMainWindow((form, layouts, lang) =>
+            {
+                // The grid window, registered as cGant registers it.
+                var gant = (MdiChildForm)Activator.CreateInstance(typeof(ZydeskForm).Assembly.GetType("Brivevan.Cs.App.Zydesk.Features.Gant.Gant"), lang);
+                layouts.Register(new MdiChildLayoutHandler(form.RegisterMdiChildForm(gant, "gant_gant"), gant, form, "mdichildgant"));
+                form.Show();
+                Application.DoEvents();
+                // Nothing of the operator's own is stored, so the layout handler loads the
+                // profile's first set (one made above the operator's level).
+                Layoutset profileSet = layouts.GetSetsMS(1, OperatorId, Layoutset.LayoutsetType.LAYOUT, AuthLevel.User)
+                    .First(s => s.AuthLevel > (int)AuthLevel.User || s.IsDeducted);
+                Assert.True(layouts.LoadState(profileSet));
+                Application.DoEvents();
+
+                Assert.True(gant.IsMdiChild && gant.Visible);
+                Assert.Contains(gant, ((MdiView)form.View).Forms);
+                Assert.True(gant.Width > form.MdiChildrenControl.Width / 3, "the grid is " + gant.Width + " px wide");
+                gant.Dispose();
+            });
         }
 
         [Fact]
