@@ -178,13 +178,14 @@ namespace Zydesk.Tests
             var other = new LayoutHandler(AuthLevel.User, fixture.Handler());
             var reloaded = new Item();
             other.Register(reloaded);
-            Layoutset stored = other.GetSetsMS(1, user, Layoutset.LayoutsetType.Main, AuthLevel.User).Single();
+            // Besides the profile's own set (seeded), the user's.
+            Layoutset stored = other.GetSetsMS(1, user, Layoutset.LayoutsetType.Main, AuthLevel.User).Single(s => s.Owner == user);
             Assert.Equal(new object[] { set.LayoutID, "Renamed", user }, new object[] { stored.LayoutID, stored.Name, stored.Owner });
             Assert.True(other.LoadState(stored));
             Assert.Equal("10,20,300,400", reloaded.LayoutParam);
 
             Assert.True(other.Delete(stored));
-            Assert.Empty(other.GetSetsMS(1, user, Layoutset.LayoutsetType.Main, AuthLevel.User));
+            Assert.DoesNotContain(other.GetSetsMS(1, user, Layoutset.LayoutsetType.Main, AuthLevel.User), s => s.Owner == user);
         }
 
         [Fact]
