@@ -151,8 +151,8 @@ namespace Zydesk.Tests
             // As Main leaves out a component whose class cannot be loaded (WPF under Mono).
             order.Clear();
             var controller = new Controller();
-            controller.LeaveOut(typeof(Missing).FullName);
             controller.AddComponent(new cNeedsD());
+            controller.AddComponent(new LeftOutComponent(typeof(Missing).FullName));
             controller.AddComponent(new cNeedsMissing());
             controller.AddComponent(new cA());
             controller.AddComponent(new cC());

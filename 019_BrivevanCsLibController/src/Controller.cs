@@ -32,8 +32,8 @@ namespace Brivevan.Cs.Lib.Controller
         /// </summary>
         List<RootComponent> removedcomponents = new List<RootComponent>(); // Removed components
         /// <summary>
-        /// Full names of the data types of components left out before they could be added (see
-        /// LeaveOut), and of the components cancelled because they require one.
+        /// Full names of the data types of left-out components (see LeftOutComponent) and of the
+        /// components cancelled because they require one.
         /// </summary>
         List<string> leftout = new List<string>();
 
@@ -209,18 +209,6 @@ namespace Brivevan.Cs.Lib.Controller
         }
 
         /// <summary>
-        /// Leaves out a component that could not be created (its class cannot be loaded here),
-        /// by its data type: the components that require it are cancelled, as are those that
-        /// require them, instead of waiting for it.
-        /// </summary>
-        /// <param name="data">The full name of the left-out component's data type (a type whose
-        /// class cannot be loaded cannot be named by a Type there).</param>
-        public void LeaveOut(string data)
-        {
-            leftout.Add(data);
-        }
-
-        /// <summary>
         /// Whether the component requires a left-out one; if so, its own data type is left out too
         /// and the cancel is logged.
         /// </summary>
@@ -244,6 +232,18 @@ namespace Brivevan.Cs.Lib.Controller
             // before the next one starts.
             for (int initfamily = 0; initfamily < 5; initfamily++)
             {
+                // Left-out components are cancelled whatever family this is (as they stand for a
+                // component of any family); their data types are kept for what requires them.
+                for (int cI = components.Count - 1; cI >= 0; cI--)
+                {
+                    LeftOutComponent leftOut = components[cI] as LeftOutComponent;
+                    if (leftOut != null)
+                    {
+                        leftout.Add(leftOut.DataTypeName);
+                        removedcomponents.Add(leftOut);
+                        components.RemoveAt(cI);
+                    }
+                }
                 // only use components on current family
                 List<RootComponent> currentFamily = new List<RootComponent>();
                 List<RootComponent> remove = new List<RootComponent>();

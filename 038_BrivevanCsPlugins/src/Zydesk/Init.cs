@@ -11,6 +11,26 @@ namespace Brivevan.Cs.Plugins.Zydesk
         /// The GetComponents.
         /// </summary>
         /// <returns>The <see cref="IEnumerable{RootComponent}"/>.</returns>
+        /// <summary>
+        /// A component whose class holds WPF types. Mono has no WPF: there the class cannot be
+        /// loaded, so a LeftOutComponent for its data type (given by full name) comes instead, and
+        /// the controller cancels what requires it. The factory is a separate method, so the
+        /// iterator itself is compiled without these classes.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static Lib.Controller.RootComponent WpfComponent(string data, System.Func<Lib.Controller.RootComponent> create)
+        {
+            try
+            {
+                return create();
+            }
+            catch (System.Exception ex) when (ex is System.TypeLoadException || ex is System.IO.FileNotFoundException || ex is System.IO.FileLoadException)
+            {
+                Lib.Data.Log.LogWarningTopLevel("RootComponent", "Component left out, its WPF types cannot be loaded: " + ex.Message);
+                return new Lib.Controller.LeftOutComponent(data);
+            }
+        }
+
         public static IEnumerable<Lib.Controller.RootComponent> GetComponents()
         {
             // Runs only when the sequence is enumerated, and again on every fresh enumeration, so
@@ -37,16 +57,16 @@ namespace Brivevan.Cs.Plugins.Zydesk
             yield return new Switch.Components.cSoftphone();
             yield return new Switch.Components.cSound();
             yield return new Switch.Components.cStringformatting();
-            yield return new Switch.Components.cSwitchBehaviour();
+            yield return WpfComponent("Brivevan.Cs.Mod.Switch.SwitchMinimized", () => new Switch.Components.cSwitchBehaviour());
             yield return new Switch.Components.cSwitchChannelStatusDataProvider();
             yield return new Switch.Components.cSwitchConfig();
-            yield return new Switch.Components.cToolStripItems();
+            yield return WpfComponent("Brivevan.Cs.Plugins.Zydesk.Switch.Components.cToolStripItems", () => new Switch.Components.cToolStripItems());
             yield return new Switch.Components.cDevicesManager();
             yield return new Switch.Components.cAgentExtension();
             yield return new Switch.Components.cDevicesAdaptorEvents();
             yield return new Switch.Components.cMessageTemplateAutoFill();
-            yield return new Switch.Components.cCFUBreakthrough();
-            yield return new Switch.Components.cContactCenterForm();
+            yield return WpfComponent("Brivevan.Cs.Plugins.Zydesk.Switch.Components.cCFUBreakthrough", () => new Switch.Components.cCFUBreakthrough());
+            yield return WpfComponent("Brivevan.Cs.Mod.Switch.ContactCenter.ContactCenterForm", () => new Switch.Components.cContactCenterForm());
             yield return new Switch.Components.cCallerLookup();
             yield return new Switch.Components.cCallerLookupBlacklist();
             yield return new Switch.Components.cILocalLoggerHandler();
@@ -63,23 +83,23 @@ namespace Brivevan.Cs.Plugins.Zydesk
             yield return new Switch.Components.cKuandoBusylight();
             yield return new Brivevan.Cs.Plugins.Switch.Components.cSwitchNumberColumnClicks();
             yield return new Switch.Components.cAgentOverview();
-            yield return new Brivevan.Cs.Plugins.Switch.Components.cQueueOverview();
-            yield return new Brivevan.Cs.Plugins.Switch.Components.cAdministerQueues();
+            yield return WpfComponent("Brivevan.Cs.Mod.Switch.QueueOverview.Views.QueueOverviewHost", () => new Brivevan.Cs.Plugins.Switch.Components.cQueueOverview());
+            yield return WpfComponent("Brivevan.Cs.Mod.Switch.AdministerQueues.AdministerQueuesWindow", () => new Brivevan.Cs.Plugins.Switch.Components.cAdministerQueues());
             yield return new Brivevan.Cs.Plugins.Switch.Components.cNewTransferWindow();
             yield return new Brivevan.Cs.Plugins.Switch.Components.cPresenceAggregatorProxy();
             yield return new Brivevan.Cs.Plugins.Switch.Components.cSpeechController();
-            yield return new Switch.Components.cChatWindow();
+            yield return WpfComponent("Brivevan.Cs.Mod.SwitchChat.ChatWindow", () => new Switch.Components.cChatWindow());
             yield return new Brivevan.Cs.Plugins.Switch.Components.cStandardChatMessageManager();
             yield return new Brivevan.Cs.Plugins.Switch.Components.cTransferHandler();
             yield return new Brivevan.Cs.Plugins.Switch.Components.cMailWindow();
             yield return new Brivevan.Cs.Plugins.Switch.Components.cMailTransporter();
             yield return new Brivevan.Cs.Plugins.Switch.Components.cStandardEmailMessageManager();
             yield return new Brivevan.Cs.Plugins.Switch.Components.cStandardEmailMessageConfig();
-            yield return new Brivevan.Cs.Plugins.Switch.Components.cSecretaryForm();
+            yield return WpfComponent("Brivevan.Cs.Mod.Switch.SecretaryForm", () => new Brivevan.Cs.Plugins.Switch.Components.cSecretaryForm());
             yield return new Brivevan.Cs.Plugins.Switch.Components.cXMPPChatHandler();
             yield return new Brivevan.Cs.Plugins.Switch.Components.cStandardMessageManager();
             yield return new Brivevan.Cs.Plugins.Switch.Components.cQueueCallerIdHandler();
-            yield return new Brivevan.Cs.Plugins.Switch.Components.cSupervisor();
+            yield return WpfComponent("Brivevan.Cs.Mod.Switch.Supervisor.SupervisorMainWindow", () => new Brivevan.Cs.Plugins.Switch.Components.cSupervisor());
             yield return new Brivevan.Cs.Plugins.Switch.Components.cNewStateMachine();
             yield return new Brivevan.Cs.Plugins.Switch.Components.cDestinationTargetManager();
             yield return new Brivevan.Cs.Plugins.Switch.Components.cChannelTargetManager();

@@ -318,7 +318,7 @@ namespace Brivevan.Cs.App.Zydesk
             catch (Exception ex) when (ex is TypeLoadException || ex is FileNotFoundException || ex is FileLoadException)
             {
                 Log.LogWarningTopLevel (logId, "Component left out, its WPF types cannot be loaded: " + ex.Message);
-                controller.LeaveOut (data);
+                controller.AddComponent (new Brivevan.Cs.Lib.Controller.LeftOutComponent (data));
             }
         }
 
