@@ -71,6 +71,16 @@ namespace Zydesk.Tests
 
 
         [Fact]
+        public void UnderMonoThePluginLoadsAsZyDeskLoadsItWithItsWpfComponentsLeftOut()
+        {
+            var controller = new Brivevan.Cs.Lib.Controller.Controller();
+            Assert.True(controller.AddFromPath("SwitchPlugin.dll"));
+            Assert.Equal(64, controller.ComponentsCount);
+            Assert.Contains(controller.Components, c => c is Brivevan.Cs.Lib.Controller.LeftOutComponent && c.ToString() == "Brivevan.Cs.Mod.SwitchChat.ChatWindow");
+            Assert.Contains(controller.Components, c => c is cSwitchConfig);
+        }
+
+        [Fact]
         public void ContactCentreSettingsAreReadFromTheProgramsKeysAndTheLookupChangeIsToldOnApply()
         {
             var entries = new Entries();
