@@ -52,9 +52,6 @@ namespace Zydesk.Tests
         private readonly SqlServerFixture fixture;
         private readonly string store = "test-" + Guid.NewGuid().ToString("N") + ".sqlite";
 
-        // The program's skin provider keeps its skinnable types in static tables: one a process.
-        internal static readonly Lazy<SkinProvider> Skins = new Lazy<SkinProvider>(() => new SkinProvider());
-
         public ZyDesk4Tests(SqlServerFixture fixture)
         {
             this.fixture = fixture;
@@ -187,7 +184,7 @@ namespace Zydesk.Tests
                 {
                     var controller = new Brivevan.Cs.Lib.Controller.Controller();
                     foreach (RootComponent part in new RootComponent[] { new Given<IZydeskForm>(form), new Given<LayoutHandler>(layouts),
-                        new Given<LanguageConfig>(lang), new Given<SkinProvider>(Skins.Value),
+                        new Given<LanguageConfig>(lang), new Given<SkinProvider>(ZyDeskTests.Skins.Value),
                         (RootComponent)Activator.CreateInstance(typeof(cMdiViews).Assembly.GetType(typeof(cMdiViews).Namespace + ".cMainFormLayout")), new cMdiViews() })
                         controller.AddComponent(part);
                     ControllerTests.Load(controller);

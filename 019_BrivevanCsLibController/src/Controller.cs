@@ -31,6 +31,11 @@ namespace Brivevan.Cs.Lib.Controller
         /// requirements.
         /// </summary>
         List<RootComponent> removedcomponents = new List<RootComponent>(); // Removed components
+        /// <summary>
+        /// Full names of the data types of left-out components (see LeftOutComponent) and of the
+        /// components cancelled because they require one.
+        /// </summary>
+        List<string> leftout = new List<string>();
 
         /// <summary>
         /// Finished components, including aborted ones, in completion order. Components added late
@@ -203,6 +208,23 @@ namespace Brivevan.Cs.Lib.Controller
             components.Add(component);
         }
 
+        /// <summary>
+        /// Whether the component requires a left-out one; if so, its own data type is left out too
+        /// and the cancel is logged.
+        /// </summary>
+        bool RequiresLeftOut(RootComponent component)
+        {
+            Type needed = component.Types.Find(t => leftout.Contains(t.FullName));
+            if (needed == null)
+                return false;
+            Type own;
+            // IsInTypes hands out the component's own data type whatever it answers.
+            component.IsInTypes(component, out own);
+            leftout.Add(own.FullName);
+            Log.LogWarningLowLevel(logId, String.Format("Component cancelled, {0}: it requires {1}, which is left out", component, needed));
+            return true;
+        }
+
         /// <summary>Enumerates the components in init order, yielding each component that should be initialized next.</summary>
         public IEnumerable<RootComponent> TryInitComponents()
         {
@@ -210,6 +232,18 @@ namespace Brivevan.Cs.Lib.Controller
             // before the next one starts.
             for (int initfamily = 0; initfamily < 5; initfamily++)
             {
+                // Left-out components are cancelled whatever family this is (as they stand for a
+                // component of any family); their data types are kept for what requires them.
+                for (int cI = components.Count - 1; cI >= 0; cI--)
+                {
+                    LeftOutComponent leftOut = components[cI] as LeftOutComponent;
+                    if (leftOut != null)
+                    {
+                        leftout.Add(leftOut.DataTypeName);
+                        removedcomponents.Add(leftOut);
+                        components.RemoveAt(cI);
+                    }
+                }
                 // only use components on current family
                 List<RootComponent> currentFamily = new List<RootComponent>();
                 List<RootComponent> remove = new List<RootComponent>();
@@ -239,6 +273,19 @@ namespace Brivevan.Cs.Lib.Controller
                     }
 
                     currentFamily.Add(component);
+                }
+
+                // A component that requires a left-out component is cancelled too, and so, in
+                // turn, is what requires it; the pass starts over, as an earlier component may
+                // require the one just cancelled.
+                for (int cI = 0; cI < currentFamily.Count; cI++)
+                {
+                    if (RequiresLeftOut(currentFamily[cI]))
+                    {
+                        remove.Add(currentFamily[cI]);
+                        currentFamily.RemoveAt(cI);
+                        cI = -1;
+                    }
                 }
 
                 removedcomponents.AddRange(remove);
