@@ -76,8 +76,8 @@ namespace Zydesk.Tests
             var controller = new Brivevan.Cs.Lib.Controller.Controller();
             Assert.True(controller.AddFromPath("SwitchPlugin.dll"));
             Assert.Equal(64, controller.ComponentsCount);
-            Assert.Contains(controller.Components, c => c is Brivevan.Cs.Lib.Controller.LeftOutComponent && c.ToString() == "Brivevan.Cs.Mod.SwitchChat.ChatWindow");
-            Assert.Contains(controller.Components, c => c is cSwitchConfig);
+            Assert.Contains(controller.Components, c => c is Brivevan.Cs.Lib.Controller.LeftOutComponent && c.ToString() == "Brivevan.Cs.Mod.Switch.Supervisor.SupervisorMainWindow");
+            Assert.Contains(controller.Components, c => c.GetType().Name == "cSwitchConfig");
         }
 
         [Fact]

@@ -209,12 +209,15 @@ namespace Brivevan.Cs.Lib.Controller
         }
 
         /// <summary>
-        /// Whether the component requires a left-out one; if so, its own data type is left out too
-        /// and the cancel is logged.
+        /// Whether the component requires a left-out one that no other component (left in, or
+        /// initialized) provides; if so, its own data type is left out too and the cancel is
+        /// logged.
         /// </summary>
-        bool RequiresLeftOut(RootComponent component)
+        bool RequiresLeftOut(RootComponent component, List<RootComponent> cancelled)
         {
-            Type needed = component.Types.Find(t => leftout.Contains(t.FullName));
+            Type needed = component.Types.Find(t => leftout.Contains(t.FullName)
+                && !components.Exists(c => !cancelled.Contains(c) && Provides(c, component, t))
+                && !initialized.Exists(c => Provides(c, component, t)));
             if (needed == null)
                 return false;
             Type own;
@@ -223,6 +226,13 @@ namespace Brivevan.Cs.Lib.Controller
             leftout.Add(own.FullName);
             Log.LogWarningLowLevel(logId, String.Format("Component cancelled, {0}: it requires {1}, which is left out", component, needed));
             return true;
+        }
+
+        /// <summary>Whether the provider (not a left-out one) gives the requirer the type.</summary>
+        static bool Provides(RootComponent provider, RootComponent requirer, Type type)
+        {
+            Type provided;
+            return !(provider is LeftOutComponent) && provider.IsInTypes(requirer, out provided) && provided == type;
         }
 
         /// <summary>Enumerates the components in init order, yielding each component that should be initialized next.</summary>
@@ -280,7 +290,7 @@ namespace Brivevan.Cs.Lib.Controller
                 // require the one just cancelled.
                 for (int cI = 0; cI < currentFamily.Count; cI++)
                 {
-                    if (RequiresLeftOut(currentFamily[cI]))
+                    if (RequiresLeftOut(currentFamily[cI], remove))
                     {
                         remove.Add(currentFamily[cI]);
                         currentFamily.RemoveAt(cI);

@@ -38,13 +38,13 @@ namespace Brivevan.Cs.Plugins.Zydesk
             Lib.Data.Log.LogOkLowLevel("RootComponent", "Loading Switch components");
             // Components are yielded lazily in this order; a consumer that stops early never
             // constructs the rest, so moving an entry changes whether and when it is created.
-            yield return new Switch.Components.cActiveCallWindow();
+            yield return WpfComponent("Brivevan.Cs.Mod.Switch.ActiveCallWindow", () => new Switch.Components.cActiveCallWindow());
             yield return new Switch.Components.cCallHistoryHandler();
             yield return new Switch.Components.cSipTrunkHandler();
             yield return new Switch.Components.cCallHistoryWindow();
             yield return new Switch.Components.cCallStateTranslator();
             yield return new Switch.Components.cCallStatusTranslator();
-            yield return new Switch.Components.cConnectionStatusDisplay();
+            yield return WpfComponent("Brivevan.Cs.Plugins.Zydesk.Switch.Components.cConnectionStatusDisplay", () => new Switch.Components.cConnectionStatusDisplay());
             yield return new Switch.Components.cEvents();
             yield return new Switch.Components.cGanttCampOnBusyColumn();
             yield return new Switch.Components.cGanttModifier();
@@ -52,61 +52,61 @@ namespace Brivevan.Cs.Plugins.Zydesk
             yield return new Switch.Components.cIniSettings();
             // A few components are named with the full namespace while others use the shorter
             // relative name; both forms must resolve to the intended type.
-            yield return new Brivevan.Cs.Plugins.Switch.Components.cIncomingChannelsOverview();
+            yield return WpfComponent("Brivevan.Cs.Plugins.Switch.Components.IncomingChannelsHost", () => new Brivevan.Cs.Plugins.Switch.Components.cIncomingChannelsOverview());
             yield return new Switch.Components.cAutoSearch();
-            yield return new Switch.Components.cSoftphone();
-            yield return new Switch.Components.cSound();
+            yield return WpfComponent("Brivevan.Cs.Mod.SipekSoftphone.Operator", () => new Switch.Components.cSoftphone());
+            yield return WpfComponent("Brivevan.Cs.Plugins.Zydesk.Switch.Components.cSound", () => new Switch.Components.cSound());
             yield return new Switch.Components.cStringformatting();
             yield return WpfComponent("Brivevan.Cs.Mod.Switch.SwitchMinimized", () => new Switch.Components.cSwitchBehaviour());
             yield return new Switch.Components.cSwitchChannelStatusDataProvider();
             yield return new Switch.Components.cSwitchConfig();
             yield return WpfComponent("Brivevan.Cs.Plugins.Zydesk.Switch.Components.cToolStripItems", () => new Switch.Components.cToolStripItems());
-            yield return new Switch.Components.cDevicesManager();
-            yield return new Switch.Components.cAgentExtension();
+            yield return WpfComponent("Brivevan.Cs.Mod.Devices.DevicesAdaptor", () => new Switch.Components.cDevicesManager());
+            yield return WpfComponent("Brivevan.Cs.Plugins.Zydesk.Switch.Components.cAgentExtension", () => new Switch.Components.cAgentExtension());
             yield return new Switch.Components.cDevicesAdaptorEvents();
-            yield return new Switch.Components.cMessageTemplateAutoFill();
+            yield return WpfComponent("Brivevan.Cs.Plugins.Zydesk.Switch.Components.cMessageTemplateAutoFill", () => new Switch.Components.cMessageTemplateAutoFill());
             yield return WpfComponent("Brivevan.Cs.Plugins.Zydesk.Switch.Components.cCFUBreakthrough", () => new Switch.Components.cCFUBreakthrough());
             yield return WpfComponent("Brivevan.Cs.Mod.Switch.ContactCenter.ContactCenterForm", () => new Switch.Components.cContactCenterForm());
-            yield return new Switch.Components.cCallerLookup();
+            yield return WpfComponent("Brivevan.Cs.Plugins.Zydesk.Switch.Components.cCallerLookup", () => new Switch.Components.cCallerLookup());
             yield return new Switch.Components.cCallerLookupBlacklist();
             yield return new Switch.Components.cILocalLoggerHandler();
             yield return new Switch.Components.cSwitchEventStateManager();
-            yield return new Switch.Components.cUserDetailsDial();
+            yield return WpfComponent("Brivevan.Cs.Mod.Switch.UserDetailsDial", () => new Switch.Components.cUserDetailsDial());
             yield return new Brivevan.Cs.Plugins.Switch.Components.cSwitchSkinProvider();
-            yield return new Brivevan.Cs.Plugins.Switch.Components.cBroadTouchDeviceHandler();
+            yield return WpfComponent("Brivevan.Cs.Lib.Data.Device.ITargetDeviceHandler", () => new Brivevan.Cs.Plugins.Switch.Components.cBroadTouchDeviceHandler());
             yield return new Brivevan.Cs.Plugins.Switch.Components.cCallRecorder();
             // The headset and busylight drivers are each created unconditionally here, whether or
             // not such a device is present.
             yield return new Switch.Components.cPlantronicsDriver();
             yield return new Switch.Components.cSennheiserDriver();
             yield return new Switch.Components.cJabraDriver40();
-            yield return new Switch.Components.cKuandoBusylight();
-            yield return new Brivevan.Cs.Plugins.Switch.Components.cSwitchNumberColumnClicks();
-            yield return new Switch.Components.cAgentOverview();
+            yield return WpfComponent("Brivevan.Cs.Mod.Devices.Kuando.KuandoBusylight", () => new Switch.Components.cKuandoBusylight());
+            yield return WpfComponent("Brivevan.Cs.Plugins.Switch.Components.cSwitchNumberColumnClicks", () => new Brivevan.Cs.Plugins.Switch.Components.cSwitchNumberColumnClicks());
+            yield return WpfComponent("Brivevan.Cs.Plugins.Zydesk.Switch.AgentOverviewHost", () => new Switch.Components.cAgentOverview());
             yield return WpfComponent("Brivevan.Cs.Mod.Switch.QueueOverview.Views.QueueOverviewHost", () => new Brivevan.Cs.Plugins.Switch.Components.cQueueOverview());
             yield return WpfComponent("Brivevan.Cs.Mod.Switch.AdministerQueues.AdministerQueuesWindow", () => new Brivevan.Cs.Plugins.Switch.Components.cAdministerQueues());
-            yield return new Brivevan.Cs.Plugins.Switch.Components.cNewTransferWindow();
+            yield return WpfComponent("Brivevan.Cs.Mod.Switch.NewTransferWindow.Views.TransferWindowHost", () => new Brivevan.Cs.Plugins.Switch.Components.cNewTransferWindow());
             yield return new Brivevan.Cs.Plugins.Switch.Components.cPresenceAggregatorProxy();
-            yield return new Brivevan.Cs.Plugins.Switch.Components.cSpeechController();
+            yield return WpfComponent("Brivevan.Cs.Plugins.Switch.Components.cSpeechController", () => new Brivevan.Cs.Plugins.Switch.Components.cSpeechController());
             yield return WpfComponent("Brivevan.Cs.Mod.SwitchChat.ChatWindow", () => new Switch.Components.cChatWindow());
             yield return new Brivevan.Cs.Plugins.Switch.Components.cStandardChatMessageManager();
-            yield return new Brivevan.Cs.Plugins.Switch.Components.cTransferHandler();
+            yield return WpfComponent("Brivevan.Cs.Plugins.Switch.Components.cTransferHandler", () => new Brivevan.Cs.Plugins.Switch.Components.cTransferHandler());
             yield return new Brivevan.Cs.Plugins.Switch.Components.cMailWindow();
             yield return new Brivevan.Cs.Plugins.Switch.Components.cMailTransporter();
             yield return new Brivevan.Cs.Plugins.Switch.Components.cStandardEmailMessageManager();
-            yield return new Brivevan.Cs.Plugins.Switch.Components.cStandardEmailMessageConfig();
+            yield return WpfComponent("Brivevan.Cs.Plugins.Switch.Config.StandardEmailMessageConfig", () => new Brivevan.Cs.Plugins.Switch.Components.cStandardEmailMessageConfig());
             yield return WpfComponent("Brivevan.Cs.Mod.Switch.SecretaryForm", () => new Brivevan.Cs.Plugins.Switch.Components.cSecretaryForm());
-            yield return new Brivevan.Cs.Plugins.Switch.Components.cXMPPChatHandler();
+            yield return WpfComponent("Brivevan.Common.Chat.Interface.ChatUserProxy", () => new Brivevan.Cs.Plugins.Switch.Components.cXMPPChatHandler());
             yield return new Brivevan.Cs.Plugins.Switch.Components.cStandardMessageManager();
-            yield return new Brivevan.Cs.Plugins.Switch.Components.cQueueCallerIdHandler();
+            yield return WpfComponent("Brivevan.Cs.Plugins.Switch.Components.cQueueCallerIdHandler", () => new Brivevan.Cs.Plugins.Switch.Components.cQueueCallerIdHandler());
             yield return WpfComponent("Brivevan.Cs.Mod.Switch.Supervisor.SupervisorMainWindow", () => new Brivevan.Cs.Plugins.Switch.Components.cSupervisor());
-            yield return new Brivevan.Cs.Plugins.Switch.Components.cNewStateMachine();
+            yield return WpfComponent("StateMachine.StateMachine", () => new Brivevan.Cs.Plugins.Switch.Components.cNewStateMachine());
             yield return new Brivevan.Cs.Plugins.Switch.Components.cDestinationTargetManager();
             yield return new Brivevan.Cs.Plugins.Switch.Components.cChannelTargetManager();
             yield return new Brivevan.Cs.Plugins.Switch.Components.cTaskbarAgentStatus();
             yield return new Brivevan.Cs.Plugins.Switch.Components.cAutomation();
             // Last component yielded; adding one below it makes it the final item of the sequence.
-            yield return new Brivevan.Cs.Plugins.Switch.Components.cFreeSeatingHelper();
+            yield return WpfComponent("Brivevan.Cs.Plugins.Switch.Components.cFreeSeatingHelper", () => new Brivevan.Cs.Plugins.Switch.Components.cFreeSeatingHelper());
 
         }
     }
