@@ -402,8 +402,10 @@ CREATE TABLE calendar_gateway (
 GO
 
 -- ---------------------------------------------------------------- switch and contact centre
--- switch_globals has one row: where the statistics database (StatDB) is, and the SIP server the
--- softphones register with.
+-- switch_globals has one row: where the statistics database (StatDB) is, the SIP server the
+-- softphones register with, and the switch globals ZyDesk reads (041 SQLGlobalSettings); these
+-- start as a fresh installation holds them: no queue manager, trunks or prefixes, no personal
+-- queue, SIP trunk mode 1 and no limit on callback postpones (-1).
 CREATE TABLE switch_globals (
     statDB_IP NVARCHAR(256) NULL,
     statDB_Port INT NULL,
@@ -414,7 +416,27 @@ CREATE TABLE switch_globals (
     SoftphoneServerIP NVARCHAR(256) NULL,
     SoftphoneServerPort INT NULL,
     SoftphoneServerProxy NVARCHAR(256) NULL,
-    SoftphoneServerTransport NVARCHAR(16) NULL
+    SoftphoneServerTransport NVARCHAR(16) NULL,
+    QueueManagerIP NVARCHAR(256) NOT NULL DEFAULT '',
+    QueueManagerPort INT NOT NULL DEFAULT 0,
+    InternTrunk NVARCHAR(64) NOT NULL DEFAULT '',
+    ExternTrunk NVARCHAR(64) NOT NULL DEFAULT '',
+    LyncVmTrunk NVARCHAR(64) NOT NULL DEFAULT '',
+    InternPrefix NVARCHAR(16) NOT NULL DEFAULT '',
+    ExternPrefix NVARCHAR(16) NOT NULL DEFAULT '',
+    InternAlwaysUseANumber BIT NOT NULL DEFAULT 0,
+    ExternAlwaysUseANumber BIT NOT NULL DEFAULT 0,
+    dialLanguage NVARCHAR(16) NOT NULL DEFAULT '',
+    dialMoH NVARCHAR(64) NOT NULL DEFAULT '',
+    personalQueueName NVARCHAR(64) NOT NULL DEFAULT '',
+    personalQueueNumber NVARCHAR(64) NOT NULL DEFAULT '',
+    redirectPersonal BIT NOT NULL DEFAULT 0,
+    siptrunkModeID INT NOT NULL DEFAULT 1,
+    emailSignature NVARCHAR(MAX) NOT NULL DEFAULT '',
+    chatDisplayname NVARCHAR(256) NOT NULL DEFAULT '',
+    sms_use_custom BIT NOT NULL DEFAULT 0,
+    sms_custom_text NVARCHAR(MAX) NOT NULL DEFAULT '',
+    maxCbPostpones INT NOT NULL DEFAULT -1
 )
 GO
 CREATE TABLE switch_clienttimers (
@@ -586,7 +608,11 @@ GO
 -- The globals ZyDesk reads for a user (041 SQLGlobalSettings).
 CREATE PROCEDURE switch_zydesk_globals @p_usr_dn NVARCHAR(256)
 AS
-SELECT TOP(1) SoftphoneServerIP, SoftphoneServerPort, SoftphoneServerProxy, SoftphoneServerTransport FROM switch_globals
+SELECT TOP(1) SoftphoneServerIP, SoftphoneServerPort, SoftphoneServerProxy, SoftphoneServerTransport,
+       QueueManagerIP, QueueManagerPort, InternTrunk, ExternTrunk, LyncVmTrunk, InternPrefix, ExternPrefix,
+       InternAlwaysUseANumber, ExternAlwaysUseANumber, dialLanguage, dialMoH, personalQueueName, personalQueueNumber,
+       redirectPersonal, siptrunkModeID, emailSignature, chatDisplayname, sms_use_custom, sms_custom_text, maxCbPostpones
+FROM switch_globals
 GO
 CREATE PROCEDURE switch_zydesk_timers @p_profile_id INT
 AS

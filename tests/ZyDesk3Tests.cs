@@ -95,7 +95,10 @@ namespace Zydesk.Tests
         {
             WithLanguage(fixture, lang =>
             {
-                using (var calendar = new ZyCalendar(lang))
+                // The designer's selected dates come from the form's resources.
+                ZyCalendar built = null;
+                Assert.Empty(ZyDeskTests.ErrorsWhile("DatePicker", () => built = new ZyCalendar(lang)));
+                using (var calendar = built)
                 {
                     var day = new DisplayDay("calendar_day", "calendar", calendar, "Day");
                     var week = new DisplayWeek("calendar_week", "calendar", calendar, "Week");

@@ -9,6 +9,7 @@ using Brivevan.Cs.App.Zydesk.Features.Configuration;
 using Brivevan.Cs.App.Zydesk.Features.Gant;
 using Brivevan.Cs.App.Zydesk.Features.Language;
 using Brivevan.Cs.App.Zydesk.Features.MainForm;
+using Brivevan.Cs.App.Zydesk.Features.Presence;
 using Brivevan.Cs.App.Zydesk.Features.Skins;
 using Brivevan.Cs.App.Zydesk.Misc;
 using Brivevan.Cs.Lib.Data;
@@ -89,6 +90,38 @@ namespace Zydesk.Tests
             string[] keys = fixture.Handler().Request(new Statement("SELECT config_key FROM zydesk_config_entries WHERE config_value = N'My desk'"),
                 r => Convert.ToInt32(r.GetValue(0)).ToString());
             Assert.Equal(new[] { ((int)ConfigIDs.main_title).ToString() }, keys);
+        }
+
+        // The errors one part (its log identifier) logs while a job runs.
+        internal static List<string> ErrorsWhile(string part, Action job)
+        {
+            var errors = new List<string>();
+            LogEventHandler seen = e => { if (e.LogMessage.LogType >= LogType.ERROR && e.LogMessage.Identifier == part) errors.Add(e.LogMessage.Message); };
+            Log.LogMessage += seen;
+            try { job(); } finally { Log.LogMessage -= seen; }
+            return errors;
+        }
+
+        [Fact]
+        public void TheSwitchGlobalsReadEveryColumnAsAFreshInstallationHoldsIt()
+        {
+            var user = new Brivevan.Cs.Mod.User.User(1, "CN=Operator,OU=Users,O=ZyDesk", "Operator");
+            Globals globals = null;
+            Assert.Empty(ErrorsWhile("SQLGlobalSettings", () => globals = new SQLGlobalSettings(fixture.Handler(), user).Globals));
+            Assert.Equal("127.0.0.1", globals.SoftPhoneServerIP);
+            Assert.Equal(1, globals.SiptrunkModeID);
+            Assert.Equal(-1, globals.MaxPostpones);
+        }
+
+        [Fact]
+        public void MobilePresenceWritesNumbersWithTheConfiguredCountryCode()
+        {
+            // As cMobilePresenceProvider reads it: the Mobile configuration's country code, "+" as "00".
+            string countryCode = new ConfReader(fixture.Handler()).GetMobileConfig()[Mobile.countryCode];
+            MobilePresenceProvider mobile = null;
+            Assert.Empty(ErrorsWhile("MobilePresenceProvider", () => mobile = new MobilePresenceProvider("+4512345678", "CN=Operator,OU=Users,O=ZyDesk", "Mobile", null,
+                countryCode, string.IsNullOrEmpty(countryCode) ? null : countryCode.Trim().Replace("+", "00"))));
+            Assert.Equal("004587654321", mobile.PreparePhonenumber("87 65 43 21"));
         }
 
         [Fact]
