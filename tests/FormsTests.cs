@@ -116,6 +116,34 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void AWindowDockedBesideANarrowOneKeepsItsMinimumSize()
+        {
+            using (MdiMainForm main = new MdiMainForm { Size = new Size(800, 300), Text = "Main" })
+            {
+                // No layout names the columns' widths: the left column starts at none.
+                MdiView view = new MdiView(main);
+                view.AddDesignable(new ViewContainer(view, main, DockPosition.Left));
+                view.AddDesignable(new ViewContainer(view, main, DockPosition.Center));
+                main.View = view;
+                main.Show();
+                MdiChildForm narrow = new MdiChildForm("narrow") { DockPosition = DockPosition.Left };
+                main.DockMdiForm(narrow);
+                MdiChildForm wide = new MdiChildForm("wide") { DockPosition = DockPosition.Center };
+                main.DockMdiForm(wide);
+                MdiChildForm search = new MdiChildForm("search") { ClientSize = new Size(341, 175), MinimumSize = new Size(135, 60), DockPosition = DockPosition.Left };
+                int narrowest = int.MaxValue;
+                search.SizeChanged += (s, e) => narrowest = Math.Min(narrowest, search.Width);
+                main.DockMdiForm(search);
+                Application.DoEvents();
+
+                Assert.True(narrow.Width < search.MinimumSize.Width);
+                Assert.True(narrowest >= search.MinimumSize.Width, "docked at " + narrowest);
+                foreach (Form f in new Form[] { narrow, wide, search })
+                    f.Dispose();
+            }
+        }
+
+        [Fact]
         public void MessageBoxWithATimeCloses()
         {
             DialogResult result = DialogResult.Yes;

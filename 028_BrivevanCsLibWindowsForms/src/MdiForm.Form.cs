@@ -330,6 +330,16 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             base.OnTextChanged(e);
         }
 
+        /// <summary>
+        /// A form is never made smaller than its MinimumSize, also when a view or a layout sizes
+        /// it, as Windows Forms on .NET keeps every control (Mono's leaves that to the user's
+        /// resizing).
+        /// </summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            base.SetBoundsCore(x, y, Math.Max(width, MinimumSize.Width), Math.Max(height, MinimumSize.Height), specified);
+        }
+
         protected override void OnSizeChanged(EventArgs e)
         {
             ArrangeFrame();
