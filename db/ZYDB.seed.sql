@@ -52,6 +52,11 @@ VALUES (N'GateKeeperConfig', NULL, N'GateKeeperConfig', N'publicKeyModulus', N'9
 INSERT INTO configuration (conf_name, parent_section_name, section_name, conf_key, conf_value)
 VALUES (N'ClientManager', NULL, N'ClientManager', N'useSslTrustedPort', N'false')
 
+-- The country whose numbers mobile presence writes in international form (041
+-- MobilePresenceProvider): the seeded numbers are Danish (+45...).
+INSERT INTO configuration (conf_name, parent_section_name, section_name, conf_key, conf_value)
+VALUES (N'Mobile', NULL, N'Mobile', N'countryCode', N'+45')
+
 -- The licence modules (a module's licence is its name up to the first underscore) and the
 -- modules of the operator profile (1): the operator console and the features its operator and
 -- time components check.
