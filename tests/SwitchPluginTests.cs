@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
 using System.Text;
 using Brivevan.Cs.App.Zydesk;
 using Brivevan.Cs.App.Zydesk.Features.Configuration;
@@ -73,11 +74,33 @@ namespace Zydesk.Tests
         [Fact]
         public void UnderMonoThePluginLoadsAsZyDeskLoadsItWithItsWpfComponentsLeftOut()
         {
-            var controller = new Brivevan.Cs.Lib.Controller.Controller();
-            Assert.True(controller.AddFromPath("SwitchPlugin.dll"));
-            Assert.Equal(64, controller.ComponentsCount);
-            Assert.Contains(controller.Components, c => c is Brivevan.Cs.Lib.Controller.LeftOutComponent && c.ToString() == "Brivevan.Cs.Mod.Switch.Supervisor.SupervisorMainWindow");
-            Assert.Contains(controller.Components, c => c.GetType().Name == "cSwitchConfig");
+            // In a process of its own (Mono's csharp, as start.sh uses it): trying the WPF-holding
+            // classes leaves StateMachine unloadable for the rest of a process, as in the program.
+            string script = Path.GetTempFileName() + ".cs";
+            File.WriteAllText(script, "var c = new Brivevan.Cs.Lib.Controller.Controller();\n"
+                + "Console.WriteLine(c.AddFromPath(\"SwitchPlugin.dll\") + \" \" + c.ComponentsCount);\n"
+                + "foreach (var x in c.Components) Console.WriteLine((x is Brivevan.Cs.Lib.Controller.LeftOutComponent ? \"left out \" : \"\") + x);\n");
+            try
+            {
+                var start = new System.Diagnostics.ProcessStartInfo("csharp", "-r:Brivevan.Cs.Lib.Controller.dll " + script)
+                    { UseShellExecute = false, RedirectStandardOutput = true };
+                start.EnvironmentVariables["MONO_IOMAP"] = "all";
+                // The program's folder is where the plug-in's references are found, as for ZyDesk.exe.
+                start.EnvironmentVariables["MONO_PATH"] = Environment.CurrentDirectory;
+                using (var process = System.Diagnostics.Process.Start(start))
+                {
+                    var output = process.StandardOutput.ReadToEndAsync();
+                    Assert.True(process.WaitForExit(120000), "csharp did not end");
+                    string[] lines = output.Result.Split('\n').Select(l => l.Trim()).ToArray();
+                    Assert.Contains("True 64", lines);
+                    Assert.Contains("left out Brivevan.Cs.Mod.Switch.Supervisor.SupervisorMainWindow", lines);
+                    Assert.Contains(typeof(cSwitchConfig).FullName, lines);
+                }
+            }
+            finally
+            {
+                File.Delete(script);
+            }
         }
 
         [Fact]
