@@ -8,10 +8,6 @@ namespace Brivevan.Cs.Plugins.Zydesk
     public class Init
     {
         /// <summary>
-        /// The GetComponents.
-        /// </summary>
-        /// <returns>The <see cref="IEnumerable{RootComponent}"/>.</returns>
-        /// <summary>
         /// A component whose class holds WPF types. Mono has no WPF: there the class cannot be
         /// loaded, so a LeftOutComponent for its data type (given by full name) comes instead, and
         /// the controller cancels what requires it. The factory is a separate method, so the
@@ -31,6 +27,10 @@ namespace Brivevan.Cs.Plugins.Zydesk
             }
         }
 
+        /// <summary>
+        /// The GetComponents.
+        /// </summary>
+        /// <returns>The <see cref="IEnumerable{RootComponent}"/>.</returns>
         public static IEnumerable<Lib.Controller.RootComponent> GetComponents()
         {
             // Runs only when the sequence is enumerated, and again on every fresh enumeration, so
