@@ -187,7 +187,9 @@ INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (
 -- of the layout items that 041's components register (MdiChildLayoutHandler: dock position;
 -- index; shown; left; top; width; height; snapped side; snap; on top; window state; hide tool
 -- strip; header; hidden buttons; dockable; on a dock strip; strip position; selected), with the
--- places the windows take when docked, as the program saves them.
+-- places the windows take when docked, as the program saves them. The user grid's columns
+-- (GridColumnLayoutHandler: index;shown) are hidden unless the set shows them: name, office and
+-- mobile number and line state.
 INSERT INTO zydesk_layout (layout_id, profile_id, user_id, auth_level, layout_name, tag, pos, origin_layout_id)
 VALUES ('00000000000000000000000000000001', 1, '00000000000000000000000000000000', 100, N'Operator', 'LAYOUT', 0, NULL)
 INSERT INTO zydesk_layout_items (layout_id, layout_identifier, layout_param) VALUES ('00000000000000000000000000000001', 'zydeskmainformdimensions', N'20,20,1400,900,Normal')
@@ -198,6 +200,10 @@ INSERT INTO zydesk_layout_items (layout_id, layout_identifier, layout_param) VAL
 INSERT INTO zydesk_layout_items (layout_id, layout_identifier, layout_param) VALUES ('00000000000000000000000000000001', 'mdichildgant', N'Center;0;True;324;1;676;790;None;False;False;Normal;False;True;;True;False;-1;True')
 INSERT INTO zydesk_layout_items (layout_id, layout_identifier, layout_param) VALUES ('00000000000000000000000000000001', 'mdichildformincommingcalls', N'Right;0;True;1004;1;191;790;None;False;False;Normal;False;True;;True;False;-1;True')
 INSERT INTO zydesk_layout_items (layout_id, layout_identifier, layout_param) VALUES ('00000000000000000000000000000001', 'mdichildformuserdetails', N'Right;1;True;1199;1;196;790;None;False;False;Normal;False;True;;True;False;-1;True')
+INSERT INTO zydesk_layout_items (layout_id, layout_identifier, layout_param) VALUES ('00000000000000000000000000000001', 'gantcolumnusers', N'0;True')
+INSERT INTO zydesk_layout_items (layout_id, layout_identifier, layout_param) VALUES ('00000000000000000000000000000001', 'gantcolumnuser_officephone', N'1;True')
+INSERT INTO zydesk_layout_items (layout_id, layout_identifier, layout_param) VALUES ('00000000000000000000000000000001', 'gantcolumnuser_mobilephone', N'2;True')
+INSERT INTO zydesk_layout_items (layout_id, layout_identifier, layout_param) VALUES ('00000000000000000000000000000001', 'gantcolumnoperatorlinestate', N'3;True')
 
 -- The English texts of the identifiers the screens show without a text of their own in the code
 -- (041 LanguageIdentifiers), each in the identifier's own words.

@@ -21,6 +21,7 @@ using Brivevan.Cs.App.Zydesk.Features.Logging;
 using Brivevan.Cs.App.Zydesk.Features.MainForm;
 using Brivevan.Cs.App.Zydesk.Features.MainForm.Components;
 using Brivevan.Cs.App.Zydesk.Features.Skins;
+using Brivevan.Cs.App.Zydesk.Features.User;
 using Brivevan.Cs.App.Zydesk.Misc;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Controller;
@@ -229,6 +230,11 @@ namespace Zydesk.Tests
                 // The grid window, registered as cGant registers it.
                 var gant = (MdiChildForm)Activator.CreateInstance(typeof(ZydeskForm).Assembly.GetType("Brivevan.Cs.App.Zydesk.Features.Gant.Gant"), lang);
                 layouts.Register(new MdiChildLayoutHandler(form.RegisterMdiChildForm(gant, "gant_gant"), gant, form, "mdichildgant"));
+                // Its user column, registered as cZUserColumn registers it.
+                var grid = ((IGant<User>)gant).Grid;
+                var users = new ZUserColumn(grid, null, new ZUserColumnPainter(grid.ToolTipHandler, null), lang) { TextId = "gantcolumnusers" };
+                ((IGant<User>)gant).RegisterColumn(users);
+                layouts.Register(new GridColumnLayoutHandler<User>(users, "gantcolumnusers", LayoutFamily.Gant));
                 form.Show();
                 Application.DoEvents();
                 // Nothing of the operator's own is stored, so the layout handler loads the
@@ -241,6 +247,7 @@ namespace Zydesk.Tests
                 Assert.True(gant.IsMdiChild && gant.Visible);
                 Assert.Contains(gant, ((MdiView)form.View).Forms);
                 Assert.True(gant.Width > form.MdiChildrenControl.Width / 3, "the grid is " + gant.Width + " px wide");
+                Assert.True(users.Enabled, "the grid shows no user column");
                 gant.Dispose();
             });
         }
