@@ -204,6 +204,11 @@ INSERT INTO zydesk_layout_items (layout_id, layout_identifier, layout_param) VAL
 INSERT INTO zydesk_layout_items (layout_id, layout_identifier, layout_param) VALUES ('00000000000000000000000000000001', 'gantcolumnuser_officephone', N'1;True')
 INSERT INTO zydesk_layout_items (layout_id, layout_identifier, layout_param) VALUES ('00000000000000000000000000000001', 'gantcolumnuser_mobilephone', N'2;True')
 INSERT INTO zydesk_layout_items (layout_id, layout_identifier, layout_param) VALUES ('00000000000000000000000000000001', 'gantcolumnoperatorlinestate', N'3;True')
+-- The agent profile's own layout set: the same places.
+INSERT INTO zydesk_layout (layout_id, profile_id, user_id, auth_level, layout_name, tag, pos, origin_layout_id)
+VALUES ('00000000000000000000000000000002', 2, '00000000000000000000000000000000', 100, N'Agent', 'LAYOUT', 0, NULL)
+INSERT INTO zydesk_layout_items (layout_id, layout_identifier, layout_param)
+SELECT '00000000000000000000000000000002', layout_identifier, layout_param FROM zydesk_layout_items WHERE layout_id = '00000000000000000000000000000001'
 
 -- The English texts of the identifiers the screens show without a text of their own in the code
 -- (041 LanguageIdentifiers), each in the identifier's own words.
