@@ -113,6 +113,8 @@ namespace Zydesk.Tests
 
             // The main menu's first item; a missing text reads "NULL".
             Assert.Equal("File", language.EntryString(LanguageIdentifiers.menu_file));
+            // Identifiers that differ only in case (ok, Ok) each read their own text.
+            Assert.Equal("Ok", language.EntryString(LanguageIdentifiers.ok));
         }
     }
 }
