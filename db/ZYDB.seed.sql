@@ -8,7 +8,7 @@ INSERT INTO errorlevels (errorname) VALUES ('FAIL')
 
 INSERT INTO usr (dn, display_name, smtp_address, usr_type_name, system_name, orig_system_name, pbx_id, usrExtendedID,
                  name, surname, company, department, office_phonenumber, mobile_phonenumber, phoneType, routingPriority)
-VALUES (N'CN=Operator,OU=Users,O=ZyDesk', N'Operator', N'operator@zydesk.local', 'Person', 'ZyDesk', 'ZyDesk', N'100', 1,
+VALUES (N'CN=Operator,OU=Users,O=ZyDesk', N'Operator', N'operator@zydesk.local', 'Person', 'AD', 'AD', N'100', 1,
         N'Ole', N'Operator', N'ZyDesk', N'Reception', N'100', N'+4512345678', 'Office', 0)
 INSERT INTO usr (dn, display_name, usr_type_name, system_name, orig_system_name)
 VALUES (N'CN=Reception,OU=Groups,O=ZyDesk', N'Reception', 'Group', 'ZyDesk', 'ZyDesk')
@@ -108,12 +108,18 @@ INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (
 -- (Operator_Softphone and its recording, whose licences are the softphone plug-in's own).
 INSERT INTO usr (dn, display_name, smtp_address, usr_type_name, system_name, orig_system_name, pbx_id, usrExtendedID,
                  name, surname, company, department, office_phonenumber, mobile_phonenumber, phoneType, routingPriority)
-VALUES (N'CN=Agent,OU=Users,O=ZyDesk', N'Agent', N'agent@zydesk.local', 'Person', 'ZyDesk', 'ZyDesk', N'101', 3,
+VALUES (N'CN=Agent,OU=Users,O=ZyDesk', N'Agent', N'agent@zydesk.local', 'Person', 'AD', 'AD', N'101', 3,
         N'Anna', N'Agent', N'ZyDesk', N'Contact Centre', N'101', N'+4512345679', 'Office', 0)
 INSERT INTO usr_extended (usr_id, manager, description) VALUES (3, N'', N'')
 INSERT INTO zydesk_user (user_id, usr_dn) VALUES ('0000000000000000000000000000000b', N'CN=Agent,OU=Users,O=ZyDesk')
 INSERT INTO switch_phones (usr_dn, PhoneTypeID, switch_extension, sip_callernumber, sip_displayname)
 VALUES (N'CN=Agent,OU=Users,O=ZyDesk', 0, N'101', N'101', N'Agent')
+-- The agent's meeting on the next working day, 10:00-12:00 local time (spans are kept in UTC), which
+-- blocks that time (the free-time finder leaves it out).
+INSERT INTO entry (usr_id, subject, bookfreetime) VALUES (3, N'Team meeting', 1)
+INSERT INTO entry_span (entry_id, startdatetime, enddatetime)
+SELECT SCOPE_IDENTITY(), DATEADD(hour, 10, d), DATEADD(hour, 12, d) FROM (SELECT DATEADD(minute, DATEDIFF(minute, GETDATE(), GETUTCDATE()),
+    DATEADD(day, CASE DATEPART(dw, GETDATE()) WHEN 6 THEN 3 WHEN 7 THEN 2 ELSE 1 END, CONVERT(date, GETDATE()))) AS d) AS t
 INSERT INTO zydesk_profile (profile_name, group_sync_method, clienttimer_id) VALUES (N'Agent', 0, 1)
 INSERT INTO zydesk_profile_usr_map (profile_id, usr_dn, access) VALUES (2, N'CN=Agent,OU=Users,O=ZyDesk', 1)
 INSERT INTO zydesk_license_module (module_name, license_name) VALUES ('Operator_Softphone', 'SIPEK_SOFTPHONE')

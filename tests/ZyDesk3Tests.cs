@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -17,6 +18,7 @@ using Brivevan.Cs.App.Zydesk.Features.Operator.ToolStripItems2;
 using Brivevan.Cs.App.Zydesk.Features.Presence;
 using Brivevan.Cs.App.Zydesk.Features.Replicator;
 using Brivevan.Cs.App.Zydesk.Features.Time;
+using Brivevan.Cs.App.Zydesk.Features.User;
 using Brivevan.Cs.App.Zydesk.Misc;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data;
@@ -168,6 +170,44 @@ namespace Zydesk.Tests
             Assert.Equal(2, CalendarUser.FromUserID(userId).CalendarItemsCount);
             Assert.Equal(0, column.RequestPeriodsShown(user).CalendarItemsCount);
             taskManager.Stop();
+        }
+
+        [Fact]
+        public void TheFreeTimeFinderOffersTheGridsDirectoryUsersAndLeavesOutTheSeededMeeting()
+        {
+            // The seeded agent's meeting, 10:00-12:00 on the next working day.
+            DateTime day = fixture.Handler().Request(new Statement("SELECT s.startdatetime FROM entry_span s INNER JOIN entry e ON e.entry_id = s.entry_id WHERE e.usr_id = 3"),
+                r => r.GetDateTime(0)).Single().ToLocalTime().Date;
+            var users = new UserProvider(fixture.Handler(), null);
+            users.SetProfileId(1);
+            users.SetUsrDnAndIsAdmin("CN=Operator,OU=Users,O=ZyDesk", false);
+            users.UserBaseProvider = new UserBaseProvider(users.GetUserFromDn("CN=Operator,OU=Users,O=ZyDesk"), users);
+            users.UserBaseProvider.Set(users.GetUserBaseEntriesFromProfile().ToList());
+            WithLanguage(fixture, lang =>
+            {
+                // As cLocateAvailableTimeForm builds it; the grid shows both persons and none is selected.
+                Assembly program = typeof(ZUserColumn).Assembly;
+                var gant = (IGant<User>)Activator.CreateInstance(program.GetType("Brivevan.Cs.App.Zydesk.Features.Gant.Gant"), lang);
+                gant.Grid.GridSource.Collection = new[] { users.GetUserFromDn("CN=Operator,OU=Users,O=ZyDesk"), users.GetUserFromDn("CN=Agent,OU=Users,O=ZyDesk") };
+                var column = new ZUserColumn(gant.Grid, null, new ZUserColumnPainter(gant.Grid.ToolTipHandler, null), lang);
+                var finder = (Form)Activator.CreateInstance(program.GetType("Brivevan.Cs.App.Zydesk.Features.Time.LocateFreeTimeForm"), gant, column,
+                    new CalendarItemProvider(fixture.Handler(), new CalendarLang(), new CalendarItemParser()), new MailClient("", "", MailsClients.None), MailsClients.None, lang, null, ZyDeskTests.Skins.Value);
+                T Control<T>(string name) => (T)finder.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(finder);
+                finder.Show();
+                CheckedListBox listed = Control<CheckedListBox>("userListBox");
+                Assert.Equal(new[] { "Agent", "Operator" }, listed.CheckedItems.Cast<User>().Select(u => u.DisplayName));
+
+                Control<TextBox>("fromTextBox").Text = Control<TextBox>("toTextBox").Text = DateStringFormatter.ToDateInputString(day);
+                Control<Button>("searchButton").PerformClick();
+                Assert.Equal(new[] { "08:00 - 09:45", "12:00 - 18:00" }, Control<ListBox>("resultListBox").Items.Cast<object>().Select(i => i.ToString().Substring(i.ToString().Length - 13)));
+
+                // With nobody checked the search lists nothing.
+                listed.SetItemChecked(0, false);
+                listed.SetItemChecked(1, false);
+                Control<Button>("searchButton").PerformClick();
+                Assert.Empty(Control<ListBox>("resultListBox").Items);
+                finder.Dispose();
+            });
         }
 
         [Fact]
