@@ -180,6 +180,13 @@ INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (
 INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Operator_Softphone')
 INSERT INTO zydesk_profile_license_module_map (profile_id, module_name) VALUES (2, 'Operator_Softphone_Record')
 
+-- A second public group, Contact Centre, with the agent as its member (the group display lists each
+-- public group's own members under it).
+INSERT INTO usr (dn, display_name, usr_type_name, system_name, orig_system_name)
+VALUES (N'CN=Contact Centre,OU=Groups,O=ZyDesk', N'Contact Centre', 'Group', 'ZyDesk', 'ZyDesk')
+INSERT INTO member (usr_id, group_id) SELECT p.usr_id, g.usr_id FROM usr p, usr g
+WHERE p.dn = N'CN=Agent,OU=Users,O=ZyDesk' AND g.dn = N'CN=Contact Centre,OU=Groups,O=ZyDesk'
+
 -- The operator profile's own layout set (user id all zeros, made at the administrator level 100),
 -- which a user of the profile gets at a first start, when nothing of the user's own is stored
 -- (041 cLayoutHandler.LoadFirstDefault): view 1 with search and groups on the left, the user grid

@@ -12,7 +12,7 @@ namespace Zydesk.Tests
 {
     /// <summary>
     /// The user directory of 055 Mod.User against the SQL Server stand-in with the ZYDB seed: the
-    /// operator (office number 100) is a member of the directory group Reception.
+    /// operator (office number 100) is a member of the directory group Reception, the agent of Contact Centre.
     /// </summary>
     public class UserTests : IClassFixture<SqlServerFixture>
     {
@@ -104,7 +104,7 @@ namespace Zydesk.Tests
         [Fact]
         public void ThePublicSectionHoldsTheMembersOfTheProfilesDirectoryGroups()
         {
-            Assert.Equal(new[] { OperatorDn }, Directory().GetUsersFromPublicGroups().Select(u => u.Dn));
+            Assert.Equal(new[] { "CN=Agent,OU=Users,O=ZyDesk", OperatorDn }, Directory().GetUsersFromPublicGroups().Select(u => u.Dn));
         }
 
         [Fact]
