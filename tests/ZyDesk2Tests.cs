@@ -4,11 +4,15 @@ using System.Linq;
 using System.Threading;
 using Brivevan.Cs.App.Zydesk.Features.Search;
 using Brivevan.Cs.App.Zydesk.Features.User;
+using Brivevan.Cs.App.Zydesk.Features.User.Components;
 using Brivevan.Cs.Lib.Configuration;
+using Brivevan.Cs.Lib.Controller;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Data.Sql;
+using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Mod.ZydeskUser;
 using Xunit;
+using Controller = Brivevan.Cs.App.Zydesk.Controller.Controller;
 using SearchHandler = Brivevan.Cs.App.Zydesk.Features.Search.SearchHandler;
 
 namespace Zydesk.Tests
@@ -16,11 +20,14 @@ namespace Zydesk.Tests
     /// <summary>
     /// The directory jobs of ZyDesk.exe's user and search features against the SQL Server
     /// stand-in with the ZYDB seed (colleague "Operator", company ZyDesk, department Reception):
-    /// the custom users a desk user keeps (zydesk_usr) and the search over the directory.
+    /// the custom users a desk user keeps (zydesk_usr), the search over the directory, the groups
+    /// of the login and the group window (the seed's public groups: Reception with the operator,
+    /// Contact Centre with the agent).
     /// </summary>
     public class ZyDesk2Tests : IClassFixture<SqlServerFixture>
     {
         private const string OperatorDn = "CN=Operator,OU=Users,O=ZyDesk";
+        private const string Reception = "CN=Reception,OU=Groups,O=ZyDesk";
         private readonly SqlServerFixture fixture;
 
         public ZyDesk2Tests(SqlServerFixture fixture)
@@ -135,6 +142,24 @@ namespace Zydesk.Tests
             List<string> either = Search(sql, ":aoe reception sales");
             Assert.Contains(OperatorDn, either);
             Assert.Contains("CN=carl,OU=Custom", either);
+        }
+
+        [Fact]
+        public void TheLoginsGroupProviderListsTheMembersOfTheOperatorsGroups()
+        {
+            MsSqlHandler sql = fixture.Handler();
+            var identifier = new ZydeskUserIdentifier(sql, false) { ZydeskUser = new ZydeskUser(OperatorDn, null, null, null, null, AuthLevel.User, null) };
+            var controller = new Controller();
+            GroupProvider groups = null;
+            controller.GetLoader<GroupProvider>().Initialized += (s, e) => groups = e.Data;
+            foreach (RootComponent part in new RootComponent[] { new Given<MsSqlHandler>(sql), new Given<ZydeskUserIdentifier>(identifier),
+                new Given<GroupParser>(new GroupParser(1)), new Given<Controller>(controller), new Given<ConfReader>(new ConfReader(sql)), new cZGroupProvider() })
+                controller.AddComponent(part);
+            ControllerTests.Load(controller);
+            Assert.True(controller.AllInitialized, controller.ErrorMsg);
+
+            Assert.Equal(new[] { OperatorDn }, groups.GroupMembers(Reception).Select(m => m.MemberDn));
+            Assert.Equal(new[] { true, true }, groups.GroupsHasMembers(groups.PublicGroups()).Values);
         }
     }
 }

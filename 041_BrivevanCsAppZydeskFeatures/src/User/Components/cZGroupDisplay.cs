@@ -482,6 +482,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.User.Components {
       // The provider receives the user's ID as a string, not the user object.
       string OMSUser = zydeskusr.ZydeskUser.ID.ToString();
       data = new GroupProvider(sql, OMSUser, groupparser, clientgroups);
+      data.SetUsrDn(zydeskusr.ZydeskUser.Dn);
     }
 
   }
