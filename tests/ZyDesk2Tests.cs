@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
+using Brivevan.Cs.App.Zydesk;
+using Brivevan.Cs.App.Zydesk.Features.Configuration;
 using Brivevan.Cs.App.Zydesk.Features.Search;
 using Brivevan.Cs.App.Zydesk.Features.User;
 using Brivevan.Cs.App.Zydesk.Features.User.Components;
@@ -11,6 +14,7 @@ using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Mod.ZydeskUser;
+using Brivevan.Cs.Mod.ZydeskUser.InnerTypes;
 using Xunit;
 using Controller = Brivevan.Cs.App.Zydesk.Controller.Controller;
 using SearchHandler = Brivevan.Cs.App.Zydesk.Features.Search.SearchHandler;
@@ -27,6 +31,7 @@ namespace Zydesk.Tests
     public class ZyDesk2Tests : IClassFixture<SqlServerFixture>
     {
         private const string OperatorDn = "CN=Operator,OU=Users,O=ZyDesk";
+        private const string OperatorId = "0000000000000000000000000000000a";
         private const string Reception = "CN=Reception,OU=Groups,O=ZyDesk";
         private readonly SqlServerFixture fixture;
 
@@ -160,6 +165,52 @@ namespace Zydesk.Tests
 
             Assert.Equal(new[] { OperatorDn }, groups.GroupMembers(Reception).Select(m => m.MemberDn));
             Assert.Equal(new[] { true, true }, groups.GroupsHasMembers(groups.PublicGroups()).Values);
+        }
+
+        // The group window as cZGroupDisplay makes it for the operator (its public section), shown;
+        // each selection's users are added to shown.
+        private ZGroupDisplay GroupDisplay(List<string[]> shown)
+        {
+            MsSqlHandler sql = fixture.Handler();
+            var users = new UserProvider(sql, null);
+            users.SetProfileId(1);
+            users.SetUsrDnAndIsAdmin(OperatorDn, false);
+            var bases = new UserBaseProvider(users.GetUserFromDn(OperatorDn), users);
+            users.UserBaseProvider = bases;
+            bases.Set(users.GetUserBaseEntriesFromProfile().ToList());
+            var endpoints = new ConfigEndpointHandler<ConfigEndpoint>(sql, new ConfigEndpointParser(), new ProfileId(1), AuthLevel.User);
+            var settings = new ConfiguratorController<ConfigEndpoint, ConfigIDs>(new Configurator<ConfigEndpoint>(OperatorId, AuthLevel.User, endpoints),
+                new ConfigEntryHandler<ConfigIDs>(sql, new ConfigEntriesParser(), 1), new ConfigurationTests.Lang());
+            var display = new ZGroupDisplay(bases, settings, null);
+            display.GroupTree.Register(new GroupTreePublicSectionProvider(display.GroupTree, new GroupProvider(sql, OperatorId, new GroupParser(1), ""), users,
+                new GroupTreeUserMenuItem(bases, null, "", "", "", false, false, false), "Public"));
+            display.GroupSelected += (s, e) => shown.Add(e.UserDNs.OrderBy(dn => dn).ToArray());
+            display.Show();
+            return display;
+        }
+
+        [Fact]
+        public void TheGroupWindowShowsTheSelectedGroupsMembersAndSelectsItAgainAtTheNextStart()
+        {
+            string reception = "15:provider_public9:CN=PUBLIC" + Reception.Length + ":" + Reception;
+            var shown = new List<string[]>();
+            using (ZGroupDisplay display = GroupDisplay(shown))
+            {
+                // The start's layout selects the first node; then the operator clicks Reception.
+                display.GroupTree.IDataTree.SelectedNodeIdentifier = "";
+                Application.DoEvents();
+                display.GroupTree.IDataTree.SelectedNodeIdentifier = reception;
+                Assert.Equal(new[] { OperatorDn }, shown.Last());
+                Assert.Equal("Reception", display.GroupTree.CurrentNodeText);
+            }
+            shown.Clear();
+            using (ZGroupDisplay display = GroupDisplay(shown))
+            {
+                display.GroupTree.IDataTree.SelectedNodeIdentifier = "";
+                Application.DoEvents();
+                Assert.Equal(new[] { OperatorDn }, shown.Last());
+                Assert.Equal("Reception", display.GroupTree.CurrentNodeText);
+            }
         }
     }
 }

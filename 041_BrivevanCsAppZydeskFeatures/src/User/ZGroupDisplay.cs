@@ -17,6 +17,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.User
     public class ZGroupDisplay : MdiChildForm
     {
         private readonly GroupTree groupTree;
+        private readonly ConfiguratorController<ConfigEndpoint, ConfigIDs> configuration;
+        private readonly TypeTerminal<string, ConfigEndpoint, ConfigIDs> selection;
 
         public event GroupTreeEventHandler GroupSelected;
 
@@ -27,6 +29,10 @@ namespace Brivevan.Cs.App.Zydesk.Features.User
             groupTree.SetUserBaseProvider(userbaseprovider);
             groupTree.DataSelected += groupTree_DataSelected;
             panel1.Controls.Add(groupTree);
+            // The user's last selected node (DataTree.GetSelectionForSave), selected again at the next start.
+            this.configuration = configuration;
+            selection = new TypeTerminal<string, ConfigEndpoint, ConfigIDs>(ConfigEndpoint.USER_PRIVATE, ConfigIDs.group_tree_cur_setting, configuration.StringConfigEntryHandler);
+            configuration.RegisterTerminal(selection);
         }
 
         public GroupTree GroupTree
@@ -69,6 +75,15 @@ namespace Brivevan.Cs.App.Zydesk.Features.User
 
         private void groupTree_DataSelected(object sender, DataTreeDataEventArgs<User> e)
         {
+            // The start's first selections (the layout's) come before the saved one is restored,
+            // which follows once they are done; later selections are saved.
+            if (!groupTree.RestoredAfterPowerup)
+                groupTree.BeginInvoke(new MethodInvoker(() => { if (!groupTree.RestoredAfterPowerup) groupTree.RestoreSelection(selection.Value); }));
+            else if (e.IsUserAction)
+            {
+                selection.Value = groupTree.GetSelectionForSave();
+                configuration.Configurator.Save(selection);
+            }
             if (GroupSelected != null)
                 GroupSelected(this, new GroupTreeEventArgs(e.Node.Identifier, e.DataCollection ?? new User[0], e.IsUserAction, e.IsPoweUpAction));
         }
