@@ -2,13 +2,21 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
+using Brivevan.Cs.App.Zydesk;
+using Brivevan.Cs.App.Zydesk.Features.Configuration;
 using Brivevan.Cs.App.Zydesk.Features.Search;
 using Brivevan.Cs.App.Zydesk.Features.User;
+using Brivevan.Cs.App.Zydesk.Features.User.Components;
 using Brivevan.Cs.Lib.Configuration;
+using Brivevan.Cs.Lib.Controller;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Data.Sql;
+using Brivevan.Cs.Mod.User;
 using Brivevan.Cs.Mod.ZydeskUser;
+using Brivevan.Cs.Mod.ZydeskUser.InnerTypes;
 using Xunit;
+using Controller = Brivevan.Cs.App.Zydesk.Controller.Controller;
 using SearchHandler = Brivevan.Cs.App.Zydesk.Features.Search.SearchHandler;
 
 namespace Zydesk.Tests
@@ -16,11 +24,15 @@ namespace Zydesk.Tests
     /// <summary>
     /// The directory jobs of ZyDesk.exe's user and search features against the SQL Server
     /// stand-in with the ZYDB seed (colleague "Operator", company ZyDesk, department Reception):
-    /// the custom users a desk user keeps (zydesk_usr) and the search over the directory.
+    /// the custom users a desk user keeps (zydesk_usr), the search over the directory, the groups
+    /// of the login and the group window (the seed's public groups: Reception with the operator,
+    /// Contact Centre with the agent).
     /// </summary>
     public class ZyDesk2Tests : IClassFixture<SqlServerFixture>
     {
         private const string OperatorDn = "CN=Operator,OU=Users,O=ZyDesk";
+        private const string OperatorId = "0000000000000000000000000000000a";
+        private const string Reception = "CN=Reception,OU=Groups,O=ZyDesk";
         private readonly SqlServerFixture fixture;
 
         public ZyDesk2Tests(SqlServerFixture fixture)
@@ -135,6 +147,70 @@ namespace Zydesk.Tests
             List<string> either = Search(sql, ":aoe reception sales");
             Assert.Contains(OperatorDn, either);
             Assert.Contains("CN=carl,OU=Custom", either);
+        }
+
+        [Fact]
+        public void TheLoginsGroupProviderListsTheMembersOfTheOperatorsGroups()
+        {
+            MsSqlHandler sql = fixture.Handler();
+            var identifier = new ZydeskUserIdentifier(sql, false) { ZydeskUser = new ZydeskUser(OperatorDn, null, null, null, null, AuthLevel.User, null) };
+            var controller = new Controller();
+            GroupProvider groups = null;
+            controller.GetLoader<GroupProvider>().Initialized += (s, e) => groups = e.Data;
+            foreach (RootComponent part in new RootComponent[] { new Given<MsSqlHandler>(sql), new Given<ZydeskUserIdentifier>(identifier),
+                new Given<GroupParser>(new GroupParser(1)), new Given<Controller>(controller), new Given<ConfReader>(new ConfReader(sql)), new cZGroupProvider() })
+                controller.AddComponent(part);
+            ControllerTests.Load(controller);
+            Assert.True(controller.AllInitialized, controller.ErrorMsg);
+
+            Assert.Equal(new[] { OperatorDn }, groups.GroupMembers(Reception).Select(m => m.MemberDn));
+            Assert.Equal(new[] { true, true }, groups.GroupsHasMembers(groups.PublicGroups()).Values);
+        }
+
+        // The group window as cZGroupDisplay makes it for the operator (its public section), shown;
+        // each selection's users are added to shown.
+        private ZGroupDisplay GroupDisplay(List<string[]> shown)
+        {
+            MsSqlHandler sql = fixture.Handler();
+            var users = new UserProvider(sql, null);
+            users.SetProfileId(1);
+            users.SetUsrDnAndIsAdmin(OperatorDn, false);
+            var bases = new UserBaseProvider(users.GetUserFromDn(OperatorDn), users);
+            users.UserBaseProvider = bases;
+            bases.Set(users.GetUserBaseEntriesFromProfile().ToList());
+            var endpoints = new ConfigEndpointHandler<ConfigEndpoint>(sql, new ConfigEndpointParser(), new ProfileId(1), AuthLevel.User);
+            var settings = new ConfiguratorController<ConfigEndpoint, ConfigIDs>(new Configurator<ConfigEndpoint>(OperatorId, AuthLevel.User, endpoints),
+                new ConfigEntryHandler<ConfigIDs>(sql, new ConfigEntriesParser(), 1), new ConfigurationTests.Lang());
+            var display = new ZGroupDisplay(bases, settings, null);
+            display.GroupTree.Register(new GroupTreePublicSectionProvider(display.GroupTree, new GroupProvider(sql, OperatorId, new GroupParser(1), ""), users,
+                new GroupTreeUserMenuItem(bases, null, "", "", "", false, false, false), "Public"));
+            display.GroupSelected += (s, e) => shown.Add(e.UserDNs.OrderBy(dn => dn).ToArray());
+            display.Show();
+            return display;
+        }
+
+        [Fact]
+        public void TheGroupWindowShowsTheSelectedGroupsMembersAndSelectsItAgainAtTheNextStart()
+        {
+            string reception = "15:provider_public9:CN=PUBLIC" + Reception.Length + ":" + Reception;
+            var shown = new List<string[]>();
+            using (ZGroupDisplay display = GroupDisplay(shown))
+            {
+                // The start's layout selects the first node; then the operator clicks Reception.
+                display.GroupTree.IDataTree.SelectedNodeIdentifier = "";
+                Application.DoEvents();
+                display.GroupTree.IDataTree.SelectedNodeIdentifier = reception;
+                Assert.Equal(new[] { OperatorDn }, shown.Last());
+                Assert.Equal("Reception", display.GroupTree.CurrentNodeText);
+            }
+            shown.Clear();
+            using (ZGroupDisplay display = GroupDisplay(shown))
+            {
+                display.GroupTree.IDataTree.SelectedNodeIdentifier = "";
+                Application.DoEvents();
+                Assert.Equal(new[] { OperatorDn }, shown.Last());
+                Assert.Equal("Reception", display.GroupTree.CurrentNodeText);
+            }
         }
     }
 }
