@@ -145,6 +145,27 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void TheMenuStripKeepsItsHeightThroughLayoutPassesAndAResize()
+        {
+            using (MdiMainForm main = MainWithCenterView())
+            {
+                var strip = new MenuStrip();
+                strip.Items.Add(new ToolStripMenuItem("File"));
+                main.MenuStrip = strip;
+                Application.DoEvents();
+                int height = strip.Height;
+
+                // A layout load lays the main window out again (ZydeskForm's layout item).
+                for (int i = 0; i < 3; i++)
+                    main.UpdateMdiMainFormDesign();
+                main.Size = new Size(700, 500);
+                Application.DoEvents();
+
+                Assert.Equal(height, strip.Height);
+            }
+        }
+
+        [Fact]
         public void MessageBoxWithATimeCloses()
         {
             DialogResult result = DialogResult.Yes;

@@ -309,7 +309,9 @@ namespace Brivevan.Cs.Mod.Form {
 			int width = Math.Max(0, Width - 2 * inset);
 			int top = inset + (ShowHeader ? HeaderHeight : 0);
 			if (menuStrip != null) {
-				menuStrip.SetBounds(inset, top, width, menuStrip.GetPreferredSize(Size.Empty).Height);
+				// The strip sizes its own height (AutoSize): Mono's preferred height is the current
+				// one plus the padding, which grew the strip on every pass.
+				menuStrip.SetBounds(inset, top, width, 0, BoundsSpecified.Location | BoundsSpecified.Width);
 				top += menuStrip.Height;
 			}
 			int toolHeight = toolStripPanel.Controls.Count == 0 ? 0 : toolStripPanel.GetPreferredSize(new Size(width, 0)).Height;
