@@ -252,6 +252,95 @@ namespace Zydesk.Tests
             });
         }
 
+        // A first start: the grid window registered as cGant registers it and the windows that
+        // register adds, then the profile's first set loaded.
+        private void AtAFirstStart(Action<ZydeskForm, LayoutHandler, LanguageConfig> register, Action<ZydeskForm, LanguageConfig, MdiChildForm> test)
+        {
+            WithMainWindow((form, layouts, lang) =>
+            {
+                var gant = (MdiChildForm)Activator.CreateInstance(typeof(ZydeskForm).Assembly.GetType("Brivevan.Cs.App.Zydesk.Features.Gant.Gant"), lang);
+                layouts.Register(new MdiChildLayoutHandler(form.RegisterMdiChildForm(gant, "gant_gant"), gant, form, "mdichildgant"));
+                register(form, layouts, lang);
+                form.Show();
+                Application.DoEvents();
+                Assert.True(layouts.LoadState(layouts.GetSetsMS(1, OperatorId, Layoutset.LayoutsetType.LAYOUT, AuthLevel.User)
+                    .First(s => s.AuthLevel > (int)AuthLevel.User || s.IsDeducted)));
+                Application.DoEvents();
+                test(form, lang, gant);
+                gant.Dispose();
+            });
+        }
+
+        [Fact]
+        public void TheCalendarDocksUnderTheGridAndGivesItsHeightBackWhenClosed()
+        {
+            Brivevan.Cs.App.Zydesk.Features.Calendar.Calendar calendar = null;
+            ToolStripItemProvider item = null;
+            AtAFirstStart((form, layouts, lang) =>
+            {
+                // As cCalendar registers it; the set has no entry for it.
+                calendar = new Brivevan.Cs.App.Zydesk.Features.Calendar.Calendar(lang);
+                item = form.RegisterMdiChildForm(calendar, "calendar_calendar");
+                layouts.Register(new MdiChildLayoutHandler(item, calendar, form, "mdichildformcalendar"));
+            }, (form, lang, gant) =>
+            {
+                int height = gant.Height;
+                // Components -> Calendar, on and off.
+                item.Click();
+                Application.DoEvents();
+                Assert.True(calendar.IsMdiChild && calendar.Visible);
+                Assert.True(gant.Height > height / 2 && calendar.Height > 100, "the grid is " + gant.Height + " px high, the calendar " + calendar.Height + " px");
+                item.Click();
+                Application.DoEvents();
+                Assert.Equal(height, gant.Height);
+                calendar.Dispose();
+            });
+        }
+
+        [Fact]
+        public void GridType2AndBackShowsTheFirstViewsWindowsAsBefore()
+        {
+            var windows = new System.Collections.Generic.List<MdiChildForm>();
+            AtAFirstStart((form, layouts, lang) =>
+            {
+                // Windows in the set's places: search and groups on the left, calls on the right.
+                foreach (string id in new[] { "mdichildformsearch", "mdichildformgroupdisplay", "mdichildformincommingcalls" })
+                {
+                    windows.Add(new MdiChildForm(id) { Text = id });
+                    layouts.Register(new MdiChildLayoutHandler(form.RegisterMdiChildForm(windows.Last(), id), windows.Last(), form, id));
+                }
+            }, (form, lang, gant) =>
+            {
+                System.Drawing.Rectangle grid = gant.Bounds;
+                // Grids -> Grid type 2, then Grids -> Grid type 1.
+                foreach (string view in new[] { " 2", " 1" })
+                {
+                    Assert.True(ClickMenu(form.MenuStrip.Items, lang.EntryString(LanguageIdentifiers.grid_type) + view));
+                    Application.DoEvents();
+                }
+                Assert.All(windows, w => Assert.True(w.IsMdiChild && w.Visible && w.Width > 100, w.Text + " is " + w.Width + " px wide"));
+                Assert.True(windows[0].Left < windows[1].Left, "the search is left of the group display");
+                Assert.InRange(gant.Left, grid.Left - 5, grid.Left + 5);
+                Assert.InRange(gant.Width, grid.Width - 5, grid.Width + 5);
+                windows.ForEach(w => w.Dispose());
+            });
+        }
+
+        private static bool ClickMenu(ToolStripItemCollection items, string text)
+        {
+            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
+            {
+                if (item.Text == text)
+                {
+                    item.PerformClick();
+                    return true;
+                }
+                if (ClickMenu(item.DropDownItems, text))
+                    return true;
+            }
+            return false;
+        }
+
         [Fact]
         public void TheLinkCollectionListsTheConfiguredLinksOfItsThreeSlots()
         {

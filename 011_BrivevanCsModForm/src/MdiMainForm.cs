@@ -117,7 +117,9 @@ namespace Brivevan.Cs.Mod.Form {
 			set {
 				if (value == view)
 					return;
-				MdiForm[] docked = contentPanel.Controls.OfType<MdiForm>().ToArray();
+				// The last of a container leaves first, so the others keep their DesignIndex (a
+				// container renumbers the windows after one that leaves) and dock back in order.
+				MdiForm[] docked = contentPanel.Controls.OfType<MdiForm>().OrderByDescending(f => f.DesignIndex).ToArray();
 				foreach (MdiForm form in docked)
 					form.MdiParent = null;
 				if (view != null)

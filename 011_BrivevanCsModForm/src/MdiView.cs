@@ -13,6 +13,19 @@ namespace Brivevan.Cs.Mod.Form {
 		}
 
 		/// <summary>
+		/// Splitter positions, as a layout gives them: they become the view's share of its room too,
+		/// so the columns keep them when the view lays itself out again (a window joins or leaves a
+		/// column, or the view is shown again).
+		/// </summary>
+		public override int[] DesignablesSizes {
+			get { return base.DesignablesSizes; }
+			set {
+				base.DesignablesSizes = value;
+				DesignRelations = null;
+			}
+		}
+
+		/// <summary>
 		/// The visible windows docked in this view, container by container.
 		/// </summary>
 		public IEnumerable<MdiForm> Forms {

@@ -7,7 +7,9 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm
     /// <summary>
     /// Grid type 1 of the main window's content area: the left, middle and right columns side by
     /// side, the middle column split into top, centre and bottom. Every dock position a window can
-    /// have has its container.
+    /// have has its container. The middle column and the centre take the room the others leave
+    /// (AutoExpand); the shares hold until windows and a layout size the columns, for they are
+    /// all empty (0 px) when the view is first laid out.
     /// </summary>
     public class MdiView1 : MdiView
     {
@@ -16,19 +18,21 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm
         {
             Orientation = Orientation.Horizontal;
             AddDesignable(new ViewContainer(this, parentForm, DockPosition.Left));
-            ViewSplitter middle = new ViewSplitter(this, parentForm);
+            ViewSplitter middle = new ViewSplitter(this, parentForm) { AutoExpand = true };
             middle.Orientation = Orientation.Vertical;
             middle.AddDesignable(new ViewContainer(middle, parentForm, DockPosition.Top));
-            middle.AddDesignable(new ViewContainer(middle, parentForm, DockPosition.Center));
+            middle.AddDesignable(new ViewContainer(middle, parentForm, DockPosition.Center) { AutoExpand = true });
             middle.AddDesignable(new ViewContainer(middle, parentForm, DockPosition.Bottom));
             AddDesignable(middle);
             AddDesignable(new ViewContainer(this, parentForm, DockPosition.Right));
+            DesignRelations = new double[] { 25, 50, 25 };
+            middle.DesignRelations = new double[] { 25, 50, 25 };
         }
     }
 
     /// <summary>
     /// Grid type 2: the top, middle and bottom rows stacked, the middle row split into left,
-    /// centre and right.
+    /// centre and right; the middle row and the centre take the room the others leave.
     /// </summary>
     public class MdiView2 : MdiView
     {
@@ -37,13 +41,15 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm
         {
             Orientation = Orientation.Vertical;
             AddDesignable(new ViewContainer(this, parentForm, DockPosition.Top));
-            ViewSplitter middle = new ViewSplitter(this, parentForm);
+            ViewSplitter middle = new ViewSplitter(this, parentForm) { AutoExpand = true };
             middle.Orientation = Orientation.Horizontal;
             middle.AddDesignable(new ViewContainer(middle, parentForm, DockPosition.Left));
-            middle.AddDesignable(new ViewContainer(middle, parentForm, DockPosition.Center));
+            middle.AddDesignable(new ViewContainer(middle, parentForm, DockPosition.Center) { AutoExpand = true });
             middle.AddDesignable(new ViewContainer(middle, parentForm, DockPosition.Right));
             AddDesignable(middle);
             AddDesignable(new ViewContainer(this, parentForm, DockPosition.Bottom));
+            DesignRelations = new double[] { 25, 50, 25 };
+            middle.DesignRelations = new double[] { 25, 50, 25 };
         }
     }
 }
