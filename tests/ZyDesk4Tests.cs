@@ -272,6 +272,30 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void TheMessageFormOpensAsAWindowOfItsOwnAndLeavesTheGridItsHeight()
+        {
+            Brivevan.Cs.App.Zydesk.Features.MailSend.MessageForm message = null;
+            ToolStripItemProvider item = null;
+            AtAFirstStart((form, layouts, lang) =>
+            {
+                // As cMessageForm makes it; the set has no entry for it.
+                message = new Brivevan.Cs.App.Zydesk.Features.MailSend.MessageForm(lang, null) { Owner = form };
+                item = form.RegisterMdiChildForm(message, "mailsendmessageform");
+                layouts.Register(new MdiChildLayoutHandler(item, message, form, "mailsendmessageform"));
+            }, (form, lang, gant) =>
+            {
+                int height = gant.Height;
+                // Components -> Messagebox send message.
+                item.Click();
+                Application.DoEvents();
+                Assert.True(message.Visible && !message.IsMdiChild);
+                Assert.True(message.Width >= 600 && message.Height >= 480, "the message form is " + message.Size);
+                Assert.Equal(height, gant.Height);
+                message.Dispose();
+            });
+        }
+
+        [Fact]
         public void TheCalendarDocksUnderTheGridAndGivesItsHeightBackWhenClosed()
         {
             Brivevan.Cs.App.Zydesk.Features.Calendar.Calendar calendar = null;

@@ -32,6 +32,12 @@ namespace Brivevan.Cs.App.Zydesk.Features.MailSend
             this.autofill = autofill;
             Text = langconf.EntryString(LanguageIdentifiers.messagebox_send_message);
             Name = Text;
+            // A window of its own above the main window (cMessageForm owns it), as its sister
+            // forms: it never docks into the main window's view. Its least size holds the phone
+            // message tab (584 x 394) with the tab strip and buttons, also when a layout without
+            // an entry for it gives it the layout's default size.
+            IsDockable = false;
+            MinimumSize = new System.Drawing.Size(600, 480);
 
             tabs = new TabControl { Dock = DockStyle.Fill };
             sendButton = new Button { Text = langconf.EntryString(LanguageIdentifiers.messagebox_send), AutoSize = true };
