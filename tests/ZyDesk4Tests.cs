@@ -254,7 +254,7 @@ namespace Zydesk.Tests
 
         // A first start: the grid window registered as cGant registers it and the windows that
         // register adds, then the profile's first set loaded.
-        private void AtAFirstStart(Action<ZydeskForm, LayoutHandler, LanguageConfig> register, Action<ZydeskForm, LanguageConfig, MdiChildForm> test)
+        private void AtAFirstStart(Action<ZydeskForm, LayoutHandler, LanguageConfig> register, Action<ZydeskForm, LayoutHandler, LanguageConfig, MdiChildForm> test)
         {
             WithMainWindow((form, layouts, lang) =>
             {
@@ -263,11 +263,29 @@ namespace Zydesk.Tests
                 register(form, layouts, lang);
                 form.Show();
                 Application.DoEvents();
-                Assert.True(layouts.LoadState(layouts.GetSetsMS(1, OperatorId, Layoutset.LayoutsetType.LAYOUT, AuthLevel.User)
-                    .First(s => s.AuthLevel > (int)AuthLevel.User || s.IsDeducted)));
+                Assert.True(layouts.LoadState(ProfileSet(layouts)));
                 Application.DoEvents();
-                test(form, lang, gant);
+                test(form, layouts, lang, gant);
                 gant.Dispose();
+            });
+        }
+
+        private static Layoutset ProfileSet(LayoutHandler layouts)
+        {
+            return layouts.GetSetsMS(1, OperatorId, Layoutset.LayoutsetType.LAYOUT, AuthLevel.User).First(s => s.AuthLevel > (int)AuthLevel.User || s.IsDeducted);
+        }
+
+        [Fact]
+        public void TheSetLoadedAgainLetsTheGridFillItsColumn()
+        {
+            AtAFirstStart((form, layouts, lang) => { }, (form, layouts, lang, gant) =>
+            {
+                int height = gant.Height;
+                // Layouts -> Operator: the set gives the docked grid its own size (790 px high)
+                // before the main view's splitter positions.
+                Assert.True(layouts.LoadState(ProfileSet(layouts)));
+                Application.DoEvents();
+                Assert.Equal(height, gant.Height);
             });
         }
 
@@ -282,7 +300,7 @@ namespace Zydesk.Tests
                 message = new Brivevan.Cs.App.Zydesk.Features.MailSend.MessageForm(lang, null) { Owner = form };
                 item = form.RegisterMdiChildForm(message, "mailsendmessageform");
                 layouts.Register(new MdiChildLayoutHandler(item, message, form, "mailsendmessageform"));
-            }, (form, lang, gant) =>
+            }, (form, layouts, lang, gant) =>
             {
                 int height = gant.Height;
                 // Components -> Messagebox send message.
@@ -306,7 +324,7 @@ namespace Zydesk.Tests
                 calendar = new Brivevan.Cs.App.Zydesk.Features.Calendar.Calendar(lang);
                 item = form.RegisterMdiChildForm(calendar, "calendar_calendar");
                 layouts.Register(new MdiChildLayoutHandler(item, calendar, form, "mdichildformcalendar"));
-            }, (form, lang, gant) =>
+            }, (form, layouts, lang, gant) =>
             {
                 int height = gant.Height;
                 // Components -> Calendar, on and off.
@@ -333,7 +351,7 @@ namespace Zydesk.Tests
                     windows.Add(new MdiChildForm(id) { Text = id });
                     layouts.Register(new MdiChildLayoutHandler(form.RegisterMdiChildForm(windows.Last(), id), windows.Last(), form, id));
                 }
-            }, (form, lang, gant) =>
+            }, (form, layouts, lang, gant) =>
             {
                 System.Drawing.Rectangle grid = gant.Bounds;
                 // Grids -> Grid type 2, then Grids -> Grid type 1.

@@ -13,15 +13,18 @@ namespace Brivevan.Cs.Mod.Form {
 		}
 
 		/// <summary>
-		/// Splitter positions, as a layout gives them: they become the view's share of its room too,
-		/// so the columns keep them when the view lays itself out again (a window joins or leaves a
-		/// column, or the view is shown again).
+		/// Splitter positions, as a layout gives them after its windows' own sizes: they become the
+		/// view's share of its room too, so the columns keep them when the view lays itself out
+		/// again (a window joins or leaves a column, or the view is shown again), and the docked
+		/// windows fill their containers again.
 		/// </summary>
 		public override int[] DesignablesSizes {
 			get { return base.DesignablesSizes; }
 			set {
 				base.DesignablesSizes = value;
 				DesignRelations = null;
+				foreach (ViewContainer container in GetViewContainers())
+					container.Design();
 			}
 		}
 
