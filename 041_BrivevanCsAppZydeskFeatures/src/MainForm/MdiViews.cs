@@ -8,8 +8,9 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm
     /// Grid type 1 of the main window's content area: the left, middle and right columns side by
     /// side, the middle column split into top, centre and bottom. Every dock position a window can
     /// have has its container. The middle column and the centre take the room the others leave
-    /// (AutoExpand); the shares hold until windows and a layout size the columns, for they are
-    /// all empty (0 px) when the view is first laid out.
+    /// (AutoExpand). Each splitter starts with a quarter, a half and a quarter: the containers are
+    /// all 0 px when the view is first laid out, which would give the last one all of it; a
+    /// layout's splitter positions replace these shares.
     /// </summary>
     public class MdiView1 : MdiView
     {
@@ -32,7 +33,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm
 
     /// <summary>
     /// Grid type 2: the top, middle and bottom rows stacked, the middle row split into left,
-    /// centre and right; the middle row and the centre take the room the others leave.
+    /// centre and right; the middle row and the centre take the room the others leave, with the
+    /// same starting shares.
     /// </summary>
     public class MdiView2 : MdiView
     {
