@@ -117,7 +117,9 @@ namespace Brivevan.Cs.Mod.Form {
 			set {
 				if (value == view)
 					return;
-				MdiForm[] docked = contentPanel.Controls.OfType<MdiForm>().ToArray();
+				// The last of a container leaves first, so the others keep their DesignIndex (a
+				// container renumbers the windows after one that leaves) and dock back in order.
+				MdiForm[] docked = contentPanel.Controls.OfType<MdiForm>().OrderByDescending(f => f.DesignIndex).ToArray();
 				foreach (MdiForm form in docked)
 					form.MdiParent = null;
 				if (view != null)
@@ -309,7 +311,9 @@ namespace Brivevan.Cs.Mod.Form {
 			int width = Math.Max(0, Width - 2 * inset);
 			int top = inset + (ShowHeader ? HeaderHeight : 0);
 			if (menuStrip != null) {
-				menuStrip.SetBounds(inset, top, width, menuStrip.GetPreferredSize(Size.Empty).Height);
+				// The strip sizes its own height (AutoSize): Mono's preferred height is the current
+				// one plus the padding, which grew the strip on every pass.
+				menuStrip.SetBounds(inset, top, width, 0, BoundsSpecified.Location | BoundsSpecified.Width);
 				top += menuStrip.Height;
 			}
 			int toolHeight = toolStripPanel.Controls.Count == 0 ? 0 : toolStripPanel.GetPreferredSize(new Size(width, 0)).Height;
