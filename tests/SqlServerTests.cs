@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using Brivevan.Cs.Lib.Configuration;
 using Brivevan.Cs.Lib.Data.Sql;
 using Xunit;
@@ -20,6 +22,7 @@ namespace Zydesk.Tests
         private readonly Process server;
         private readonly string dbdir = Path.Combine(Path.GetTempPath(), "zysql" + Guid.NewGuid().ToString("N"));
         public readonly int Port;
+        private readonly Dictionary<string, MsSqlHandler> handlers = new Dictionary<string, MsSqlHandler>();
 
         public SqlServerFixture()
         {
@@ -41,15 +44,24 @@ namespace Zydesk.Tests
             Handler().Request(new Statement("UPDATE switch_globals SET statDB_IP = '127.0.0.1', statDB_Port = " + Port));
         }
 
+        // One handler a database for the whole class, as the program keeps one: a connected handler
+        // holds a connection of SqlClient's pool (25 at most) until it is disposed, and a test that
+        // asks for more waits out the connect timeout and fails.
         public MsSqlHandler Handler(string catalog = "ZYDB")
         {
-            var handler = new MsSqlHandler(new Config(Port, catalog));
+            if (!handlers.TryGetValue(catalog, out MsSqlHandler handler))
+                handlers[catalog] = handler = new MsSqlHandler(new Config(Port, catalog));
             Assert.Equal(MsSqlHandler.ErrorMessage.None, handler.Connect(out string error));
             return handler;
         }
 
+        // Each LayoutHandler hooks itself into Layoutset's static item events for good (the
+        // program makes one); those of this fixture's tests would go on reading and writing a
+        // database that is gone, once every set of a later test class loads.
         public void Dispose()
         {
+            foreach (string name in new[] { "LayoutsetItemsRead", "LayoutsetItemsWrite" })
+                typeof(Brivevan.Cs.Lib.Windows.Forms.Layoutset).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             try { server.Kill(); } catch (InvalidOperationException) { }
             server.WaitForExit(5000);
             Directory.Delete(dbdir, true);

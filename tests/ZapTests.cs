@@ -23,9 +23,14 @@ namespace Zydesk.Tests
             listener.Start();
         }
 
+        // Close ends on a thread of its own and releases the Connect wait that every ZapSocket
+        // shares, so the next test's client must not connect before it is done.
         public void Dispose()
         {
-            client.Close();
+            var closed = new ManualResetEventSlim();
+            client.OnClosed += (s, e) => closed.Set();
+            if (client.Close() == 0)
+                closed.Wait(10000);
             listener.Stop();
         }
 
