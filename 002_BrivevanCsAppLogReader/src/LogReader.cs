@@ -194,6 +194,7 @@ namespace Brivevan.Cs.App.LogReader {
                 if (entries != null) {
                     List<ListViewItem> itemsList = new List<ListViewItem>();
                     identifiers.Clear();
+                    if (reloadIdentifiers) activeIdentifiers.Clear();
                     for (int entryIndex = 0; entryIndex < entries.Length; entryIndex++) {
                         LogEntry entry = entries[entryIndex];
                         if (entry != null) {
@@ -234,15 +235,15 @@ namespace Brivevan.Cs.App.LogReader {
                                         itemsList.Add(item);
                                     }
                                 }
-
-                                if (reloadIdentifiers) {
-                                    identifiersCheckedListBox.Items.Clear();
-                                    List<string> keys = new List<string>(identifiers.Keys);
-                                    keys.Sort();
-                                    foreach (string identifier in keys) identifiersCheckedListBox.Items.Add(identifier);
-                                }
                             }
                         }
+                    }
+
+                    if (reloadIdentifiers) {
+                        identifiersCheckedListBox.Items.Clear();
+                        List<string> keys = new List<string>(identifiers.Keys);
+                        keys.Sort();
+                        foreach (string identifier in keys) identifiersCheckedListBox.Items.Add(identifier);
                     }
 
                     // Remembers which entry was at the top so the view can return to it after the
@@ -436,6 +437,7 @@ namespace Brivevan.Cs.App.LogReader {
         /// </summary>
         private void prevButton_Click(object sender, EventArgs e) {
             ListViewItem topItem = listView1.TopItem;
+            if (topItem == null) return;
             int index = GetItemNumber(topItem.Index);
             index--;
             while (index > 0) {
@@ -464,6 +466,7 @@ namespace Brivevan.Cs.App.LogReader {
         /// </summary>
         private void nextButton_Click(object sender, EventArgs e) {
             ListViewItem topItem = listView1.TopItem;
+            if (topItem == null) return;
             int index = GetItemNumber(topItem.Index);
             index++;
             while (index < entries.Length) {
