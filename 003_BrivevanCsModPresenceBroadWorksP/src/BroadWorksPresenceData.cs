@@ -272,7 +272,7 @@ namespace Brivevan.Cs.Mod.Presence.BroadWorksPresence
         public string AsBody()
         {
             return SerializeManager.SerializeObject(this,
-                typeof(BroadWorksPresenceData), Encoding.UTF8);
+                typeof(BroadWorksSwitchPresenceData), Encoding.UTF8);
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace Brivevan.Cs.Mod.Presence.BroadWorksPresence
             try
             {
                 return (BroadWorksSwitchPresenceData) SerializeManager.DeserializeObject(body,
-                    typeof(BroadWorksPresenceData), Encoding.UTF8, null);
+                    typeof(BroadWorksSwitchPresenceData), Encoding.UTF8, null);
             }
             catch
             {
