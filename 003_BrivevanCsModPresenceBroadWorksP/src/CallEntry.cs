@@ -286,10 +286,10 @@ namespace Brivevan.Cs.Mod.Presence.BroadWorksPresence  {
 
                 // Both "Remote Held" and "RemoteHeld" are accepted and give the same result.
                 case "Remote Held":
-                    return CallState.Ringing;
+                    return CallState.RemoteOnHold;
 
                 case "RemoteHeld":
-                    return CallState.Ringing;
+                    return CallState.RemoteOnHold;
 
                 case "Detached":
                     return CallState.Detached;
