@@ -71,8 +71,8 @@ namespace Brivevan.Cs.Mod.Presence.BroadWorksPresence
             // Every inactive instance gets the same hash, which matches Equals treating all
             // inactive instances as equal.
             if (!this.Active) { return this.Active.GetHashCode(); }
-            int hashCode = this.Active.GetHashCode() & this.DefaultForwardToPhoneNumber.GetHashCode();
-            if(this.CriteriaActivated != null) { hashCode &= this.CriteriaActivated.GetHashCode(); }
+            int hashCode = this.Active.GetHashCode() & (this.DefaultForwardToPhoneNumber == null ? 0 : this.DefaultForwardToPhoneNumber.GetHashCode());
+            if(this.CriteriaActivated != null) { hashCode &= this.CriteriaActivated.Count.GetHashCode(); }
             return hashCode;
         }
     }
