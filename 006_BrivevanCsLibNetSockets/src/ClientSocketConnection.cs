@@ -186,7 +186,8 @@ namespace Brivevan.Cs.Lib.Net.Sockets
 			catch (Exception ex)
 			{
 				Console.WriteLine(ex.ToString());
-				throw new SocketSendException("Could not send data", ex);
+				Log.LogExceptionLowLevel(logId, "Socket EndSend error, closing socket", ex);
+				Dispose();
 			}
 		}
 
@@ -238,9 +239,9 @@ namespace Brivevan.Cs.Lib.Net.Sockets
 
 		public void Dispose()
 		{
-			// If Close was called directly, this does nothing: the message buffer is kept and
-			// Disposed is not raised.
-			if (!disposed && !shutdownSet)
+			// If Close was called directly, the message buffer is still released and Disposed
+			// is raised.
+			if (!disposed)
 			{
 				Close();
 
