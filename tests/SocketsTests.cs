@@ -125,5 +125,13 @@ namespace Zydesk.Tests
             Assert.Equal("hello", handler.Request.Body);
             server.Dispose();
         }
+
+        [Fact]
+        public void HttpBodyBytesMatchContentLengthInTheGivenEncoding()
+        {
+            var headers = new System.Collections.Generic.Dictionary<string, string>();
+            var request = new HTTPProtocolManager.HTTPRequest("POST /event HTTP/1.1", headers, "Grüße", Encoding.GetEncoding(28591));
+            Assert.Equal(headers["Content-Length"], request.GetBodyAsBytes().Length.ToString());
+        }
     }
 }

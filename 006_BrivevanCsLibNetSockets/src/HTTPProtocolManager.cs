@@ -26,7 +26,8 @@ namespace Brivevan.Cs.Lib.Net.Sockets
                 this.headers = headers ?? new Dictionary<string, string>();
                 // SetBody writes Content-Length into the dictionary it was given, so a caller's
                 // non-null headers dictionary is changed in place.
-                SetBody(body, encoding ?? Encoding.UTF8);
+                _encoding = encoding ?? Encoding.UTF8;
+                SetBody(body, _encoding);
             }
 
             #region Message
