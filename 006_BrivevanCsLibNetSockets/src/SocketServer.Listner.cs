@@ -312,7 +312,7 @@ namespace Brivevan.Cs.Lib.Net.Sockets
             public void Dispose()
             {
                 // Repeated calls are no-ops, so Disposed is raised at most once.
-                if (disposed || shutdownSet) return;
+                if (disposed) return;
                 Close();
                 if (messageBuffer != null)
                 {
