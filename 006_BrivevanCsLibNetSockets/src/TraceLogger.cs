@@ -36,10 +36,11 @@ namespace Brivevan.Cs.Lib.Net.Sockets
         public static void LogTrace(string message, string address)
         {
             LogRequest lr = new LogRequest(message, address);
-            using (ZyLock.Lock(instanceCount, "-"))
+            using (ZyLock.Lock(addressQueue, "-"))
             {
                 if (instanceCount < 4)
                 {
+                    instanceCount++;
                     ThreadPool.QueueUserWorkItem(WorkerWrapper.PrepareWaitCallBack(TraceAndLog, lr));
                 }
                 else
@@ -54,10 +55,6 @@ namespace Brivevan.Cs.Lib.Net.Sockets
         /// </summary>
         private static void TraceAndLog(object state)
         {
-            using (ZyLock.Lock(instanceCount, "-"))
-            {
-                instanceCount++;
-            }
             LogRequest lr = (LogRequest)state;
             try
             {
@@ -66,12 +63,15 @@ namespace Brivevan.Cs.Lib.Net.Sockets
             }
             catch (Exception e) { Log.LogExceptionLowLevel("Trace", "Exception while tracing", e); }
             LogRequest aadress = null;
-            using (ZyLock.Lock(instanceCount, "-"))
+            using (ZyLock.Lock(addressQueue, "-"))
             {
-                instanceCount--;
                 if (addressQueue.Count > 0)
                 {
                     aadress = addressQueue.Dequeue();
+                }
+                else
+                {
+                    instanceCount--;
                 }
             }
             if (aadress != null)
