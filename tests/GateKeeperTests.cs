@@ -332,5 +332,15 @@ namespace Zydesk.Tests
             Assert.Equal(Result.PermissionDenied, Exchange<GateKeeperResult>(cb => call(r => cb(r)), "{\"set\":[{\"result\":{\"error_id\":\"PermissionDenied\"}}]}", out _).Result);
             Assert.Contains("tag_type", request.ToString());
         }
+
+        [Fact]
+        public void AbsencesReplyWithoutGetReachesTheCallback()
+        {
+            LogIn();
+            var (result, absences) = Exchange<(GateKeeperResult, List<AbsenceData>)>(cb => gk.Absence.GetAbsences(new[] { "u1" }, (r, a) => cb((r, a))),
+                "{\"set\":[{\"result\":{\"error_id\":\"PermissionDenied\"}}]}", out _);
+            Assert.Equal(Result.PermissionDenied, result.Result);
+            Assert.Empty(absences);
+        }
     }
 }

@@ -89,10 +89,15 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
                 MissingMemberHandling = MissingMemberHandling.Ignore
             };
 
-            // A reply with no "get" array leaves absenceDataArray null, so reading Count throws.
-            // That happens inside the reply handler, so the callback is not invoked.
+            // A reply with no "get" array leaves absenceDataArray null. It is then read as a set
+            // reply, so its result is passed back with an empty list.
             JObject data = JObject.Parse(message);
             var absenceDataArray = data["get"] as JArray;
+            if (absenceDataArray == null)
+            {
+                absencesList = new List<AbsenceData>();
+                return ParseSet(message);
+            }
             absencesList = new List<AbsenceData>(absenceDataArray.Count);
             foreach (JToken absenceData in absenceDataArray)
             {
