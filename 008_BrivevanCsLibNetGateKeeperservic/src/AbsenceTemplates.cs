@@ -80,9 +80,8 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             };
 
             JObject data = JObject.Parse(message);
-            // If the reply has no "get" array this is null and Count throws. The callback is then
-            // never reached.
-            var absenceDataArray = data["get"] as JArray;
+            // If the reply has no "get" array this is null and an empty list is passed back.
+            var absenceDataArray = data["get"] as JArray ?? new JArray();
             absenceTemplatesList = new List<AbsenceTemplatesData>(absenceDataArray.Count);
             foreach (JToken absenceData in absenceDataArray)
             {
