@@ -24,10 +24,10 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data
         {
             get
             {
-                // The exact format uses the current culture, so the date separator in "/" follows
-                // that culture; any other shape falls back to DateTime.MinValue.
+                // The exact format uses the invariant culture, so the date separator in "/" is
+                // a literal slash; any other shape falls back to DateTime.MinValue.
                 bool success = DateTime.TryParseExact(Timestamp, "MM/dd/yyyy HH:mm:ss",
-                    CultureInfo.CurrentCulture, DateTimeStyles.None, out DateTime parsedDT);
+                    CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime parsedDT);
                 if (success)
                 {
                     // The parsed value has Kind Unspecified, which ToLocalTime treats as UTC.
