@@ -38,7 +38,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper
         MultipleChannels = 27,
         Cancelled = 28,
         ConfigurationError = 29,
-        TemporarilyUnavailable = 20,
+        TemporarilyUnavailable = 30,
         InvalidState = 31,
 
         AgentAlreadyLoggedIn = 34,
