@@ -154,10 +154,11 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
                             {
                                 if (jHosts is JArray jHostsArray)
                                 {
+                                    FreeSeats.Clear();
                                     foreach (var jHostToken in jHostsArray)
                                     {
-                                        // FreeSeats is appended to and never cleared, so parsing
-                                        // twice lists each host twice.
+                                        // FreeSeats is cleared before each parse of the host list,
+                                        // so parsing twice lists each host once.
                                         FreeSeats.Add(jHostToken.ToObject<FreeSeatingData>(JsonSerializer.Create(settings)));
                                     }
                                 }
