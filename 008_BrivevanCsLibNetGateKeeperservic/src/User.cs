@@ -606,7 +606,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
 			/// <summary>
 			/// Has the field been modified after it was loaded
 			/// </summary>
-			public bool Modified { get { return !LoadedCurrentValue.Equals(CurrentValue); } }
+			public bool Modified { get { return !string.Equals(LoadedCurrentValue, CurrentValue); } }
 
 			/// <summary>
 			/// Has the field been reverted to default value after it was loaded
