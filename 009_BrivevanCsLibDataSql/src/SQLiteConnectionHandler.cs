@@ -47,10 +47,9 @@ namespace Brivevan.Cs.Lib.Data.Sql
         {
             using (ZyLock.Lock(handlers, logId))
             {
-                // The key is the caller's string even when in-memory mode swaps the builder, so a
-                // later disk request with the same string gets the in-memory handler already
-                // stored.
-                string key = sb.ToString();
+                // The key is the caller's string even when in-memory mode swaps the builder; disk
+                // requests made in in-memory mode get a key of their own.
+                string key = (runinmemory && forcefromdisc ? "disk:" : "") + sb.ToString();
                 if (!handlers.ContainsKey(key))
                 {
                     if (runinmemory)
@@ -155,12 +154,15 @@ namespace Brivevan.Cs.Lib.Data.Sql
         /// </summary>
         public void BeginRequest(Statement sql, bool starttimer)
         {
-            asyncqueue.Enqueue(sql);
-            // Non-short-circuit '&' evaluates both sides; the result is the same as with '&&'
-            // because both are plain bools.
-            if (!asynctimer.Enabled & starttimer)
+            lock (asyncqueue)
             {
-                asynctimer.Start();
+                asyncqueue.Enqueue(sql);
+                // Non-short-circuit '&' evaluates both sides; the result is the same as with '&&'
+                // because both are plain bools.
+                if (!asynctimer.Enabled & starttimer)
+                {
+                    asynctimer.Start();
+                }
             }
         }
         private void asynctimer_Elapsed(object sender, ElapsedEventArgs e)
@@ -171,7 +173,13 @@ namespace Brivevan.Cs.Lib.Data.Sql
             {
                 try
                 {
-                    Request(asyncqueue.Dequeue());
+                    Statement next;
+                    lock (asyncqueue)
+                    {
+                        if (asyncqueue.Count == 0) break;
+                        next = asyncqueue.Dequeue();
+                    }
+                    Request(next);
                     OnAsyncRequestHandled(new EventArgs());
                 }
                 catch (Exception ex)
@@ -280,8 +288,10 @@ namespace Brivevan.Cs.Lib.Data.Sql
                         if (IsOpen)
                         {
                             sqlCommand.Connection = sqLiteConnection;
-                            SQLiteDataReader r = sqlCommand.ExecuteReader();
-                            while (r.Read()) list.Add(parser(r));
+                            using (SQLiteDataReader r = sqlCommand.ExecuteReader())
+                            {
+                                while (r.Read()) list.Add(parser(r));
+                            }
                         }
                         else
                         {
