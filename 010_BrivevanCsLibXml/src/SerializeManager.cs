@@ -129,7 +129,7 @@ namespace Brivevan.Cs.Lib.Xml
             // GetDirectoryName returns null for a root path. An empty result skips the check
             // because Directory.Exists returns false and CreateDirectory would throw on an empty
             // string.
-            if (folder != null && !Directory.Exists(folder))
+            if (!string.IsNullOrEmpty(folder) && !Directory.Exists(folder))
             {
                 Directory.CreateDirectory(folder);
             }
