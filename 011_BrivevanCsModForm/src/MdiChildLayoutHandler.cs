@@ -88,10 +88,12 @@ namespace Brivevan.Cs.Mod.Form {
 				stringBuilder.Append(";");
 				stringBuilder.Append(this.form.DockStripped.ToString());
 				stringBuilder.Append(";");
-				// A null range leaves this field empty; the setter then fails in int.Parse on an
-				// 18-field string.
+				// A null range is written as -1, the value used when no strip position is known.
 				if (this.form.DockstripRange != null) {
 					stringBuilder.Append(this.form.DockstripRange.A);
+				}
+				else {
+					stringBuilder.Append(-1);
 				}
 				stringBuilder.Append(";");
 				stringBuilder.Append(this.form.Visible.ToString());
