@@ -55,9 +55,9 @@ namespace Brivevan.Cs.Mod.Form {
 		private void ShowTargetBorders() {
 			if (this.targetRectangle != Rectangle.Empty) {
 				Point location = base.ParentControl.PointToScreen(this.targetRectangle.Location);
-				// Moves and shows the frame only on a real change, which keeps it from flickering
-				// on every mouse move.
-				if (location != this.targetAreaForm.Location || this.targetAreaForm.Size != this.targetRectangle.Size) {
+				// Moves and shows the frame only on a real change or while it is hidden, which keeps
+				// it from flickering on every mouse move.
+				if (location != this.targetAreaForm.Location || this.targetAreaForm.Size != this.targetRectangle.Size || !this.targetAreaForm.Visible) {
 					this.targetAreaForm.Location = location;
 					this.targetAreaForm.Size = this.targetRectangle.Size;
 					this.targetAreaForm.BringToFront();
