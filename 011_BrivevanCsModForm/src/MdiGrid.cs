@@ -109,7 +109,7 @@ namespace Brivevan.Cs.Mod.Form {
 				return;
 			}
 			if (!this.Focused) {
-				base.OnKeyDown(e);
+				this.OnKeyDown(e);
 			}
 		}
 		public void OnSelectionChanged() {
