@@ -103,6 +103,7 @@ namespace Brivevan.Cs.Lib.Configuration
         public void Save(Terminal<T> terminal)
         {
             terminal.Save(false);
+            OnConfigSaved(EventArgs.Empty);
         }
         /// <summary>
         /// Save conditional to endpoint id, owner id, authlevels
@@ -114,6 +115,7 @@ namespace Brivevan.Cs.Lib.Configuration
             {
                 terminal.Save(authLevelChanged);
             }
+            OnConfigSaved(EventArgs.Empty);
         }
         #endregion
 
