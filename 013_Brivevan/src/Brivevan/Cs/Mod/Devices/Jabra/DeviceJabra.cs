@@ -220,6 +220,7 @@ namespace Brivevan.Cs.Mod.Devices.Jabra
             {
                 Log.LogOkLowLevel(logId, $"SetIdle, callId = {callId}");
                 BeginHideButtonEvents();
+                Muted = false;
                 _device.SetHookState(false);
                 _status = DeviceStatusEnum.Idle;
                 StatusUpdated?.Invoke(this, new StatusEventArgs());
