@@ -181,8 +181,12 @@ namespace Brivevan.Cs.Mod.Devices.Jabra40
 					Device.SetHookState(false);
 					Log.LogOkLowLevel(logId, "UnLock. _device.SetRinger(false)");
 					Device.SetRinger(false);
+					Muted = false;
 				}
-				Muted = false;
+				else
+				{
+					muted = false;
+				}
 				DisplayedInfo = string.Empty;
 				Status = DeviceStatusEnum.Unavailable;
 
