@@ -111,7 +111,7 @@ namespace Brivevan.Cs.Mod.Devices.Kuando
                         break;
                     case BusyLigthColors.orange:
                         // Colours with no SDK preset are given as red, green and blue byte values.
-                        busylight.Light((byte)100, (byte)0, (byte)20);
+                        busylight.Light((byte)100, (byte)20, (byte)0);
                         break;
                     case BusyLigthColors.grey:
                         busylight.Light((byte)1, (byte)1, (byte)1);
