@@ -226,5 +226,13 @@ namespace Zydesk.Tests
             Assert.False(generator.IsSubscribed("col"));
             Assert.True(generator.IsSubscribed("op"));
         }
+
+        [Fact]
+        public void DoNotDisturbForAColleagueIsSetOnTheColleague()
+        {
+            PushOwnLine();
+            Assert.True(callCenter.DoNotDisturb("col-pbx", true, false));
+            Assert.Equal("col", (string)ReadRequest(out var id)["set"][0]["user_id"]);
+        }
     }
 }

@@ -57,7 +57,7 @@ namespace Brivevan.Cs.Mod.Operator
 
         public void SetIsMobileUser(bool ismobileuser)
         {
-            IsMobileUser = false;
+            IsMobileUser = ismobileuser;
         }
 
         /// <summary>
@@ -304,7 +304,7 @@ namespace Brivevan.Cs.Mod.Operator
 
         public bool CanDtmf()
         {
-            Phonecall p = OwnTerminal.GetPhoneCall(UserPhoneState.Talking, 0);
+            Phonecall p = OwnTerminal?.GetPhoneCall(UserPhoneState.Talking, 0);
             return p != null;
         }
 
@@ -514,7 +514,7 @@ namespace Brivevan.Cs.Mod.Operator
             get
             {
                 foreach (CallCenterUser cu in ListeningCollection)
-                    if (CanAttentionTo(cu.UserID))
+                    if (CanAttentionTo(cu.Base.Dn))
                         yield return cu;
             }
         }
@@ -750,7 +750,7 @@ namespace Brivevan.Cs.Mod.Operator
         {
             List<CallCenterUser> userlist = new List<CallCenterUser>();
             foreach (CallCenterUser cu in this.callcenteruserprovider.AllUsersCollection)
-                if (!cu.UserID.Equals(cu.UserID))
+                if (!cu.UserID.Equals(callcenteruserprovider.OwnCallCenterUser.UserID))
                     userlist.Add(cu);
 
             return Dial(userlist, CallCenterUser.Empty, false);
@@ -1069,7 +1069,7 @@ namespace Brivevan.Cs.Mod.Operator
                     {
                         CallCenterUser callcenteruser;
 
-                        if (!callcenteruserprovider.SolveFromPBXId(OwnTerminal.UserID, out callcenteruser))
+                        if (!callcenteruserprovider.SolveFromPBXId(userID, out callcenteruser))
                         {
                             return false;
                         }
@@ -1278,7 +1278,8 @@ namespace Brivevan.Cs.Mod.Operator
         {
             // Both our own terminal and the target must be watched on a supported PBX before a
             // consult transfer is offered.
-            if (!IsOberserved() || !IsOberserved(userID))
+            OperatorUser target = GetOperatorUserFromId(userID);
+            if (!IsOberserved() || target == null || !IsOberserved(target.UserDn))
                 return false;
 
             Phonecall oCall = SelectToPhonecall(OwnTerminal.UserID, UserPhoneState.OnHold);
@@ -1827,7 +1828,7 @@ namespace Brivevan.Cs.Mod.Operator
             if (callcenteruserprovider.OwnDn == operatoruser.UserDn)
                 OnOwnTerminalChanged(EventArgs.Empty);
 
-            OnOperatorUserChanged(operatoruser);
+            OnOperatorUserChanged?.Invoke(operatoruser);
         }
 
         void callEventListener_EventReceived(object sender, OperatorEventArgs e)
