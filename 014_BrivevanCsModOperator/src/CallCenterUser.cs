@@ -203,9 +203,9 @@ namespace Brivevan.Cs.Mod.Operator
             if (obj is CallCenterUser)
             {
                 var pbxuser = obj as CallCenterUser;
-                // Object equality compares base Id, while the typed Equals below compares base Dn,
-                // so the two overloads may disagree for the same pair.
-                if (userbase != null && pbxuser.userbase != null) { return userbase.Id.Equals(pbxuser.userbase.Id); }
+                // Object equality compares base Id when both bases are set, otherwise the user id;
+                // the typed Equals below uses the same rule.
+                if (!userbase.IsEmpty && !pbxuser.userbase.IsEmpty) { return userbase.Id.Equals(pbxuser.userbase.Id); }
                 else { return userid.Equals(pbxuser.userid); }
             }
             else { return false; }
@@ -264,10 +264,8 @@ namespace Brivevan.Cs.Mod.Operator
         /// <returns>true if the current object is equal to the <paramref name="other" /> parameter; otherwise, false.</returns>
         public bool Equals(CallCenterUser other)
         {
-            // A null other throws here; the Dn comparison is case-sensitive, unlike the
-            // lower-cased Dn lookup in the provider.
-            if (userbase != null && other.userbase != null) { return userbase.Dn.Equals(other.userbase.Dn); }
-            else { return userid.Equals(other.userid); }
+            // Same rule as Equals(object), so both overloads agree for the same pair.
+            return Equals((object)other);
         }
 
         #endregion
