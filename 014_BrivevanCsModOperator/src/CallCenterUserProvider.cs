@@ -24,6 +24,11 @@ namespace Brivevan.Cs.Mod.Operator
         private CallCenterUser[] allusersCollection = new CallCenterUser[] { };
 
         /// <summary>
+        /// The object guarding the array and the maps.
+        /// </summary>
+        private readonly object syncRoot = new object();
+
+        /// <summary>
         /// The map from dn to index in array.
         /// </summary>
         private System.Collections.Generic.Dictionary<string, int> userdnmap = new Dictionary<string, int>();
@@ -89,9 +94,9 @@ namespace Brivevan.Cs.Mod.Operator
                 // The own user is captured before the maps are rebuilt so it can be re-added if
                 // the new collection no longer contains it.
                 var own = OwnCallCenterUser;
-                // The lock is taken on the old array, while lookups that start after the swap lock
-                // the new one, so they are not serialized against this rebuild.
-                using (ZyLock.Lock(allusersCollection, "-"))
+                // The lock is taken on a dedicated object, so lookups are serialized against this
+                // rebuild.
+                using (ZyLock.Lock(syncRoot, "-"))
                 {
                     allusersCollection = value;
                     userdnmap.Clear();
@@ -161,7 +166,7 @@ namespace Brivevan.Cs.Mod.Operator
             callcenterusers = new List<CallCenterUser>();
             try
             {
-                using (ZyLock.Lock(allusersCollection, "-"))
+                using (ZyLock.Lock(syncRoot, "-"))
                 {
                     List<int> indexes;
                     // A null userid makes TryGetValue throw; the catch logs it and the method
@@ -194,7 +199,7 @@ namespace Brivevan.Cs.Mod.Operator
         {
             try
             {
-                using (ZyLock.Lock(allusersCollection, "-"))
+                using (ZyLock.Lock(syncRoot, "-"))
                 {
                     int index;
                     if (userpbxmap.TryGetValue(userid, out index))
@@ -222,7 +227,7 @@ namespace Brivevan.Cs.Mod.Operator
         {
             try
             {
-                using (ZyLock.Lock(allusersCollection, "-"))
+                using (ZyLock.Lock(syncRoot, "-"))
                 {
                     int index;
                     // A null dn throws on ToLower; the exception is logged and Empty is returned
@@ -251,7 +256,7 @@ namespace Brivevan.Cs.Mod.Operator
         {
             try
             {
-                using (ZyLock.Lock(allusersCollection, "-"))
+                using (ZyLock.Lock(syncRoot, "-"))
                 {
                     // Uses the same lower-cased key as SolveFromPhonenumber, so both agree on
                     // whether a number resolves.
@@ -275,7 +280,7 @@ namespace Brivevan.Cs.Mod.Operator
         {
             try
             {
-                using (ZyLock.Lock(allusersCollection, "-"))
+                using (ZyLock.Lock(syncRoot, "-"))
                 {
                     int index;
                     if (userphonemap.TryGetValue(phonenumber.ToLower(), out index))
