@@ -176,7 +176,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Broadworks
                         // block.
                         if (id == callcenteruserprovider.OwnCallCenterUser.UserID)
                         {
-                            ownUser = oUser;
+                            ownUser = GetOperatorUser(id) ?? oUser;
                             Log.LogOkTopLevel("Broadworks/EventProvider", "Own user configured (" + id + ")");
                         }
                         oUser.LastEvent = EventType.UserSubscribe;
@@ -244,6 +244,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Broadworks
                                 {
                                     if (!(oldState == entry.CallState))
                                     {
+                                        lastCallState = entry.CallState;
                                         // If the own user is already talking, the new terminating
                                         // call is treated as click-to-dial. The current call is
                                         // put on hold first, and the new call is remembered so
@@ -636,14 +637,17 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Broadworks
             if (!provider.IsConnected)
                 return;
 
-            foreach (string id in userids)
+            using (ZyLock.Lock(this, "-"))
             {
-                if (string.IsNullOrEmpty(id)) continue;
+                foreach (string id in userids)
+                {
+                    if (string.IsNullOrEmpty(id)) continue;
 
-                subscriptions.Remove(id);
-                provider.Unsubscribe(typeID, id);
-                inited.Remove(id);
-                operatorUserMap.Remove(id);
+                    subscriptions.Remove(id);
+                    provider.Unsubscribe(typeID, id);
+                    inited.Remove(id);
+                    operatorUserMap.Remove(id);
+                }
             }
         }
 
