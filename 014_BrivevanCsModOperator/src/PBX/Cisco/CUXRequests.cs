@@ -115,7 +115,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
 
         public string CallId1Key
         {
-            get { return (string.IsNullOrEmpty(callId1)) ? string.Empty : "callId" + callId1; }
+            get { return (string.IsNullOrEmpty(callId1)) ? string.Empty : "callId1" + callId1; }
         }
 
         public string CallId2
