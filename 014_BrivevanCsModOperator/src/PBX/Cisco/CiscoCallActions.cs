@@ -41,6 +41,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
                 {
                     Log.LogErrorLowLevel(logId, string.Format("CUXRequest/DialRequest responce status code: {0}. For User: {1}, Destination: {2}, SourceAddress: {3}, TerminalName: {4}", httpWebResponse.StatusCode, rd.User, rd.Destination, rd.SourceAddress, rd.TerminalName), null);
                 }                
+                httpWebResponse.Close();
             }
             catch (Exception ex)
             {
@@ -75,6 +76,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
                 {
                     Log.LogErrorLowLevel(logId, string.Format("CUXRequest/DialUserRequest responce status code: {0}. For User: {1}, Destination: {2}, SourceAddress: {3}, TerminalName: {4}", httpWebResponse.StatusCode, rd.User, rd.Destination, rd.SourceAddress, rd.TerminalName), null);
                 }
+                httpWebResponse.Close();
               
              }
             catch (Exception ex)
@@ -105,6 +107,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
                 {
                     Log.LogErrorLowLevel(logId, string.Format("CUXRequest/HangupRequest responce status code: {0}. For User: {1}, CallId: {2}", httpWebResponse.StatusCode, rd.User, rd.CallId), null);
                 }
+                httpWebResponse.Close();
                               
             }
             catch (Exception ex)
@@ -134,6 +137,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
                 {
                     Log.LogErrorLowLevel(logId, string.Format("CUXRequest/HoldRequest responce status code: {0}. For User: {1}, CallId: {2}", httpWebResponse.StatusCode, rd.User, rd.CallId), null);
                 }
+                httpWebResponse.Close();
 
             }
             catch (Exception ex)
@@ -165,6 +169,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
                 {
                     Log.LogErrorLowLevel(logId, string.Format("CUXRequest/RedirectRequest responce status code: {0}. For User: {1}, Destination: {2}, CallId: {3}", httpWebResponse.StatusCode, rd.User, rd.Destination, rd.CallId), null);
                 }
+                httpWebResponse.Close();
               
             }
             catch (Exception ex)
@@ -196,6 +201,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
                 {
                     Log.LogErrorLowLevel(logId, string.Format("CUXRequest/TransferRequest responce status code: {0}. For User: {1}, CallId1: {2}, CallId2: {3}", httpWebResponse.StatusCode, rd.User, rd.CallId1, rd.CallId2), null);
                 }
+                httpWebResponse.Close();
                               
             }
             catch (Exception ex)
@@ -226,6 +232,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
                 {
                     Log.LogErrorLowLevel(logId, string.Format("CUXRequest/TransferDirectRequest responce status code: {0}. For User: {1}, Destination: {2}, CallId: {3}", httpWebResponse.StatusCode, rd.User, rd.Destination, rd.CallId), null);
                 }
+                httpWebResponse.Close();
 
             }
             catch (Exception ex)
@@ -257,6 +264,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
                 {
                     Log.LogErrorLowLevel(logId, string.Format("CUXRequest/TransferDirectUserRequest responce status code: {0}. For User: {1}, Destination: {2}, CallId: {3}", httpWebResponse.StatusCode, rd.User, rd.Destination, rd.CallId), null);
                 }
+                httpWebResponse.Close();
 
             }
             catch (Exception ex)
@@ -308,6 +316,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
                 {
                     Log.LogErrorLowLevel(logId, string.Format("CUXRequest/AnswerRequest responce status code: {0}. For User: {1}, CallId: {2}", httpWebResponse.StatusCode, rd.User, rd.CallId), null);
                 }
+                httpWebResponse.Close();
                              
             }
             catch (Exception ex)
@@ -338,6 +347,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
                 {
                     Log.LogErrorLowLevel(logId, string.Format("CUXRequest/ResumeRequest responce status code: {0}. For User: {1}, CallId: {2}", httpWebResponse.StatusCode, rd.User, rd.CallId), null);
                 }
+                httpWebResponse.Close();
                
             }
             catch (Exception ex)
@@ -369,6 +379,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
                 {
                     Log.LogErrorLowLevel(logId, string.Format("CUXRequest/DTMFRequest responce status code: {0}. For User: {1}, DTMF: {2}, CallId: {3}", httpWebResponse.StatusCode, rd.User, rd.Dtmf, rd.CallId), null);
                 } 
+                httpWebResponse.Close();
             }
             catch (Exception ex)
             {
@@ -402,6 +413,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
                 {
                     Log.LogErrorLowLevel(logId, string.Format("ForwardSet. CUXRequest responce status code: {0}. For User: {1}, Destination: {2}, SourceAddress: {3}", httpWebResponse.StatusCode, rd.User, rd.Destination, rd.SourceAddress), null);
                 } 
+                httpWebResponse.Close();
              }
             catch (Exception ex)
             {
@@ -432,6 +444,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
                 {
                     Log.LogErrorLowLevel(logId, string.Format("CUXRequest/FowardCancelRequest responce status code: {0}. For User: {1}, SourceAddress: {2}", httpWebResponse.StatusCode, rd.User, rd.SourceAddress), null);
                 } 
+                httpWebResponse.Close();
              
             }
             catch (Exception ex)
@@ -463,6 +476,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
                 {
                     Log.LogErrorLowLevel(logId, string.Format("CUXRequest/PermanentFowardSetRequest responce status code: {0}. For User: {1}, Destination: {2}, SourceAddress: {3}", httpWebResponse.StatusCode, rd.User, rd.Destination, rd.SourceAddress), null);
                 }
+                httpWebResponse.Close();
                
             }
             catch (Exception ex)
@@ -492,6 +506,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
                 {
                     Log.LogErrorLowLevel(logId, string.Format("CUXRequest/PermanentFowardCancelRequest responce status code: {0}. For User: {1}, SourceAddress: {2}", httpWebResponse.StatusCode, rd.User, rd.SourceAddress), null);
                 } 
+                httpWebResponse.Close();
              
             }
             catch (Exception ex)
@@ -524,6 +539,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
                 {
                     Log.LogErrorLowLevel(logId, string.Format("CUXRequest/BreakthoughForwardRequest responce status code: {0}. For User: {1}, SourceAddress: {2}", httpWebResponse.StatusCode, rd.User, rd.SourceAddress), null);
                 } 
+                httpWebResponse.Close();
              
             }
             catch (Exception ex)
@@ -556,6 +572,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
                 {
                     Log.LogErrorLowLevel(logId, string.Format("CUXRequest/BreakthoughCancelRequest responce status code: {0}. For User: {1}, SourceAddress: {2}", httpWebResponse.StatusCode, rd.User, rd.SourceAddress), null);
                 }
+                httpWebResponse.Close();
                
             }
             catch (Exception ex)
