@@ -82,17 +82,19 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco {
 
                 // A ciscoPresence event proves the per-user feed works, so any number-feed
                 // fallback for this id is dropped. Any other event came from a number subscription
-                // and is fanned out to every user sharing that number; this indexer throws if the
-                // id has no entry.
+                // and is fanned out to every user sharing that number; a null result for an id
+                // without a number entry is handled for that id alone.
                 if (e?.EventProvider == CiscoEvent.ZyGoEventProvider.CiscoPresence) {
                     if (IsFallback(id)) {
                         UnsubscribeFallBack(id);
                     }
                     HandlePresenceEvent(id, e);
-                } else {
+                } else if (numberUserMap.ContainsKey(id)) {
                     foreach (string u in numberUserMap[id]) {
                         HandlePresenceEvent(u, e);
                     }
+                } else if (e == null) {
+                    HandlePresenceEvent(id, e);
                 }
             }
         }
