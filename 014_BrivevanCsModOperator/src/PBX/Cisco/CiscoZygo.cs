@@ -209,7 +209,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
                         foreach (XElement conn in GetDescendants(eventData.Root, EventInfoMap.Elements.Connection))
                         {
                             // A connection with no termconns element makes GetElement return null,
-                            // and GetTerminal then throws NullReferenceException.
+                            // and GetTerminal then returns the "Unknown" terminal.
                             CiscoTerminal term = GetTerminal(GetElement(conn, EventInfoMap.Elements.Terms));
                             // Only the first terminal seen under a given name is kept. Several
                             // connections without termconn all map to the single "Unknown" entry.
@@ -264,7 +264,7 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
         /// </summary>
         private static CiscoTerminal GetTerminal(XElement conn)
         {
-            XElement tE = conn.Element(EventInfoMap.Element(EventInfoMap.Elements.Term));
+            XElement tE = conn == null ? null : conn.Element(EventInfoMap.Element(EventInfoMap.Elements.Term));
             if( tE == null )
             {
                 return new CiscoTerminal() { Name = "Unknown", State = CiscoTerminal.TerminalState.UNKNOWN };
