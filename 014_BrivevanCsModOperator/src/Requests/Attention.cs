@@ -36,7 +36,7 @@ namespace Brivevan.Cs.Mod.Operator.Requests
 			// Record-Count 2.
 			request.Append("Content-Length: " + contentBuilder.Length.ToString() + "\r\n");
 			request.Append("Message: " + m + "\r\n");
-			request.Append("Sound:" + "\r\n");
+			request.Append("Sound: " + sound + "\r\n");
 			request.Append("Record-Count: " + counter + "\r\n");
 			request.Append("Prompt: " + p + "\r\n");
 			request.Append("\r\n");
