@@ -147,7 +147,9 @@ namespace Brivevan.Cs.Mod.Operator.SoftphoneCenter
 			string phonenumber = ((ListView)sender).FocusedItem.SubItems[phonenumberId].Text;
 
 			PhoneCallEvent ev = new PhoneCallEvent(phonenumber);
-			phoneCall(sender, ev);
+			EventHandler handler = phoneCall;
+			if (handler != null)
+				handler(sender, ev);
 		}
 
 		private void listViewCallHistory_ItemMouseHover(object sender, ListViewItemMouseHoverEventArgs e)
