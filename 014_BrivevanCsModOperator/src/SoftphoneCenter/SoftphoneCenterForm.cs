@@ -54,7 +54,7 @@ namespace Brivevan.Cs.Mod.Operator.SoftphoneCenter
 		{
 			base.InInitializeComponent = true;
 			this.InitializeComponent();
-			base.InInitializeComponent = true;
+			base.InInitializeComponent = false;
 			base.AggressiveOnActivated = true;
 			
 			if (inUse)
