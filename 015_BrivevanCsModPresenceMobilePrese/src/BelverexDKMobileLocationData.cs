@@ -119,19 +119,22 @@ namespace Brivevan.Cs.Mod.Presence.MobilePresence
         }
 
         /// <summary>
-        /// LocationCordinateData has no Equals override, so the coordinates are compared by
-        /// reference.
+        /// LocationCordinateData has no Equals override, so the coordinates are compared field
+        /// by field.
         /// </summary>
         public override bool Equals(object obj)
         {
             return obj is BelverexDKMobileLocationData &&
                 this.active.Equals((obj as BelverexDKMobileLocationData).active) &&
-                this.locationCordinates.Equals((obj as BelverexDKMobileLocationData).locationCordinates);
+                this.locationCordinates.Latitude == (obj as BelverexDKMobileLocationData).locationCordinates.Latitude &&
+                this.locationCordinates.Longitude == (obj as BelverexDKMobileLocationData).locationCordinates.Longitude &&
+                this.locationCordinates.RadiusInMeters == (obj as BelverexDKMobileLocationData).locationCordinates.RadiusInMeters;
         }
 
         public override int GetHashCode()
         {
-            return this.active.GetHashCode() & this.locationCordinates.GetHashCode();
+            return this.active.GetHashCode() ^ (this.locationCordinates.Latitude ?? "").GetHashCode() ^
+                (this.locationCordinates.Longitude ?? "").GetHashCode() ^ this.locationCordinates.RadiusInMeters;
         }
 
         /// <summary>
