@@ -483,9 +483,8 @@ namespace Brivevan.Cs.Lib.Data.Sql.SqlDataStorage
             {
                 sha1 = ItemPool<SHA1CryptoServiceProvider>.FromPool();
                 var hash = sha1.ComputeHash(bytes);
-                // Decodes the raw 20 SHA-1 bytes as UTF-8, so invalid sequences are replaced and
-                // different digests can map to the same string.
-                return Encoding.UTF8.GetString(hash);
+                // Encodes the raw 20 SHA-1 bytes as Base64, so each digest maps to a distinct string.
+                return Convert.ToBase64String(hash);
             }
             finally
             {
