@@ -140,5 +140,17 @@ namespace Zydesk.Tests
                 server.Stop();
             }
         }
+
+        [Fact]
+        public void RenlaRaRepeatedPresenceIsNoChangeAndKeepsTheOtherSources()
+        {
+            var data = new RenlaRaData("4512345678");
+            DateTime t = DateTime.UtcNow;
+            data.AddPresence(new Presence(PresentType.UserState, PresenceState.Away, t));
+            data.AddPresence(new Presence(PresentType.PhoneState, PresenceState.Busy, t));
+
+            Assert.False(data.AddPresence(new Presence(PresentType.UserState, PresenceState.Away, t)));
+            Assert.Equal(AggregateState.Busy, data.AggregatePresence.State);
+        }
     }
 }

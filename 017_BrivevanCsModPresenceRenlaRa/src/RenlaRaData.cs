@@ -134,7 +134,7 @@ namespace Brivevan.Cs.Mod.Presence.RenlaRa
                     index = presences.IndexOf(tempPresence);
                 }
 
-                if (index >-1)
+                if (tempPresence.Type.Equals(presence.Type))
                 {
                     // Each presence state maps to a rank where lower means more engaged (0 busy, 1
                     // DND, 2 away, 3 idle, 4 offline). The smallest rank wins, so a stored Away
@@ -459,15 +459,8 @@ namespace Brivevan.Cs.Mod.Presence.RenlaRa
 
             public override bool Equals(object obj)
             {
-                if ((!(obj is CFU)) || Enabled.Equals((obj as CFU).Enabled))
-                {
-                    if ((RedirectNumber != null) || ((obj as CFU).RedirectNumber != null))
-                    {
-                        return !RedirectNumber.Equals((obj as CFU).RedirectNumber);
-                    }
-                    return false;
-                }
-                return true;
+                CFU other = obj as CFU;
+                return (other != null) && Enabled.Equals(other.Enabled) && string.Equals(RedirectNumber, other.RedirectNumber);
             }
 
             public override int GetHashCode()
@@ -511,15 +504,8 @@ namespace Brivevan.Cs.Mod.Presence.RenlaRa
 
             public override bool Equals(object obj)
             {
-                if ((!(obj is CFB)) || Enabled.Equals((obj as CFB).Enabled))
-                {
-                    if ((RedirectNumber != null) || ((obj as CFB).RedirectNumber != null))
-                    {
-                        return !RedirectNumber.Equals((obj as CFB).RedirectNumber);
-                    }
-                    return false;
-                }
-                return true;
+                CFB other = obj as CFB;
+                return (other != null) && Enabled.Equals(other.Enabled) && string.Equals(RedirectNumber, other.RedirectNumber);
             }
 
             public override int GetHashCode()
@@ -561,15 +547,8 @@ namespace Brivevan.Cs.Mod.Presence.RenlaRa
 
             public override bool Equals(object obj)
             {
-                if ((!(obj is CFNRC)) || Enabled.Equals((obj as CFNRC).Enabled))
-                {
-                    if ((RedirectNumber != null) || ((obj as CFNRC).RedirectNumber != null))
-                    {
-                        return !RedirectNumber.Equals((obj as CFNRC).RedirectNumber);
-                    }
-                    return false;
-                }
-                return true;
+                CFNRC other = obj as CFNRC;
+                return (other != null) && Enabled.Equals(other.Enabled) && string.Equals(RedirectNumber, other.RedirectNumber);
             }
 
             public override int GetHashCode()
@@ -613,15 +592,8 @@ namespace Brivevan.Cs.Mod.Presence.RenlaRa
 
             public override bool Equals(object obj)
             {
-                if ((!(obj is CFNA)) || Enabled.Equals((obj as CFNA).Enabled))
-                {
-                    if ((RedirectNumber != null) || ((obj as CFNA).RedirectNumber != null))
-                    {
-                        return !RedirectNumber.Equals((obj as CFNA).RedirectNumber);
-                    }
-                    return false;
-                }
-                return true;
+                CFNA other = obj as CFNA;
+                return (other != null) && Enabled.Equals(other.Enabled) && string.Equals(RedirectNumber, other.RedirectNumber);
             }
 
             public override int GetHashCode()
@@ -685,7 +657,7 @@ namespace Brivevan.Cs.Mod.Presence.RenlaRa
         {
         }
 
-        public AbsenceStateData(bool active,string reason,DateTime timestamp) : this(active,reason,null,null,DateTime.UtcNow)
+        public AbsenceStateData(bool active,string reason,DateTime timestamp) : this(active,reason,null,null,timestamp)
         {
         }
 
@@ -812,7 +784,7 @@ namespace Brivevan.Cs.Mod.Presence.RenlaRa
 
         public override bool Equals(object obj)
         {
-            return ((obj is LocationData) && (roamingStateData != null) && !roamingStateData.Equals((obj as LocationData).roamingStateData) && (coordinateData != null) && !coordinateData.Equals((obj as LocationData).coordinateData));
+            return ((obj is LocationData) && (roamingStateData != null) && roamingStateData.Equals((obj as LocationData).roamingStateData) && (coordinateData != null) && coordinateData.Equals((obj as LocationData).coordinateData));
         }
 
         public override int GetHashCode()
