@@ -69,8 +69,8 @@ namespace Brivevan.Cs.Mod.SwitchChat {
                 // cleared.
                 MainGrid.Background = (System.Windows.Media.SolidColorBrush)this.FindResource("ActiveBackgroundColor");
                 DefaultNoChat.Visibility = Visibility.Collapsed;
-                // CompanyText is only written on a match, so a match with neither company nor
-                // title keeps the previous chat's text.
+                // CompanyText is cleared first and only filled on a match with company or title.
+                CompanyText.Text = "";
                 if (info != null && info.FoundMatch) {
                     if (info.HasName)
                         DisplayNameText.Text = info.Name + " (" + Channel.Extension.Replace("sip:", "") + ")";
