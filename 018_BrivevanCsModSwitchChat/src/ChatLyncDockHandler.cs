@@ -187,12 +187,15 @@ namespace Brivevan.Cs.Mod.SwitchChat
                     int rmv = -100;
                     string id = "";
                     // The removed conversation is looked up in the manager's current collection.
-                    // If it is no longer there, the id stays empty, nothing is removed from the
-                    // map, and subscribers receive an empty id.
+                    // If it is no longer there, the id is taken from the conversation map instead.
                     rmv = ((ConversationManager)sender).Conversations.IndexOf(e.Conversation);
                     if (rmv != -100 && rmv != -1)
                     {
                         id = ((ConversationManager)sender).Conversations[rmv].Properties[ConversationProperty.Id].ToString();
+                    }
+                    if (id == "")
+                    {
+                        id = myNewConversation.FirstOrDefault(kv => kv.Value == e.Conversation).Key ?? "";
                     }
                     if (id != "")
                     {
@@ -306,9 +309,9 @@ namespace Brivevan.Cs.Mod.SwitchChat
         
         void InitLync()
         {
-            // Each successful call to InitLync runs InitLyncEvents again, which adds the manager
-            // and client handlers again. It also replaces the conversation map, so conversation
-            // ids tracked before the reconnect are no longer known.
+            // Each successful call to InitLync runs InitLyncEvents again, which attaches the
+            // manager and client handlers once. The conversation map is kept, so conversation
+            // ids tracked before the reconnect stay known.
             if (GetLyncClient())
             {
                 InitLyncEvents();
@@ -389,11 +392,15 @@ namespace Brivevan.Cs.Mod.SwitchChat
         private void InitLyncEvents()
         {
             Log.LogOkLowLevel("ChatLyncDocHandler", $"InitLyncEvents. creating myNewConversation");
-            // A fresh map is created here on every successful connect. Ids from an earlier client
-            // session are dropped, and DockWindowPanelHandle, InsertMessage and EndChat will
-            // report them as not found.
-            myNewConversation = new Dictionary<string, Conversation>();
+            // A map is created here only if none exists yet. Ids from an earlier client session
+            // stay known to DockWindowPanelHandle, InsertMessage and EndChat.
+            if (myNewConversation == null)
+                myNewConversation = new Dictionary<string, Conversation>();
             myAutomation = LyncClient.GetAutomation();
+            myLyncClient.ConversationManager.ConversationAdded -= ConversationManager_ConversationAdded;
+            myLyncClient.ConversationManager.ConversationRemoved -= ConversationManager_ConversationRemoved;
+            myLyncClient.ClientDisconnected -= myLyncClient_ClientDisconnected;
+            myLyncClient.StateChanged -= myLyncClient_StateChanged;
             myLyncClient.ConversationManager.ConversationAdded += ConversationManager_ConversationAdded;
             myLyncClient.ConversationManager.ConversationRemoved += ConversationManager_ConversationRemoved;
             myLyncClient.ClientDisconnected += myLyncClient_ClientDisconnected;
