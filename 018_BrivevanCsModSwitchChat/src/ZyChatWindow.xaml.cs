@@ -89,11 +89,11 @@ namespace Brivevan.Cs.Mod.SwitchChat
             // again.
             chatClosed = false;
             // Removing before adding keeps repeated calls from attaching handlers twice.
-            // OwnChatStateChanged has no matching removal here.
             chatUserProxy.ChatUserHandler.MessageReceived -= chatUserHandler_MessageReceived;
             chatUserProxy.ChatUserHandler.ChatInvite -= chatUserHandler_ChatInvite;
             chatUserProxy.ChatUserHandler.ParticipantChanged -= ChatUserHandler_ParticipantChanged;
             chatUserProxy.ChatUserHandler.ChatClosed -= ChatUserHandler_ChatClosed;
+            chatUserProxy.ChatUserHandler.OwnChatStateChanged -= ChatUserHandler_OwnChatStateChanged;
 
             chatUserProxy.ChatUserHandler.MessageReceived += chatUserHandler_MessageReceived;
             chatUserProxy.ChatUserHandler.ChatInvite += chatUserHandler_ChatInvite;
@@ -135,6 +135,7 @@ namespace Brivevan.Cs.Mod.SwitchChat
             chatUserProxy.ChatUserHandler.ChatInvite -= chatUserHandler_ChatInvite;
             chatUserProxy.ChatUserHandler.ParticipantChanged -= ChatUserHandler_ParticipantChanged;
             chatUserProxy.ChatUserHandler.ChatClosed -= ChatUserHandler_ChatClosed;
+            chatUserProxy.ChatUserHandler.OwnChatStateChanged -= ChatUserHandler_OwnChatStateChanged;
 
             chatUserProxy.ConnectionChanged -= chatUserProxy_ConnectionChanged;
 
