@@ -89,9 +89,9 @@ namespace Brivevan.Cs.Lib.Controller
             try
             {
                 // get a reference to the assembly
-                if (!file.StartsWith(Environment.CurrentDirectory))
+                if (!System.IO.Path.IsPathRooted(file) && !file.StartsWith(Environment.CurrentDirectory))
                 {
-                    // A path not starting with the current directory is treated as relative to it.
+                    // A relative path not starting with the current directory is treated as relative to it.
                     // For example, "a.dll" becomes "<current directory>\a.dll".
                     file = String.Format("{0}\\{1}", Environment.CurrentDirectory, file);
                 }
