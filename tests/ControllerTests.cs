@@ -182,5 +182,25 @@ namespace Zydesk.Tests
             Assert.Contains("Removed component " + typeof(cMissing).FullName + " is required by " + typeof(cNeedsMissing).FullName, msg);
             Assert.Contains("Component not initialized " + typeof(cC).FullName, msg);
         }
+
+        public class cAsyncFails : Component_i<C>
+        {
+            protected override void Init(out C data) { data = new C(); ExecuteAsync(() => { throw new InvalidOperationException("read failed"); }); }
+        }
+        public class cNeedsAsync : Component_ii<E>
+        {
+            public cNeedsAsync() { _RequireComponent_i<C, cAsyncFails>(); }
+            protected override void Init(out E data) { GetArgument<C>(); data = new E(); }
+        }
+
+        [Fact]
+        public void AsyncWorkThatThrowsStillLetsDependantsLoad()
+        {
+            var controller = new Controller();
+            controller.AddComponent(new cAsyncFails());
+            controller.AddComponent(new cNeedsAsync());
+            Load(controller);
+            Assert.True(controller.AllInitialized);
+        }
     }
 }

@@ -91,9 +91,14 @@ namespace Brivevan.Cs.Lib.Controller
         void worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             AsynHandler func = e.Argument as AsynHandler;
-            func();
-
-            semaphore.Release(1);
+            try
+            {
+                func();
+            }
+            finally
+            {
+                semaphore.Release(1);
+            }
         }
 
         void worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
