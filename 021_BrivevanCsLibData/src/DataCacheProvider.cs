@@ -76,6 +76,7 @@ namespace Brivevan.Cs.Lib.Data {
         for (int i = 0; i < usrids.Length; i++) {
           // Keys already in the map, even with only a default placeholder, are skipped. Duplicates
           // within the list are removed by the worker.
+          using (ZyLock.Lock(datamap, "-"))
           if (!datamap.ContainsKey(usrids[i])) {
             subscriptionlist.Add(usrids[i]);
             sleeping = true;
@@ -158,7 +159,14 @@ namespace Brivevan.Cs.Lib.Data {
           }
         }
         // Get user info
-        var users = Read(userlist.ToArray());
+        KeyValuePair<TKey, TData>[] users;
+        try {
+          users = Read(userlist.ToArray());
+        } catch {
+          using (ZyLock.Lock(datamap, "-"))
+            foreach (TKey key in userlist) datamap.Remove(key);
+          throw;
+        }
         using (ZyLock.Lock(datamap, "-")) {
           for (int i = 0; i < users.Length; i++) {
             KeyValuePair<TKey, TData> keyvalue = users[i];
@@ -180,7 +188,7 @@ namespace Brivevan.Cs.Lib.Data {
       // delay. DataUpdate is raised only once the list has drained.
       if (subscriptionlist.Count > 0)
         SetNextActivation(1);
-      else
+      else if (e.Error == null)
         if (DataUpdate != null) DataUpdate(this, new EventArgs());
     }
 
