@@ -32,6 +32,12 @@ namespace Brivevan.Cs.Lib.Data
 
 		private void timer_Elapsed(object sender, ElapsedEventArgs e)
 		{
+			if (currentTriggerDateTime != null && currentTriggerDateTime.Value > DateTime.UtcNow)
+			{
+				Activate();
+				return;
+			}
+
 			if (triggerDateTimes.Count > 0)
 			{
 				currentTriggerDateTime = triggerDateTimes.First();
@@ -74,7 +80,7 @@ namespace Brivevan.Cs.Lib.Data
 				}
 				else
 				{
-					if (!triggerDateTimes.Contains(newTriggerDateTime))
+					if (!triggerDateTimes.Contains(newTriggerDateTime) && !newTriggerDateTime.Equals(currentTriggerDateTime.Value))
 					{
 						triggerDateTimes.Add(newTriggerDateTime);
 						triggerDateTimes.Sort();
@@ -128,7 +134,7 @@ namespace Brivevan.Cs.Lib.Data
 				// The points are compared with UtcNow, so they must be given in UTC; a time
 				// already past fires after 1 ms.
 				double interval = (currentTriggerDateTime - now).Value.TotalMilliseconds;
-				timer.Interval = interval > 0 ? interval : 1;
+				timer.Interval = interval > 0 ? Math.Min(interval, int.MaxValue) : 1;
 				timer.Start();
 			}
 		}
@@ -147,6 +153,11 @@ namespace Brivevan.Cs.Lib.Data
 					currentTriggerDateTime = triggerDateTimes.First();
 					triggerDateTimes.RemoveAt(0);
 					Activate();
+				}
+				else
+				{
+					timer.Stop();
+					currentTriggerDateTime = null;
 				}
 			}
 			else
