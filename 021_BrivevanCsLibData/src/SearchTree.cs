@@ -231,6 +231,12 @@ namespace Brivevan.Cs.Lib.Data {
                         // An inline ":<digits>[e]" sets field and exact flag for the following
                         // term; the field resets to 0 after each term, but the flag carries on.
                         if (queue.Peek().Equals(':')) {
+                            string pending = sb.ToString().Trim();
+                            if (!string.IsNullOrEmpty(pending)) {
+                                yield return new Or(pending, lastidentifier, lastflag);
+                                sb.Length = 0;
+                                lastidentifier = ToEnum<TIdentifier>(0);
+                            }
                             queue.Dequeue();
                             if (queue.Count > 0) {
                                 lastidentifier = ReadIdentifer(queue);
