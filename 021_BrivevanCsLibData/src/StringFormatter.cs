@@ -479,6 +479,8 @@ namespace Brivevan.Cs.Lib.Data
             }
             string IFormatFunc.Handle(string input)
             {
+                if (needle.Length == 0)
+                    return input;
                 var index = input.IndexOf(needle);
                 while (index > -1)
                 {
