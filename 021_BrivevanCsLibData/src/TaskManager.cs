@@ -32,8 +32,8 @@ namespace Brivevan.Cs.Lib.Data {
 				}
 				else {
 					// Disabling blocks the caller, polling every 250 ms until the running task
-					// finishes.
-					while ( isRunning ) {
+					// finishes, unless the caller is the thread running that task.
+					while ( isRunning && runningThreadId != System.Threading.Thread.CurrentThread.ManagedThreadId ) {
 						System.Threading.Thread.Sleep( 250 );
 					}
 				}
@@ -41,6 +41,7 @@ namespace Brivevan.Cs.Lib.Data {
 		}
 
 		private bool isRunning = false;
+		private int runningThreadId;
 
 		public IEnumerable<Task> TaskList {
 			get {
@@ -156,6 +157,7 @@ namespace Brivevan.Cs.Lib.Data {
 			if ( tasklist.Count == 0 || isRunning || !enabled ) {
 				return;
 			}
+			runningThreadId = System.Threading.Thread.CurrentThread.ManagedThreadId;
 			isRunning = true;
 
 			Task task = null;
@@ -165,8 +167,8 @@ namespace Brivevan.Cs.Lib.Data {
 				// afterwards.
 				tasklist.RemoveAt( 0 );
 			}
-			OnTaskRemoved( new TaskEventArgs( task ) );
 			try {
+				OnTaskRemoved( new TaskEventArgs( task ) );
 				OnBeforeTaskRun( new TaskEventArgs( task ) );
 				if ( task.Run() ) {
 					task.OnTaskRan( new EventArgs() );
