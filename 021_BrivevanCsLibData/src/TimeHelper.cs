@@ -37,9 +37,9 @@ namespace Brivevan.Cs.Lib.Data {
 			return System.Globalization.CultureInfo.CurrentCulture;
 		}
 		public static bool UseAMPM() {
-			// Treated as 12-hour time when the short time pattern contains "hh"; a pattern using a
-			// single "h" does not count.
-			return System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern.Contains( "hh" );
+			// Treated as 12-hour time when the short time pattern contains "h" or "hh" outside a
+			// quoted literal, such as the 'h' of "HH 'h' mm".
+			return System.Text.RegularExpressions.Regex.Replace( System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern, "'[^']*'", "" ).Contains( "h" );
 		}
 
 		public static string getDayShort(DateTime dt)
