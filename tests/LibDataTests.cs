@@ -95,5 +95,18 @@ namespace Zydesk.Tests
             Assert.True(done.WaitOne(5000));
             Assert.Equal(4, seenBySequential);
         }
+
+        [Fact]
+        public void XmlStringConstructorSplitsMultiByteAndSelfClosingMessages()
+        {
+            var xml = new XMLStringConstructor(System.Text.Encoding.UTF8);
+            byte[] data = System.Text.Encoding.UTF8.GetBytes("<a>\u00e6\u00f8\u00e5</a>\n<b/>\n<c>x</c>");
+            xml.Append(data, 0, data.Length);
+            var read = System.Threading.Tasks.Task.Run(() => new[] { xml.Read(), xml.Read(), xml.Read() });
+            bool done = read.Wait(5000);
+            xml.Dispose();
+            Assert.True(done);
+            Assert.Equal(new[] { "<a>\u00e6\u00f8\u00e5</a>", "<b/>", "<c>x</c>" }, read.Result);
+        }
     }
 }

@@ -7,6 +7,8 @@ namespace Brivevan.Cs.Lib.Data {
 	/// </summary>
 	public class XMLStringConstructor : StringConstructor {
 
+		private static readonly char[] NameDelimiters = { '>', '/', ' ', '\t', '\r', '\n' };
+
 		public XMLStringConstructor(Encoding encoding) : base(encoding) { }
 
 		public string Read() {
@@ -49,8 +51,8 @@ namespace Brivevan.Cs.Lib.Data {
 				if ( contentStartIndex == -1 ) {
 					return null;
 				}
-				// The name ends at the first ">" or space, so attributes are not part of it.
-				int contentEndIndex = currentData.IndexOfAny( new char[] { '>', ' ' }, contentStartIndex );
+				// The name ends at the first ">", "/" or whitespace, so attributes are not part of it.
+				int contentEndIndex = currentData.IndexOfAny( NameDelimiters, contentStartIndex );
 				if ( contentEndIndex == -1 ) {
 					return null;
 				}
@@ -58,14 +60,39 @@ namespace Brivevan.Cs.Lib.Data {
 				if ( name == "" ) {
 					return null;
 				}
-				int endIndex = currentData.IndexOf( "</" + name, contentStartIndex );
-				if ( endIndex == -1 ) {
-					return null;
+				int endIndex = -1;
+				int depth = 0;
+				int tagIndex = contentStartIndex;
+				while ( endIndex == -1 ) {
+					int tagEndIndex = currentData.IndexOf( '>', tagIndex );
+					if ( tagEndIndex == -1 ) {
+						return null;
+					}
+					bool closing = currentData[tagIndex + 1] == '/';
+					int nameStart = closing ? tagIndex + 2 : tagIndex + 1;
+					int nameEnd = currentData.IndexOfAny( NameDelimiters, nameStart );
+					if ( currentData.Substring( nameStart, nameEnd - nameStart ) == name ) {
+						if ( closing ) {
+							depth--;
+						}
+						else if ( currentData[tagEndIndex - 1] != '/' ) {
+							depth++;
+						}
+					}
+					if ( depth == 0 ) {
+						endIndex = tagEndIndex + 1;
+					}
+					else {
+						tagIndex = currentData.IndexOf( '<', tagEndIndex );
+						if ( tagIndex == -1 ) {
+							return null;
+						}
+					}
 				}
-				// The message runs from the first "<", declaration included, through "</name>";
-				// the closing tag is assumed to have no spaces.
-				string xml = currentData.Substring( startIndex, endIndex + name.Length + "</>".Length - startIndex );
-				Remove( xml.Length );
+				// The message runs from the first "<", declaration included, through the matching
+				// closing tag, or through the root tag itself when it is self-closing.
+				string xml = currentData.Substring( startIndex, endIndex - startIndex );
+				Remove( Encoder.GetByteCount( currentData.Substring( 0, endIndex ) ) );
 				return xml;
 
 			}
