@@ -110,9 +110,12 @@ namespace Brivevan.Cs.Mod.SwitchSocial
         /// </summary>
         void socialtransporter_SocialNotFound(object sender, SocialErrorEventArgs e)
         {
-            var messagebox = new MdiMessageBoxDialog(lang.SocialErrorNotFound, lang.SocialErrorTitle,
-                System.Windows.Forms.MessageBoxButtons.OK);
-            var dialogResult = messagebox.ShowDialog();
+            Dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
+            {
+                var messagebox = new MdiMessageBoxDialog(lang.SocialErrorNotFound, lang.SocialErrorTitle,
+                    System.Windows.Forms.MessageBoxButtons.OK);
+                var dialogResult = messagebox.ShowDialog();
+            }));
         }
      
         void StandardMessage_InsertMessage(object sender, StandardMessageEventArgs e)
@@ -142,9 +145,12 @@ namespace Brivevan.Cs.Mod.SwitchSocial
         {
             // ErrorDesc is the HTTP status description, the exception message, or the status text
             // of the response, depending on where the reply failed.
-            var messagebox = new MdiMessageBoxDialog(lang.SocialReplyError + "\nReason: " + e.ErrorDesc, lang.SocialErrorTitle,
-                System.Windows.Forms.MessageBoxButtons.OK);
-            var dialogResult = messagebox.ShowDialog();
+            Dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
+            {
+                var messagebox = new MdiMessageBoxDialog(lang.SocialReplyError + "\nReason: " + e.ErrorDesc, lang.SocialErrorTitle,
+                    System.Windows.Forms.MessageBoxButtons.OK);
+                var dialogResult = messagebox.ShowDialog();
+            }));
 
         }
 
@@ -163,9 +169,12 @@ namespace Brivevan.Cs.Mod.SwitchSocial
         /// <param name="e">Object that holds the error message</param>
         private void socialtransporter_SocialError(object sender, SocialErrorEventArgs e)
         {
-            MdiMessageBoxDialog messageBox = new MdiMessageBoxDialog(lang.SocialErrorFailedToGetFeed, lang.SocialErrorTitle,
-                System.Windows.Forms.MessageBoxButtons.RetryCancel);
-            var DialogResult = messageBox.ShowDialog();
+            Dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
+            {
+                MdiMessageBoxDialog messageBox = new MdiMessageBoxDialog(lang.SocialErrorFailedToGetFeed, lang.SocialErrorTitle,
+                    System.Windows.Forms.MessageBoxButtons.RetryCancel);
+                var DialogResult = messageBox.ShowDialog();
+            }));
         }
 
         private void SetInformation()
