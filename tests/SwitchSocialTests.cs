@@ -115,5 +115,15 @@ namespace Zydesk.Tests
             Assert.Equal(new[] { "Bye", "Thanks" }, reloaded.Messages);
             Assert.Equal("0-:zydel:-Bye-:zy:-1-:zydel:-Thanks-:zy:-", reloaded.Serialize());
         }
+
+        [Fact]
+        public void ReplyBeforeAnyFetchIsReportedAsReplyError()
+        {
+            var transporter = new SocialTransporter("127.0.0.1", "1");
+            string error = null;
+            transporter.SocialReplyError += (s, e) => error = e.ErrorType;
+            transporter.ReplyFeed("Sure");
+            Assert.Equal("NoFeed", error);
+        }
     }
 }

@@ -116,13 +116,19 @@ namespace Brivevan.Cs.Mod.SwitchSocial
         {
 
             // Requires a successful GetFeed first. lastsocialmediaentity is null before the first
-            // fetch and after any failed one, and then this line throws NullReferenceException on
-            // the caller's thread instead of raising SocialReplyError.
+            // fetch and after any failed one, and then SocialReplyError is raised on the
+            // caller's thread.
+            var lastEntity = lastsocialmediaentity;
+            if (lastEntity == null)
+            {
+                OnSocialReplyError("NoFeed", "No feed has been fetched to reply to");
+                return;
+            }
             var NewSocial = new SocialMediaEntity();
             NewSocial.Message = message;
-            NewSocial.Queuename = lastsocialmediaentity.Queuename;
-            NewSocial.Zytag = lastsocialmediaentity.Zytag;
-            NewSocial.SocialType = lastsocialmediaentity.SocialType;
+            NewSocial.Queuename = lastEntity.Queuename;
+            NewSocial.Zytag = lastEntity.Zytag;
+            NewSocial.SocialType = lastEntity.SocialType;
             ThreadPool.QueueUserWorkItem(WorkerWrapper.PrepareWaitCallBack(ReplyFeed, NewSocial));
         }
 
@@ -311,7 +317,10 @@ namespace Brivevan.Cs.Mod.SwitchSocial
                 string errorDesc = errorResponse != null ? errorResponse.StatusDescription : ex.Message;
                 // Only HTTP 404 is reported as SocialNotFound; every other failure goes to
                 // SocialError.
-                if (errorResponse != null && errorResponse.StatusCode == HttpStatusCode.NotFound)
+                bool notFound = errorResponse != null && errorResponse.StatusCode == HttpStatusCode.NotFound;
+                if (errorResponse != null)
+                    errorResponse.Close();
+                if (notFound)
                     OnSocialNotFound(ex.Status.ToString(), errorDesc);
                 else
                     OnSocialError(ex.Status.ToString(), errorDesc);
