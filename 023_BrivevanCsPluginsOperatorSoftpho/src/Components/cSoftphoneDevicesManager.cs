@@ -164,6 +164,10 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
     /// </summary>
     void cSoftphoneDevicesManager_ApplicationClose(object sender, EventArgs e) {
       Log.LogOkTopLevel("CloseItem", "cSoftphoneDevicesManager_ApplicationClose: ReleaseAllDevices");
+      ZyMonitor.Enter(_devicesEventsQueue);
+      run = false;
+      ZyMonitor.PulseAll(_devicesEventsQueue);
+      ZyMonitor.Exit(_devicesEventsQueue);
       TData.ReleaseAllDevices();
     }
 
