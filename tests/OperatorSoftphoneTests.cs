@@ -312,5 +312,30 @@ namespace Zydesk.Tests
             Assert.True(ready);
             Assert.Empty(Directory.GetFiles(Path.GetDirectoryName(wave.Replace('\\', '/'))));
         }
+
+        [Fact]
+        public void ACallInfoWithACommaAndAWaveWrittenLateAreStillSent()
+        {
+            var texts = new Texts();
+            var recorder = new SoftphoneCallRecorder(new InternalMailClient("http://127.0.0.1:1/", "cn=op", "op@example.org", "Operator"), new BackgroundScheduler(texts), texts);
+            string wave = new Operator("127.0.0.1", "operator", "", ":5060", SoftphoneTransport.UDP).WaveFile;
+            recorder.SetWaveFileLocation(wave);
+
+            recorder.Record("Anna, 4712)");
+            recorder.RecordingStopped("Anna, 4712)");
+            recorder.TerminateRecording("Anna, 4712)");
+            Thread.Sleep(300);
+            File.WriteAllText(wave, "RIFF");   // the stack writes the wave shortly after the stop
+            Form ask = null;
+            for (int i = 0; i < 50 && ask == null; i++, Thread.Sleep(100))
+                ask = Application.OpenForms.OfType<CallRecorderUserMessageForm>().FirstOrDefault();
+            Assert.NotNull(ask);
+
+            bool ready = false;
+            recorder.RecorderFormShownChanged += (s, e) => ready = recorder.ReadyForRecording();
+            ask.Invoke((MethodInvoker)ask.Dispose);
+            for (int i = 0; i < 50 && !ready; i++) Thread.Sleep(100);
+            Assert.Empty(Directory.GetFiles(Path.GetDirectoryName(wave.Replace('\\', '/'))));
+        }
     }
 }

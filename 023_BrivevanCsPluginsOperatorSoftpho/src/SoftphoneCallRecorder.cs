@@ -154,14 +154,14 @@ public class SoftphoneCallRecorder{
     }
 
     private void SendRecording(string recordingInfo) {     
-        // Both early returns leave the part files in place.
+        // The early return leaves the part files in place.
         if (string.IsNullOrEmpty(waveFileDir)) {
             Log.LogErrorLowLevel(logId, "Could not record, name and path for wave file not defined!");
             return;
         }
         if (callRecorderFormShown) {
             Log.LogErrorLowLevel(logId, "CallRecorderUserMessageForm already opened!");
-            return;
+            while (callRecorderFormShown) Thread.Sleep(100);
         }
 
         string recordingNumber = GetNumber(recordingInfo);
@@ -199,7 +199,7 @@ public class SoftphoneCallRecorder{
                     // the operator answered.
                     string timestamp = DateTime.Now.ToString();
                     // ShowDialog blocks this pool thread while the lock is held. The flag makes
-                    // ReadyForRecording false and makes any other SendRecording return early.
+                    // ReadyForRecording false and makes any other SendRecording wait.
                     callRecorderFormShown = true;
                     if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                         string usermessage = frm.UserMessage;
@@ -233,8 +233,8 @@ public class SoftphoneCallRecorder{
     }
 
     public void SaveRecording(string recordingInfo){
-        // Returns without queuing when curFileCnt has no entry under this exact string.
-        if (!curFileCnt.ContainsKey(recordingInfo.ToString()))
+        // Returns without queuing when curFileCnt has no entry for this number.
+        if (!curFileCnt.ContainsKey(GetNumber(recordingInfo)))
         {
             return;
         }
@@ -249,7 +249,7 @@ public class SoftphoneCallRecorder{
 
     public void TerminateRecording(string recordingInfo)
     {
-        if (!curFileCnt.ContainsKey(recordingInfo.ToString()))
+        if (!curFileCnt.ContainsKey(GetNumber(recordingInfo)))
         {
             return;
         }
@@ -267,8 +267,8 @@ public class SoftphoneCallRecorder{
 
     private void waitMove(object recordingInfo)
     {
-        // Allows up to 15 attempts. An attempt that throws sleeps 100 ms first, while an attempt
-        // that finds no file yet retries at once.
+        // Allows up to 15 attempts. An attempt that throws or finds no file yet sleeps 100 ms
+        // before the next one.
         int i = 0;
         while(true){
             if ((++i) > 15){
@@ -290,6 +290,7 @@ public class SoftphoneCallRecorder{
                     curFileCnt[recordingNumber] = lastFileNumber;
                     break;
                 }
+                Thread.Sleep(100);
             }
             catch
             {
