@@ -214,6 +214,7 @@ namespace Brivevan.Cs.Lib.NAudioManager
         }
 
         private bool run;
+        private int playGeneration;
 
         /// <summary>
         /// The interval is in milliseconds between restarts. Nothing starts while audio is already
@@ -246,6 +247,7 @@ namespace Brivevan.Cs.Lib.NAudioManager
         private void Start(object state)
         {
             Log.LogOkLowLevel(logId, string.Format("Start"));
+            int gen;
             // The lock makes checking and setting run one step. A second Start that arrives while
             // a loop runs returns at once.
             using (ZyLock.Lock(this, "DirectSoundPlayer.Start"))
@@ -259,9 +261,10 @@ namespace Brivevan.Cs.Lib.NAudioManager
                     return;
                 }
                 run = true;
+                gen = ++playGeneration;
             }
 
-            while (run)
+            while (run && gen == playGeneration)
             {
                 try
                 {
