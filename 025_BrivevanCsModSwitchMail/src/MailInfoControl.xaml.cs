@@ -86,13 +86,15 @@ namespace Brivevan.Cs.Mod.SwitchMail {
                     else this.DisplayNameText.Text = this.localizedfrom + this.Channel.Extension;
 
                     // Both non-empty gives "North, Lead", one alone shows by itself, and neither
-                    // leaves CompanyText unchanged.
+                    // clears CompanyText.
                     if (!String.IsNullOrEmpty(this.ChannelInformation.Company) && !String.IsNullOrEmpty(this.ChannelInformation.Title))
                         this.CompanyText.Text = this.ChannelInformation.Company + ", " + this.ChannelInformation.Title;
                     else if (!String.IsNullOrEmpty(this.ChannelInformation.Company))
                         this.CompanyText.Text = this.ChannelInformation.Company;
                     else if (!String.IsNullOrEmpty(this.ChannelInformation.Title))
                         this.CompanyText.Text = this.ChannelInformation.Title;
+                    else
+                        this.CompanyText.Text = "";
                 }
                 else {
                     this.DisplayNameText.Text = this.Channel.Extension;
