@@ -733,7 +733,15 @@ namespace Brivevan.Cs.Mod.SwitchMail
 		{
 			try
 			{
-				var addr = new MailAddress(email);
+				var addresses = email.Split(new[] { ';', ',', ' ' }).Where(a => !string.IsNullOrWhiteSpace(a)).ToList();
+				if (addresses.Count == 0)
+				{
+					return false;
+				}
+				foreach (var address in addresses)
+				{
+					var addr = new MailAddress(address.Trim());
+				}
 				return true;
 			}
 			catch
@@ -745,7 +753,7 @@ namespace Brivevan.Cs.Mod.SwitchMail
 		private void SetSendButtonEnabled()
 		{
 			// To must be filled and parse as a MailAddress. Cc and Bcc may be empty, but when
-			// filled they must parse too. Each field's whole text goes to a single MailAddress.
+			// filled they must parse too. Each address in a field, separated by ';', ',' or ' ', must parse.
 			SendingButtonEnabled = 
 				(!string.IsNullOrEmpty(ToTokenEdit.Text) && IsValidEmail(ToTokenEdit.Text)) &&
 				(string.IsNullOrEmpty(CcTokenEdit.Text) || (IsValidEmail(CcTokenEdit.Text))) &&
@@ -1039,7 +1047,7 @@ namespace Brivevan.Cs.Mod.SwitchMail
 
 			foreach (var mimePart in mailtransporter.LastMimeMessage.Attachments.OfType<MimePart>())
 			{
-				var filename = mimePart.FileName;
+				var filename = mimePart.FileName ?? string.Empty;
 				AttachmentBlob newname;
 
 				// Duplicate file names get a counter before the extension so each combo entry is
