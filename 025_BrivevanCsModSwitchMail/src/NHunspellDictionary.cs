@@ -36,7 +36,7 @@ namespace Brivevan.Cs.Mod.SwitchMail
                     foreach (var file in Directory.EnumerateFiles(dictPath, "*", SearchOption.TopDirectoryOnly).Where(s => s.EndsWith(".dic")).ToList())
                     {
                         string file2 = Path.ChangeExtension(file, "aff");
-                        if (File.Exists(Path.Combine(dictPath, file2)))
+                        if (File.Exists(file2))
                         {
                             result.Add(Path.GetFileName(file).Replace(".dic", ""));
                         }
