@@ -16,6 +16,8 @@ namespace Brivevan.Cs.Mod.SwitchMail
         public event EventHandler ShowOriginalMail;
         public event EventHandler AddAttachment;
 
+        private bool syncingFontSize;
+
         public RichTextBoxEditor()
         {
             InitializeComponent();
@@ -38,7 +40,15 @@ namespace Brivevan.Cs.Mod.SwitchMail
 
             // Get Current Font Size
             var currentSize = rtbEditor.Selection.GetPropertyValue(System.Windows.Documents.TextElement.FontSizeProperty);
-            cmbFontSize.Text = currentSize.ToString();
+            syncingFontSize = true;
+            try
+            {
+                cmbFontSize.Text = currentSize.ToString();
+            }
+            finally
+            {
+                syncingFontSize = false;
+            }
         }
 
         private System.Windows.Media.Color colorPicker()
@@ -125,7 +135,8 @@ namespace Brivevan.Cs.Mod.SwitchMail
         private void CmbFontSize_OnSelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // Sets the size for the whole document, not the selection. Typing a value that is not
-            // in the list leaves SelectedItem null, and the double cast then throws.
+            // in the list leaves SelectedItem null, and nothing is applied then.
+            if (syncingFontSize || !(cmbFontSize.SelectedItem is double)) return;
             rtbEditor.Document.FontSize = (double) cmbFontSize.SelectedItem;
         }
     }
