@@ -93,9 +93,8 @@ namespace Brivevan.Cs.Mod.SwitchMail
             this.TextChanged -= OnTokenTextChanged;
 
             var paragraph = this.CaretPosition.Paragraph;
-            // Takes the first run in the paragraph that ends with the matched text, which need not
-            // be the run at the caret.
-            var currentRun = (paragraph.Inlines.FirstOrDefault(inline => { return (inline is Run) && ((Run)inline).Text.EndsWith(inputText); })) as Run;
+            // Takes the run at the caret; the matched text is that run's text before the caret.
+            var currentRun = (paragraph.Inlines.FirstOrDefault(inline => { return inline == this.CaretPosition.Parent && (inline is Run) && ((Run)inline).Text.StartsWith(inputText); })) as Run;
 
             if (currentRun != null)
             {
@@ -106,9 +105,9 @@ namespace Brivevan.Cs.Mod.SwitchMail
                     paragraph.Inlines.Remove(currentRun);
                 else
                 {
-                    // The token is inserted before the whole run, then only the text after the
-                    // first occurrence of the match is kept. For example, with run "hi foo" and
-                    // match "foo", IndexOf gives 3 and 3 + 3 = 6, so the kept text is empty.
+                    // The token is inserted before the whole run, then the text after the match
+                    // (after the caret) is kept behind it. For example, with run "abc xyz" and
+                    // match "abc ", the kept text is "xyz".
                     int indexOfTokenText = currentRun.Text.IndexOf(inputText) + inputText.Length;
 
                     var outputText = currentRun.Text.Substring(indexOfTokenText);
