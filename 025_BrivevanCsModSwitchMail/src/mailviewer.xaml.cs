@@ -37,7 +37,8 @@ namespace Brivevan.Cs.Mod.SwitchMail
                     try
                     {
                         // Open URL in Default Browser
-                        Process.Start(psi);
+                        if (e.Uri.Scheme == Uri.UriSchemeHttp || e.Uri.Scheme == Uri.UriSchemeHttps || e.Uri.Scheme == Uri.UriSchemeMailto)
+                            Process.Start(psi);
                     }
                     catch (System.ComponentModel.Win32Exception ex)
                     {
