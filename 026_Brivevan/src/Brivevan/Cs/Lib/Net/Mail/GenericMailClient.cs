@@ -132,7 +132,8 @@ namespace Brivevan.Cs.Lib.Net.Mail
     public Error CreateMemo(IEnumerable<IMailItem> recipients, IEnumerable<IMailItem> ccrecipients, string subject, string msg)
     {
       var adresses = this.ConstructToString(recipients);
-      Process.Start("mailto:" + adresses + "?subject=" + Uri.EscapeDataString(subject) + "&body=" + Uri.EscapeDataString(msg));
+      var ccadresses = ccrecipients == null ? string.Empty : this.ConstructToString(ccrecipients);
+      Process.Start("mailto:" + adresses + "?cc=" + ccadresses + "&subject=" + Uri.EscapeDataString(subject) + "&body=" + Uri.EscapeDataString(msg));
       return Error.None;
     }
 
