@@ -190,6 +190,11 @@ namespace Brivevan.Cs.Lib.Net.Mail
       {
         this.DocumentOpended.Invoke(this, e);
       }
+
+      if (this.DocumentOpened != null)
+      {
+        this.DocumentOpened.Invoke(this, e);
+      }
     }
 
     /// <summary>
