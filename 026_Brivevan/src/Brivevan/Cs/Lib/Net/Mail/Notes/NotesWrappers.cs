@@ -42,10 +42,10 @@ namespace Brivevan.Cs.Lib.Net.Mail.Notes
     class DateTime : Notes
     {
 
-        public DateTime LSLocalTime
+        public System.DateTime LSLocalTime
         {
-            // The cast back to this wrapper type assumes GetProperty already returns one.
-            get { return (DateTime)this.GetProperty("LSLocalTime"); }
+            // Notes gives LSLocalTime as a date value, not as a handle of this wrapper type.
+            get { return (System.DateTime)this.GetProperty("LSLocalTime"); }
             set { this.SetProperty("LSLocalTime", value); }
         }
         public DateTime(object o) : base(o) { }
