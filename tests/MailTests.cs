@@ -90,5 +90,12 @@ namespace Zydesk.Tests
             var none = new MailClient("me@example.org", "notes error", MailsClients.None).Active;
             Assert.Equal(Error.Code.NoClientDefined, none.CreateAppointment().ErrorCode);
         }
+
+        [Fact]
+        public void WithoutOutlookAnEmptyMemoReportsTheFailure()
+        {
+            var outlook = new MailClient("me@example.org", "notes error", MailsClients.Outlook).Active;
+            Assert.Equal(Error.Code.SendMailFailedStartClient, outlook.CreateMemo().ErrorCode);
+        }
     }
 }

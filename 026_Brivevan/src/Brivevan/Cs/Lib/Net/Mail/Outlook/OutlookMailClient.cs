@@ -263,10 +263,8 @@ namespace Brivevan.Cs.Lib.Net.Mail.Outlook
 
         public Error CreateMemo()
         {
-            // The result of the inner call is discarded, so this overload always returns
-            // Error.None even if Outlook failed.
-            CreateMemo(null);
-            return Error.None;
+            // The result of the inner call is returned, so an Outlook failure reaches the caller.
+            return CreateMemo(null);
         }
 
         public Error CreateMemo(IEnumerable<IMailItem> recipients)
