@@ -6,7 +6,7 @@ namespace Brivevan.Cs.Lib.Net.Mail.Outlook
 
   public class PhoneMessage : IPhoneMessage
   {
-    private List<PhoneReason> phonereasons;
+    private List<PhoneReason> phonereasons = new List<PhoneReason>();
     private string companyname;
     private string phonecaller;
     private string phonenumber;
