@@ -45,5 +45,13 @@ namespace Zydesk.Tests
             Assert.Same(first, second);
             Assert.Equal(2, checkedResults);
         }
+
+        [Fact]
+        public void ANumberUpdatedWithANameHasMetaData()
+        {
+            var info = new CallInformation("4711");
+            info.Update(new[] { "Name=Anna" }, '=');
+            Assert.True(info.HasMetaData);
+        }
     }
 }

@@ -438,6 +438,8 @@ namespace Brivevan.Cs.Mod.ID
 				}
 			}
 			
+			SetHasNumberOnly();
+			
 			// Event
 			OnUpdated(EventArgs.Empty);
 		}
@@ -447,6 +449,9 @@ namespace Brivevan.Cs.Mod.ID
 		/// </summary>
 		public void Update(Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data.ChannelInformation ci)
 		{
+			if (IsEmpty) {
+				throw new Exception("Cannot not update CallInformation.Empty");
+			}
 			matchFound = ci.FoundMatch;
 			city = ci.City;
 			company = ci.Company;
