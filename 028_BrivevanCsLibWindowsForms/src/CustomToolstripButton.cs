@@ -84,6 +84,13 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             // AutoSize stays off so the sizes set by SetDims are kept.
             AutoSize = false;
         }
+        protected override void Dispose(bool disposing)
+        {
+            // A disposed button leaves the shared list so ShowInfo no longer reaches it.
+            if (disposing)
+                buttons.Remove(this);
+            base.Dispose(disposing);
+        }
         protected override void OnMouseUp(MouseEventArgs e)
         {
             state = VisibleState.normal;
