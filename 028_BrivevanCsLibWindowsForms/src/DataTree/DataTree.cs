@@ -1214,8 +1214,8 @@ namespace Brivevan.Cs.Lib.Windows.Forms.DataTree
             // provider through OnCollapse.
             root.Collapse();
 
-            // SelectedNode must not be null here, or reading Name throws.
-            bool selectoldnode = this.SelectedNode.Name == root.Name;
+            // With no node selected, the old node is not reselected on that account.
+            bool selectoldnode = this.SelectedNode != null && this.SelectedNode.Name == root.Name;
 
             if (this.GetTag(root, out var rootTag))
             {
@@ -1417,7 +1417,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms.DataTree
             curnode = this.Nodes[0];
             for (int i = 0; i < this.Nodes.Count; i++)
             {
-                if (this.Nodes[i].Text == this.currentRootNodeName)
+                if (this.Nodes[i].Name == this.currentRootNodeName)
                 {
                     found = true;
                     curnode = this.Nodes[i];
