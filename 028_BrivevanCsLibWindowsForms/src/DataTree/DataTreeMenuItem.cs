@@ -91,8 +91,16 @@ namespace Brivevan.Cs.Lib.Windows.Forms.DataTree
         {
             // Iterates a copy, since closing can change openmenus during the loop.
             foreach (ToolStripMenuItem item in openmenus.ToArray())
-                if (item.Owner != null && item.Owner.ContextMenuStrip != null)
-                    item.Owner.ContextMenuStrip.Close();
+            {
+                // The item sits in a submenu: the whole cascade closes with its topmost drop-down.
+                ToolStripItem top = item;
+                while (top.Owner is ToolStripDropDown && ((ToolStripDropDown)top.Owner).OwnerItem != null)
+                    top = ((ToolStripDropDown)top.Owner).OwnerItem;
+                if (top.Owner is ToolStripDropDown)
+                    ((ToolStripDropDown)top.Owner).Close();
+                else if (top is ToolStripDropDownItem)
+                    ((ToolStripDropDownItem)top).HideDropDown();
+            }
         }
         // create menu item
         public virtual ToolStripItem CreateToolStripItem()
