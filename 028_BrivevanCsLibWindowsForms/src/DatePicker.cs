@@ -36,7 +36,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         private const string logId = "DatePicker";
 
         private int daysSelection = 0;
-        private int vacationSelection = 0;
+        private int vacationSelection = 12;
 
         // datepicker view
         public string[] DayNames = { "So", "Mo", "Tu", "We", "Th", "Fr", "Sa" };
