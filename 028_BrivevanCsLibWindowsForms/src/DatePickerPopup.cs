@@ -52,8 +52,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             this.InitializeComponent();
             datePicker1.DateSelectionChanged += new DatePickerEventHandler(this.datePicker1_DateSelectionChanged);
             this.Paint += new PaintEventHandler(this.FreetimeDatePicker_Paint);
-            // Global mouse hook; it is removed in OnReturn, so closing by other means leaves it
-            // attached.
+            // Global mouse hook; it is removed in OnReturn, when the form closes and on dispose.
             Mouse.MouseDown += new EventHandler(Mouse_MouseDown);
         }
 
@@ -105,8 +104,15 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             OnReturn(DialogResult.Cancel);
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Mouse.MouseDown -= new EventHandler(Mouse_MouseDown);
+            base.OnFormClosed(e);
+        }
+
         protected override void Dispose(bool disposing)
         {
+            Mouse.MouseDown -= new EventHandler(Mouse_MouseDown);
             if (disposing && components != null)
             {
                 components.Dispose();
