@@ -326,5 +326,24 @@ namespace Zydesk.Tests
             }
             return condition();
         }
+
+        /// <summary>
+        /// A row of two nested designers laid out: the second is moved to its place and keeps
+        /// its width, so the row ends at the designer's right edge.
+        /// </summary>
+        [Fact]
+        public void ANestedDesignerMovedToItsPlaceKeepsItsSize()
+        {
+            Designer2D<IDesignable> row = new Designer2D<IDesignable> { Orientation = Orientation.Horizontal };
+            Designer2D<IDesignable> left = new Designer2D<IDesignable> { Enabled = true };
+            Designer2D<IDesignable> right = new Designer2D<IDesignable> { Enabled = true };
+            row.AddDesignable(left);
+            row.AddDesignable(right);
+            row.Size = new Size(200, 100);
+            row.Design();
+
+            Assert.Equal(200, right.Location.X + right.Size.Width);
+            Assert.Equal(100, right.Size.Height);
+        }
     }
 }

@@ -202,21 +202,24 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         public Point Location
         {
             get { return location; }
-            // A move is done as a shift of both edges. AddToRight is checked against the minimum
-            // size, while AddToLeft is not.
+            // A move shifts every child by the same distance and leaves the size as it is.
             set
             {
                 int dx = value.X - location.X;
                 int dy = value.Y - location.Y;
                 if (dx != 0)
                 {
-                    AddToLeft(dx);
-                    AddToRight(dx);
+                    foreach (T item in iDesignables)
+                        item.Location = new Point(item.Location.X + dx, item.Location.Y);
+                    location = new Point(location.X + dx, location.Y);
+                    OnLocationChanged(new EventArgs());
                 }
                 if (dy != 0)
                 {
-                    AddToTop(dy);
-                    AddToBottom(dy);
+                    foreach (T item in iDesignables)
+                        item.Location = new Point(item.Location.X, item.Location.Y + dy);
+                    location = new Point(location.X, location.Y + dy);
+                    OnLocationChanged(new EventArgs());
                 }
             }
         }
@@ -666,8 +669,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
 
         /// <summary>
         /// Moves the near horizontal edge by dx. Only enabled panels anchored Left are moved. Size
-        /// is not changed here, so Location's setter pairs this with AddToRight to shift the whole
-        /// block.
+        /// is not changed here.
         /// </summary>
         public virtual void AddToLeft(int dx)
         {
