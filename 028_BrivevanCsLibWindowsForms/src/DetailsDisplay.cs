@@ -121,6 +121,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
 
 		protected void DetailsDisplay_MouseDown(object sender, MouseEventArgs e)
 		{
+			mouseDown = null;
 			foreach (DetailsDragItem dragItem in dragItems)
 			{
 				if (dragItem.Spans(e.Location))
@@ -278,7 +279,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
 					}
 					break;
 				case Keys.Down:					
-					if (lastSelectedIndex < innerDetails.Count - 1)
+					if (innerDetails != null && lastSelectedIndex < innerDetails.Count - 1)
 					{
 						innerDetails[lastSelectedIndex].SelectPostNode();
 						lastSelectedIndex++;
