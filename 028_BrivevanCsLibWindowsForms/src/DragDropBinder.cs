@@ -88,9 +88,9 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         {
             if (target.InvokeRequired)
             {
-                // The item list is passed by reference, so the marshalled call sees its contents
-                // as they are when it runs.
-                target.BeginInvoke(new SetCollectionDelegate(SetCollection), target, items);
+                // A copy of the item list is passed, so the marshalled call sees its contents
+                // as they were when it was queued.
+                target.BeginInvoke(new SetCollectionDelegate(SetCollection), target, new List<TItem>(items));
                 return;
             }
 
