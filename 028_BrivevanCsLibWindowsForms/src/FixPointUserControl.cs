@@ -144,6 +144,9 @@ namespace Brivevan.Cs.Lib.Windows.Forms
   /// </summary>
   protected virtual void HandleMouseUp(MouseEventArgs e)
   {
+   if (hasMouseDown == false)
+    return;
+
    // In MoveOnMouseUp mode the single move is raised here, before the release event, with the
    // offset from where the drag began.
    if (moveaction == MoveAction.MoveOnMouseUp)
