@@ -208,7 +208,7 @@ public class FullTabControl : System.Windows.Forms.UserControl
         this.Controls.Add(control);
         // Only the first page added is shown at once. The strip is itself a child control, so the
         // count checked here includes it.
-        control.Visible = this.Controls.Count == 1;
+        control.Visible = this.Controls.Count == 2;
         control.Location = new Point(0, this.tabs.Bottom);
         control.Width = this.tabs.Width;
         // The page fills the space under the strip and is anchored so it resizes with this
