@@ -13,6 +13,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
 		GScaleIcon toGrayScale;
 		GScaleIcon invert;
 		GScaleIcon invertToBackColor;
+		Color invertToBackColorKey;
 		private Bitmap bitmap;
 
 		/// <summary>
@@ -276,9 +277,9 @@ namespace Brivevan.Cs.Lib.Windows.Forms
 		/// </summary>
 		public GScaleIcon InvertToBackColor(Color backColor)
 		{
-			// The result is cached once regardless of backColor, so later calls with a different
-			// colour return the first result.
-			if (this.invertToBackColor == null)
+			// The result is cached for the most recent backColor; a different colour computes a
+			// new result.
+			if (this.invertToBackColor == null || this.invertToBackColorKey != backColor)
 			{
 				double multiplier = 1.0d;
 				GScaleIcon grayScale = ToGrayScale();
@@ -312,6 +313,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
 					}
 				}
 				this.invertToBackColor = new GScaleIcon(tempImg);
+				this.invertToBackColorKey = backColor;
 			}
 			return this.invertToBackColor;
 		}
