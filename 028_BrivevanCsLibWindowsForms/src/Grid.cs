@@ -2273,13 +2273,14 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             if (SelectionChanged != null)
             {
                 SelectionChanged(this, e);
-                if (MdiForm.HasOpenContextMenu && SelectedCount == 0)
+                bool enabled = !(MdiForm.HasOpenContextMenu && SelectedCount == 0);
+                if (InvokeRequired)
                 {
-                    ContextMenuStrip.Enabled = false;
+                    BeginInvoke(new Action(() => ContextMenuStrip.Enabled = enabled));
                 }
                 else
                 {
-                    ContextMenuStrip.Enabled = true;
+                    ContextMenuStrip.Enabled = enabled;
                 }
             }
         }
@@ -2874,33 +2875,28 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         }
 
         /// <summary>
-        /// Print height in rows. It is the tallest printable column, minus one row for each column
-        /// that clears its first row, plus one row for each printable primary column.
+        /// Print height in rows. It is the sum of the lines of every enabled printable column,
+        /// less one row for each column that clears its first row, as PaintPage stacks them.
         /// </summary>
         private int getPrintColumnHeight(T data)
         {
             int maxheight = 0;
-            int addforprimary = 0;
             foreach (IGridColumn<T> col in gridColumns)
             {
-                if (col is IPrintable<T>)
+                if (col is IPrintable<T> && col.Enabled)
                 {
-                    if (col.IsPrimary)
-                    {
-                        addforprimary = addforprimary + 1;
-                    }
                     int height = col.ExpandedLength(data);
-                    if (height > maxheight)
-                    {
-                        maxheight = height;
-                    }
                     if (col.ExpandedClearFirstRow)
                     {
-                        maxheight--;
+                        height--;
+                    }
+                    if (height > 0)
+                    {
+                        maxheight = maxheight + height;
                     }
                 }
             }
-            return maxheight + addforprimary;
+            return maxheight;
         }
         /// <summary>
         /// Scales the logo to the given height, keeping its aspect ratio. It is drawn
