@@ -29,6 +29,10 @@ namespace Brivevan.Cs.Lib.Windows.Forms
                 if (bitmaps[width].Count > 0)
                 {
                     result = bitmaps[width].Dequeue();
+                    if (result.bitmap.Height != arg.ClipRectangle.Height)
+                    {
+                        result = new GridPaintCache(new Bitmap(arg.ClipRectangle.Width, arg.ClipRectangle.Height));
+                    }
                 }
                 else
                 {
