@@ -75,9 +75,10 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             // remove event handler from old control
             if (this.control != null)
             {
-                // Unhook the old control so its resizes no longer drive this scroller; the old
-                // control itself stays in Controls.
+                // Unhook the old control so its resizes no longer drive this scroller, and take
+                // it off the container.
                 this.control.Resize -= new EventHandler(control_Resize);
+                this.Controls.Remove(this.control);
             }
             // put new control on container
             this.Controls.Add(control);
