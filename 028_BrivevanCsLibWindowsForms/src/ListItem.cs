@@ -58,11 +58,11 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         /// <returns></returns>
         public override bool Equals(object obj)
         {
-            // Two items are equal when their data is equal, whatever their descriptions; an item
-            // with null data throws here.
+            // Two items are equal when their data is equal, whatever their descriptions; items
+            // with null data are equal to each other.
             ListItem<T> item = obj as ListItem<T>;
             if (item != null)
-                return this.data.Equals(item.data);
+                return object.Equals(this.data, item.data);
             return false;
         }
         /// <summary>
@@ -73,7 +73,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         {
             // Matches Equals by hashing only the data, so items with equal data hash alike in
             // dictionaries and lists.
-            return this.data.GetHashCode();
+            return this.data == null ? 0 : this.data.GetHashCode();
         }
         #endregion
     }
