@@ -550,7 +550,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         }
 
         [System.ComponentModel.Category("SplashScreen")]
-        [System.ComponentModel.DefaultValue(typeof(bool),"False")]
+        [System.ComponentModel.DefaultValue(typeof(bool),"True")]
         public bool UseTransparency
         {
             get{return useTransparency;}
