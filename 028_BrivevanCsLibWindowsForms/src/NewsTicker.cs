@@ -32,7 +32,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         float lastYPos = -1;
 
         // Extra variables used by side scroller:
-        int totalWidth;
+        int totalWidth, nextTotalWidth;
         /// <summary>
         /// A start value that differs from any first reading, so the first tick always counts as
         /// movement.
@@ -81,7 +81,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
                     nextText = value;
 
                 nextTextWidths = new int[nextText.Length];
-                totalWidth = 0;
+                nextTotalWidth = 0;
 
                 // Graphics context for check of string size:
                 Graphics g = Graphics.FromImage(new Bitmap(1, 1));
@@ -106,7 +106,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
 
                     // The sum of all entries is the length of one side scrolling loop, used by
                     // GetXPos.
-                    totalWidth += nextTextWidths[i];
+                    nextTotalWidth += nextTextWidths[i];
                 }
             }
         }
@@ -245,6 +245,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             {
                 text = nextText;
                 textWidths = nextTextWidths;
+                totalWidth = nextTotalWidth;
                 nextText = null;
                 nextTextWidths = null;
 
@@ -284,6 +285,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
                 }
 
                 g.DrawImage(targetBitmap, 0, 0);
+                targetBitmap.Dispose();
             }
             else
                 g.Clear(BackColor);
@@ -330,11 +332,13 @@ namespace Brivevan.Cs.Lib.Windows.Forms
                 DrawUpScrollerText(g, text[nextIndex], yPos + 2 * FontHeight);
             }
 
+            g.Dispose();
             return targetBitmap;
         }
 
         private void DrawUpScrollerText(Graphics g, string text, float yPos)
         {
+            SolidBrush brush = new SolidBrush(Color.FromArgb(alpha, ForeColor));
             if (text == "...")
             {
                 // Centres three 6 px squares, 12 px apart, both across and down the line.
@@ -342,7 +346,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
                 float xCirclePos = (Width - 36) / 2;
 
                 g.FillRectangles(
-                    new SolidBrush(Color.FromArgb(alpha, ForeColor)),
+                    brush,
                     new RectangleF[]{
                     new RectangleF(xCirclePos     , yPos + yCirclePos, 6, 6),
                     new RectangleF(xCirclePos + 12, yPos + yCirclePos, 6, 6),
@@ -351,10 +355,11 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             else
             {
                 g.DrawString(
-                    text, Font, new SolidBrush(Color.FromArgb(alpha, ForeColor)),
+                    text, Font, brush,
                     new RectangleF(0, yPos, expandCollapsBox.Left, FontHeight),
                     sFormat);
             }
+            brush.Dispose();
         }
 
         private Bitmap DrawSideScroller()
@@ -373,6 +378,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             int index = GetFirstIndex(xPos, out offset);
 
             float xEndPos;
+            SolidBrush brush = new SolidBrush(Color.FromArgb(alpha, ForeColor));
             // Keeps drawing entries, wrapping to the start, until the drawn run reaches the right
             // edge.
             do
@@ -382,7 +388,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
                     float yCirclePos = (FontHeight - 6) / 2;
 
                     g.FillRectangles(
-                        new SolidBrush(Color.FromArgb(alpha, ForeColor)),
+                        brush,
                         new RectangleF[]{
                             new RectangleF(xPos + offset     , yCirclePos, 6, 6),
                             new RectangleF(xPos + offset + 12, yCirclePos, 6, 6),
@@ -391,7 +397,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
                 else
                 {
                     g.DrawString(
-                        text[index], Font, new SolidBrush(Color.FromArgb(alpha, ForeColor)), 
+                        text[index], Font, brush, 
                         new RectangleF(xPos + offset, 0, expandCollapsBox.Left - xPos - offset, FontHeight));
                 }
 
@@ -401,6 +407,8 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             }
             while (xEndPos < Width);
 
+            brush.Dispose();
+            g.Dispose();
             return targetBitmap;
         }
         #endregion
@@ -448,6 +456,8 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         /// <returns>the x position while scrolling the news ticker</returns>
         private float GetXPos(bool update)
         {
+            if (totalWidth == 0)
+                return 0;
             if (update)
                 return xPos = ((xPos + 2 * totalWidth - 1) % totalWidth) - totalWidth;
             else
@@ -502,7 +512,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
 
             expanded = true;
             // The icon shown is the action the next click performs, at half opacity.
-            this.expandCollapsBox.Image = collapseImage.SetAlpha(0.5f).Bitmap;
+            this.expandCollapsBox.Image = collapseImage == null ? null : collapseImage.SetAlpha(0.5f).Bitmap;
             Invalidate();
         }
 
@@ -513,7 +523,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
                 Collapse(this, EventArgs.Empty);
 
             expanded = false;
-            this.expandCollapsBox.Image = expandImage.SetAlpha(0.5f).Bitmap;
+            this.expandCollapsBox.Image = expandImage == null ? null : expandImage.SetAlpha(0.5f).Bitmap;
             Invalidate();
         }
 
