@@ -510,16 +510,17 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         public virtual string FormatTooltip()
         {
             string toolTip;
+            string tipText = string.IsNullOrEmpty(tooltip) ? text : tooltip;
 
             // With a shortcut such as "Ctrl+M" and text "Mute", the tooltip becomes "Mute
             // (Ctrl+M)"; an empty shortcut string leaves just the text.
             if (keyShortcut != null && keyShortcut.ToString() != "")
             {
-                toolTip = string.Format("{0} ({1})", text, keyShortcut.ToString());
+                toolTip = string.Format("{0} ({1})", tipText, keyShortcut.ToString());
             }
             else
             {
-                toolTip = text;
+                toolTip = tipText;
             }
             return toolTip;
         }
@@ -586,6 +587,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             btn.Checked = ischecked;
             btn.Click += new EventHandler(ToolStripButton_Click);
             btn.Enabled = isenabled;
+            btn.Visible = isvisible;
             btn.ItemID = itemid;
 
             using (ZyLock.Lock(items, "-"))
@@ -608,6 +610,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             item.CheckedChanged += new EventHandler(ToolStripMenuItem_CheckedChanged);
             item.Click += new EventHandler(ToolStripMenuItem_Click);
             item.Enabled = isenabled;
+            item.Visible = isvisible;
 
             if (keyShortcut != null)
                 item.ShortcutKeyDisplayString = keyShortcut.ToString();
@@ -625,7 +628,9 @@ namespace Brivevan.Cs.Lib.Windows.Forms
 
         private void ToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
         {
-            this.Checked = (sender as ExtendedToolStripMenuItem).Checked;
+            bool itemChecked = (sender as ExtendedToolStripMenuItem).Checked;
+            if (itemChecked != this.Checked)
+                this.Checked = itemChecked;
         }
 
         private void ToolStripMenuItem_Click(object sender, EventArgs e)
