@@ -82,7 +82,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         public bool Active
         {
             get { return active; }
-            set { active = value; }
+            set { active = value; trayicon.Visible = value; }
         }
 
         private Dictionary<string, IconItem> iconmap = new Dictionary<string, IconItem>();
