@@ -21,9 +21,9 @@ namespace Brivevan.Cs.Mod.Smartphone
 
         public void Dial(string user, string number)
         {
-            // User and number are appended without URL encoding, so characters such as '&', '+' or
-            // '#' change the query.
-            string url = gatekeeperBaseUrl + "/dial?user=" + user + "&target=" + number;
+            // User and number are URL-encoded, so characters such as '&', '+' or
+            // '#' stay part of their values.
+            string url = gatekeeperBaseUrl + "/dial?user=" + System.Uri.EscapeDataString(user) + "&target=" + System.Uri.EscapeDataString(number);
             performRequest(url);
         }
 
