@@ -134,6 +134,7 @@ namespace Brivevan.Cs.Mod.Calendar.CalendarDetails
             if (this.InvokeRequired)
             {
                 this.BeginInvoke(new MethodInvoker(ToggleShowAvailableSlots));
+                return;
             }
             else
             {
@@ -166,6 +167,7 @@ namespace Brivevan.Cs.Mod.Calendar.CalendarDetails
             if (this.InvokeRequired)
             {
                 this.BeginInvoke(new MethodInvoker(ToggleShowEarlierAppointments));
+                return;
             }
             else
             {
