@@ -114,7 +114,7 @@ namespace Brivevan.Cs.Mod.Calendar
                     .Arg("limit", 1000)
                     .Arg("offset", 0)
                     .Arg("begin", begin.ToUniversalTime())
-                    .Arg("end", end)                    
+                    .Arg("end", end.ToUniversalTime())                    
                     .ToStatement();
         }
 
