@@ -123,5 +123,16 @@ namespace Zydesk.Tests
             fixture.Handler().Request(new Statement("INSERT INTO usr_absence_forward (usr_id, enabled) VALUES (1, 1)"));
             Assert.Equal(1, provider.CanUseForwarding(1));
         }
+
+        [Fact]
+        public void AnItemFromTheDayBeforeKeepsItsClusterOpenUntilItEnds()
+        {
+            CalendarUser user = CalendarUser.FromUserID(43);
+            user.Set(new[] { Item(1, 9, 38), Item(2, 33, 34), Item(3, 35, 37), Item(4, 36, 37) });
+
+            user.SetRelations(8, 18, date => TimeSpan.Zero, 8);
+
+            Assert.Equal(new[] { "1:1/3", "2:2/3", "3:2/3", "4:3/3" }, user.CalendarItems.Select(i => i.SpanId + ":" + i.GroupNumber + "/" + i.GroupSize));
+        }
     }
 }

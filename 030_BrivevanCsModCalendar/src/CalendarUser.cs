@@ -335,7 +335,7 @@ namespace Brivevan.Cs.Mod.Calendar
                         {
                             lastdate = beginTime.Date;
                             inRelation = RemoveUnseenItems(relatedItems, beginTime);
-                            lastRelationCount = IntializeLateItems(relatedItems, layers);
+                            lastRelationCount += IntializeLateItems(relatedItems, layers);
                         }
 
                         // The item ends before the visible start plus the margin, so it is treated
@@ -439,7 +439,7 @@ namespace Brivevan.Cs.Mod.Calendar
 
         /// <summary>
         /// Gives a column to each related item that has none yet. Returns how many were placed,
-        /// which becomes the new open count instead of being added to it.
+        /// which is added to the open count.
         /// </summary>
         private int IntializeLateItems(List<CalendarItem> relatedItems, List<bool> layers)
         {
@@ -494,16 +494,20 @@ namespace Brivevan.Cs.Mod.Calendar
                     int freelayer = GetFreeLayer(layers);
                     if (freelayer < item.GroupNumber)
                     {
-                        if (item.GroupNumber < layers.Count && item.GroupNumber >= 0)
+                        if (item.GroupNumber <= layers.Count && item.GroupNumber >= 1)
                         {
-                            layers[item.GroupNumber] = false;
+                            layers[item.GroupNumber - 1] = false;
                         }
                         else
                         {
                             Log.LogWarningLowLevel("Calendar", string.Format("ReleaseLayer. CalenderItem GroupNumber = {0} out of layers range = {1}!", item.GroupNumber, layers.Count));
                         }
                         layers[freelayer] = true;
-                        item.GroupNumber = freelayer;
+                        item.GroupNumber = freelayer + 1;
+                    }
+                    else
+                    {
+                        layers[freelayer] = false;
                     }
                 }
             }
