@@ -170,6 +170,11 @@ namespace Brivevan.Cs.Mod.Calendar
         private void keyComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             Verify();
+            EventHandler handler = LegendTypeChanged;
+            if (handler != null)
+            {
+                handler(this, e);
+            }
         }
 
         /// <summary>
