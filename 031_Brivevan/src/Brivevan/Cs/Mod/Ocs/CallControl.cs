@@ -200,13 +200,14 @@ namespace Brivevan.Cs.Mod.Ocs
 
 		/// <summary>
 		/// Every conversation found on hold is resumed, not only the newest one. The AudioVideo
-		/// modality is indexed without a ContainsKey check.
+		/// modality is indexed only after a ContainsKey check; other conversations are skipped.
 		/// </summary>
 		private void RetreiveCall()
 		{
 			List<Conversation> calls = new List<Conversation>(lync.ConversationManager.Conversations);
 			foreach (Conversation c in calls)
 			{
+				if (!IsAudioConversation(c)) continue;
 				Log.LogOkLowLevel(LOGID, string.Format("RetreiveCall, State = {0}", c.Modalities[ModalityTypes.AudioVideo].State));
 				if (c.Modalities[ModalityTypes.AudioVideo].State == ModalityState.OnHold)
 				{
