@@ -220,7 +220,7 @@ namespace Brivevan.Cs.Mod.Ocs
 
         /// <summary>
         /// Unlike the OcsDbUsrs setter, this stores the phone number without lower-casing or
-        /// trimming it, and it takes no lock on the maps.
+        /// trimming it; it takes the same lock on dn_ocsdb_usermap as the setter.
         /// </summary>
         private void AddOcsDbUser(string usr_dn, string sip_url, string ip_phonenumber)
         {
@@ -228,9 +228,12 @@ namespace Brivevan.Cs.Mod.Ocs
 
             OCS.OcsDbUser newOcsdbusr = new OCS.OcsDbUser(usr_dn, sip_url, ip_phonenumber);
 
-            this.dn_ocsdb_usermap[newOcsdbusr.UsrDn] = newOcsdbusr;
-            this.uri_ocsdb_usermap[newOcsdbusr.SipUrl.ToLower()] = newOcsdbusr;
-            this.phone_ocsdb_usermap[newOcsdbusr.IpPhonenumber] = newOcsdbusr;
+            using (ZyLock.Lock(this.dn_ocsdb_usermap, "DataProvider.AddOcsDbUser (dn_ocsdb_usermap)"))
+            {
+                this.dn_ocsdb_usermap[newOcsdbusr.UsrDn] = newOcsdbusr;
+                this.uri_ocsdb_usermap[newOcsdbusr.SipUrl.ToLower()] = newOcsdbusr;
+                this.phone_ocsdb_usermap[newOcsdbusr.IpPhonenumber] = newOcsdbusr;
+            }
         }
 
         private User.User connectionUser = null;
@@ -713,10 +716,9 @@ namespace Brivevan.Cs.Mod.Ocs
                 // matches a uri in the new collection, so only subscriptions missing from both are
                 // unsubscribed.
                 bool found = true; //don't remove me!
-                // The own uri is compared after lower-casing the subscription uri, while myuri
-                // keeps the case it has in the directory entry, so a mixed-case own uri will not
-                // match here.
-                if (usruri == myuri)
+                // The own uri is compared after lower-casing and trimming both the subscription
+                // uri and myuri.
+                if (usruri == myuri.ToLower().Trim())
                 {
                     // The signed-in user's own subscription is kept even when absent from the
                     // favorites, because ocs_OnStatusUpdate relies on it to raise MyStatusChanged.
@@ -729,7 +731,7 @@ namespace Brivevan.Cs.Mod.Ocs
                         string furi = "";
                         if (GetUri(users[i], out furi))
                         {
-                            if (usruri.Equals(furi))
+                            if (usruri.Equals(furi.ToLower().Trim()))
                             {
                                 found = false; //Contained in updated latest collection
                                 break;
@@ -760,6 +762,8 @@ namespace Brivevan.Cs.Mod.Ocs
             if (GetUri(t, out uri))
             {
                 OcsUser result;
+                using (ZyLock.Lock(this.userMap, "DataProvider.Request (userMap)"))
+                {
                 if (userMap.TryGetValue(uri, out result))
                     return result;
                 else
@@ -772,6 +776,7 @@ namespace Brivevan.Cs.Mod.Ocs
                     // does not wait on the presence server; the real state arrives later through
                     // ocs_OnStatusUpdate or ocs_OnSubscriptionAdded.
                     System.Threading.ThreadPool.QueueUserWorkItem(WorkerWrapper.PrepareWaitCallBack(AddSubscription, new SubscribeState(uri, t)));
+                }
                 }
             }
             return OcsUser.Empty;
@@ -806,7 +811,10 @@ namespace Brivevan.Cs.Mod.Ocs
                 if(this.uri_ocsdb_usermap.TryGetValue(subscribedUser.SipUri.ToLower(), out ocsuser))
                 {
                     OcsUser user = new OcsUser(subscribedUser, ocsuser);
-                    userMap[user.SipUri] = user;
+                    using (ZyLock.Lock(this.userMap, "DataProvider.GetSubscriptions (userMap)"))
+                    {
+                        userMap[user.SipUri] = user;
+                    }
                 }
             }
             column.Invalidate();
