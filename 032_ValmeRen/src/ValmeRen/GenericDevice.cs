@@ -166,25 +166,7 @@ namespace ValmeRen
         /// </summary>
         public virtual void SetRinger(bool ringing, string callerId)
         {
-            isRinging = ringing;
-            if (UseInBandRinger())
-            {
-                if (device.IsParameterSupported(GNDeviceParameters.LED_RING))
-                {
-                    Trace.WriteLine(String.Format("To {0}: LED_RING={1}", device.ProductId, ringing));
-                    device.SetParameter(GNDeviceParameters.LED_RING, ringing);
-                }
-            }
-            else if (device.IsParameterSupported(GNDeviceParameters.TEL_RINGER))
-            {
-                Trace.WriteLine(String.Format("To {0}: TEL_RINGER={1}", device.ProductId, ringing));
-                device.SetParameter(GNDeviceParameters.TEL_RINGER, ringing);
-            }
-            else if (device.IsParameterSupported(GNDeviceParameters.LED_RING))
-            {
-                Trace.WriteLine(String.Format("To {0}: LED_RING={1}", device.ProductId, ringing));
-                device.SetParameter(GNDeviceParameters.LED_RING, ringing);
-            }
+            SetRinger(ringing);
             SetCallerId(callerId);
         }
 
