@@ -229,8 +229,8 @@ namespace Brivevan.Cs.Mod.Sametime
         }
 
         /// <summary>
-        /// Add throws on an ID already cached, for example one requested before this list arrived,
-        /// which would end the loop and leave later IDs unadded.
+        /// An ID already cached, for example one requested before this list arrived, keeps its
+        /// existing entry.
         /// </summary>
         void stClient_OnSubscriptions(STClient sender, SubscriptionsEventArgs e)
         {
@@ -238,7 +238,8 @@ namespace Brivevan.Cs.Mod.Sametime
             {
                 foreach (string subscription in e.Subscriptions)
                 {
-                    sametimeUsers.Add(subscription, new SametimeUser(subscription));
+                    if (!sametimeUsers.ContainsKey(subscription))
+                        sametimeUsers.Add(subscription, new SametimeUser(subscription));
                 }
             };
         }
