@@ -175,5 +175,28 @@ namespace Zydesk.Tests
                 throw new TimeoutException();
             }
         }
+
+        [Fact]
+        public void ARejectedResumePushesTheLastStateBack()
+        {
+            LogIn();
+            var atlas = new Atlas(new LangTexts());
+            atlas.OnChannelsChanged = (type, list) => { };
+            atlas.OnAgentsChanged = (type, list) => { };
+            atlas.OnQueuesChanged = (type, list) => { };
+            atlas.OnSpyAgentsChanged = (type, list) => { };
+            var extended = new ExtendedState();
+            var states = new BlockingCollectionOf<State>();
+            extended.OnStateChanged = s => states.Add(s);
+            var manager = new AgentManager(atlas, extended, gk);
+            Write("997", "stream-agent {\"agent\":{\"status\":{\"user_id\":\"u1\",\"logged_in\":true,\"state\":\"Active\",\"work_state\":\"Active\"}}}", false);
+            states.Take(s => s.LoggedIn);
+
+            manager.ResumeHold();
+            ReadRequest(out var id);
+            Write(id, "{\"set\":[{\"result\":{\"error_id\":\"PermissionDenied\"}}]}", true);
+            states.Take(s => s.LoggedIn);
+            Assert.True(extended.PushingLastState);
+        }
     }
 }

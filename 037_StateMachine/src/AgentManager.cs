@@ -536,6 +536,7 @@ namespace StateMachine
                 if (!result.Ok)
                 {
                     AddLog("ResumeHold request failed. Pushing last state", LogType.info);
+                    PushLastState();
                 }
             });
         }
@@ -1128,7 +1129,7 @@ namespace StateMachine
             {
                 AddLog(logMsg, LogType.result, requestId, result);
             });
-            QueueReasonCodesSet(this, new EventArgs());
+            QueueReasonCodesSet?.Invoke(this, new EventArgs());
         }
 
         public void ExtendWrapup(int secs)
