@@ -592,6 +592,13 @@ namespace StateMachine
                             var beforeTransferEvent = new BeforeActionEventArgs("Bridge");
                             BeforeAction?.Invoke(this, beforeTransferEvent);
 
+                            if (beforeTransferEvent.CancelAction)
+                            {
+                                LogOk("TransferAttended request Cancelled. BeforeTransfer Cancel = true");
+                                AgentManager.PushLastState();
+                                return;
+                            }
+
                             LogOk("TransferAttended request");
                             // With one call talking and one on hold, the transfer is sent with an
                             // empty zyTag and AgentManager picks the pair. PendingBridge is always
