@@ -506,10 +506,9 @@ namespace StateMachine
                 ExtendedState.PendingSpyMode = mode;
                 AgentManager.LinkSpy(zytag, mode);
                 DisableAbilities();
-                // Unlike the other actions, this stores DateTime.MinValue rather than the current
-                // time, so the next LinkSpy is checked against that value and not against this
-                // request.
-                this.lastLinkSpyTime = DateTime.MinValue;
+                // Like the other actions, this stores the current time, so the next LinkSpy is
+                // checked against this request.
+                this.lastLinkSpyTime = DateTime.Now;
                 this.PerformedAction?.Invoke(this, new PerformedActionEventArgs("CallbackListen", ""));
             }
             else
@@ -713,6 +712,7 @@ namespace StateMachine
                             }
                             break;
                         default:
+                            cancelled = true;
                             LogOk(string.Format("CallbackRedirect cancelled. Cannot resolve valid destination. Current destination type: {0}", DestinationTarget.Type));
                             break;
                     }
