@@ -141,7 +141,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
             dtmf.Text = "";
 
             // The keypad is enabled or disabled from this event, not at startup.
-            callmanager.SwitchUserTransfersChanged += new SwitchUserEventHandler(callmanager_SwitchUserLinkChanged);
+            callmanager.SwitchUserLinkChanged += new SwitchUserEventHandler(callmanager_SwitchUserLinkChanged);
 
             window.RegisterToolStripItem(dtmf);
 
