@@ -21,7 +21,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
         bool _startAsActive = true;
         private Agent.WorkState _previousWorkMode = Agent.WorkState.away;
         /// <summary>
-        /// Never set to false here, so the first-time branch runs every time the selector closes
+        /// Cleared when the selector first closes, so the first-time branch runs only once
         /// while _startAsActive is true.
         /// </summary>
         bool _firstTime = true;
@@ -67,6 +67,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
         {
             if (_firstTime && _startAsActive)
             {
+                _firstTime = false;
                 _stateMacchine.SetState(Agent.WorkState.available, "");
             }
             else
