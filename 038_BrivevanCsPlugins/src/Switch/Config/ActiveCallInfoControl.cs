@@ -581,12 +581,12 @@ namespace Brivevan.Cs.Plugins.Switch.Config {
             for (int i = 0; i < (category.Count); i++) {
                 //Find enum with the saved token object(s), and add to the corrosponding listbox (add only once)
                 if (typeMap.ContainsKey(category[i]) && !categoryCheckListBox.Items.Contains(itemMap[typeMap[category[i]]])) {
-                    categoryCheckListBox.Items.Add(itemMap[typeMap[category[i]]]);      //Add the object in token list
-                    categoryCheckListBox.SetItemChecked(i, true);                       //Set the object to 'checked' in the token list
+                    int row = categoryCheckListBox.Items.Add(itemMap[typeMap[category[i]]]);      //Add the object in token list
+                    categoryCheckListBox.SetItemChecked(row, true);                       //Set the object to 'checked' in the token list
                     if (temp.Contains(category[i])) {                                   //Required category
                         // Indeterminate marks a required category. GetItemChecked still reports it
                         // as checked, so it is still counted in CheckedItems and saved.
-                        categoryCheckListBox.SetItemCheckState(i, CheckState.Indeterminate);
+                        categoryCheckListBox.SetItemCheckState(row, CheckState.Indeterminate);
                         temp.Remove(category[i]);
                     }
                 }
@@ -594,11 +594,11 @@ namespace Brivevan.Cs.Plugins.Switch.Config {
             // Required categories absent from the saved string are added after the saved ones,
             // checked and marked required.
             for (int i = 0; i < temp.Count; i++) {
-                categoryCheckListBox.Items.Add(itemMap[typeMap[temp[i]]]);
-                // The appended required rows start after the saved category rows, hence the offset
-                // by category.Count.
-                categoryCheckListBox.SetItemChecked((i + category.Count), true);
-                categoryCheckListBox.SetItemCheckState((i + category.Count), CheckState.Indeterminate);
+                int row = categoryCheckListBox.Items.Add(itemMap[typeMap[temp[i]]]);
+                // The appended required rows start after the saved category rows; the row index
+                // returned by Add is used.
+                categoryCheckListBox.SetItemChecked(row, true);
+                categoryCheckListBox.SetItemCheckState(row, CheckState.Indeterminate);
             }
             // Contains compares the same SettingsObject instances taken from itemMap, so
             // categories already added from the saved string are not repeated.
@@ -613,8 +613,8 @@ namespace Brivevan.Cs.Plugins.Switch.Config {
                     // itself is not in the saved category list. It is evaluated only when at least
                     // one saved field is restored.
                     personCategoryNotChosen.Visible = !category.Contains(ActiveCallInfoTypes.person.ToString());
-                    personCheckListBox.Items.Add(itemMap[typeMap[personInfo[i]]]);
-                    personCheckListBox.SetItemChecked(i, true);
+                    int row = personCheckListBox.Items.Add(itemMap[typeMap[personInfo[i]]]);
+                    personCheckListBox.SetItemChecked(row, true);
                 }
             }
             foreach (SettingsObject token in personalTokens) {
@@ -625,8 +625,8 @@ namespace Brivevan.Cs.Plugins.Switch.Config {
             for (int i = 0; i < companyInfo.Count; i++) {
                 if (typeMap.ContainsKey(companyInfo[i]) && !companyCheckListBox.Items.Contains(itemMap[typeMap[companyInfo[i]]])) {
                     companyCategoryNotChosen.Visible = !category.Contains(ActiveCallInfoTypes.company.ToString());
-                    companyCheckListBox.Items.Add(itemMap[typeMap[companyInfo[i]]]);
-                    companyCheckListBox.SetItemChecked(i, true);
+                    int row = companyCheckListBox.Items.Add(itemMap[typeMap[companyInfo[i]]]);
+                    companyCheckListBox.SetItemChecked(row, true);
                 }
             }
             foreach (SettingsObject token in companyTokens) {
@@ -637,8 +637,8 @@ namespace Brivevan.Cs.Plugins.Switch.Config {
             for (int i = 0; i < notesInfo.Count; i++) {
                 if (typeMap.ContainsKey(notesInfo[i]) && !notesCheckListBox.Items.Contains(itemMap[typeMap[notesInfo[i]]])) {
                     notesCategoryNotChosen.Visible = !category.Contains(ActiveCallInfoTypes.notes.ToString());
-                    notesCheckListBox.Items.Add(itemMap[typeMap[notesInfo[i]]]);
-                    notesCheckListBox.SetItemChecked(i, true);
+                    int row = notesCheckListBox.Items.Add(itemMap[typeMap[notesInfo[i]]]);
+                    notesCheckListBox.SetItemChecked(row, true);
                 }
             }
             foreach (SettingsObject token in notesTokens) {
@@ -649,8 +649,8 @@ namespace Brivevan.Cs.Plugins.Switch.Config {
             for (int i = 0; i < queueInfo.Count; i++) {
                 if (typeMap.ContainsKey(queueInfo[i]) && !queueCheckListBox.Items.Contains(itemMap[typeMap[queueInfo[i]]])) {
                     queueCategoryNotChosen.Visible = !category.Contains(ActiveCallInfoTypes.queue.ToString());
-                    queueCheckListBox.Items.Add(itemMap[typeMap[queueInfo[i]]]);
-                    queueCheckListBox.SetItemChecked(i, true);
+                    int row = queueCheckListBox.Items.Add(itemMap[typeMap[queueInfo[i]]]);
+                    queueCheckListBox.SetItemChecked(row, true);
                 }
             }
             foreach (SettingsObject token in queueTokens) {
@@ -661,8 +661,8 @@ namespace Brivevan.Cs.Plugins.Switch.Config {
             for (int i = 0; i < miscInfo.Count; i++) {
                 if (typeMap.ContainsKey(miscInfo[i]) && !miscCheckListBox.Items.Contains(itemMap[typeMap[miscInfo[i]]])) {
                     miscCategoryNotChosen.Visible = !category.Contains(ActiveCallInfoTypes.miscellaneous.ToString());
-                    miscCheckListBox.Items.Add(itemMap[typeMap[miscInfo[i]]]);
-                    miscCheckListBox.SetItemChecked(i, true);
+                    int row = miscCheckListBox.Items.Add(itemMap[typeMap[miscInfo[i]]]);
+                    miscCheckListBox.SetItemChecked(row, true);
                 }
             }
             foreach (SettingsObject token in miscTokens) {
