@@ -98,7 +98,10 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch
             CloseClicked += new EventHandler(CFUBreakThroughForm_CloseClicked);
 
             if (officePhone != null)
+            {
                 this.operatorGenerator.Subscribe(officePhone.Dn, OperatorUserEvent );
+                this.FormClosed += delegate { this.operatorGenerator.Unsubscribe(officePhone.Dn, OperatorUserEvent ); };
+            }
         }
 
         /// <summary>
@@ -235,6 +238,13 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch
                                 else
                                 {
                                     Log.LogWarningMiddleLevel("CFUBreakThrough", "Forward NOT cancelled cancelled by BreakthroughForward (2)");
+                                    callcenter.DisableBreakthroughForward(officePhone.Dn,
+                                        delegate(GateKeeperResult disableResult)
+                                        {
+                                            if (disableResult != GateKeeperResult.Ok)
+                                                Log.LogWarningMiddleLevel("CFUBreakThrough", "Unable to disable Breakthrough");
+                                        }
+                                        );
                                     errmsg = forwardcancelfailed;
                                     SetDialogResult(DialogResult.Cancel);
                                 }
