@@ -74,6 +74,9 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
             langconfig = GetArgument<LanguageConfig>();
             switchconfig = GetArgument<SwitchConfig>();
             phoneActionTagetHandler = GetArgument<PhoneActionTargetHandler>();
+
+            aborttimer.Elapsed += WorkerWrapper.PrepareTimerElapsed(aborttimer_Elapsed);
+            resettimer.Elapsed += WorkerWrapper.PrepareTimerElapsed(resettimer_Elapsed);
         }
 
         private void BeforeStateMachineAction(object sender, StateMachine.StateMachine.BeforeActionEventArgs e)
@@ -168,19 +171,17 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         }
 
         /// <summary>
-        /// Runs on every breakthrough, so each call adds one more Elapsed handler to each shared
-        /// timer. Once a timer is started, a single elapse invokes every handler attached so far.
+        /// Runs on every breakthrough. The Elapsed handlers of the shared timers are attached once
+        /// in Init, so a single elapse invokes each handler once.
         /// </summary>
         private void InitializeBreakThrough()
         {
             // Both timers fire once, after 5000 ms. The abort timer limits how long the lift may
             // take. The reset timer restores the forward if no channel event does so first.
             aborttimer.AutoReset = false;
-            aborttimer.Elapsed += WorkerWrapper.PrepareTimerElapsed(aborttimer_Elapsed);
             aborttimer.Interval = 5000;
 
             resettimer.AutoReset = false;
-            resettimer.Elapsed += WorkerWrapper.PrepareTimerElapsed(resettimer_Elapsed);
             resettimer.Interval = 5000;
 
             waitingForSuccess = false;
@@ -244,6 +245,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 			aborttimer.Stop();
 			resettimer.Stop();
 			ErrorMessage = forwardcancelfailed;
+			HandleCancel();
 		}
 
 		private void resettimer_Elapsed(object sender, ElapsedEventArgs e)
@@ -319,8 +321,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 						if (result.Ok)
 						{
 							// A success arriving after the abort timer elapsed is handled as a
-							// failure. The forward stays lifted until the reset timer or a later
-							// ResetForward restores it.
+							// failure. The forward is then restored at once.
 							if (aborttimer.Enabled)
 							{
 								Log.LogOkMiddleLevel("CFUBreakThrough", "Forward cancelled");
@@ -351,8 +352,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 							else
 							{
 								Log.LogWarningMiddleLevel("CFUBreakThrough", "Forward NOT cancelled, cancelled by BreakthroughForward (2)");
-								ErrorMessage = forwardcancelfailed;
-								HandleCancel();
+								ResetForward(true);
 							}
 						}
 						else
