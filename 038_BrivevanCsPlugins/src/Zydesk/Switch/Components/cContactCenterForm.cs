@@ -2696,6 +2696,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
             if (dtmfshown)
             {
                 dtmfpopup.Hide();
+                dtmfshown = false;
             }
             else
             {
@@ -2714,6 +2715,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
                 // topmost form.
                 dtmfpopup.TopMost = form.TopMost;
                 dtmfpopup.Show();
+                dtmfshown = true;
             }
         }
         #endregion
