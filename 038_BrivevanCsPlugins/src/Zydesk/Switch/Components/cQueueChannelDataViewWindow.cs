@@ -70,6 +70,9 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
             string noteLabelLabel = langconf.EntryString(LanguageIdentifiers.string_note, "Note");
 
             userprovider = this.GetArgument<UserProvider>();
+
+            statemachine.StateChanged += StatemachineStateChanged;
+            statemachine.PropertyChanged += OnPropertyChanged;
         }
 
         /// <summary>
