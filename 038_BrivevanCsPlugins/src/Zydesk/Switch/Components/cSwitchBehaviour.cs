@@ -72,8 +72,8 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
     private string LastChannelZyTag = "";
     /// <summary>
     /// Set by the Restore and Open buttons so that RestoreMainform goes ahead even while an MDI
-    /// form is active. It is never reset here, so after the first click every later restore skips
-    /// the active-form check.
+    /// form is active. RestoreMainform clears it again as soon as it goes ahead, so it applies to
+    /// one restore only.
     /// </summary>
     private bool ignoreactiveform = false;
     /// <summary>
@@ -366,6 +366,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
       // do not steal focus.
       if (ignoreactiveform || !MdiForm.HasActiveForm)
       {
+        ignoreactiveform = false;
         Invoke.Visible(TData, false);
         // With the Contact Center module, the form named "Contact Center Form" is brought forward
         // instead of the main form. If GetMdiForm returns null for that name, the next line
