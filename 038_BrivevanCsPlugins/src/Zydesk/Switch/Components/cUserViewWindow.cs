@@ -270,7 +270,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
             /// </summary>
             public void Update()
             {
-                if (this.filtertype != QueueFilterDropDownButton.FilterType.NoFilter)
+                if (this.filtertype != QueueFilterDropDownButton.FilterType.NoFilter && this.userview.Filter != null)
                 {
                     this.userview.Filter.ClickFilterItem(this.filtertype);
                 }
