@@ -227,5 +227,25 @@ namespace Zydesk.Tests
                 File.Delete("switch.ini");
             }
         }
+
+        [Fact]
+        public void WithoutATrunkScriptAnExtensionIsDialledOnTheInternalTrunk()
+        {
+            ZyDesk3Tests.WithLanguage(fixture, texts =>
+            {
+                var conf = Settings(new Entries());
+                var structure = new ConfigurationStructure();
+                structure.Set(conf, texts);
+                ITargetFormatter formatter = new Brivevan.Cs.Plugins.Zydesk.Switch.Config.Stringformatting(conf, texts, "trunk-in", "9", "trunk-out", "0",
+                    new FormatterConfig(conf, structure, texts, new ConfReader(fixture.Handler())));
+
+                var type = TargetDeviceType.Internal;
+                string extension = "4711";
+                formatter.SolveSiptrunkExtension(ref type, ref extension, out string trunk);
+                Assert.Equal("trunk-in", trunk);
+                Assert.Equal("4711", extension);
+                Assert.Equal(TargetDeviceType.UA, type);
+            });
+        }
     }
 }

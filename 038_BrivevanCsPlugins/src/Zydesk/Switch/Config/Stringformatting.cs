@@ -204,6 +204,9 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Config
             // Environment;
             Initialize(this.environmentterminal, ref this.environment);
             Initialize(this.prepareextensionterminal, ref this.prepareextension, this.environment, this.config.EnvironmentScripts);
+            this.siptrunkextension = new StringFormatter(new string[0], this.environment, this.config.EnvironmentScripts);
+            this.formatextension = new StringFormatter(new string[0], this.environment, this.config.EnvironmentScripts);
+            this.prepareddelookup = new StringFormatter(new string[0], this.environment, this.config.EnvironmentScripts);
         }
 
         private void Initialize(FormTerminals<App.Zydesk.ConfigEndpoint>.EmptyControl<TextBox> terminal, ref StringFormatter formatter, params StringFormatter[] envs)
