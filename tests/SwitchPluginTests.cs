@@ -247,5 +247,21 @@ namespace Zydesk.Tests
                 Assert.Equal(TargetDeviceType.UA, type);
             });
         }
+
+        [Fact]
+        public void SoftphoneOverridesEndWhereTheNextSectionBegins()
+        {
+            File.WriteAllLines("switch.ini", new[] { "[SOFTPHONE]", "username = phone7", "[XMPP]", "username = Agent7" });
+            try
+            {
+                var ini = new Brivevan.Cs.Plugins.Zydesk.Switch.Config.switchIniSettingsSoftPhone();
+                ini.ReadData();
+                Assert.Equal("phone7", ini.SoftphoneUsername);
+            }
+            finally
+            {
+                File.Delete("switch.ini");
+            }
+        }
     }
 }

@@ -71,9 +71,13 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Config
                     }
                     else if (thisblock.Equals("[SOFTPHONE]") == true)
                     {
-                        // Once the SOFTPHONE section has been entered, block is never reset, so
-                        // key lines in any later section are also read as softphone settings.
+                        // Key lines are read as softphone settings until another section header
+                        // is met.
                         block = "SOFTPHONE";
+                    }
+                    else if (thisline.StartsWith("[") && thisline.EndsWith("]"))
+                    {
+                        block = "";
                     }
                     else if (block.Equals("SOFTPHONE") == true)
                     {
