@@ -58,12 +58,12 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.ToolStripItems
         }
 
         /// <summary>
-        /// Enabled follows Checked, so any call or view change while the button is unchecked
-        /// disables it.
+        /// Any call or view change enables the button while the number box holds text, as the box's
+        /// own text handler does.
         /// </summary>
         private void SetEnabled()
         {
-            Enabled = Checked;
+            Enabled = dialnumber.Text.Length > 0;
         }
 
         /// <summary>
