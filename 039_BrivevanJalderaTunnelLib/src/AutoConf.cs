@@ -36,7 +36,8 @@ namespace Brivevan.Jaldera.TunnelLib
             {
                 string autoconf2Uri = ExtractUri(xDocument);
                 if (!autoconf2Uri.EndsWith("/"))
-                    autoconf2Uri = autoconf2Uri + "/?auth.getKey";
+                    autoconf2Uri = autoconf2Uri + "/";
+                autoconf2Uri = autoconf2Uri + "?auth.getKey";
                 SetAllowUnsafeHeaderParsing();
                 xDocument = GetXmlDocument(autoconf2Uri);
                 return ExtractRSAParms(xDocument);
