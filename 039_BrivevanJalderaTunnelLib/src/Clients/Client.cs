@@ -56,9 +56,10 @@ namespace Brivevan.Jaldera.TunnelLib.Clients
 
         protected override void OnConnected(IAsyncResult ar)
         {
+            TransStateObject tso = null;
             try
             {
-                var tso = TransStateObject.Get();
+                tso = TransStateObject.Get();
                 var s = (Socket) (ar.AsyncState);
                 // A connect that did not succeed still completes here, so check Connected before
                 // using the socket.
@@ -93,6 +94,21 @@ namespace Brivevan.Jaldera.TunnelLib.Clients
             {
                 DebugWriteLine("OnConnect : couldnt connect to service, exception " + ex.Message,
                     LogSeverity.Error);
+                Close();
+                if (tso != null)
+                {
+                    tso.DataLen = 0;
+                    tso.isConnected = false;
+                    tso.Reason = DisconnectReasons.RejectedByHost;
+                    try
+                    {
+                        _tunnelSession.Tunnel.Send(_tunnelSession, tso);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    tso.Return();
+                }
             }
         }
     }
