@@ -133,7 +133,7 @@ namespace Brivevan.Jaldera.TunnelLib.Clients
 
             TransStateObject tso = TransStateObject.Get();
 
-            newStreamServer.Stream.BeginRead(buffer, (int)HeaderLength, 2048 - (int)HeaderLength, newStreamServer.OnRead, tso);
+            newStreamServer.Stream.BeginRead(tso.buffer, (int)HeaderLength, TransStateObject.MaxDataLen, newStreamServer.OnRead, tso);
             SipListenSocket.BeginAccept(OnAcceptSipListen, null);
         }
 
@@ -227,16 +227,29 @@ namespace Brivevan.Jaldera.TunnelLib.Clients
                             }
                             else
                             {
-                                if (!SIPClients.ContainsKey(myMessage.Headers["Call-ID"]))
+                                ClientSIPTcp sipClient;
+                                lock (SIPClients)
+                                {
+                                    SIPClients.TryGetValue(myMessage.Headers["Call-ID"], out sipClient);
+                                }
+                                if (sipClient == null)
+                                {
+                                    tmpBufferOffset = 0;
+                                    tso.Return();
+                                    Read();
                                     return;
-                                Buffer.BlockCopy(SIPClients[myMessage.Headers["Call-ID"]].GetHeader(), 0, tso.buffer, 0, (int)HeaderLength);
+                                }
+                                Buffer.BlockCopy(sipClient.GetHeader(), 0, tso.buffer, 0, (int)HeaderLength);
                             }
                             tso.isConnected = true;
                             tso.DataLen = dataLength;
                             DebugWriteLine(string.Format("({0})[{1}] From Client {2} SIP ({3}):{4}", _tunnelSession.Tunnel.TunnelType.ToString(), tso.SeqNo, ID, tso.DataLen, Encoding.UTF8.GetString(tmpBuffer, messageStart, bufferPointer + 4 - messageStart + contentLength)), LogSeverity.Debug);
                             HandleSipMessage(tso, myMessage, _tunnelSession.Tunnel.TunnelType != Tunnel.TunnelTypes.Server);
-                            if (!SIPClients.ContainsKey(myMessage.Headers["Call-ID"]))
-                                SIPClients[myMessage.Headers["Call-ID"]] = this;
+                            lock (SIPClients)
+                            {
+                                if (!SIPClients.ContainsKey(myMessage.Headers["Call-ID"]))
+                                    SIPClients[myMessage.Headers["Call-ID"]] = this;
+                            }
 
                             if (tso.buffer[60] == '\0')
                                 newNeeded = false;
@@ -297,14 +310,18 @@ namespace Brivevan.Jaldera.TunnelLib.Clients
 
             int offsetip = ips.Length > 1 ? 1 : 0;
             string[] ipAndPort = ips[offsetip].Split(':');
-            IPEndPoint result;
+            IPEndPoint result = null;
+            IPAddress contactAddress;
+            int contactPort;
             if (ipAndPort.Length > 2)
             {
-                result = new IPEndPoint(IPAddress.Parse(ipAndPort[1]), int.Parse(ipAndPort[2]));
+                if (IPAddress.TryParse(ipAndPort[1], out contactAddress) && int.TryParse(ipAndPort[2], out contactPort))
+                    result = new IPEndPoint(contactAddress, contactPort);
             }
-            else
+            else if (ipAndPort.Length > 1)
             {
-                result = new IPEndPoint(IPAddress.Parse(ipAndPort[0]), int.Parse(ipAndPort[1]));
+                if (IPAddress.TryParse(ipAndPort[0], out contactAddress) && int.TryParse(ipAndPort[1], out contactPort))
+                    result = new IPEndPoint(contactAddress, contactPort);
             }
 
             if (newContact != null)
@@ -357,7 +374,11 @@ namespace Brivevan.Jaldera.TunnelLib.Clients
             {
                 case SipMessage.SIPMessageTypes.REGISTER:
                     if (_tunnelSession.Tunnel.TunnelType == Tunnel.TunnelTypes.Client)
-                        originalContactPort = ReworkContact(message).Port;
+                    {
+                        IPEndPoint contactEndPoint = ReworkContact(message);
+                        if (contactEndPoint != null)
+                            originalContactPort = contactEndPoint.Port;
+                    }
                     break;
 
 
@@ -409,12 +430,15 @@ namespace Brivevan.Jaldera.TunnelLib.Clients
                             workMessage.RtcpPort = call.ListenRtcpEndPoint.Port;
                         }
                     }
-                    if (message.PrevMessageType == SipMessage.SIPMessageTypes.BYE)
+                    if (message.PrevMessageType == SipMessage.SIPMessageTypes.BYE || message.PrevMessageType == SipMessage.SIPMessageTypes.CANCEL)
                     {
-                        if (SipByeMessages.ContainsKey(key))
+                        lock (SipByeMessages)
                         {
-                            _RtpTunnelSession.RemoveCall(key);
-                            SipByeMessages.Remove(key);
+                            if (SipByeMessages.ContainsKey(key))
+                            {
+                                _RtpTunnelSession.RemoveCall(key);
+                                SipByeMessages.Remove(key);
+                            }
                         }
                     }
                     break;
@@ -446,7 +470,10 @@ namespace Brivevan.Jaldera.TunnelLib.Clients
 
                         string firstLine = workMessage.ToString();
 
-                        SipByeMessages.Add(message.Headers["Call-ID"], message);
+                        lock (SipByeMessages)
+                        {
+                            SipByeMessages[message.Headers["Call-ID"]] = message;
+                        }
                     }
                     break;
 
@@ -478,7 +505,10 @@ namespace Brivevan.Jaldera.TunnelLib.Clients
 
                         string firstLine = workMessage.ToString();
 
-                        SipByeMessages.Add(message.Headers["Call-ID"], message);
+                        lock (SipByeMessages)
+                        {
+                            SipByeMessages[message.Headers["Call-ID"]] = message;
+                        }
                     }
                     break;
 
@@ -575,8 +605,11 @@ namespace Brivevan.Jaldera.TunnelLib.Clients
             if (message != null)
             {
                 HandleSipMessage(tso, message, _tunnelSession.Tunnel.TunnelType == Tunnel.TunnelTypes.Server ? true : false);
-                if (!SIPClients.ContainsKey(message.Headers["Call-ID"]))
-                    SIPClients[message.Headers["Call-ID"]] = this;
+                lock (SIPClients)
+                {
+                    if (!SIPClients.ContainsKey(message.Headers["Call-ID"]))
+                        SIPClients[message.Headers["Call-ID"]] = this;
+                }
                 DebugWriteLine(string.Format("({0})[{1}]Sent to connected client SIP ({2}) : {3}", _tunnelSession.Tunnel.TunnelType.ToString(), tso.SeqNo, tso.DataLen, Encoding.ASCII.GetString(tso.buffer, (int)HeaderLength, tso.DataLen)), LogSeverity.Info);
                 base.Send(tso, tso.DataLen);
             }
@@ -593,7 +626,7 @@ namespace Brivevan.Jaldera.TunnelLib.Clients
                 return;
             Connected = false;
 
-            DebugWriteLine(string.Format("({0}) Closing {1}", _tunnelSession.Tunnel.TunnelType.ToString(), ID), LogSeverity.Info);
+            DebugWriteLine(string.Format("({0}) Closing {1}", _tunnelSession != null ? _tunnelSession.Tunnel.TunnelType.ToString() : string.Empty, ID), LogSeverity.Info);
 
             try
             {
@@ -605,10 +638,9 @@ namespace Brivevan.Jaldera.TunnelLib.Clients
             }
             catch (Exception) { }
 
-            _tunnelSession.RemoveClient(this);
-
             if (_tunnelSession != null)
             {
+                _tunnelSession.RemoveClient(this);
                 RtpTunnelSession.RemoveTunnelSession(_tunnelSession.SessionGuid);
             }
             _needInit = true;
