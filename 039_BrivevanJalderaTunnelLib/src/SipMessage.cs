@@ -140,7 +140,7 @@ namespace Brivevan.Jaldera.TunnelLib {
 			set {
 				var x = Body [ "a=rtcp:" ].Split ( ' ' );
 				x [ 0 ] = value.ToString ( );
-				Body [ "a=rtcp:" ] = string.Join ( " ", x, 0, x.Length-1 );
+				Body [ "a=rtcp:" ] = string.Join ( " ", x, 0, x.Length );
 			}
 		}
 	}
