@@ -19,7 +19,7 @@ namespace Brivevan.Jaldera.TunnelLib {
 
 		public int HeaderLength {
 			get {
-				return 36 + Marshal.SizeOf ( HeaderLen ) + 2 + Marshal.SizeOf ( DataLen ) + Marshal.SizeOf ( IpAddress ) + Marshal.SizeOf ( Port ) + Marshal.SizeOf ( isConnected ) + 2 + Marshal.SizeOf ( SeqNo );
+				return 36 + Marshal.SizeOf ( HeaderLen ) + 2 + Marshal.SizeOf ( DataLen ) + 4 + Marshal.SizeOf ( Port ) + 1 + 2 + Marshal.SizeOf ( SeqNo );
 			}
 		}
 
