@@ -897,10 +897,10 @@ namespace Zap
 		/// <summary>
 		/// Returns a unique hash code for the object
 		/// </summary>
-		/// <returns>The hash code of the object string</returns>
+		/// <returns>The hash code of the extension</returns>
 		public override int GetHashCode()
 		{
-			return this.ToString().GetHashCode();
+			return this.mStrExtension.GetHashCode();
 		}
 		
 		/// <summary>
