@@ -130,12 +130,12 @@ namespace Zap
                 mStrQueuename.Equals(c.mStrQueuename) && mObjDestination.Equals(c.mObjDestination) &&
                 mEnumTransferResult.Equals(c.mEnumTransferResult);
         }
-        /// <summary>Returns hash code based on ToString()</summary>
+        /// <summary>Returns hash code based on timestamp and type</summary>
         public override int GetHashCode()
         {
-            // The hash comes from ToString, which for many types prints fields Equals also
-            // compares; equal events print the same text, so equal objects share a hash.
-            return ToString().GetHashCode();
+            // The hash comes from timestamp and type, both compared by Equals, so equal
+            // objects share a hash.
+            return (mStrTimestamp == null ? 0 : mStrTimestamp.GetHashCode()) ^ mEnumType.GetHashCode();
         }
         /// <summary>Returns string representing the event</summary>
         public override string ToString()
