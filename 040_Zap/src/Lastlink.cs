@@ -65,12 +65,11 @@ namespace Zap
             // and duration are not compared.
             return mStrTimestamp.Equals(c.mStrTimestamp) && mStrZyTag.Equals(c.mStrZyTag);
         }
-        /// <summary>Returns hash code based on ToString</summary>
+        /// <summary>Returns hash code based on timestamp text and ZyTag</summary>
         public override int GetHashCode()
         {
-            // The hash uses number and duration, which Equals ignores, so two equal links with
-            // different numbers or durations can hash differently.
-            return ToString().GetHashCode();
+            // The hash uses the same fields as Equals, so equal links hash alike.
+            return mStrTimestamp.GetHashCode() ^ mStrZyTag.GetHashCode();
         }
         /// <summary>Prints to number and duration as a string</summary>
         public override string ToString()
