@@ -72,12 +72,11 @@ namespace Zap
             // part.
             return mStrTimestamp.Equals(c.mStrTimestamp) && mStrZyTag.Equals(c.mStrZyTag);
         }
-        /// <summary>Returns hash code based on ToString</summary>
+        /// <summary>Returns hash code based on timestamp text and ZyTag</summary>
         public override int GetHashCode()
         {
-            // The hash uses only ToNumber, which Equals does not compare, so equal mail refs with
-            // different target numbers can hash differently.
-            return ToString().GetHashCode();
+            // The hash uses the same fields as Equals, so equal mail refs hash alike.
+            return mStrTimestamp.GetHashCode() * 31 + mStrZyTag.GetHashCode();
         }
         /// <summary>Returns the number the mail was directed to</summary>
         public override string ToString()
