@@ -3004,6 +3004,7 @@ namespace Zap
         private ZapSocket mObjSocket;
         private Creator mObjCreator;
         private AccessLevel mEnumAccessLevel;
+        private readonly object mObjStateLock = new object();
         private string mStrChatUri;
         private bool mBolAllowTransfer;
         private bool mBolListenGreeting;
@@ -3318,19 +3319,23 @@ namespace Zap
         {
             // Only a Closed client may connect. In every other level the call is logged and
             // returns 1. While disconnecting, the caller must wait for OnClosed.
-            if (mEnumAccessLevel != AccessLevel.Closed)
+            lock (mObjStateLock)
             {
-                if (mEnumAccessLevel == AccessLevel.Connecting)
+                if (mEnumAccessLevel != AccessLevel.Closed)
                 {
-                    RaiseDebug(string.Format("ZAP: Connect({0}, {1}  ignored - already trying to connect)", queueManagerIP, queueManagerPort));
+                    if (mEnumAccessLevel == AccessLevel.Connecting)
+                    {
+                        RaiseDebug(string.Format("ZAP: Connect({0}, {1}  ignored - already trying to connect)", queueManagerIP, queueManagerPort));
+                    }
+                    else if (mEnumAccessLevel == AccessLevel.Disconnecting)
+                    {
+                        RaiseDebug(string.Format("ZAP: Connect({0}, {1}  ignored - In the process of disconnecting. Wait for OnClosed)", queueManagerIP, queueManagerPort));
+                    }
+                    else
+                        RaiseDebug(string.Format("ZAP: Connect({0}, {1}  ignored. (state is not \"closed\" ({2})", queueManagerIP, queueManagerPort, mEnumAccessLevel.ToString()));
+                    return 1;
                 }
-                else if (mEnumAccessLevel == AccessLevel.Disconnecting)
-                {
-                    RaiseDebug(string.Format("ZAP: Connect({0}, {1}  ignored - In the process of disconnecting. Wait for OnClosed)", queueManagerIP, queueManagerPort));
-                }
-                else
-                    RaiseDebug(string.Format("ZAP: Connect({0}, {1}  ignored. (state is not \"closed\" ({2})", queueManagerIP, queueManagerPort, mEnumAccessLevel.ToString()));
-                return 1;
+                mEnumAccessLevel = AccessLevel.Connecting;
             }
             RaiseDebug(string.Format("ZAP: Connect({0}, {1})", queueManagerIP, queueManagerPort));
             // Stored before the thread starts, because ConnectThread reads these fields, not
@@ -3348,8 +3353,7 @@ namespace Zap
         private void ConnectThread(object parm)
         {
             var intTimeoutMilSecs = (int)parm;
-            // This is set on the worker thread, not in Connect.
-            mEnumAccessLevel = AccessLevel.Connecting;
+            // Connecting is set in Connect before this thread starts.
             try
             {
                 var intConnectReturns = mObjSocket.Connect(mStrQueueManagerIP, mIntQueueManagerPort, intTimeoutMilSecs);
@@ -3358,8 +3362,9 @@ namespace Zap
                 {
                     // The level is reset only if it is still Connecting, so a Close that started
                     // in the meantime is not overwritten.
-                    if (mEnumAccessLevel == AccessLevel.Connecting)
-                        mEnumAccessLevel = AccessLevel.Closed;
+                    lock (mObjStateLock)
+                        if (mEnumAccessLevel == AccessLevel.Connecting)
+                            mEnumAccessLevel = AccessLevel.Closed;
                     RaiseConnectFailed("Connect() returned " + intConnectReturns);
                 }
                 else
@@ -3380,8 +3385,9 @@ namespace Zap
             {
                 // Any exception on this thread ends here. Without this catch it would end the
                 // process.
-                if (mEnumAccessLevel == AccessLevel.Connecting)
-                    mEnumAccessLevel = AccessLevel.Closed;
+                lock (mObjStateLock)
+                    if (mEnumAccessLevel == AccessLevel.Connecting)
+                        mEnumAccessLevel = AccessLevel.Closed;
                 RaiseConnectFailed("Exception in ConnectThread()");
             }
         }
@@ -3802,18 +3808,21 @@ namespace Zap
         {
             // Returns 1 when already closed and 2 while disconnecting. 0 means a close has
             // started.
-            if (mEnumAccessLevel == AccessLevel.Closed)
+            lock (mObjStateLock)
             {
-                RaiseDebug("ZAP: Close() returns 1: Already Closed");
-                return 1;
+                if (mEnumAccessLevel == AccessLevel.Closed)
+                {
+                    RaiseDebug("ZAP: Close() returns 1: Already Closed");
+                    return 1;
+                }
+                if (mEnumAccessLevel == AccessLevel.Disconnecting)
+                {
+                    RaiseDebug("ZAP: Close() returns 2: Already Disconnecting");
+                    return 2;
+                }
+                // Disconnecting is set at once, so any Connect before OnClosed is refused.
+                mEnumAccessLevel = AccessLevel.Disconnecting;
             }
-            if (mEnumAccessLevel == AccessLevel.Disconnecting)
-            {
-                RaiseDebug("ZAP: Close() returns 2: Already Disconnecting");
-                return 2;
-            }
-            // Disconnecting is set at once, so any Connect before OnClosed is refused.
-            mEnumAccessLevel = AccessLevel.Disconnecting;
             RaiseDebug("ZAP: Close()");
             // The socket closes on its own thread, so Close never blocks the caller. OnClosed
             // comes later through RaiseClosed.
