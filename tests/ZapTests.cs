@@ -124,5 +124,14 @@ namespace Zydesk.Tests
             Assert.Equal(0, client.SetDisplayname("zy1", "Ada \"The\" <Countess>"));
             Assert.Contains("Displayname: Ada The Countess\r\n", ReadRequest());
         }
+
+        [Fact]
+        public void RefusedConnectFailsAtOnceAsRefused()
+        {
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var failed = Await<FailedEventArgs>(f => client.OnConnectFailed += (s, e) => f(e), () => client.Connect("127.0.0.1", port, 30000));
+            Assert.Equal("Connect() returned -3", failed.Reason);
+        }
     }
 }

@@ -13,6 +13,7 @@ namespace Zap
 		#region private constructs
 		
 		private TcpClient mObjSocket;
+		private SocketException mObjConnectError;
 
 		static ManualResetEvent evtConnectDone = new ManualResetEvent(false);
 		
@@ -158,12 +159,16 @@ namespace Zap
                         // The event is static and shared by every ZapSocket, so a Set from another
                         // instance's callback or Close can also end this wait early.
                         evtConnectDone.Reset();
+                        mObjConnectError = null;
 
                         mObjSocket.BeginConnect(qmIP, qmPort, new AsyncCallback(ConnectCallback), this);
-                        // The event is set by ConnectCallback on success or by Close, so a true
+                        // The event is set by ConnectCallback on success or failure or by Close, so a true
                         // result alone does not prove a connection; the Connected check below
                         // tells the two apart.
                         bool connected = evtConnectDone.WaitOne(timeoutMilSecs); // wait for connection to work
+                        if (connected && mObjConnectError != null) {
+                            throw mObjConnectError;
+                        }
                         if (connected && mObjSocket.Connected)
                         { // got it
                             mObjCtrl.RaiseDebug("ZAP: Connected - Starting threads");
@@ -261,8 +266,8 @@ namespace Zap
 
 		/// <summary>
 		/// Static because it is passed as the BeginConnect callback and finds its instance through
-		/// AsyncState. Exceptions are swallowed so a late completion after the socket was cleared
-		/// does nothing; the waiting Connect then times out.
+		/// AsyncState. A socket error is stored and the event set so the waiting Connect reports it;
+		/// other exceptions are swallowed so a late completion after the socket was cleared does nothing.
 		/// </summary>
 		private static void ConnectCallback(IAsyncResult ar)
 		{
@@ -271,6 +276,11 @@ namespace Zap
 				ZapSocket ctrl = (ZapSocket) ar.AsyncState;
 				ctrl.mObjSocket.EndConnect( ar );
 
+				evtConnectDone.Set();
+			}
+			catch (SocketException ex)
+			{
+				((ZapSocket) ar.AsyncState).mObjConnectError = ex;
 				evtConnectDone.Set();
 			}
 			catch (Exception)
