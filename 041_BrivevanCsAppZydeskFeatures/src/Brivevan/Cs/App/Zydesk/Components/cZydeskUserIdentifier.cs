@@ -55,11 +55,11 @@ namespace Brivevan.Cs.App.Zydesk.Components
             
             Log.LogOkTopLevel(logId, $"cZydeskUserIdentifier: activeauthlevel = {data.ZydeskUser.ActiveAuthLevel}");
             Log.LogOkTopLevel(logId, $"cZydeskUserIdentifier: authlevel       = {data.ZydeskUser.AuthLevel}");
-            Log.LogOkTopLevel(logId, $"cZydeskUserIdentifier: dn              = {data.ZydeskUser.Dn}");
+            Log.LogOkTopLevel(logId, $"cZydeskUserIdentifier: dn              = {(data.ZydeskUser.Dn != null ? "set" : "not set")}");
             Log.LogOkTopLevel(logId, $"cZydeskUserIdentifier: id              = {data.ZydeskUser.ID}");
-            Log.LogOkTopLevel(logId, $"cZydeskUserIdentifier: smtpaddress     = {data.ZydeskUser.SmtpAddress}");
-            Log.LogOkTopLevel(logId, $"cZydeskUserIdentifier: username        = {data.ZydeskUser.Username}");
-            Log.LogOkTopLevel(logId, $"cZydeskUserIdentifier: usersession     = {data.ZydeskUser.Usersession}");
+            Log.LogOkTopLevel(logId, $"cZydeskUserIdentifier: smtpaddress     = {(data.ZydeskUser.SmtpAddress != null ? "set" : "not set")}");
+            Log.LogOkTopLevel(logId, $"cZydeskUserIdentifier: username        = {(data.ZydeskUser.Username != null ? "set" : "not set")}");
+            Log.LogOkTopLevel(logId, $"cZydeskUserIdentifier: usersession     = {(data.ZydeskUser.Usersession != null ? "set" : "not set")}");
         }
 
     }
