@@ -117,6 +117,7 @@ namespace Brivevan.Cs.App.Zydesk.Misc
 
         private void TransactionCommit()
         {
+            intransaction = false;
             RequestSql();
         }
 
