@@ -420,6 +420,11 @@ namespace Brivevan.Cs.App.Zydesk
                             unifiedLoginData.SetSelectedProfileIndex (0);
                             profileSelected = true;
                         }
+                        else
+                        {
+                            // no profile - show the login window on the next pass
+                            doGoBack = true;
+                        }
                     }
 
                     // login real ok if unified login window OK and profile selected
