@@ -112,6 +112,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Calendar.Components
             updateDateTimer = new System.Timers.Timer();
             updateDateTimer.Interval = 1000 * 60; // check every minute
             updateDateTimer.AutoReset = true;
+            updateDateTimer.SynchronizingObject = calendar;
             updateDateTimer.Elapsed += UpdateDateTimer_Elapsed;
             updateDateTimer.Start();
 
