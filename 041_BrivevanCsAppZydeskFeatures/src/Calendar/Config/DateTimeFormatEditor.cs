@@ -157,6 +157,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Calendar.Config
                 }
                 // Reached only when no preset matches, so the user-defined mode is turned on.
                 userdefinedRadioButton.Checked = true;
+                userTextBox.Text = value;
             }
         }
 
@@ -487,7 +488,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Calendar.Config
             // statusLabel
             // 
             this.statusLabel.AutoSize = true;
-            this.statusLabel.Location = new System.Drawing.Point(62, 141);
+            this.statusLabel.Location = new System.Drawing.Point(62, 70);
             this.statusLabel.Name = "statusLabel";
             this.statusLabel.Size = new System.Drawing.Size(0, 13);
             this.statusLabel.TabIndex = 4;
