@@ -420,5 +420,18 @@ namespace Zydesk.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void AnOutgoingCallHeldAgainAfterItsResumeRaisesEachHoldAndNoActivation()
+        {
+            var callAction = new CallAction();
+            var raised = new List<DeviceEventMessage.EventID>();
+            callAction.MessageReceived += (s, e) => raised.Add(e.DeviceEventMessage.ID);
+            foreach (var state in new[] { CallState.Talking, CallState.Talking, CallState.Held, CallState.Talking, CallState.Held })
+                callAction.DoCallAction(new OperatorUser(OperatorTests.Directory(1, "op", "Operator", "100"),
+                    new OfficePhone { Calls = new List<Call> { new Call { CallId = "c1", CallState = state, IsIncoming = false, RemoteExtension = "4711" } } }, "masked") { UserID = "op-pbx" });
+
+            Assert.Equal(new List<DeviceEventMessage.EventID> { DeviceEventMessage.EventID.Outgoing, DeviceEventMessage.EventID.Holding, DeviceEventMessage.EventID.Resume, DeviceEventMessage.EventID.Holding }, raised);
+        }
     }
 }

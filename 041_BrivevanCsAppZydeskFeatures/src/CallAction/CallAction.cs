@@ -76,11 +76,13 @@ namespace Brivevan.Cs.App.Zydesk.Features.CallAction
                         {
                             case CallState.CALLSTATE_Held:
                                 message = ToDeviceMessage(DeviceEventMessage.EventID.Resume, call);
+                                ForgetCallAction(message);
                                 break;
                             case CallState.CALLSTATE_Talking:
-                                // This is built on every poll while talking. VerifyCallAction
-                                // drops it once an equal message was already raised for the call.
-                                message = ToDeviceMessage(DeviceEventMessage.EventID.Activation, call);
+                                // This is built on every poll while talking, matching the call's
+                                // direction. VerifyCallAction drops it once an equal message was
+                                // already raised for the call.
+                                message = ToDeviceMessage(call.IsIncoming ? DeviceEventMessage.EventID.Activation : DeviceEventMessage.EventID.Outgoing, call);
                                 break;
                             default:
                                 if (call.IsIncoming)
@@ -109,6 +111,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.CallAction
                         if (state != CallState.CALLSTATE_Held)
                         {
                             message = ToDeviceMessage(DeviceEventMessage.EventID.Holding, call);
+                            ForgetCallAction(message);
                         }
                         break;
                 }
@@ -179,6 +182,14 @@ namespace Brivevan.Cs.App.Zydesk.Features.CallAction
             // Returns false if another thread added this call ID first. In that case this message
             // is not raised.
             return _actionMap.TryAdd(deviceEventMessage.CallID, value);
+        }
+
+        private void ForgetCallAction(DeviceEventMessage deviceEventMessage)
+        {
+            if (deviceEventMessage != null && _actionMap.TryGetValue(deviceEventMessage.CallID, out ConcurrentDictionary<DeviceEventMessage, byte> value) && value != null)
+            {
+                value.TryRemove(deviceEventMessage, out _);
+            }
         }
 
     }
