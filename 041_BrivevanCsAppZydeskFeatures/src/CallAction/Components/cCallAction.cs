@@ -112,8 +112,9 @@ namespace Brivevan.Cs.App.Zydesk.Features.CallAction.Components
                         this.Stop();
                         return false;
                     }
+                    return true;
                 }
-                return true;
+                return false;
             }
             catch (Exception exp)
             {
@@ -139,8 +140,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.CallAction.Components
             // localized "Start" entry.
             if (this.config.StartStopCallActionTSMenuItem.Text.Equals(lang.EntryString(LanguageIdentifiers.callaction_start, "Start")))
             {
-                this.Start();
-                this.config.StartStopCallActionTSMenuItem.Text = lang.EntryString(LanguageIdentifiers.callaction_stop, "Stop");
+                if (this.Start())
+                    this.config.StartStopCallActionTSMenuItem.Text = lang.EntryString(LanguageIdentifiers.callaction_stop, "Stop");
             }
             else
             {
