@@ -39,6 +39,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Configuration
     private NAudioManager audioManager;
     List<string> devicedescriptions = new List<string>();
     System.Timers.Timer updateDevicesTimer;
+    System.Threading.SynchronizationContext uiContext;
     int deviceswaitms = 1000;
     bool isUsingInternalPhone = false;
 
@@ -134,7 +135,11 @@ namespace Brivevan.Cs.App.Zydesk.Features.Configuration
     /// </summary>
     private void UpdateDevicesTimer_Elapsed(object sender, ElapsedEventArgs e)
     {
-      UpdateAudioDeviceList();
+      System.Threading.SynchronizationContext ctx = uiContext;
+      if (ctx != null)
+        ctx.Post(_ => UpdateAudioDeviceList(), null);
+      else
+        UpdateAudioDeviceList();
     }
 
     /// <summary>
@@ -268,6 +273,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Configuration
         {
           Log.LogWarningLowLevel(logId, $"UpdateAudioDeviceList. No devices detected yet. Trying again in {deviceswaitms} ms");
 
+          uiContext = System.Threading.SynchronizationContext.Current;
           updateDevicesTimer.Start();
 
         }
