@@ -245,5 +245,12 @@ namespace Zydesk.Tests
             refresh.OnRefresh();
             Assert.Equal(2, refreshed);
         }
+
+        [Fact]
+        public void TheMinimizedBehaviourIsLoadedAsItWasSaved()
+        {
+            using (var control = new BehaviourControl { SelectedButton = "hideallways;True" })
+                Assert.Equal("hideallways;True", control.SelectedButton);
+        }
     }
 }

@@ -141,7 +141,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.Configuration
         }
 
         bool valueIsProcessed = false;
-        // A two-part value whose second part parses as true is the old move-window form. It is
+        // A two-part value naming a current mode sets the focus box from its second part. Any
+        // other two-part value whose second part parses as true is the old move-window form. It is
         // read as restore, the focus box is cleared, and the first part is ignored. A false or
         // unparsable flag falls through to the normal mode match.
         if (values.Length == 2)
@@ -149,7 +150,11 @@ namespace Brivevan.Cs.App.Zydesk.Features.Configuration
           bool moveProgramWidnow;
           if (bool.TryParse(values[1], out moveProgramWidnow))
           {
-            if (moveProgramWidnow)
+            if (values[0].Equals(SHOW_ENQUEUED) || values[0].Equals(RESTORE_ENQUEUED) || values[0].Equals(HIDE_ALLWAYS))
+            {
+              focusCheckBox.Checked = moveProgramWidnow;
+            }
+            else if (moveProgramWidnow)
             {
               focusCheckBox.Checked = false;
               restoreRadioButton.Checked = true;
