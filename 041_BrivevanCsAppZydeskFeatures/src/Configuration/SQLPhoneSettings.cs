@@ -159,7 +159,15 @@ namespace Brivevan.Cs.App.Zydesk.Features.Configuration
         /// </summary>
         private TResult GetFromReader<TResult>(System.Data.Common.DbDataReader reader, string index, TResult nullresult)
         {
-            int ordinal = reader.GetOrdinal(index);
+            int ordinal;
+            try
+            {
+                ordinal = reader.GetOrdinal(index);
+            }
+            catch (IndexOutOfRangeException)
+            {
+                ordinal = -1;
+            }
             if (ordinal < 0)
             {
                 Log.LogErrorTopLevel(logId, string.Format("GetFromReader could not find column {0}", index));
