@@ -193,9 +193,9 @@ namespace  Brivevan.Cs.App.Zydesk.Features.File.ToolStripItems
             }
             catch (Exception ex)
             {
-                e.HasMorePages = true;
-                document.PageNumber++;
-                document.progressID = last + 1;
+                e.HasMorePages = false;
+                document.PageNumber = 0;
+                document.progressID = 0;
                 Log.LogExceptionLowLevel(logId, string.Format("doc_PrintPage error: {0}", last), ex);
             }
         }
