@@ -165,6 +165,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Gant.Components
             configurator.RegisterTerminal(ConfigEndpoint.time_gantshortcuts, keyup);
             configurator.RegisterTerminal(ConfigEndpoint.time_gantshortcuts, keypagedown);
             configurator.RegisterTerminal(ConfigEndpoint.time_gantshortcuts, keypageup);
+            configurator.RegisterTerminal(ConfigEndpoint.time_gantshortcuts, keyenter);
             configurator.RegisterTerminal(ConfigEndpoint.time_gantshortcuts, keyescape);
             configurator.RegisterTerminal(ConfigEndpoint.time_gantshortcuts, keyspace);
             configurator.RegisterTerminal(ConfigEndpoint.time_gantshortcuts, keyadd);
