@@ -52,7 +52,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.MailSend.Components {
 		}
 
 		/// <summary>
-		/// Both branches return true, so Init is always aborted for this component.
+		/// Init is aborted when the configured mail client terminal is voicemail.
 		/// </summary>
 		protected override bool AbortInit {
 			get {
@@ -60,7 +60,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.MailSend.Components {
 				if (null != config && null != config.Current.Terminal.Value && config.Current.Terminal.Value.Value == MailsClients.VOICEMAIL)
 					return true;
 
-				return true;
+				return false;
 			}
 		}
 
