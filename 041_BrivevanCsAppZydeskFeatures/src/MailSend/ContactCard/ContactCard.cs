@@ -4,6 +4,7 @@ using System.Text;
 using System.Drawing;
 using System.IO;
 using System.Threading;
+using System.Runtime.ExceptionServices;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Mod.User;
@@ -333,13 +334,25 @@ namespace Brivevan.Cs.App.Zydesk.Features.MailSend.ContactCard
         public string GetPicture(int id)
         {
             string imgString = string.Empty;
+            ExceptionDispatchInfo error = null;
             Thread pic = new Thread(() =>
             {
-                imgString = PictureBase64(id);
+                try
+                {
+                    imgString = PictureBase64(id);
+                }
+                catch (Exception eX)
+                {
+                    error = ExceptionDispatchInfo.Capture(eX);
+                }
             });
             pic.Name = "GetPicture";
             pic.Start();
             pic.Join();
+            if (error != null)
+            {
+                error.Throw();
+            }
             return imgString;
         }
 
