@@ -173,7 +173,11 @@ namespace Brivevan.Cs.App.Zydesk.Features.MailSend
 				List<String> subs = control.TemplatesControl.GenerateSubjectMessages();
 				control.SetSubjectList(subs);
 				// subMsgIx comes from the subject combo box; if the template set now yields fewer
-				// subjects than that index, subs[subMsgIx] throws.
+				// subjects than that index, the first subject is used instead.
+				if (subMsgIx >= subs.Count)
+				{
+					subMsgIx = 0;
+				}
 				Subject = subs[subMsgIx];
 				control.ShowSubjectComboBox(subs.Count > 1);
 				return Subject;
