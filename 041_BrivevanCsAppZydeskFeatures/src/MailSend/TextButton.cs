@@ -30,6 +30,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.MailSend
             // Without this handler the look set in the constructor would stay fixed when Enabled
             // changes later.
             EnabledChanged += new EventHandler(TextButton_EnabledChanged);
+            Click += (sender, e) => { if (clickedHandler != null) { clickedHandler(sender, e); } };
         }
 
         private void TextButton_EnabledChanged(object sender, EventArgs e)
