@@ -91,12 +91,13 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm.Config
             terminal.Desc = langconf.EntryString(LanguageIdentifiers.user_settings_shortcuts_layout_pre);
 
             terminal.Id = "LayoutsPreShortcut";
-            // The layouts terminal is never registered on a settings page, so it is not edited
-            // here. It serves only as the prefix that CreateShortcut extends.
+            // The layouts terminal is registered on the shortcuts page below. Its value serves as
+            // the prefix that CreateShortcut extends.
             terminal.IsPreLayoutShortcut = true;
 
             configuration.RegisterTerminal(ConfigEndpoint.app_shortcut, appshortterminal);
             configuration.RegisterTerminal(ConfigEndpoint.app_shortcut, helpShortcutTerminal);
+            configuration.RegisterTerminal(ConfigEndpoint.app_shortcut, terminal);
 
             ConfigureApplication(configuration, r0, langconf, identifier, endpointhandler);
 
