@@ -390,7 +390,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm
                 // are connected again.
                 for (int i = 0; i < connections.Count; i++)
                 {
-                    if (connectionsDesiredOnline[i] && !connections[i].Connected)
+                    if (!offlineMode && connectionsDesiredOnline[i] && !connections[i].Connected)
                     {
                         bool bPending;
                         connections[i].Connect(out bPending);
