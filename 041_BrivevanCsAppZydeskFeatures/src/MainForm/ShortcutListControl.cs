@@ -51,6 +51,16 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm
 
             this.shortcuts.Clear();
 
+            for (int i = this.Controls.Count - 1; i >= 0; i--)
+            {
+                Control old = this.Controls[i];
+                if (old is GroupBox)
+                {
+                    this.Controls.RemoveAt(i);
+                    old.Dispose();
+                }
+            }
+
             this.Width = 1000;
 
             foreach (Brivevan.Cs.Lib.Windows.Forms.KeyActionProvider.KeyActionInfo info in Brivevan.Cs.Lib.Windows.Forms.KeyActionProvider.KeyActions.Values)
@@ -248,8 +258,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm
 
         /// <summary>
         /// Example: groupNumber 0 gives (0,100,0), 1 gives (0,0,100), 2 gives (100,0,0) and 3 gives
-        /// (0,200,100). From groupNumber 6 on, the level reaches 300, which is outside the 0..255
-        /// range Color.FromArgb accepts.
+        /// (0,200,100). From groupNumber 6 on, a channel would pass 255, so each channel is capped
+        /// at 255, the most Color.FromArgb accepts.
         /// </summary>
         public Color GetColor(int groupNumber)
         {
@@ -259,11 +269,11 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm
 
             int level = (int)decimal.Ceiling(new decimal(groupNumber / 3f));
 
-            colors[groupNumber % 3] = level * 100;
+            colors[groupNumber % 3] = System.Math.Min(level * 100, 255);
 
             if (groupNumber > 3)
             {
-                colors[(groupNumber + 1) % 3] = (level - 1) * 100;
+                colors[(groupNumber + 1) % 3] = System.Math.Min((level - 1) * 100, 255);
             }
 
             return Color.FromArgb(colors[0], colors[1], colors[2]);
