@@ -388,9 +388,11 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm
             this.RegisterToolStripMenuBaseItem(MenuStripPath.File, menuFile);
             this.RegisterToolStripMenuBaseItem(MenuStripPath.Actions, menuActions);
             this.RegisterToolStripMenuBaseItem(MenuStripPath.Layouts, menuLayouts);
-            this.RegisterToolStripMenuBaseItem(MenuStripPath.Layouts_Grids, menuLayoutsGrids);
+            this.groupTranslation.Add(MenuStripPath.Layouts_Grids, menuLayouts.Text + "/" + menuLayoutsGrids.Text);
+            this.toolStripMenuItems.Add(MenuStripPath.Layouts_Grids, new MenuItem(menuLayoutsGrids, menuLayouts.Text + "/" + menuLayoutsGrids.Text));
             this.RegisterToolStripMenuBaseItem(MenuStripPath.Components, menuComponents);
-            this.RegisterToolStripMenuBaseItem(MenuStripPath.Components_Toolbars, menuToolbars);
+            this.groupTranslation.Add(MenuStripPath.Components_Toolbars, menuComponents.Text + "/" + menuToolbars.Text);
+            this.toolStripMenuItems.Add(MenuStripPath.Components_Toolbars, new MenuItem(menuToolbars, menuComponents.Text + "/" + menuToolbars.Text));
 
             #endregion
 
@@ -552,13 +554,14 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm
 
         /// <summary>
         /// A count of exactly 1 after enqueueing means no message was waiting, because the one on
-        /// display has already been dequeued. Only then is the display cycle started; otherwise the
-        /// running timer reaches the new message in turn.
+        /// display has already been dequeued. Only then, and only when the display timer is not
+        /// running, is the display cycle started; otherwise the running timer reaches the new
+        /// message in turn.
         /// </summary>
         public void AddSystemMessage(String msg)
         {
             this.systemmsgsqueue.Enqueue(msg);
-            if (this.systemmsgsqueue.Count == 1)
+            if (this.systemmsgsqueue.Count == 1 && !this.systemmsgstimer.Enabled)
             {
                 this.BeginSetSystemMessage();
             }
