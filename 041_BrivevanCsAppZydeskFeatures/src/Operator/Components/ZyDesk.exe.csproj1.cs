@@ -97,7 +97,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Operator.Components {
                         // Only release R14 uses the direct call controller with password handling;
                         // every other release, including a missing value, goes through the proxy
                         // controller.
-                        if (conf[ConfInterfaces.broadWorksRelease].Equals("R14"))
+                        if ("R14".Equals(conf[ConfInterfaces.broadWorksRelease]))
                         {
                             bw_callcontroller = new Mod.Operator.PBX.Broadworks.CallController(
 
@@ -247,10 +247,9 @@ namespace Brivevan.Cs.App.Zydesk.Features.Operator.Components {
             {
                 var hostuser = terminal.FreeSeating.HostUserId;
                 Mod.Operator.CallCenterUser callcenteruser;
-                // The boolean result is ignored, so an unresolved host user leaves callcenteruser
-                // unset before its Base is read.
-                callcenteruserprovider.SolveFromPBXId(hostuser, out callcenteruser);
-                id = callcenteruser.Base.Id;
+                // An unresolved host user keeps the operator's own id.
+                if (callcenteruserprovider.SolveFromPBXId(hostuser, out callcenteruser))
+                    id = callcenteruser.Base.Id;
             }
 
             bool isMobile = IsBroadWorksMobile(id);
