@@ -114,7 +114,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Operator.Components
                         } break;
                     case MobilePhoneState.Talking:
                         {
-                            state = UserPhoneState.Recocerablerror;
+                            state = UserPhoneState.Talking;
 
                         } break;
                     // Any state not listed leaves the list without a mobile entry, since the old
