@@ -18,6 +18,7 @@ namespace StateMachine.ReasonCodes.Views
         public static extern void keybd_event(byte bVk, byte bScan, uint dwFlags, uint dwExtraInfo);
 
         private const uint KEYEVENTF_EXTENDEDKEY = 1;
+        private const uint KEYEVENTF_KEYUP = 2;
 
         /// <summary>
         /// When true, HasSelected skips the single-choice rules and only raises
@@ -52,6 +53,7 @@ namespace StateMachine.ReasonCodes.Views
                     ReasonCodeTree?.Focus();
                     await System.Threading.Tasks.Task.Delay(50);
                     keybd_event(VK_TAB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                    keybd_event(VK_TAB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                 }
             }
             catch { }
