@@ -16,6 +16,7 @@ namespace StateMachine.ReasonCodes.Views
         public static extern void keybd_event(byte bVk, byte bScan, uint dwFlags, uint dwExtraInfo);
 
         private const uint KEYEVENTF_EXTENDEDKEY = 1;
+        private const uint KEYEVENTF_KEYUP = 2;
 
         public CallbackReasonCodeView()
         {
@@ -82,6 +83,7 @@ namespace StateMachine.ReasonCodes.Views
                     CallbackRadioButtonList?.Focus();
                     await Task.Delay(50);
                     keybd_event(VK_TAB, 0, KEYEVENTF_EXTENDEDKEY, 0);
+                    keybd_event(VK_TAB, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
                 }
             }
             catch { }
