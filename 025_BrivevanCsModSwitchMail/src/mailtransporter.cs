@@ -367,6 +367,8 @@ namespace Brivevan.Cs.Mod.SwitchMail
             catch (WebException we)
             {
                 Lib.Data.Log.LogExceptionLowLevel(logId, string.Format("Fetching mail from MailQueueHandler failed: {0}", we.Status), we);
+                if (we.Response != null)
+                    we.Response.Close();
                 OnMailError(we.Status.ToString(), we.Message);
             }
             catch (Exception e)
@@ -654,6 +656,8 @@ namespace Brivevan.Cs.Mod.SwitchMail
             catch (WebException we)
             {
                 Lib.Data.Log.LogExceptionLowLevel(logId, string.Format("Fetching mail from MailQueueHandler failed: {0}", we.Status), we);
+                if (we.Response != null)
+                    we.Response.Close();
                 OnMailError(we.Status.ToString(), we.Message);
             }
             catch (Exception e)
