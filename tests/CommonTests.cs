@@ -144,5 +144,15 @@ namespace Zydesk.Tests
             Assert.Equal("chat text ÅÄÖ", DatabaseConfig.DecryptWithSalt(encrypted, "tenant-salt"));
             Assert.ThrowsAny<Exception>(() => Assert.Equal("chat text ÅÄÖ", DatabaseConfig.DecryptWithSalt(encrypted, "other-salt")));
         }
+
+        [Fact]
+        public void XmlStringConstructorEndsAtRootClosingTagPastChildNamedAlike()
+        {
+            var xml = new XMLStringConstructor(Encoding.UTF8);
+            byte[] data = Encoding.UTF8.GetBytes("<Event><EventData>x</EventData></Event><Ping/>");
+            xml.Append(data, 0, data.Length);
+            Assert.Equal("<Event><EventData>x</EventData></Event>", xml.Read());
+            Assert.Equal("<Ping/>", xml.Read());
+        }
     }
 }

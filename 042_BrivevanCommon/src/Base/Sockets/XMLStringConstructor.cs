@@ -8,6 +8,7 @@ using NLog;
 namespace Brivevan.Common.Base.Sockets {
 	public class XMLStringConstructor : StringConstructor {
 		private static readonly NLog.Logger _logger = NLog.LogManager.GetCurrentClassLogger();
+		private static readonly char[] _nameDelimiters = {'>', '/', ' ', '\t', '\r', '\n'};
 
 		public XMLStringConstructor(Encoding encoding) : base(encoding) {}
 		public string Read() {
@@ -58,9 +59,9 @@ namespace Brivevan.Common.Base.Sockets {
 					return null;
 				}
 				if (bracketPosStart > 0) {
-					Remove(bracketPosStart); //remove leading rubbish
+					Remove(Encoder.GetByteCount(str.Substring(0, bracketPosStart))); //remove leading rubbish
 				}
-				int endTagPos = str.IndexOfAny(new [] {'>', ' '}, startPos);
+				int endTagPos = str.IndexOfAny(_nameDelimiters, startPos);
 				if (endTagPos == -1) {
 					return null;
 				}
@@ -76,14 +77,28 @@ namespace Brivevan.Common.Base.Sockets {
 					return readBuffer;
 				}
 				string closingTag = "</" + rootNode;
-				int closingTagPos = str.IndexOf(closingTag, startPos);
-				if (closingTagPos == -1) {
-					//message incomplete, return nothing, keep reading any avail data until closing tag found             
-					_logger.Trace("XML uncomplete, waiting for: " + closingTag);
-					return null;
+				//find the matching closing tag, counting nested elements of the same name
+				int closingBracketPos = -1;
+				int depth = 0;
+				int tagPos = startPos;
+				while (closingBracketPos == -1) {
+					int tagEndPos = tagPos == -1 ? -1 : str.IndexOf('>', tagPos);
+					if (tagEndPos == -1) {
+						//message incomplete, return nothing, keep reading any avail data until closing tag found             
+						_logger.Trace("XML uncomplete, waiting for: " + closingTag);
+						return null;
+					}
+					bool closing = str[tagPos + 1] == '/';
+					int nameStart = closing ? tagPos + 2 : tagPos + 1;
+					if (str.Substring(nameStart, str.IndexOfAny(_nameDelimiters, nameStart) - nameStart) == rootNode) {
+						depth += closing ? -1 : (str[tagEndPos - 1] == '/' ? 0 : 1);
+					}
+					if (depth == 0) {
+						closingBracketPos = tagEndPos + 1;
+					}
+					tagPos = str.IndexOf('<', tagEndPos);
 				}
 				//message complete
-				int closingBracketPos = closingTagPos + rootNode.Length + "</>".Length;
 				string readBuffer2 = str.Substring(bracketPosStart, closingBracketPos - bracketPosStart);
 				Remove(Encoder.GetByteCount(readBuffer2));
 				return readBuffer2;
