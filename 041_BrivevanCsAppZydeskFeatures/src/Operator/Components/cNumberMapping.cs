@@ -45,6 +45,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Operator.Components
 
             maplistener = generator.OperatorSubscriptionHandler();
             OperatorEventListener lister = maplistener.NewOperatorEventListener(this);
+            lister.ListenerStarted += CallEventProvider_ListenerStarted;
 
         }
 
