@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Brivevan.Cs.App.Zydesk;
 using Brivevan.Cs.App.Zydesk.Features.Configuration;
+using Brivevan.Cs.App.Zydesk.Features.Operator.Config;
 using Brivevan.Cs.App.Zydesk.Features.Search;
 using Brivevan.Cs.App.Zydesk.Features.User;
 using Brivevan.Cs.App.Zydesk.Features.User.Components;
@@ -211,6 +212,39 @@ namespace Zydesk.Tests
                 Assert.Equal(new[] { OperatorDn }, shown.Last());
                 Assert.Equal("Reception", display.GroupTree.CurrentNodeText);
             }
+        }
+
+        [Fact]
+        public void AnAppliedSubscriptionChoiceStaysWhenTheUserListIsLoadedAgain()
+        {
+            ZyDesk3Tests.WithLanguage(fixture, lang =>
+            {
+                MsSqlHandler sql = fixture.Handler();
+                var list = new List<UserBase> { OperatorTests.Directory(1, "op", "Operator", "100"), OperatorTests.Directory(2, "col", "Colleague", "200") };
+                var users = new UserBaseProvider(new Brivevan.Cs.Mod.User.User(1, "op", "Operator"), new UserProvider(sql, null));
+                users.Set(list);
+                var endpoints = new ConfigEndpointHandler<ConfigEndpoint>(sql, new ConfigEndpointParser(), new ProfileId(1), AuthLevel.User);
+                var settings = new ConfiguratorController<ConfigEndpoint, ConfigIDs>(new Configurator<ConfigEndpoint>(OperatorId, AuthLevel.User, endpoints),
+                    new ConfigEntryHandler<ConfigIDs>(sql, new ConfigEntriesParser(), 1), new ConfigurationTests.Lang());
+                // As OperatorConfig makes it; the operator picks the colleague on the settings page and applies.
+                TreeNode operatorNode = settings.RegisterBaseNode("Operator");
+                var subscription = new Subscription(settings, operatorNode, lang, users);
+                using (var form = new Form())
+                {
+                    form.Controls.Add(settings);
+                    form.Show();
+                    operatorNode.TreeView.SelectedNode = operatorNode.Nodes[0];
+                    Func<Control, IEnumerable<Control>> all = null;
+                    all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+                    all(settings).OfType<RadioButton>().ElementAt(2).Checked = true;
+                    all(settings).OfType<CheckedListBox>().Single().SetItemChecked(1, true);
+                    settings.ExternalApply(EventArgs.Empty);
+                }
+
+                users.Set(list);
+                Assert.Equal(SubscribeControl.Mode.Custom, subscription.SubscriptionMode);
+                Assert.Equal(new[] { "col" }, subscription.Selected.Select(u => u.Dn));
+            });
         }
     }
 }

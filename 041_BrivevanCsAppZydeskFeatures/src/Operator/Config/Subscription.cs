@@ -33,7 +33,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Operator.Config {
 
         private bool inapply = false;
         /// <summary>
-        /// Last setting text seen from outside an apply; starts empty, so a user list change before
+        /// Last setting text, read from the setting or written by an apply; starts empty, so a user list change before
         /// any setting arrives deserializes an empty string.
         /// </summary>
         private string lastserializedstring = "";
@@ -78,10 +78,11 @@ namespace Brivevan.Cs.App.Zydesk.Features.Operator.Config {
 
         void configuration_BeforeApply(object sender, EventArgs e) {
             // Setting proxy.Value raises ValueChanged; the flag makes TypedControl_TextChanged
-            // ignore that echo, so the picker is not re-read from its own output and
-            // lastserializedstring keeps the last value that came from the setting.
+            // ignore that echo, so the picker is not re-read from its own output; the applied
+            // text is recorded in lastserializedstring directly.
             this.inapply = true;
             this.proxy.Value = this.control.Serialize();
+            this.lastserializedstring = this.proxy.Value;
             this.inapply = false;
             // Raised once here instead of through the suppressed ValueChanged path, so listeners
             // still hear about the applied selection.
