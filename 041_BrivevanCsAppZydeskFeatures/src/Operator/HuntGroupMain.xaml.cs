@@ -91,8 +91,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.Operator
         private void cbHuntGroup_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             int index = cbHuntGroup.SelectedIndex;
-            // A new control is created on every selection change and added to the grid without
-            // removing the previous ones. Earlier controls stay in the grid's children.
+            // A new control is created on every selection change and replaces the previous one
+            // in the grid.
             HuntGroupControl huntGroupControl = new HuntGroupControl(securityProvider, callCenter);
             huntGroupControl.HuntGroups = new List<HuntGroup>();
 
@@ -115,6 +115,10 @@ namespace Brivevan.Cs.App.Zydesk.Features.Operator
             }
 
             huntGroupControl.PopulateListBox();
+            foreach (HuntGroupControl oldControl in hgGrid.Children.OfType<HuntGroupControl>().ToList())
+            {
+                hgGrid.Children.Remove(oldControl);
+            }
             hgGrid.Children.Add(huntGroupControl);
         }
 
