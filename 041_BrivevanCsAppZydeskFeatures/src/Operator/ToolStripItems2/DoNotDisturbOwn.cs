@@ -382,7 +382,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Operator.ToolStripItems2
                 {
                     // Voice-mail transfer needs an active call on our own phone and a selected
                     // extension. A null own terminal or no selection disables the button.
-                    if (own.OfficePhone.HasActiveCall)
+                    if (own.OfficePhone.HasActiveCall && HasUniqueCall(UserPhoneState.ToUs))
                     {
                         if (selected != null)
                         {
@@ -559,7 +559,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.Operator.ToolStripItems2
 
         protected override bool SetEnabled(SetEnabledInvalidte value)
         {
-            return (value == SetEnabledInvalidte.CallcenterInvalidated);
+            return (value == SetEnabledInvalidte.CallcenterInvalidated
+                || value == SetEnabledInvalidte.UserSelectedChanged);
         }
 
 
