@@ -63,11 +63,13 @@ namespace Brivevan.Cs.App.Zydesk.Features.Plugins
         {
             // A failed measurement resets the offset to zero rather than keeping the previous
             // value.
-            if (!GetServerTimeDif(out serverTimeDif))
+            TimeSpan dif;
+            if (!GetServerTimeDif(out dif))
             {
-                serverTimeDif = TimeSpan.FromSeconds(0);
+                dif = TimeSpan.FromSeconds(0);
             }
-            Log.LogOkLowLevel(logId, string.Format("ServerTime. SQL Server serverTimeDif = {0}", serverTimeDif));
+            serverTimeDif = dif;
+            Log.LogOkLowLevel(logId, string.Format("ServerTime. SQL Server serverTimeDif = {0}", dif));
         }
 
         /// <summary>
