@@ -32,9 +32,9 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence.Config
 		public bool UseCalendar { get { return calendarTerminal.Value; } }
 		public bool UseContactCenter { get { return contactCenterTerminal.Value; } }
 		/// <summary>
-		/// Always true, whatever activityTerminal holds.
+		/// Reads the value held by activityTerminal.
 		/// </summary>
-		public bool UseActivity { get { return true; } }
+		public bool UseActivity { get { return activityTerminal.Value; } }
 
 		internal PresenceAggregatorConfig(ConfiguratorController<ConfigEndpoint, ConfigIDs> conf
 			, ConfigurationStructure confStructure
