@@ -183,8 +183,12 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence {
     /// </summary>
     private void StatusUpdated(UserStatus status) {
       GridDataRequestArgs<Brivevan.Cs.Mod.User.User> gr;
+      bool found;
+      using (locker.Lock()) {
+        found = gridMap.TryGetValue(status.Dn, out gr);
+      }
 
-      if (gridMap.TryGetValue(status.Dn, out gr)) {
+      if (found) {
         gr.Invalidate();
         OnUserUpdated(gr.Data.Dn);
       }
