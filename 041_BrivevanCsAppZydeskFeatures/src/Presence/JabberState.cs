@@ -120,8 +120,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
 
                     xmlWriter.WriteElementString("note", this.note);
 
-                    // The state is written as a number, while the parser expects words such as
-                    // "available", so written XML does not read back to the same status.
+                    // The state is written as a number; the parser accepts numbers as well as
+                    // words such as "available", so written XML reads back to the same status.
                     xmlWriter.WriteElementString("state", this.status.ToString());
                     xmlWriter.WriteEndElement();
 
@@ -241,8 +241,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
         }
 
         /// <summary>
-        /// Maps state words to status numbers; any other word, including a number string, becomes
-        /// "0".
+        /// Maps state words to status numbers; a number string is kept as it is, and any other
+        /// word becomes "0".
         /// </summary>
         private string ParseState(string state)
         {
@@ -257,7 +257,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
                 case "unavailable":
                     return "4";                    
                 default :
-                    return "0";                    
+                    int number;
+                    return int.TryParse(state, out number) ? state : "0";                    
             }                      
         }
     }
