@@ -106,8 +106,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
                 tooltip.AppendLine();
             }
 
-            // Forwards[0] is read only after checking Count. getIcon does not check Count, so
-            // HasForward with an empty list throws there.
+            // Forwards[0] is read only after checking Count, here and in getIcon.
             if (u.HasForward && u.Forwards.Count > 0 && !string.IsNullOrEmpty(u.Forwards[0].Target))
             {
                 tooltip.Append(langconf.EntryString(LanguageIdentifiers.lync_forwarded_to, "Forwarded to"));
@@ -161,7 +160,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
         {
             // A forward takes priority over the presence state; a permanent forward gets its own
             // icon.
-            if (status.HasForward)
+            if (status.HasForward && status.Forwards.Count > 0)
             {
                 if (status.Forwards[0].ForwardLevel == ForwardLevel.PERMANENT)
                 {
