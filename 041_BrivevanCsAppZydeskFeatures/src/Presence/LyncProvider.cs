@@ -169,8 +169,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
         }
 
         /// <summary>
-        /// Builds the query by concatenation with no URL encoding. A number containing '&amp;' or
-        /// '#' would change the request.
+        /// Builds the query by concatenation. The user and destination values are URL-encoded.
         /// </summary>
         public void ForwardSet(string lyncSipUri, string number, bool permanent)
         {
@@ -183,7 +182,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
             {
                 cmd = cmd + "forwardSet";
             }
-            cmd = cmd + "&user=" + lyncSipUri + "&destination=" + number;
+            cmd = cmd + "&user=" + Uri.EscapeDataString(lyncSipUri ?? "") + "&destination=" + Uri.EscapeDataString(number ?? "");
 
             SendLyncCmd(cmd, number);
         }
@@ -196,7 +195,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
             {
                 // The state cache is keyed without the "sip:" prefix, the same way GetZygoKey
                 // builds its key.
-                LyncState state = Request(lyncSipUri.Replace("sip:", ""));
+                LyncState state = Request(lyncSipUri.ToLower().Replace("sip:", ""));
                 if (state != null)
                 {
                     // The cancel action has to match the level of the forward: a permanent forward
@@ -224,7 +223,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
             {
                 cmd = cmd + "forwardCancel";
             }
-            cmd = cmd + "&user=" + lyncSipUri;
+            cmd = cmd + "&user=" + Uri.EscapeDataString(lyncSipUri);
 
             string msg = langConfig.EntryString(LanguageIdentifiers.lync_forwardcancel, "Lync: Cancel forward for") + " " + name;
             string title = msg;
@@ -252,10 +251,12 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
                 webRequest.ServicePoint.Expect100Continue = false;
                 webRequest.Timeout = timeoutMs;
 
-                // The response is never disposed, so the connection is not released.
+                // The response is disposed so the connection is released.
                 // KeepAlive=false stops it from being reused.
-                HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse();
-                Log.LogOkLowLevel(logId, string.Format("SendLyncCmd, status = {0}, Cmd = {1}", webResponse.StatusCode, cmd), null);
+                using (HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse())
+                {
+                    Log.LogOkLowLevel(logId, string.Format("SendLyncCmd, status = {0}, Cmd = {1}", webResponse.StatusCode, cmd), null);
+                }
             }
             catch (WebException wex)
             {
@@ -298,8 +299,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
                 {
                     if (smtpFallback)
                     {
-                        // Throws if the fallback is on and the user has no SMTP address.
-                        return user.SmtpAddress.ToLower();
+                        // A user with no SMTP address gives "".
+                        return (user.SmtpAddress ?? "").ToLower();
                     }
                     else
                     {
