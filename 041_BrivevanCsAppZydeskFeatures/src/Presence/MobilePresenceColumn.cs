@@ -55,7 +55,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
 
         bool IDestination<User>.GetDestination(User t, out string extenstion, out TargetDeviceType siptrunk, out string columnTypeForCamp)
 		{
-            siptrunk = TargetDeviceType.SipPhonenumber;
+            siptrunk = TargetDeviceType.MobilePhone;
             columnTypeForCamp = "MobilePhone";
 
             // The provider may return null; the extension is then empty and the destination is
@@ -86,9 +86,9 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
         public bool Forwarded(User user)
         {
             Lib.Net.GateKeeper.services.Data.Mobile status = DataProvider.Request(user);
-            // Unlike GetDestination, this does not check for null and throws when the provider has
+            // Like GetDestination, this checks for null and reports no forward when the provider has
             // no state for the user.
-            return status.Forwards.Count > 0;
+            return status != null && status.Forwards.Count > 0;
         }
 
         #endregion
