@@ -270,8 +270,10 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
         public override Lib.Windows.Forms.IGridColumnDataProvider<Mod.User.User, MobileUser> Clone()
         {
             // Passes ownId, which is already prepared; preparing it again leaves it unchanged
-            // because it starts with "00". NumberColumn is not copied and reverts to mobile.
-            return new MobilePresenceProvider(ownId, ownDn, displayName, collectionProvider, ownCountryCode,countryCodeNumber);
+            // because it starts with "00". NumberColumn is copied so the clone keys the same column.
+            MobilePresenceProvider clone = new MobilePresenceProvider(ownId, ownDn, displayName, collectionProvider, ownCountryCode,countryCodeNumber);
+            clone.NumberColumn = numberColumn;
+            return clone;
         }
         protected override string[] SubscriptionKeys
         {
