@@ -37,9 +37,14 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
         /// </summary>
         protected override void OnUserUpdated(string dn)
         {
-            if (userMap.ContainsKey(dn))
+            User user = null;
+            using (ZyLock.Lock(gridMap, "PresenceAggregator.OnUserUpdated (userMap)"))
             {
-                OnUserUpdated(userMap[dn]);
+                userMap.TryGetValue(dn, out user);
+            }
+            if (user != null)
+            {
+                OnUserUpdated(user);
             }
         }
 
@@ -91,7 +96,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
                 else
                 {
                     gridMap.Add(t, e);
-                    userMap.Add(t.Dn, t);
+                    if (!userMap.ContainsKey(t.Dn))
+                        userMap.Add(t.Dn, t);
                 }
             }
 
@@ -134,9 +140,13 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
                     else
                         newUserMap.Add(key.Dn, key);
                 }
-                // Both maps are swapped while still under the lock on the old gridMap instance.
-                userMap = newUserMap;
-                gridMap = newgridMap;
+                // Both maps are refilled in place while still under the lock on the gridMap instance.
+                userMap.Clear();
+                foreach (KeyValuePair<string, User> pair in newUserMap)
+                    userMap.Add(pair.Key, pair.Value);
+                gridMap.Clear();
+                foreach (KeyValuePair<User, GridDataRequestArgs<User>> pair in newgridMap)
+                    gridMap.Add(pair.Key, pair.Value);
             }
             
         }
