@@ -56,8 +56,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
 
         public void Paint(Sametime u, IGridPaintEventArgs e)
         {
-            // Uses u before the null check further down; the tooltip is always registered before
-            // any icon is drawn.
+            if (u == null) return;
+            // The tooltip is always registered before any icon is drawn.
             string sametimeStatus = sameTimeStatusMisc.TranslateStatus(u);
             string sutStatus = sameTimeStatusMisc.TranslateSutStatus(u);
 
