@@ -171,7 +171,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Search
             }
 
             string search = "";
-            if( channel.HasTransferFailedState && string.IsNullOrEmpty(channel.FailedAgentDn) && !string.IsNullOrEmpty(channel.FailedExtension) && newStateMachine.Extension != channel.FailedExtension)
+            if( channel.HasTransferFailedState && !string.IsNullOrEmpty(channel.FailedExtension) && newStateMachine.Extension != channel.FailedExtension)
             {
                 if (channel.FailedAgentDn != OwnAgentInfo.Dn)
                 {
