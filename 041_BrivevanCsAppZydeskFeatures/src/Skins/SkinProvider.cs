@@ -133,7 +133,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Skins
             Register<CalendarItemColumn>(SkinIdentifiers.CalendarHeaderDateFont, (c, s) => c.DateFont = FontFromString(s, new Font("Arial", 7, FontStyle.Regular, GraphicsUnit.Pixel)));
             Register<CalendarItemColumn>(SkinIdentifiers.CalendarHeaderHourFont, (c, s) => c.HourFont = FontFromString(s, new Font("Arial", 7, FontStyle.Regular, GraphicsUnit.Pixel)));
             Register<CalendarItemColumn>(SkinIdentifiers.CalendarHeaderForeColor, (c, s) => c.HeaderForeColor = ColorFromString(s));
-            Register<ZGroupDisplay>(SkinIdentifiers.CalendarHeaderForeColor, (gd, s) => gd.Font = FontFromString(s, new Font("Arial", 8, FontStyle.Regular, GraphicsUnit.Pixel)));
+            Register<ZGroupDisplay>(SkinIdentifiers.Font, (gd, s) => gd.Font = FontFromString(s, new Font("Arial", 8, FontStyle.Regular, GraphicsUnit.Pixel)));
             // These fallbacks use Font's default unit of points, unlike the pixel fallbacks
             // elsewhere. A font parsed from the skin is still in pixels unless a unit token says
             // otherwise.
