@@ -21,6 +21,7 @@ using Brivevan.Cs.App.Zydesk.Features.Logging;
 using Brivevan.Cs.App.Zydesk.Features.MainForm;
 using Brivevan.Cs.App.Zydesk.Features.MainForm.Components;
 using Brivevan.Cs.App.Zydesk.Features.Skins;
+using Brivevan.Cs.App.Zydesk.Features.Time;
 using Brivevan.Cs.App.Zydesk.Features.User;
 using Brivevan.Cs.App.Zydesk.Misc;
 using Brivevan.Cs.Lib.Configuration;
@@ -28,6 +29,7 @@ using Brivevan.Cs.Lib.Controller;
 using Brivevan.Cs.Lib.Data;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Lib.Windows.Forms;
+using Brivevan.Cs.Mod.Calendar;
 using Brivevan.Cs.Mod.Form;
 using Brivevan.Cs.Mod.ID;
 using Brivevan.Cs.Mod.Operator;
@@ -488,6 +490,44 @@ namespace Zydesk.Tests
             finally
             {
                 listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void AColleagueIsAvailableAgainSoonAfterAMeetingEndsWhileTheGridKeepsAsking()
+        {
+            var users = new UserProvider(fixture.Handler(), null);
+            users.SetProfileId(1);
+            users.SetUsrDnAndIsAdmin(OperatorDn, false);
+            users.UserBaseProvider = new UserBaseProvider(users.GetUserFromDn(OperatorDn), users);
+            var user = users.GetUserFromDn(OperatorDn);
+            // A meeting that ends two seconds from now.
+            DateTime from = new[] { DateTime.Now.AddMinutes(-5), DateTime.Today }.Max().ToUniversalTime();
+            Run(string.Format("INSERT INTO entry (usr_id, subject, source, bookfreetime) VALUES ({0}, N'Briefing', '', 1) " +
+                "INSERT INTO entry_span (entry_id, startdatetime, enddatetime) VALUES (SCOPE_IDENTITY(), '{1:yyyy-MM-dd HH:mm:ss}', '{2:yyyy-MM-dd HH:mm:ss}')",
+                user.Id, from, DateTime.UtcNow.AddSeconds(2)));
+
+            // As cCalendarItemDataProvider builds it; the periods it asks for are read at once (cReplicator queues them).
+            var items = new CalendarItemProvider(fixture.Handler(), null, new CalendarItemParser());
+            items.PeriodsRequested += (s, e) => CalendarUser.FromUserID(user.Id).Set(items.TryMsRequest(e.Periods, e.UserIDs));
+            var column = new CalendarItemDataProvider(items, new CalendarItemPainter(new CalendarItemColorProvider(new ConfReader(fixture.Handler()), "en")), "Calendar");
+            try
+            {
+                // Another test's calendar for this user may still be cached: dropped as Refresh does.
+                column.ClearAll();
+                Assert.Equal(PresenceInfo.PresenceStatus.away, column.GetStatus(user).Status);
+                // The grid asks every second; the away status holds 15 seconds past the meeting.
+                var status = PresenceInfo.PresenceStatus.away;
+                for (int i = 0; i < 25 && status == PresenceInfo.PresenceStatus.away; i++)
+                {
+                    Thread.Sleep(1000);
+                    status = column.GetStatus(user).Status;
+                }
+                Assert.Equal(PresenceInfo.PresenceStatus.available, status);
+            }
+            finally
+            {
+                column.ClearAll();
             }
         }
     }

@@ -299,7 +299,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time
 					}
 
 					userMap[user.Id] = user;
-					presenceMap[user] = new UserPresence( DateTime.Now, info );
+					presenceMap[user] = new UserPresence( ( hasInfo && !hasMeeting ) ? up.Updated : DateTime.Now, info );
 
 					return info;
 				}
