@@ -36,6 +36,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
         private UserPictureProvider userPictureProvider;
         private List<Mod.Calendar.CalendarEntryParticipant> calendarEntryParticipantList;
         CalendarEntryParticipants.CalendarEntryParticipants calendarEntryParticipants;
+        private List<Mod.Calendar.CalendarEntryParticipant> latestParticipantsRequest;
 
         public cCalendarEntryParticipantsDisplay() : base( new FeatureLicense[] { FeatureLicense.Time })
         {
@@ -106,6 +107,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
 
             // Picture and user lookups can be slow, so they run on a separate thread and the
             // window is shown at once with the texts already set.
+            latestParticipantsRequest = participants;
             var participantsThread = new Thread(() => UpdateParticipantsList(participants));
             participantsThread.Name = "UpdateParticipantsList";
             participantsThread.Start();
@@ -162,8 +164,15 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
                 }
             }
 
-            // Hands the list back to the UI thread through ShowParticipants.
-            ShowParticipants(pars);
+            // Hands the list back to the UI thread through ShowParticipants, unless a newer
+            // request has been made since.
+            calendarEntryParticipants.Dispatcher.Invoke(DispatcherPriority.Normal, new Action(() =>
+            {
+                if (ReferenceEquals(participants, latestParticipantsRequest))
+                {
+                    ShowParticipants(pars);
+                }
+            }));
         }
 
         /// <summary>
