@@ -28,7 +28,13 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Config {
     /// </summary>
     private void testButton_Click(object sender, EventArgs e) {
       if (!string.IsNullOrEmpty(regexMatch.Value) || !string.IsNullOrEmpty(replace.Value)) {
-        var regexp = new Regex(regexMatch.Value, RegexOptions.IgnoreCase);
+        Regex regexp;
+        try {
+          regexp = new Regex(regexMatch.Value, RegexOptions.IgnoreCase);
+        } catch (ArgumentException ex) {
+          resultLabel.Text = ex.Message;
+          return;
+        }
 
         // Text the pattern doesn't match is shown unchanged, as it is when both fields are empty.
         if (regexp.IsMatch(dataTextBox.Text)) {
