@@ -62,7 +62,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time
 
       public override bool CanMerge(Task task)
       {
-        return task is In;
+        return (task is In) && ((task as In).replicatehandler == this.replicatehandler);
       }
 
       public override IEnumerable<Task> Merge(Task task)
