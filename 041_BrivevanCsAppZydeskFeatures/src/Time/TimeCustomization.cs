@@ -65,6 +65,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time
     public void SetItems(IEnumerable<ToolStripItemProvider> items)
     {
       // Clearing Controls also removes toolStripContainer1, which InitializeComponent added.
+      this.Height -= 12 * this.checkboxes.Count;
       this.checkboxes.Clear();
       this.displayGroupBox.Controls.Clear();
       foreach (ToolStripItemProvider itemprovider in items)
