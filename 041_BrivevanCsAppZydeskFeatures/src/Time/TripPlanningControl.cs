@@ -1237,7 +1237,6 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time
               if (!NotifyUser(user, subject, message))
               {
                 emailable = true;
-                break;
               }
             }
           }
@@ -2066,7 +2065,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time
 
         if (this.tripArrivalHourComboBox.SelectedItem == null)
         {
-          this.tripArrivalDateTextBox.SelectedDate = this.tripArrivalDateTextBox.SelectedDate;
+          this.tripArrivalDateTextBox.SelectedDate = this.tripReturnDateTextBox.SelectedDate;
           FillHourComboBox(this.tripArrivalHourComboBox);
           this.tripArrivalHourComboBox.SelectedItem = Trip.Hour.h09;
           FillMinuteComboBox(this.tripArrivalMinuteComboBox);
