@@ -538,7 +538,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.User.Components
             userOrganizationProvider.FindFullExpandOrganizationPath(e, out FullPath, organizationnode.Text);
 
 
-            ExpandFullPath(organizationnode, FullPath);
+            if (FullPath.Count != 0)
+                ExpandFullPath(organizationnode, FullPath);
 
             igant.Grid.CollectionChanged += new EventHandler(Grid_CollectionChanged);
             // The "+" search is started only when the search handler does not already show
