@@ -27,10 +27,12 @@ namespace Brivevan.Cs.App.Zydesk.Features.User
 
         /// <summary>
         /// True only for nodes whose identifier the provider does not hold, except the DN_ESCAPE
-        /// node. The lock is taken before the provider is read.
+        /// node. False while no provider is set; otherwise the lock is taken before the provider is queried.
         /// </summary>
         protected override bool FilterNode(DataTreeNode node)
         {
+            if (userbaseprovider == null)
+                return false;
             using (userbaseprovider.RequireLock())
                 return userbaseprovider != null &&
                     !userbaseprovider.ContainsDn(node.Identifier) &&
