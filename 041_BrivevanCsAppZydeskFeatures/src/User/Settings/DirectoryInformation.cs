@@ -102,6 +102,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.User.Settings
             // Only the boxes registered below take part in load and save; a new field must be both
             // created above and registered here.
             configuration.RegisterTerminal(ConfigEndpoint.user_display_directory, alias);
+            configuration.RegisterTerminal(ConfigEndpoint.user_display_directory, displayname);
             // Registration follows alphabetical order of the field names rather than creation
             // order; adding a field means updating both lists.
             configuration.RegisterTerminal(ConfigEndpoint.user_display_directory, dn);
