@@ -62,7 +62,11 @@ namespace Brivevan.Cs.App.Zydesk.Features.User {
             Image ret;
             // This runs the query on the calling thread even when the photo is already cached. The
             // ContainsKey check in LoadPicture then keeps the cached image.
-            if(!failMap.ContainsKey(userId)) {
+            bool failed;
+            using(ZyLock.Lock(imageMap, "-")) {
+                failed = failMap.ContainsKey(userId);
+            }
+            if(!failed) {
                 // Dummy callback
                 LoadPicture(new CacheData(userId, DummyCallback, user));
             }
@@ -81,8 +85,10 @@ namespace Brivevan.Cs.App.Zydesk.Features.User {
             // A null column, no rows or a null first result marks the user in failMap, so later
             // requests skip the query. The callback is not called in that case.
             if(resArr == null || resArr.Length == 0 || resArr[0] == null) {
-                if(!failMap.ContainsKey(data.id)) {
-                    failMap.Add(data.id, true);
+                using(ZyLock.Lock(imageMap, "-")) {
+                    if(!failMap.ContainsKey(data.id)) {
+                        failMap.Add(data.id, true);
+                    }
                 }
             } else {
                 using(ZyLock.Lock(imageMap, "-")) {
@@ -116,8 +122,11 @@ namespace Brivevan.Cs.App.Zydesk.Features.User {
                     memstream.Write(buffer, 0, (int)length);
                     offset += length;
                 }
-                Image img = Image.FromStream(memstream);
-                return img;
+                memstream.Position = 0;
+                using(Image src = Image.FromStream(memstream)) {
+                    Image img = new Bitmap(src);
+                    return img;
+                }
             }
         }
 
