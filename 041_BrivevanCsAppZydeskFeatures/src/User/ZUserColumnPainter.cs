@@ -48,6 +48,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.User
         /// Cached bold font, rebuilt only when the grid font changes.
         /// </summary>
         private Font selected = null;
+        private Font selectedbase = null;
 
         public ZUserColumnPainter(ToolTipHandler tooltiphandler, StringFormatter numberformatter)
             : this(tooltiphandler, numberformatter, true, true)
@@ -100,10 +101,13 @@ namespace Brivevan.Cs.App.Zydesk.Features.User
             if (boldonselected && e.IsSelected)
             {
                 // Font.Equals compares family, size, style and unit, so a new bold font is made
-                // only when the grid font differs from the cached one.
-                if (selected == null || !selected.Equals(e.GridFont))
+                // only when the grid font differs from the one the cached font was built from.
+                if (selected == null || !e.GridFont.Equals(selectedbase))
                 {
+                    if (selected != null)
+                        selected.Dispose();
                     selected = new System.Drawing.Font(e.GridFont, FontStyle.Bold);
+                    selectedbase = e.GridFont;
                 }
                 return selected;
             }
