@@ -13,6 +13,7 @@ namespace Brivevan.Common.Base.Sockets {
 		}
 		public override string Read(int length) {
 			if (content.Length > 0) {
+				length = Math.Min(length, content.Length);
 				string ret = content.Substring(0, length);
 				content = content.Substring(length);
 				return ret;
