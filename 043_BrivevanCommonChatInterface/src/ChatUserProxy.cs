@@ -33,6 +33,7 @@ namespace Brivevan.Common.Chat.Interface
         private readonly string host;
         private readonly int port;
         private bool connecting = false;
+        private readonly object connectingLock = new object();
         private int autoReconnectCounter;
         #endregion
 
@@ -134,14 +135,16 @@ namespace Brivevan.Common.Chat.Interface
         /// </summary>
         private void Login()
         {
-            // The flag is a plain field with no lock, so two threads can both pass this check
-            // before either sets it.
-            if (connecting)
+            // The check and set run under a lock, so only one thread can start connecting.
+            lock (connectingLock)
             {
-                _logger.Info("Login. Already connecting");
-                return;
+                if (connecting)
+                {
+                    _logger.Info("Login. Already connecting");
+                    return;
+                }
+                connecting = true;
             }
-            connecting = true;
             // Setting this here is what lets AutoReconnect retry later; only Disconnect clears it.
             shouldBeLoggedIn = true;
             var loginCounter = 0;
