@@ -132,5 +132,39 @@ namespace Zydesk.Tests
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void ServerHalfAnswersPingAfterBodyThatIsNoChatRequest()
+        {
+            var handler = new ConnectionHandler(null, null);
+            var listener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            listener.Bind(new IPEndPoint(IPAddress.Loopback, 0));
+            var server = new SocketServer(listener, handler, new DefaultSocketOptions());
+            try
+            {
+                server.BeginListen();
+                Assert.True(server.ActivatedEvent.WaitOne(5000));
+                using (var client = new TcpClient { NoDelay = true })
+                {
+                    client.Connect(IPAddress.Loopback, server.ListeningPort);
+                    var stream = client.GetStream();
+                    // A message the server cannot read, then a ping that arrives in two pieces.
+                    foreach (string part in new[] { "Content-Length: 8\r\n\r\n<hello/>", "pi", "ng\r\n\r\n" })
+                    {
+                        byte[] data = Encoding.UTF8.GetBytes(part);
+                        stream.Write(data, 0, data.Length);
+                        Thread.Sleep(300);
+                    }
+                    stream.ReadTimeout = 5000;
+                    var reply = new byte[64];
+                    Assert.Equal("pong\r\n\r\n", Encoding.UTF8.GetString(reply, 0, stream.Read(reply, 0, reply.Length)));
+                }
+            }
+            finally
+            {
+                server.Dispose();
+                handler.Close();
+            }
+        }
     }
 }

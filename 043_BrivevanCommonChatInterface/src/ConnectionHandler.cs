@@ -193,8 +193,15 @@ namespace Brivevan.Common.Chat.Interface
                                 clientSocketData.LastHeartBeatDatetime = DateTime.Now;
                             }
                         }
-                        var chatRequest = Util.ConvertXmlToObject<ChatRequest>(body);
-                        QueueRequest(clientSocketData, chatRequest);
+                        try
+                        {
+                            var chatRequest = Util.ConvertXmlToObject<ChatRequest>(body);
+                            QueueRequest(clientSocketData, chatRequest);
+                        }
+                        catch (Exception ex)
+                        {
+                            _logger.Error(ex, "Exception while parsing XML from socket");
+                        }
                     }
                     reader.RemoveReadContent();
                 }
