@@ -73,7 +73,7 @@ namespace Brivevan.Common.Domain.Model.Business.Audio
 
     public override int GetHashCode()
     {
-      return this.Name.GetHashCode();
+      return this.Name.ToLower().GetHashCode();
     }
 
     /// <summary>
