@@ -10,6 +10,7 @@ namespace Brivevan.Common.Domain.Model.Business.ContactCenter.AgentSessions
   /// <summary>
   /// Members default to Unknown or null when they are not sent, so check them before use.
   /// </summary>
+  [DataContract]
   public class AgentSession : AgentSessionBase
   {
     /// <summary>

@@ -7,6 +7,7 @@ namespace Brivevan.Common.Domain.Model.Business.ContactCenter.AgentSessions
   /// <summary>
   /// Agent state as is known about the agent
   /// </summary>
+  [DataContract]
   public class AgentSessionBase
   {
     /// <summary>
