@@ -27,6 +27,6 @@ namespace Brivevan.Common.Domain.Model.Business.ContactCenter.AgentSessions
     /// </summary>
     [DataMember]
     [DefaultValue(null)]
-    public Guid? UserId { get; }
+    public Guid? UserId { get; set; }
   }
 }
