@@ -16,6 +16,6 @@ namespace Brivevan.Common.Domain.Model.Business.ContactCenter.AgentSessions
     /// </summary>
     [DataMember]
     [DefaultValue(QueueSubscriptionRole.Unknown)]
-    public QueueSubscriptionRole QueueRole { get; }
+    public QueueSubscriptionRole QueueRole { get; set; }
   }
 }
