@@ -12,6 +12,6 @@ namespace Brivevan.Common.Domain.Model.Business.ContactCenter.AgentSessions
   {
     [DataMember]
     [DefaultValue(null)]
-    public SpyChannel SpyChannel { get;}
+    public SpyChannel SpyChannel { get; set; }
   }
 }
