@@ -14,6 +14,6 @@ namespace Brivevan.Common.Domain.Model.Business.ContactCenter.Channels
     /// </summary>
     [DataMember]
     [DefaultValue(null)]
-    public string DialoutId { get; }
+    public string DialoutId { get; set; }
   }
 }
