@@ -10,6 +10,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
 using Brivevan.Common.Base.Sockets;
+using Brivevan.Common.Domain.Model.Business.ContactCenter.Channels;
 using Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Queues;
 using Brivevan.Common.Domain.Model.Infrastructure.ServiceManager;
 using Brivevan.Common.MessageBus.Interface;
@@ -76,6 +77,19 @@ namespace Zydesk.Tests
             Assert.Equal(Recurrence.Yearly, copy.Recurrence);
             Assert.Equal(DayOfWeek.Tuesday, copy.FromDay);
             Assert.False(copy.IsOpen);
+        }
+
+        [Fact]
+        public void ChannelRoundTripsThroughDataContractAsUnhandled()
+        {
+            var serializer = new DataContractSerializer(typeof(AudioChannel));
+            var channel = new AudioChannel { Id = "c1", Type = ChannelType.Audio, Direction = ChannelDirection.Incoming, State = ChannelState.Queued };
+            var stream = new MemoryStream();
+            serializer.WriteObject(stream, channel);
+            stream.Position = 0;
+            var copy = (AudioChannel)serializer.ReadObject(stream);
+            Assert.Equal("c1", copy.Id);
+            Assert.False(copy.IsBeingHandled);
         }
 
         [Fact]

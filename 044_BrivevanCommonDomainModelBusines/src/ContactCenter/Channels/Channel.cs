@@ -36,7 +36,13 @@ namespace Brivevan.Common.Domain.Model.Business.ContactCenter.Channels
     /// </summary>
     [DataMember]
     [DefaultValue(-1)]
-    public int HandlingAgentId { get; set; }
+    public int HandlingAgentId { get; set; } = -1;
+
+    [OnDeserializing]
+    private void SetHandlingAgentIdDefault(StreamingContext context)
+    {
+      HandlingAgentId = -1;
+    }
 
     /// <summary>
     /// Computed on each read, so it is true for any id other than -1, including 0.
