@@ -7,6 +7,7 @@ namespace Brivevan.Common.Domain.Model.Business.ContactCenter.Channels
   /// <summary>
   /// Id and InitiationTimeUtc are required. LastCustomQueueTimeUtc stays null until a value is set.
   /// </summary>
+  [DataContract]
   public class ChannelBase
   {
     [DataMember(IsRequired = true)]
