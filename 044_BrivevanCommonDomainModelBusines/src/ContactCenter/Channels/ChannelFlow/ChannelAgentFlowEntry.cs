@@ -18,13 +18,13 @@ namespace Brivevan.Common.Domain.Model.Business.ContactCenter.Channels.ChannelFl
     public ChannelFlowEntryType ChannelFlowEntryType => ChannelFlowEntryType.Agent;
 
     [DataMember(IsRequired = true)]
-    public User Agent { get; }
+    public User Agent { get; set; }
 
     [DataMember(IsRequired = true)]
-    public DateTime StartedHandlingTimeUtc { get; }
+    public DateTime StartedHandlingTimeUtc { get; set; }
 
     [DataMember]
     [DefaultValue(null)]
-    public DateTime? StoppedHandlingTimeUtc { get; }
+    public DateTime? StoppedHandlingTimeUtc { get; set; }
   }
 }
