@@ -16,10 +16,10 @@ namespace Brivevan.Common.Domain.Model.Business.ContactCenter.Channels.ChannelFl
     /// Always returns Queue, whatever is received.
     /// </summary>
     [DataMember(IsRequired = true)]
-    public ChannelFlowEntryType ChannelFlowEntryType => ChannelFlowEntryType.Queue;
+    public ChannelFlowEntryType ChannelFlowEntryType { get => ChannelFlowEntryType.Queue; set { } }
 
     [DataMember(IsRequired = true)]
-    public Queue Queue { get; }
+    public Queue Queue { get; set; }
 
     /// <summary>
     /// Typed as object, so the serializer must be given the concrete type it carries as a known
@@ -27,17 +27,17 @@ namespace Brivevan.Common.Domain.Model.Business.ContactCenter.Channels.ChannelFl
     /// </summary>
     [DataMember]
     [DefaultValue(null)]
-    public object EnqueuedReasonMetadata { get; }
+    public object EnqueuedReasonMetadata { get; set; }
 
     [DataMember]
     [DefaultValue(ChannelEnqueueReason.Unknown)]
-    public ChannelEnqueueReason EnqueuedReason { get; }
+    public ChannelEnqueueReason EnqueuedReason { get; set; }
 
     [DataMember(IsRequired = true)]
-    public DateTime EnqueueTimeUtc { get; }
+    public DateTime EnqueueTimeUtc { get; set; }
 
     [DataMember]
     [DefaultValue(null)]
-    public DateTime? DequeueTimeUtc { get; }
+    public DateTime? DequeueTimeUtc { get; set; }
   }
 }
