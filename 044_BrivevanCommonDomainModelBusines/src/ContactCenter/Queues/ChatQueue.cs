@@ -13,7 +13,7 @@ namespace Brivevan.Common.Domain.Model.Business.ContactCenter.Queues
         /// Each chat queue has to provide it's chat type.
         /// </summary>
         [DataMember(IsRequired = true)]
-        public ChatType ChatType { get; }
+        public ChatType ChatType { get; set; }
     }
     #pragma warning restore 1591
 }
