@@ -63,7 +63,7 @@ namespace Brivevan.Common.Domain.Model.Business.ContactCenter.Queues
         /// </summary>
         [DataMember]
         [DefaultValue(null)]
-        public QueueOpeningHours OpeningHours { get; }
+        public QueueOpeningHours OpeningHours { get; set; }
 
         /// <summary>
         ///     The optional queue <see cref="TimeSpan"/> sla parameter which may be used for reporting purposes and SLA level
