@@ -12,22 +12,22 @@ namespace Brivevan.Common.Domain.Model.Business.ContactCenter.Queues
   {
     [DataMember]
     [DefaultValue(null)]
-    public string WelcomeText { get; }
+    public string WelcomeText { get; set; }
 
     [DataMember]
     [DefaultValue(null)]
-    public string ConnectedText { get; }
+    public string ConnectedText { get; set; }
 
     [DataMember]
     [DefaultValue(null)]
-    public string NotMonitoredText { get; }
+    public string NotMonitoredText { get; set; }
 
     [DataMember]
     [DefaultValue(null)]
-    public string ClosedText { get; }
+    public string ClosedText { get; set; }
 
     [DataMember]
     [DefaultValue(null)]
-    public string MusicOnHold { get; }
+    public string MusicOnHold { get; set; }
   }
 }
