@@ -14,10 +14,10 @@ namespace Brivevan.Common.Domain.Model.Business.Endpoints
         public override EndpointType Type => EndpointType.Social;
 
         /// <summary>
-        /// Getter only and required. The class itself never sets a value here.
+        /// Required. The class itself never sets a value here.
         /// </summary>
         [DataMember(IsRequired = true)]
-        public SocialMediaType SocialMediaType { get; }
+        public SocialMediaType SocialMediaType { get; set; }
 
         [DataMember(IsRequired = true)]
         public string SocialUri { get; set; }
