@@ -22,13 +22,13 @@ namespace Brivevan.Common.Domain.Model.Business.Organization.Groups
         /// </summary>
         [DataMember]
         [DefaultValue(null)]
-        public List<Guid> Members { get; }
+        public List<Guid> Members { get; private set; } = new List<Guid>();
 
         /// <summary>
         ///     Gets the identifiers of the child groups
         /// </summary>
         [DataMember]
         [DefaultValue(null)]
-        public List<Guid> ChildGroups { get; }
+        public List<Guid> ChildGroups { get; private set; } = new List<Guid>();
     }
 }
