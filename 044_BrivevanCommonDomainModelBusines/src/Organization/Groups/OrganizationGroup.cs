@@ -16,11 +16,11 @@ namespace Brivevan.Common.Domain.Model.Business.Organization.Groups
         /// <summary>
         ///     Gets a list of child groups
         /// </summary>
-        public List<OrganizationGroup> ChildGroups { get; }
+        public List<OrganizationGroup> ChildGroups { get; } = new List<OrganizationGroup>();
 
         /// <summary>
         ///     Gets a list of child members (<seealso cref="User" />, <seealso cref="Contact" /> ...)
         /// </summary>
-        public List<OrganizationElement> Members { get; }
+        public List<OrganizationElement> Members { get; } = new List<OrganizationElement>();
     }
 }
