@@ -14,8 +14,14 @@ namespace Brivevan.Common.Domain.Model.Business.Organization.Persons
         /// <summary>
         ///     Type of the person, indicates that which type the person based on.
         /// </summary>
-        [DataMember(IsRequired = true)]
         public abstract PersonType PersonType { get; }
+
+        [DataMember(Name = "PersonType", IsRequired = true)]
+        private PersonType PersonTypeData
+        {
+            get { return PersonType; }
+            set { }
+        }
 
         /// <summary>
         /// Required, so every person must carry a full name even when FirstName and LastName are
