@@ -46,6 +46,6 @@ namespace Brivevan.Common.Domain.Model.Business.Organization.Queues
         /// </summary>
         [System.Runtime.Serialization.DataMember]
         [DefaultValue(null)]
-        public List<OrganizationElement> Members { get; }
+        public List<OrganizationElement> Members { get; set; }
     }
 }
