@@ -3,9 +3,10 @@ using System.ComponentModel;
 namespace Brivevan.Common.Domain.Model.Business.Organization.Resources
 {
     /// <summary>
-    /// Has no DataContract attribute of its own. The inherited members and ResourceType still come
+    /// Carries its own DataContract attribute. The inherited members and ResourceType still come
     /// from ResourceBase.
     /// </summary>
+    [System.Runtime.Serialization.DataContract]
     public class Equipment : ResourceBase
     {
         /// <summary>

@@ -12,12 +12,18 @@ namespace Brivevan.Common.Domain.Model.Business.Organization.Resources
         /// <summary>
         ///     An enumeration giving of the actual type of resource.
         /// </summary>
-        [DataMember(IsRequired = true)]
         public abstract ResourceType ResourceType
         {
             // Getter only. The DataContract serialiser writes the value produced by the subclass
             // override.
             get;
+        }
+
+        [DataMember(Name = "ResourceType", IsRequired = true)]
+        private ResourceType ResourceTypeData
+        {
+            get { return ResourceType; }
+            set { }
         }
     }
 }
