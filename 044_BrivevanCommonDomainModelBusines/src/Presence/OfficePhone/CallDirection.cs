@@ -3,8 +3,9 @@ using System.Runtime.Serialization;
 namespace Brivevan.Common.Domain.Model.Business.Presence.OfficePhone
 {
     /// <summary>
-    /// This enum has no DataContract attribute, unlike its neighbours.
+    /// This enum has a DataContract attribute, like its neighbours.
     /// </summary>
+    [DataContract]
     public enum CallDirection
     {
         [EnumMember]
