@@ -4,9 +4,10 @@ using System.Runtime.Serialization;
 namespace Brivevan.Common.Domain.Model.Business.Provisioning.Master.Models.Clusters
 {
     /// <summary>
-    /// This class has no DataContract attribute of its own, so how its DataMember properties
-    /// serialize depends on the serializer's handling of the derived type.
+    /// This class carries its own DataContract attribute, so its DataMember properties
+    /// serialize together with those of the base class.
     /// </summary>
+    [DataContract]
     public class MediaServer : Server
     {
         [DataMember]
