@@ -55,7 +55,7 @@ namespace Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Audio
 
         public override int GetHashCode()
         {
-            return Name.GetHashCode();
+            return Name.ToLower().GetHashCode();
         }
 
         /// <summary>
