@@ -3,13 +3,16 @@ using System.Runtime.Serialization;
 namespace Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Network
 {
     /// <summary>
-    /// Members lack EnumMember and are numbered by position.
+    /// Members are marked EnumMember and are numbered by position.
     /// </summary>
     [DataContract]
     public enum CiscoDirectorySyncCommonSettingsPhonePriority
     {
+        [EnumMember]
         ICDADDRESS,
+        [EnumMember]
         PRIMARYADDRESS,
+        [EnumMember]
         TELEPHONENUMBER
     }
 }
