@@ -8,7 +8,9 @@ namespace Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Netwo
     [DataContract]
     public enum DirectorySyncLdapFilterType
     {
+        [EnumMember]
         ExcludeTheseGroups,
+        [EnumMember]
         IncludeTheseGroups
     }
 }
