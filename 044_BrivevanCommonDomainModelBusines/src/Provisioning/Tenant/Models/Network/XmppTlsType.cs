@@ -8,8 +8,11 @@ namespace Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Netwo
     [DataContract]
     public enum XmppTlsType
     {
+        [EnumMember]
         Auto = -1,
+        [EnumMember]
         Disabled = 0,
+        [EnumMember]
         Enabled = 1
     }
 }
