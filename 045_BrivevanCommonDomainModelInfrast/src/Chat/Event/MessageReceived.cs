@@ -32,11 +32,11 @@ namespace Brivevan.Common.Domain.Model.Infrastructure.Chat.Event
         [XmlAttribute("timestamp")]
         public string TimestampAsString
         {
-            // Always writes the local Timestamp with the wire format, so the 'Z' suffix is a
-            // literal and no conversion to UTC is done.
+            // Always writes the Timestamp converted to UTC with the wire format, so the 'Z' suffix
+            // matches the written value.
             get
             {
-                return this.Timestamp.ToString(Constants.DatetimeFormat);
+                return this.Timestamp.ToUniversalTime().ToString(Constants.DatetimeFormat);
             }
             // Incoming text is parsed with the fixed wire format and then converted to local time,
             // so Timestamp holds local time after deserialization.
