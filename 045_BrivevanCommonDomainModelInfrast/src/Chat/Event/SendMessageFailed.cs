@@ -46,11 +46,11 @@ namespace Brivevan.Common.Domain.Model.Infrastructure.Chat.Event
         [XmlAttribute("timestamp")]
         public string TimestampAsString
         {
-            // Formats local time with a literal 'Z', the same as MessageReceived, so this stays
+            // Converts to UTC before formatting with a literal 'Z', so this stays
             // symmetric with the setter.
             get
             {
-                return this.Timestamp.ToString(Constants.DatetimeFormat);
+                return this.Timestamp.ToUniversalTime().ToString(Constants.DatetimeFormat);
             }
             // Parses wire text with the fixed format and converts it to local time; unreadable
             // text falls back to the default DateTime.
