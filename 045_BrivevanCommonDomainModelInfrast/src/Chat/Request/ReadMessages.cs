@@ -8,8 +8,8 @@ namespace Brivevan.Common.Domain.Model.Infrastructure.Chat.Request
         [XmlAttribute("last_update")]
         public string LastUpdateAsString
         {
-            // Writes local time with a literal Z suffix, the same as Message.TimestampAsString.
-            get { return LastUpdate.ToString("yyyy-MM-dd'T'HH:mm:ss.fff'Z'"); }
+            // Writes the time converted to UTC with a Z suffix.
+            get { return LastUpdate.ToUniversalTime().ToString("yyyy-MM-dd'T'HH:mm:ss.fff'Z'"); }
             set
             {
                 DateTime output = default(DateTime);
