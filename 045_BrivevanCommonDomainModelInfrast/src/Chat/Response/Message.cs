@@ -33,9 +33,9 @@ namespace Brivevan.Common.Domain.Model.Infrastructure.Chat.Response
         [XmlAttribute("timestamp")] 
         public string TimestampAsString
         {
-            // The format always writes a literal Z, even though Timestamp holds local time after
-            // parsing. For example, 12:00 local at UTC+2 is written as "...T12:00:00.000Z".
-            get { return Timestamp.ToString("yyyy-MM-dd'T'HH:mm:ss.fff'Z'"); }
+            // The format always writes a literal Z, so Timestamp (local time after parsing) is
+            // converted to UTC first. For example, 12:00 local at UTC+2 is written as "...T10:00:00.000Z".
+            get { return Timestamp.ToUniversalTime().ToString("yyyy-MM-dd'T'HH:mm:ss.fff'Z'"); }
             set
             {
                 // The default value is DateTime.MinValue. Calling ToLocalTime on that value (kind
