@@ -39,12 +39,12 @@ namespace Brivevan.Common.Domain.Model.Infrastructure.DatabaseService.Extensions
             }
             else
             {
-                // The list is null on this branch, so the Add below cannot succeed.
+                // The list is null on this branch, so the Add below is skipped.
                 var parm = new ProcedureParameter
                     {
                     Name = name
                     };
-                parms.Add(parm);
+                parms?.Add(parm);
                 return parm;
             }
         }
