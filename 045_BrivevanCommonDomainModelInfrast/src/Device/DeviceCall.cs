@@ -59,5 +59,11 @@ namespace Brivevan.Common.Domain.Model.Infrastructure.Device
             // Compares ids only, ignoring state and number.
             return CallID.Equals(other.CallID);
         }   
+
+        public override int GetHashCode()
+        {
+            // Hashes the id only, matching Equals.
+            return CallID?.GetHashCode() ?? 0;
+        }
     }
 }
