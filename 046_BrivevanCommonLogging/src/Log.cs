@@ -72,9 +72,9 @@ namespace Brivevan.Common.Logging
             }
             else
             {
-                // When the variable is absent it is created, so vDefaultLogPath stays null on this
-                // path.
-                currentLogConfiguration.Variables["defaultlogpath"] = new SimpleLayout(defaultLogPath);
+                // When the variable is absent it is created, and vDefaultLogPath refers to the new
+                // layout.
+                currentLogConfiguration.Variables["defaultlogpath"] = vDefaultLogPath = new SimpleLayout(defaultLogPath);
             }
 
             // The file name variable follows the same rule as the path: an "auto" value is
@@ -88,7 +88,7 @@ namespace Brivevan.Common.Logging
             }
             else
             {
-                currentLogConfiguration.Variables["defaultlogfilename"] = new SimpleLayout(defaultLogFileName);
+                currentLogConfiguration.Variables["defaultlogfilename"] = vDefaultLogFileName = new SimpleLayout(defaultLogFileName);
             }
 
             // Only the first target named "defaultlogfile", in any case, is examined; every branch
@@ -112,8 +112,8 @@ namespace Brivevan.Common.Logging
                     // The file name is rewritten only when it is literally "auto\auto"; any other
                     // layout is left alone.
                     if (!(fileTarget.FileName is SimpleLayout targetFileName) || !targetFileName.OriginalText.Equals(@"auto\auto", StringComparison.InvariantCultureIgnoreCase)) break;
-                    // This reads both variables through their out values, which are set only when
-                    // the variables already existed in the configuration.
+                    // This reads both variables through their out values, which hold either the
+                    // configured layouts or the ones created above.
                     fileTarget.FileName = new SimpleLayout(vDefaultLogPath.OriginalText + "\\" + vDefaultLogFileName.OriginalText);
                     break;
                 }
