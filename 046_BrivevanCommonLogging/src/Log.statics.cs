@@ -356,6 +356,8 @@ namespace Brivevan.Common.Logging
             // Targets added without a name get a rule for every logger ("*"), from the given level
             // up to Fatal, with Info and asynchronous writing as defaults.
             AddTarget(async ?? true, severityLevel ?? LogSeverity.Info, consoleTarget);
+
+            LogManager.ReconfigExistingLoggers();
         }
 
         /// <summary>
