@@ -180,8 +180,8 @@ namespace Brivevan.Common.Multitenancy.Config
                     {
                         entries = new List<ConfigEntry>();
                         _configEntries.Add(configEntry.ConfigColumn, configEntry.SectionColumn, configEntry.KeyColumn, entries);
-                        addedConfigEntrys.Add(plainConfigEntry);
                     }
+                    addedConfigEntrys.Add(plainConfigEntry);
 
                     entries.Add(plainConfigEntry);
 
@@ -1107,7 +1107,7 @@ namespace Brivevan.Common.Multitenancy.Config
                             Dictionary<string, string> existingSectionDictionary = null;
                             if (newConfiguration.ContainsKey(configLower) && newConfiguration[configLower] != null && newConfiguration[configLower].ContainsKey(sectionKvp.Key.ToLower()))
                             {
-                                existingSectionDictionary = existingConfiguration[configLower][sectionKvp.Key.ToLower()];
+                                existingSectionDictionary = newConfiguration[configLower][sectionKvp.Key.ToLower()];
                             }
 
                             if (existingSectionDictionary == null)
@@ -1137,6 +1137,22 @@ namespace Brivevan.Common.Multitenancy.Config
                     changes.ConfigSections.Add(configLower, new ConfigSectionChange(newConfSectionNames, newConfKeyNames, newConfigNames));
                 }
 
+                var callbackConfigValues = new Dictionary<Action<ConfigCallbackInfo>, Dictionary<string, Dictionary<string, Dictionary<string, string>>>>();
+                foreach (var configEntry in changedConfigEntries)
+                {
+                    if (!newConfigValues.TryGetValue(configEntry.ConfigLower, out var sectionValues) || sectionValues == null
+                        || !sectionValues.TryGetValue(configEntry.SectionLower, out var keyValues) || keyValues == null
+                        || !keyValues.TryGetValue(configEntry.KeyLower, out var changedValue) || changedValue == null) { continue; }
+
+                    foreach (var callback in _databaseConfigNameSubscriptions.GetValues(configEntry.ConfigColumn, configEntry.SectionColumn, configEntry.KeyColumn, true).SelectMany(x => x))
+                    {
+                        callbackConfigValues.AddIfAbsent(callback, new Dictionary<string, Dictionary<string, Dictionary<string, string>>>())
+                            .AddIfAbsent(configEntry.ConfigLower, new Dictionary<string, Dictionary<string, string>>())
+                            .AddIfAbsent(configEntry.SectionLower, new Dictionary<string, string>())
+                            .AddIfAbsent(configEntry.KeyLower, changedValue);
+                    }
+                }
+
                 foreach (var configEntry in changedConfigEntries)
                 {
                     var callbacks = _databaseConfigNameSubscriptions.GetValues(configEntry.ConfigColumn, configEntry.SectionColumn, configEntry.KeyColumn, true)
@@ -1155,7 +1171,7 @@ namespace Brivevan.Common.Multitenancy.Config
 
                     foreach (var callback in callbacks)
                     {
-                        result.AddIfAbsent(callback, new ConfigCallbackInfo(false, changedConfigEntryValue, changes, zygoData)).ChangedConfigEntries.Add(configEntry);
+                        result.AddIfAbsent(callback, new ConfigCallbackInfo(false, callbackConfigValues.TryGetValue(callback, out var callbackValues) ? callbackValues : changedConfigEntryValue, changes, zygoData)).ChangedConfigEntries.Add(configEntry);
                     }
                 }
 
