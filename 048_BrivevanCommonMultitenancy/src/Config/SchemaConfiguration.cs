@@ -43,8 +43,8 @@ namespace Brivevan.Common.Multitenancy.Config
         }
 
         /// <summary>
-        /// Dictionary enumeration order is not part of the hash contract. Two equal instances built
-        /// in a different insertion order could therefore hash differently.
+        /// Dictionary enumeration order is not part of the hash contract, so entries are combined
+        /// in a way that does not depend on insertion order.
         /// </summary>
         public override int GetHashCode()
         {
@@ -55,14 +55,15 @@ namespace Brivevan.Common.Multitenancy.Config
             {
                 foreach (var pair in ConfigSectionsLower)
                 {
-                    prime = 31 * prime + (pair.Key == null ? 0 : pair.Key.GetHashCode());
+                    var entry = 31 + (pair.Key == null ? 0 : pair.Key.GetHashCode());
                     if (pair.Value == null)
-                        prime = 31 * prime;
+                        entry = 31 * entry;
                     else
                     {
                         foreach (var s in pair.Value)
-                            prime = 31 * prime + (s == null ? 0 : s.GetHashCode());
+                            entry = 31 * entry + (s == null ? 0 : s.GetHashCode());
                     }
+                    prime += entry;
                 }
             }
             return prime;
