@@ -303,11 +303,7 @@ namespace Brivevan.Common.Multitenancy.Config
         {
             public const string ZygoConfigId = "lync";
             public static readonly ZygoConfigEntry UpdateContactsInterval = new ZygoConfigEntry(ConfigEntries.LyncUserProxy.UpdateContactsInterval, ZygoConfigId);
-            /// <summary>
-            /// Built from the key ConfigEntries.LyncUserProxy.UpdateContactsInterval, the same key
-            /// as UpdateContactsInterval above. Both fields therefore resolve to one setting.
-            /// </summary>
-            public static readonly ZygoConfigEntry ConnectionType = new ZygoConfigEntry(ConfigEntries.LyncUserProxy.UpdateContactsInterval, ZygoConfigId);
+            public static readonly ZygoConfigEntry ConnectionType = new ZygoConfigEntry(ConfigEntries.LyncUserProxy.ConnectionType, ZygoConfigId);
             public static readonly ZygoConfigEntry EndpointUri = new ZygoConfigEntry(ConfigEntries.LyncUserProxy.EndpointUri, ZygoConfigId);
             public static readonly ZygoConfigEntry Password = new ZygoConfigEntry(ConfigEntries.LyncUserProxy.Password, ZygoConfigId);
             public static readonly ZygoConfigEntry NumberOfLogFiles = new ZygoConfigEntry(ConfigEntries.LyncUserProxy.NumberOfLogFiles, ZygoConfigId);
