@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Net;
 using System.Security;
 using System.Security.Cryptography;
 using System.Text;
@@ -242,7 +243,8 @@ namespace Brivevan.Common.Multitenancy.Db
 
         public string GetConnectionString()
         {
-            return GetConnectionString(Database, LoginCredentials?.UserId, LoginCredentials?.Password.ToString(), 30,
+            return GetConnectionString(Database, LoginCredentials?.UserId,
+                LoginCredentials == null ? null : new NetworkCredential(string.Empty, LoginCredentials.Password).Password, 30,
                 LoginCredentials == null);
         }
 
@@ -306,7 +308,7 @@ namespace Brivevan.Common.Multitenancy.Db
 
             connection.StateChange += (sender, args) =>
             {
-                if (args.CurrentState == ConnectionState.Open)
+                if (args.CurrentState == ConnectionState.Open && !string.IsNullOrEmpty(Database))
                 {
                     ((SqlConnection)sender).ChangeDatabase(Database);
                 }
