@@ -146,6 +146,12 @@ namespace Brivevan.Common.Multitenancy.Zygo
 		/// <summary>  Starts this object.  </summary>
 		internal void Start()
         {
+            // A restart after Close needs a fresh connection, since Close released the old one.
+            if (_subscribedConfigChanges && _zygoConnection == null)
+            {
+                AcquireZygoConnection();
+            }
+
             // Guards against registering the config listener twice when Start is called again.
             if (!_subscribedConfigChanges)
             {
@@ -379,6 +385,16 @@ namespace Brivevan.Common.Multitenancy.Zygo
             else
             {
                 _zygoConnectionPool.Release(_zygoConnection);
+            }
+
+            lock (_lock)
+            {
+                if (_zygoConnection != null)
+                {
+                    _zygoConnection.ConnectionChanged -= ZygoConnectionOnConnectionChanged;
+                    _zygoConnection = null;
+                }
+                Connected = false;
             }
 
             if (keepAliveTimer != null)
