@@ -178,7 +178,8 @@ namespace Brivevan.Common.Multitenancy.Zygo
 
                 // The timer is stopped first so that a tick cannot reconnect or re-send while the
                 // bus is closing.
-                _reconnectTimer.Close();
+                _reconnectTimer.Stop();
+                _reconnectTimer.Elapsed -= ReconnectTimerOnElapsed;
 
                 lock (_notifications)
                 {
@@ -194,6 +195,7 @@ namespace Brivevan.Common.Multitenancy.Zygo
                 }
 
                 _messageBus.Disconnect();
+                _messageBus.ConnectionChanged -= PresenceClientOnConnectionChanged;
 
                 // The listener checks _run at least every 300 ms, so it normally exits within the
                 // 1 s join. Interrupt only handles a thread still blocked after that.
@@ -216,7 +218,8 @@ namespace Brivevan.Common.Multitenancy.Zygo
                 try // suppress as we will just rety at a later point
                 {
                     _messageBus.ConnectToHost(Address, Port);
-                    while (!_messageBus.IsReady)
+                    var readyDeadline = DateTime.UtcNow.AddMilliseconds(_defaultInterval);
+                    while (_messageBus.Connected && !_messageBus.IsReady && DateTime.UtcNow < readyDeadline)
                         Thread.Sleep(100);
                 }
                 catch (Exception ex)
@@ -356,10 +359,12 @@ namespace Brivevan.Common.Multitenancy.Zygo
 
             lock (_subscriptions)
             {
-                // Only the first client for a key sends a server subscribe. Later tenants on the
-                // same key are recorded only, and reconnect subscribes all of them.
+                // Each tenant new to a key sends its own server subscribe, and reconnect
+                // subscribes all of them.
                 if (_subscriptions.TryGetValue(zygoKey, out var tenantToZygoClient))
                 {
+                    if (!tenantToZygoClient.ContainsKey(zygoClient.TenantIdentifier))
+                        PresenceClientSubscribe(zygoKey, zygoClient.TenantIdentifier);
                     tenantToZygoClient[zygoClient.TenantIdentifier] = zygoClient;
                     return;
                 }
