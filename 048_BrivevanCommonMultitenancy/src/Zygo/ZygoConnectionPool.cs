@@ -59,7 +59,7 @@ namespace Brivevan.Common.Multitenancy.Zygo
         }
 
         /// <summary>
-        /// Closes the connection and drops it from the pool. Tenant maps are left as they are.
+        /// Closes the connection and drops it from the pool, along with any tenant mappings to it.
         /// </summary>
         public void Release(ZygoConnection zygoConnection)
         {
@@ -94,6 +94,18 @@ namespace Brivevan.Common.Multitenancy.Zygo
                             // Other tenants still use the connection, so it stays open.
                             return;
                         }
+                    }
+                }
+                else
+                {
+                    HashSet<TenantResource> zygoTenants;
+                    if (_zygoConnectionTenants.TryGetValue(zygoConnection, out zygoTenants))
+                    {
+                        foreach (var zygoTenant in zygoTenants)
+                        {
+                            _tenantZygoConnections.Remove(zygoTenant);
+                        }
+                        _zygoConnectionTenants.Remove(zygoConnection);
                     }
                 }
 
