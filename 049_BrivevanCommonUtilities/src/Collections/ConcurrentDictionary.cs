@@ -49,7 +49,7 @@ namespace Brivevan.Common.Utilities.Collections
             return PerformReadFunction(x => x.ContainsKey(key));
         }
 
-        public ICollection<TKey> Keys => PerformReadFunction(x => x.Keys);
+        public ICollection<TKey> Keys => PerformReadFunction(x => x.Keys.ToList());
 
         public bool Remove(TKey key)
         {
@@ -66,7 +66,7 @@ namespace Brivevan.Common.Utilities.Collections
             return success;
         }
 
-        public ICollection<TVal> Values => PerformReadFunction(x => x.Values);
+        public ICollection<TVal> Values => PerformReadFunction(x => x.Values.ToList());
 
         public TVal this[TKey key]
         {
@@ -112,12 +112,12 @@ namespace Brivevan.Common.Utilities.Collections
 
         public IEnumerator<KeyValuePair<TKey, TVal>> GetEnumerator()
         {
-            return PerformReadFunction(x => x.GetEnumerator());
+            return PerformReadFunction(x => x.ToList()).GetEnumerator();
         }
 
         IEnumerator IEnumerable.GetEnumerator()
         {
-            return PerformReadFunction(x => x.GetEnumerator());
+            return PerformReadFunction(x => x.ToList()).GetEnumerator();
         }
 
         public void PerformReadAction(Action<Dictionary<TKey, TVal>> action)
