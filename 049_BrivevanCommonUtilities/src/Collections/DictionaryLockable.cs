@@ -120,7 +120,7 @@ namespace Brivevan.Common.Utilities.Collections
 
         public bool Remove(KeyValuePair<TKey, TVal> item)
         {
-            var result = _internalDictionary.Remove(item.Key);
+            var result = ((ICollection<KeyValuePair<TKey, TVal>>)_internalDictionary).Remove(item);
             if (result)
                 Modified = true;
             return result;
