@@ -15,6 +15,8 @@ namespace Brivevan.Common.Utilities.Security
     {
         private string _AuthUri;
 
+        private static readonly HttpClient _HttpClient = new HttpClient();
+
         /// <summary>
         /// A trailing slash is added once so paths like "token" can be appended directly.
         /// </summary>
@@ -159,6 +161,8 @@ namespace Brivevan.Common.Utilities.Security
                 };
             }
 
+            response.Dispose();
+
             return baseResult;
         }
 
@@ -198,12 +202,14 @@ namespace Brivevan.Common.Utilities.Security
                 };
             }
 
+            response.Dispose();
+
             return result;
         }
 
         private async Task<HttpResponseMessage> Post(string uri, string content = "")
         {
-            var httpClient = new HttpClient();
+            var httpClient = _HttpClient;
 
             var postcontent = new StringContent(content);
             // The body is empty, but the token endpoints get a form content type.
