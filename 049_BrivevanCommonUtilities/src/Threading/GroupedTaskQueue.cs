@@ -31,6 +31,8 @@ namespace Brivevan.Common.Utilities.Threading
                     queue = new TaskQueue();
                     _queues.Add(group, queue);
                 }
+
+                queue.Queue(isParallel,OnCompleted);
             }
 
             // Wraps the task so that group cleanup runs after it. An exception from the task skips
@@ -41,7 +43,6 @@ namespace Brivevan.Common.Utilities.Threading
                 OnTaskCompleted(group, queue);
             }
 
-            queue.Queue(isParallel,OnCompleted);
         }
 
         private void OnTaskCompleted(string group, TaskQueue queue)
@@ -49,7 +50,7 @@ namespace Brivevan.Common.Utilities.Threading
             lock (_syncObj)
             {
                 // Count is read under the same lock that Queue uses to find or create the group.
-                if (queue.Count == 0)
+                if (queue.Count == 0 && _queues.TryGetValue(group, out var current) && current == queue)
                 {
                     _queues.Remove(group);
                 }
