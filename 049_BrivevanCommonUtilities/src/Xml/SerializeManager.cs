@@ -123,7 +123,7 @@ namespace Brivevan.Common.Utilities.Xml
             bool omitXmlDeclaration, XmlSerializerNamespaces ns, Type[] additionalTypes)
         {
             var directory = Path.GetDirectoryName(path);
-            if (directory != null && !Directory.Exists(directory))
+            if (!string.IsNullOrEmpty(directory) && !Directory.Exists(directory))
             {
                 Directory.CreateDirectory(directory);
             }
