@@ -56,6 +56,7 @@ namespace Brivevan.Cs.Lib.DirectSound
         private bool run = false;
         private string currentWave = null;
         private int playinterval = -1;
+        private int startGeneration = 0;
 
         private static List<DeviceInformation> GetDevices()
         {
@@ -156,7 +157,7 @@ namespace Brivevan.Cs.Lib.DirectSound
             get
             {
                 // Once the buffer is marked lost, this reports false and skips Status until
-                // SetWave(filename) clears the flag.
+                // SetWave clears the flag.
                 if (!secondarybuffLost && secondarybuff != null)
                 {
                     try
@@ -234,6 +235,7 @@ namespace Brivevan.Cs.Lib.DirectSound
             catch (Exception e)
             {
                 Log.LogExceptionLowLevel(logId, string.Format("Init device ({0}) failed. Sound will not work!\n", guid), e);
+                this.deviceinfo = null;
             }
             // These flags are set even when device creation above fails, so bufferdesc is the same
             // for every device; GlobalFocus and StickyFocus keep the sound audible while the form
@@ -271,10 +273,11 @@ namespace Brivevan.Cs.Lib.DirectSound
 
         public void SetWave(Stream waveStream)
         {
-            // Unlike the file overload, this one clears currentWave neither way and does not reset
-            // secondarybuffLost, so lost-buffer recovery may reload the previous file.
-            secondarybuff = null;
+            // This overload clears currentWave, so lost-buffer recovery cannot reload a previous
+            // file over the stream sound.
             Stop();
+            secondarybuff = null;
+            currentWave = null;
             try
             {
                 // An unreadable stream leaves secondarybuff null; the position is reset because
@@ -284,6 +287,7 @@ namespace Brivevan.Cs.Lib.DirectSound
                     waveStream.Position = 0;
                     Log.LogOkLowLevel(logId, "SetWave (Stream), Creating new DirectX SecondaryBuffer, device = " + deviceDesc);
                     secondarybuff = new SecondaryBuffer(waveStream, bufferdesc, device);
+                    secondarybuffLost = false;
                 }
             }
             catch (Exception e)
@@ -350,6 +354,7 @@ namespace Brivevan.Cs.Lib.DirectSound
         private void Start(object state)
         {
             Log.LogOkLowLevel(logId, string.Format("Start"));
+            int generation;
             // Only the check-and-set of run is under the lock, so two queued Start calls cannot
             // both enter the loop; the loop itself runs outside the lock.
             using (ZyLock.Lock(this, "DirectSoundPlayer.Start"))
@@ -363,8 +368,9 @@ namespace Brivevan.Cs.Lib.DirectSound
                     return;
                 }
                 run = true;
+                generation = ++startGeneration;
             }
-            while (run)
+            while (run && generation == startGeneration)
             {
                 try
                 {
