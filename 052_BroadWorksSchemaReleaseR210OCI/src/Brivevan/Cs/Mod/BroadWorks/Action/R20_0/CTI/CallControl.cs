@@ -73,9 +73,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.CTI
         #region RetrieveCallOnOtherDevice
 
         /// <summary>
-        /// These four recording templates are assigned as they stand. The "{0}" segment is never
-        /// passed through string.Format, so unlike the templates below, these URIs keep the literal
-        /// "{0}" and not the action URL.
+        /// These four recording templates have their "{0}" segment filled with the action URL by
+        /// string.Format, like the templates below.
         /// </summary>
         private const string callRecordUrlTemplate = "/{0}/v2.0/user/%subscriberid%/calls/%callid%/Record";
         private const string callPauseRecordUrlTemplate = "/{0}/v2.0/user/%subscriberid%/calls/%callid%/PauseRecording";
@@ -1447,8 +1446,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.CTI
         {
             RecordRequest recordRequest = new RecordRequest();
             recordRequest.method = "PUT";
-            // The URI is the constant template itself, not one built with string.Format.
-            recordRequest.uri = callRecordUrlTemplate;
+            // The URI is built from the constant template with string.Format.
+            recordRequest.uri = string.Format(callRecordUrlTemplate, _actionUrl);
             recordRequest.version = "20.0";
             recordRequest.@params = new Parameters.SubscriberIDCallIdParams(userId, callId);
             recordRequest.payload = _emptyElement;
@@ -1526,7 +1525,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.CTI
         {
             PauseRecordingRequest pauseRecordingRequest = new PauseRecordingRequest();
             pauseRecordingRequest.method = "PUT";
-            pauseRecordingRequest.uri = callPauseRecordUrlTemplate;
+            pauseRecordingRequest.uri = string.Format(callPauseRecordUrlTemplate, _actionUrl);
             pauseRecordingRequest.version = "20.0";
             pauseRecordingRequest.@params = new Parameters.SubscriberIDCallIdParams(userId, callId);
             pauseRecordingRequest.payload = _emptyElement;
@@ -1561,7 +1560,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.CTI
         {
             ResumeRecordingRequest resumePauseRecordRequest = new ResumeRecordingRequest();
             resumePauseRecordRequest.method = "PUT";
-            resumePauseRecordRequest.uri = resumePauseRecordUrlTemplate;
+            resumePauseRecordRequest.uri = string.Format(resumePauseRecordUrlTemplate, _actionUrl);
             resumePauseRecordRequest.version = "20.0";
             resumePauseRecordRequest.@params = new Parameters.SubscriberIDCallIdParams(userId, callId);
             resumePauseRecordRequest.payload = _emptyElement;
@@ -1596,7 +1595,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.CTI
         {
             StopRecordingRequest stopPauseRecordRequest = new StopRecordingRequest();
             stopPauseRecordRequest.method = "PUT";
-            stopPauseRecordRequest.uri = stopPauseRecordUrlTemplate;
+            stopPauseRecordRequest.uri = string.Format(stopPauseRecordUrlTemplate, _actionUrl);
             stopPauseRecordRequest.version = "20.0";
             stopPauseRecordRequest.@params = new Parameters.SubscriberIDCallIdParams(userId, callId);
             stopPauseRecordRequest.payload = _emptyElement;
