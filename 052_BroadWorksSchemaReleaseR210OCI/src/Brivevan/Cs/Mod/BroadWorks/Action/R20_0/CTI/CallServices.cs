@@ -459,9 +459,11 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.CTI
             request.version = "20.0";
             BroadWorksSchema.Release.R20_0.HotelingGuest hg = new BroadWorksSchema.Release.R20_0.HotelingGuest();
             // hostUserId is cleared explicitly. When active is false, no host and no limits are
-            // serialized, which sends a deactivating PUT. hg.active itself is never set here, so
-            // it keeps its default value.
+            // serialized, which sends a deactivating PUT. hg.active always carries the requested
+            // state.
             hg.hostUserId = null;
+            hg.active = active;
+            hg.activeSpecified = true;
             if (active)
             {
                 hg.hostUserId = hotelingHostUserId;
