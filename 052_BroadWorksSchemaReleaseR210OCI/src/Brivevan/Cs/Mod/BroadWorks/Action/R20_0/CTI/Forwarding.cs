@@ -222,6 +222,9 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.CTI
             // forwardNumber is sent exactly as given, with no check for null or empty.
             cfa.forwardToPhoneNumber.Value = forwardNumber;
 
+            cfa.ringSplash = ringSplash;
+            cfa.ringSplashSpecified = true;
+
             XmlDocument xDoc = new XmlDocument();
             XmlSerializerNamespaces namespaces = new XmlSerializerNamespaces();
             namespaces.Add("xsi", "http://schema.broadsoft.com/xsi");
@@ -325,8 +328,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.CTI
                     {
                         if (info != null)
                         {
-                            // ringSplash is never set by SetCallForwardingAlways, so this log
-                            // prints false unless ringSplashSpecified was set elsewhere.
+                            // ringSplash is set by SetCallForwardingAlways, so this log prints
+                            // the requested value.
                             BwLog.LogWarningMiddleLevel(string.Format("Error setting CallForwardingAlways for user {0} to number {1} (ringSplash: {2}). ErrorCode: {3}, Reason: {4}, ErrorCode: {5}, ErrorMessage: {6}",
                                        userID, cfa.forwardToPhoneNumber?.Value, cfa.ringSplashSpecified ? cfa.ringSplash.ToString() : false.ToString(),
                                        response.statusCode.ToString(), response.reason,
