@@ -47,13 +47,15 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.HTTP
         }
 
         /// <summary>
-        /// Only active is sent; ringSplash is accepted but never written to the request body.
+        /// Both active and ringSplash are written to the request body.
         /// </summary>
         public bool SetDoNotDisturb(string userId, bool ringSplash)
         {
             string url = connectInfo.HttpConnectConfig.ConnectString() + String.Format(dndUrlTemplate, userId, connectInfo.BaseXsiActionUrl);
             BroadWorksSchema.Release.R20_0.DoNotDisturb dnd = new BroadWorksSchema.Release.R20_0.DoNotDisturb();
             dnd.active = true;
+            dnd.ringSplash = ringSplash;
+            dnd.ringSplashSpecified = true;
             // Without the Specified flag set, XmlSerializer leaves active out of the body and the
             // server would get no state to apply.
             dnd.activeSpecified = true;
