@@ -58,8 +58,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.HTTP
                 singleResult.AddRange(result.groupDirectory);
             // Pages until the running count reaches the server total. Example: total 120 with 50
             // per page asks for start 1, 51 and 101, and numberOfRecords ends at 120. A page that
-            // returns zero records leaves the count unchanged and the same page is asked for
-            // again.
+            // returns zero records ends the paging.
             while (result.numberOfRecords < result.totalAvailableRecords)
             {
                 // StartIndex is one-based, so the next page starts just after the records already
@@ -70,6 +69,10 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.HTTP
                 if (partResult.groupDirectory != null && partResult.groupDirectory.Length != 0)
                 {
                     singleResult.AddRange(partResult.groupDirectory);
+                }
+                if (partResult.numberOfRecords <= 0)
+                {
+                    break;
                 }
 
             }
@@ -109,8 +112,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.HTTP
             Enterprise result = (Enterprise)SendReceive(url + searchParameters.AsUrlString(), connectConfig, typeof(Enterprise));
             if (result.enterpriseDirectory != null)
                 singleResult.AddRange(result.enterpriseDirectory);
-            // Stops once the summed page counts reach the server total; a zero-record page makes
-            // no progress and repeats the request.
+            // Stops once the summed page counts reach the server total; a zero-record page ends
+            // the paging.
             while (result.numberOfRecords < result.totalAvailableRecords)
             {
                 searchParameters.StartIndex = result.numberOfRecords + 1;
@@ -119,6 +122,10 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.HTTP
                 if (partResult.enterpriseDirectory != null && partResult.enterpriseDirectory.Length != 0)
                 {
                     singleResult.AddRange(partResult.enterpriseDirectory);
+                }
+                if (partResult.numberOfRecords <= 0)
+                {
+                    break;
                 }
             }
             result.enterpriseDirectory = singleResult.ToArray();
