@@ -68,8 +68,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.HTTP
 
             BroadWorksSchema.Release.R20_0.AccessDevices1 accessDevices = (BroadWorksSchema.Release.R20_0.AccessDevices1)wr.SendReceive(typeof(BroadWorksSchema.Release.R20_0.AccessDevices1));
             // The result array has one slot per access device in the response, in the same order.
-            dp.Profiles = new DeviceProfiles.DeviceProfile[accessDevices.accessDevice.Count()];
-            for (int i = 0; i < accessDevices.accessDevice.Length; i++)
+            dp.Profiles = new DeviceProfiles.DeviceProfile[accessDevices.accessDevice == null ? 0 : accessDevices.accessDevice.Count()];
+            for (int i = 0; accessDevices.accessDevice != null && i < accessDevices.accessDevice.Length; i++)
             {
                 BroadWorksSchema.Release.R20_0.AccessDevice ad = accessDevices.accessDevice[i];
                 dp.Profiles[i] = new DeviceProfiles.DeviceProfile()
