@@ -92,9 +92,9 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.HTTP
             voiceMailRequest.sendCarbonCopyVoiceMessage = voicemailSettings.SendCarbonCopyVoiceMessage;
             voiceMailRequest.sendCarbonCopyVoiceMessageSpecified = true;
 
-            // This Specified flag follows the notify-email setting itself rather than always being
-            // true. When notification is off the element is left out of the body entirely.
-            voiceMailRequest.sendVoiceMessageNotifyEmailSpecified = voicemailSettings.SendVoiceMessageNotifyEmail;
+            // This Specified flag is always true as well, so the element is sent even when
+            // notification is off.
+            voiceMailRequest.sendVoiceMessageNotifyEmailSpecified = true;
 
             voiceMailRequest.usePhoneMessageWaitingIndicator = voicemailSettings.UsePhoneMessageWaitingIndicator;
             voiceMailRequest.usePhoneMessageWaitingIndicatorSpecified = true;
