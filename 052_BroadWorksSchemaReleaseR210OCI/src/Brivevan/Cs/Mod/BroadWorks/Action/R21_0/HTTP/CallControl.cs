@@ -411,9 +411,9 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R21_0.HTTP
         public bool TransmitDtmf(string userId, string callId, string dtmf)
         {
             BroadWorksWebRequestR21 request;
-            // The dtmf string is placed into the PlayDTMF query parameter as given, without
-            // GetFormattetPhoneNumber.
-            request = new BroadWorksWebRequestR21(connectInfo.HttpConnectConfig.ConnectString() + string.Format(transmitDTMFUrlTemplate, userId, callId, dtmf, connectInfo.BaseXsiActionUrl),
+            // The dtmf string is placed into the PlayDTMF query parameter with only '#' escaped,
+            // without GetFormattetPhoneNumber.
+            request = new BroadWorksWebRequestR21(connectInfo.HttpConnectConfig.ConnectString() + string.Format(transmitDTMFUrlTemplate, userId, callId, dtmf != null ? dtmf.Replace("#", "%23") : dtmf, connectInfo.BaseXsiActionUrl),
                 connectInfo.HttpConnectConfig.User, connectInfo.HttpConnectConfig.Password, Com.ZyWebRequest.HttpMethod.PUT, connectInfo.TenantId);
             using (HttpWebResponse resp = request.SendReceive())
             {
