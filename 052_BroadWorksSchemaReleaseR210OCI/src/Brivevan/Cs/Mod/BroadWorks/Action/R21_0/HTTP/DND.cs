@@ -44,7 +44,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R21_0.HTTP
         }
 
         /// <summary>
-        /// Only the active flag is sent; the ringSplash argument is not placed in the request body.
+        /// Sends the active flag together with the ringSplash argument in the request body.
         /// </summary>
         public bool SetDoNotDisturb(string userId, bool ringSplash)
         {
@@ -55,6 +55,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R21_0.HTTP
             // The Specified flag must be set or the serializer drops the active element from the
             // body.
             dnd.activeSpecified = true;
+            dnd.ringSplash = ringSplash;
+            dnd.ringSplashSpecified = true;
 
             var xsiSetDoNotDisturb = new BroadWorksWebRequestR21(url, connectInfo.HttpConnectConfig.User, connectInfo.HttpConnectConfig.Password, ZyWebRequest.HttpMethod.PUT, connectInfo.TenantId, true);
 
