@@ -480,8 +480,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R21_0.HTTP
             var url = connectInfo.HttpConnectConfig.ConnectString() +
                 string.Format(cfscUrlTemplate, userId, this.connectInfo.BaseXsiActionUrl, criteriaName);
 
-            // The selection is sent only when active and a number is given; inactive or
-            // empty-number requests leave it out, and an empty number is sent as no number at all.
+            // The selection is always sent, and an empty number is sent as no number at all.
             var cfsc = new BroadWorksSchema.Release.R21_0.CallForwardingSelectiveCriteria
             {
                 forwardToNumberSelection = !active ?
@@ -489,7 +488,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R21_0.HTTP
                            (defaultNumber == "" ?
                                 CallForwardingSelectiveNumberSelection.ForwardCalls :
                                 CallForwardingSelectiveNumberSelection.ForwardToSpecified),
-                forwardToNumberSelectionSpecified = (active && (defaultNumber != "")),
+                forwardToNumberSelectionSpecified = true,
                 forwardToPhoneNumber = (defaultNumber == "") ? null : defaultNumber,
             };
 
