@@ -69,10 +69,9 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R21_0.HTTP
             vMsg.transferOnZeroToPhoneNumberSpecified = true;
             vMsg.sendCarbonCopyVoiceMessage = voicemailSettings.SendCarbonCopyVoiceMessage;
             vMsg.sendCarbonCopyVoiceMessageSpecified = true;
-            // The notify-email Specified flag follows the setting itself rather than being forced
-            // to true. When SendVoiceMessageNotifyEmail is false, that element is left out of the
-            // body instead of being sent as false.
-            vMsg.sendVoiceMessageNotifyEmailSpecified = voicemailSettings.SendVoiceMessageNotifyEmail;
+            // The notify-email Specified flag is forced to true like the others, so a false
+            // SendVoiceMessageNotifyEmail is sent as false.
+            vMsg.sendVoiceMessageNotifyEmailSpecified = true;
             vMsg.usePhoneMessageWaitingIndicator = voicemailSettings.UsePhoneMessageWaitingIndicator;
             vMsg.usePhoneMessageWaitingIndicatorSpecified = true;
             // Empty strings are sent as null so the element is left out of the body. Only "" is
