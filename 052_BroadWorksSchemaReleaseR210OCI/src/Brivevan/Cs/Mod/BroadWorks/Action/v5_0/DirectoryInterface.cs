@@ -156,9 +156,13 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v5_0
 
 		public virtual string AsUrlString()
 		{
-			// Every field is appended even when empty, and nothing is URL-escaped, so an '&' or
-			// '#' in a name would change the query.
-			return string.Format("?start={0}&results={1}&userId={2}&firstName={3}&lastName={4}&number={5}&extension={6}&department={7}&emailAddress={8}", startIndex, maxNumberOfResults, userId, firstName, lastName, number, extension, department, emailAddress);
+			// Every field is appended even when empty, and each value is URL-escaped.
+			return string.Format("?start={0}&results={1}&userId={2}&firstName={3}&lastName={4}&number={5}&extension={6}&department={7}&emailAddress={8}", startIndex, maxNumberOfResults, EscapeValue(userId), EscapeValue(firstName), EscapeValue(lastName), EscapeValue(number), EscapeValue(extension), EscapeValue(department), EscapeValue(emailAddress));
+		}
+
+		private static string EscapeValue(string value)
+		{
+			return value == null ? "" : Uri.EscapeDataString(value);
 		}
 	}
 	#endregion
@@ -237,7 +241,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v5_0
 			if (returnvalue.numberOfRecords < returnvalue.totalAvailableRecords)
 			{
 				// BroadWorks for some reason count wrong when we ask for max 50 records
-				returnvalue.numberOfRecords -= 10; // new request needed. However, the numberOfRecords must be reduced by 10 to avoud infinitive looping...
+				returnvalue.numberOfRecords -= returnvalue.numberOfRecords > 10 ? 10 : 0; // new request needed. However, the numberOfRecords must be reduced by 10 to avoud infinitive looping...
 
 				// numberOfRecords is used as a running count of records consumed, not as the size
 				// of the last page. Each step goes back 10 from what the server reported, so pages
@@ -252,9 +256,9 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v5_0
 					//Starting search where the first one ended.
 					BroadWorksSchema.Release.R14.Group additionalResults = null;
 					additionalResults = (BroadWorksSchema.Release.R14.Group)SendReceive(url, connectConfig, searchParameters, typeof(BroadWorksSchema.Release.R14.Group));
-					// This adds the page size once here and again below with 10 taken off, so the
-					// counter grows by twice the page size minus 10. For example, from 40 with a
-					// 50-record page it goes to 90, then 130.
+					// The counter moves to the last record this page reached, and the back-off
+					// below is taken from that. For example, from 40 with a 50-record page it goes
+					// to 90, then 80.
 					returnvalue.numberOfRecords = returnvalue.numberOfRecords + additionalResults.numberOfRecords;
 					if (additionalResults.entry != null && additionalResults.entry.Length > 0)
 					{
@@ -270,12 +274,12 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v5_0
 					if (searchParameters.StartIndex + additionalResults.numberOfRecords - 1 < returnvalue.totalAvailableRecords)
 					{
 						// BroadWorks for some reason count wrong when we ask for max 50 records, check that here...
-						returnvalue.numberOfRecords = returnvalue.numberOfRecords + (additionalResults.numberOfRecords - 10); // new request needed
+						returnvalue.numberOfRecords = Math.Max(searchParameters.StartIndex, returnvalue.numberOfRecords - (additionalResults.numberOfRecords > 10 ? 10 : 0)); // new request needed
 						                                                                                                                 // However, the numberOfRecords must be reduced by 10 to avoud infinitive looping...
 					}
 					else
 					{
-						// Leaving here keeps the inflated counter. The caller should read the
+						// Leaving here keeps the running counter. The caller should read the
 						// result size from entry, not numberOfRecords.
 						break;
 					}
@@ -295,7 +299,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v5_0
 		#region Private methods
 		/// <summary>
 		/// A null parameter object sends the bare URL with no paging or filter query. The values
-		/// are inserted as they are, without URL encoding.
+		/// are inserted as AsUrlString formats them.
 		/// </summary>
 		private static object SendReceive(string url, BroadWorksConnectConfig connectConfig, DirectorySearchParameters searchParameters, Type returnType)
 		{
