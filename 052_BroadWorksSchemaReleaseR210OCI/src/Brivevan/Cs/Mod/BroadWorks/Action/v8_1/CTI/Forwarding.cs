@@ -181,6 +181,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.CTI
       cfa.activeSpecified = true;
       cfa.forwardToPhoneNumber = new BroadWorksSchema.Release.R17_sp4.Address();
       cfa.forwardToPhoneNumber.Value = forwardNumber;
+      cfa.ringSplash = ringSplash;
+      cfa.ringSplashSpecified = true;
       XmlDocument xmldoc = new XmlDocument();
       XmlSerializerNamespaces xsn = new XmlSerializerNamespaces();
       xsn.Add("xsi", "http://schema.broadsoft.com/xsi");
