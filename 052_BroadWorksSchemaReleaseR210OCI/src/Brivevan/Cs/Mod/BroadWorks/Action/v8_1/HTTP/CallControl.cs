@@ -482,9 +482,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.HTTP
         {
             bool status = false;
 
-            // dtmf is inserted unescaped, so only characters valid in a query string can be sent
-            // as is.
-            string conStr = connectInfo.HttpConnectConfig.ConnectString() + String.Format(transmitDTMFUrlTemplate, userId, callId, dtmf, connectInfo.BaseXsiActionUrl);
+            // dtmf is escaped as query data so that characters such as '#' reach the server.
+            string conStr = connectInfo.HttpConnectConfig.ConnectString() + String.Format(transmitDTMFUrlTemplate, userId, callId, Uri.EscapeDataString(dtmf ?? string.Empty), connectInfo.BaseXsiActionUrl);
             BroadWorksWebRequestR17Sp4 request = new BroadWorksWebRequestR17Sp4(conStr,
                 connectInfo.HttpConnectConfig.User, connectInfo.HttpConnectConfig.Password, ZyWebRequest.HttpMethod.PUT);
 
