@@ -59,8 +59,11 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.HTTP
             // StartIndex the caller set.
             searchParameters.StartIndex = 1;
             mainResults = SendReceive(url + searchParameters.AsUrlString(), connectConfig, typeof(Group)) as Group;
-            foreach (var c in mainResults.groupDirectory)
-                results[c.userId] = c;
+            if (mainResults == null)
+                mainResults = new Group();
+            if (mainResults.groupDirectory != null)
+                foreach (var c in mainResults.groupDirectory)
+                    results[c.userId] = c;
 
             // One response can hold everything. In that case no more requests are sent, and
             // numberOfRecords is kept exactly as the server returned it.
@@ -70,12 +73,15 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.HTTP
                 // the end of the page just read. Worked example with a total of 120 and pages of
                 // 50: start at 41, which reads to 90; then start at 81, which reads to 120 and
                 // stops.
-                mainResults.numberOfRecords -= 10;
+                if (mainResults.numberOfRecords > 10)
+                    mainResults.numberOfRecords -= 10;
                 while (mainResults.numberOfRecords < mainResults.totalAvailableRecords)
                 {
                     searchParameters.StartIndex = mainResults.numberOfRecords + 1;
 
                     Group newResults = SendReceive(url + searchParameters.AsUrlString(), connectConfig, typeof(Group)) as Group;
+                    if (newResults == null || newResults.numberOfRecords <= 0)
+                        break;
                     if (newResults.groupDirectory != null && newResults.groupDirectory.Length > 0)
                     {
                         foreach (var c in newResults.groupDirectory)
@@ -88,8 +94,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.HTTP
                         break;
 
                     // Moves the next start forward by this page's count, less the same 10-record
-                    // overlap.
-                    mainResults.numberOfRecords += newResults.numberOfRecords - 10;
+                    // overlap when the page is longer than that.
+                    mainResults.numberOfRecords += newResults.numberOfRecords > 10 ? newResults.numberOfRecords - 10 : newResults.numberOfRecords;
                 }
             }
 
@@ -129,7 +135,10 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.HTTP
 
             searchParameters.StartIndex = 1;
             Enterprise mainResults = SendReceive(url + searchParameters.AsUrlString(), connectConfig, typeof(Enterprise)) as Enterprise;            
-            results.AddRange(mainResults.enterpriseDirectory);
+            if (mainResults == null)
+                mainResults = new Enterprise();
+            if (mainResults.enterpriseDirectory != null)
+                results.AddRange(mainResults.enterpriseDirectory);
 
             // numberOfRecords counts records received so far, so each new page starts right after
             // the last one. Worked example with a total of 25 and pages of 10: starts at 1, 11 and
@@ -139,6 +148,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.HTTP
                 searchParameters.StartIndex = mainResults.numberOfRecords + 1;
 
                 Enterprise newResults = SendReceive(url + searchParameters.AsUrlString(), connectConfig, typeof(Enterprise)) as Enterprise;
+                if (newResults == null || newResults.numberOfRecords <= 0)
+                    break;
                 mainResults.numberOfRecords += newResults.numberOfRecords;
 
                 if (newResults.enterpriseDirectory != null && newResults.enterpriseDirectory.Length > 0)
