@@ -34,9 +34,9 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.HTTP
         public override string AsUrlString()
         {
             string parameters = base.AsUrlString();
-            // Values are appended unescaped after the base parameters, which must already form a
+            // Values are appended escaped after the base parameters, which must already form a
             // query fragment for the leading "&" to fit.
-            return String.Format("{0}&yahooId={1}&mobile={2}", parameters, yahooId, mobile);
+            return String.Format("{0}&yahooId={1}&mobile={2}", parameters, Uri.EscapeDataString(yahooId ?? ""), Uri.EscapeDataString(mobile ?? ""));
         }
     }
 }
