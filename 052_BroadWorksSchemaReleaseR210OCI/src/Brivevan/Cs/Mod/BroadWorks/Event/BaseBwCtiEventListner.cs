@@ -45,20 +45,25 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
 
     public void StartListen()
     {
-      // Clearing _shutdown lets a stopped listener start again.
-      _shutdown = false;
-      if (!IsConnected)
+      lock (_listenLock)
       {
-        BwLog.LogOkMiddleLevel(String.Format("Starting BroadWorks Cti connection (Channel = {0})", ChannelName));
-        _connection = new XmlSocketConnection(_encoding, _monitorConnection);
-        _connection.ConnectToHost(new HostAddress(_ctiAddress), new HostPort(_ctiPort));
-        _connection.Closed += connection_Closed;
-      }
+        // Clearing _shutdown lets a stopped listener start again.
+        _shutdown = false;
+        if (!IsConnected)
+        {
+          BwLog.LogOkMiddleLevel(String.Format("Starting BroadWorks Cti connection (Channel = {0})", ChannelName));
+          _connection = new XmlSocketConnection(_encoding, _monitorConnection);
+          _connection.ConnectToHost(new HostAddress(_ctiAddress), new HostPort(_ctiPort));
+          _connection.Closed += connection_Closed;
+        }
 
-      // Only one read loop is queued; a second call while it runs does nothing.
-      if (!IsListnerStarted)
-      {
-        ThreadPool.QueueUserWorkItem(WorkerWrapper.PrepareWaitCallBack(BeginListen));
+        // Only one read loop is queued; a second call while it runs does nothing.
+        if (!IsListnerStarted)
+        {
+          IsListnerStarted = true;
+          _listnerClosed.Reset();
+          ThreadPool.QueueUserWorkItem(WorkerWrapper.PrepareWaitCallBack(BeginListen));
+        }
       }
     }
 
@@ -86,6 +91,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
     private XmlSocketConnection _connection;
     private bool _shutdown;
     private readonly AutoResetEvent _listnerClosed = new AutoResetEvent(false);
+    private readonly object _listenLock = new object();
     private readonly string _ctiAddress;
     private readonly int _ctiPort;
     private readonly BaseCtiProtocolManager _protocolManager;
@@ -97,12 +103,14 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
     {
       IsListnerStarted = true;
       BwLog.LogOkMiddleLevel(String.Format("BroadWorks Cti connection (Channel = {0}) started", ChannelName));
+      XmlSocketConnection connection = null;
       while (!_shutdown)
       {
         try
         {
           // A null parse result is skipped and the loop reads again.
-          var message = _protocolManager.ParseMessage(_connection.SocketReader, _channelDisplayName);
+          connection = _connection;
+          var message = _protocolManager.ParseMessage(connection.SocketReader, _channelDisplayName);
           if (message == null)
           {
             BwLog.LogDEBUG("No message parsed");
@@ -142,8 +150,17 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
 
       // Clearing the flag and stopping before setting _listnerClosed lets a waiting close handler
       // see a finished loop.
-      IsListnerStarted = false;
-      StopListen();
+      lock (_listenLock)
+      {
+        IsListnerStarted = false;
+        if (connection != _connection && !_shutdown)
+        {
+          // The connection was replaced while this loop was finishing; a new loop serves it.
+          StartListen();
+          return;
+        }
+        StopListen();
+      }
       BwLog.LogOkMiddleLevel(String.Format("BroadWorks Cti connection (Channel = {0}) closed", ChannelName));
       _listnerClosed.Set();
     }
