@@ -66,7 +66,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
         /// parameterless constructor is there for XmlSerializer.
         /// </summary>
         [Serializable]
-        [XmlRoot(ElementName = "params", Namespace = "", DataType = "string")]
+        [XmlRoot(ElementName = "params", Namespace = "")]
         public class ChannelIdParams
         {
             private string _channelIdField;
