@@ -168,7 +168,14 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
                                                          channel.Value.Expire.ToLocalTime()));
                     // Renewed channels do not add to nextUpdateForExecution; a successful update
                     // response reschedules through ChannelResponseHandler instead.
-                    UpdateChannel(channel.Value);
+                    try
+                    {
+                        UpdateChannel(channel.Value);
+                    }
+                    catch (Exception ex)
+                    {
+                        BwLog.LogExceptionLowLevel(string.Format("Error updating expiring channel. Name: {0}, ID: {1}", channel.Key, channel.Value.ChannelId), ex);
+                    }
                 }
                 else if (channel.Value.Expire < nextUpdateForExecution)
                 {
@@ -524,6 +531,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
                 // A failure before the listener exists is swallowed and only shows as false.
                 if (channel != null)
                 {
+                    _connectionList.TryAdd(string.IsNullOrEmpty(channelName) ? (_connectionList.Count + 1).ToString() : channelName, channel);
                     BwLog.LogExceptionLowLevel(string.Format("Cti Channel ({0}) connection could not be established (ChannelSet={1}), retrying establishing connection.", channel.ChannelName, ChannelSetId), ex);
                     ReconnectChannel(channel);
                 }
@@ -676,6 +684,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
 
                 if (!channel.IsConnected)
                 {
+                    channel.ConnectionChanged -= channel_ConnectionChanged;
                     channel.ConnectionChanged += channel_ConnectionChanged;
                     channel.StartListen();
                 }
@@ -774,6 +783,25 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
             {
                 var request = ChannelRequestManager.DeleteChannelRequest(channel.ChannelId);
                 SendRequest(request, channel, (resp, req) => ProcessDeleteChannelResponse(resp, req, channel));
+            }
+            else
+            {
+                channel.StopListen();
+                using (ZyLock.Lock(_reconnectChannelList))
+                {
+                    _reconnectChannelList.Remove(channel);
+                }
+                lock (_activeChannels)
+                {
+                    _activeChannels.Remove(channel.ChannelId);
+                }
+                foreach (var entry in _connectionList)
+                {
+                    if (entry.Value == channel)
+                    {
+                        _connectionList.TryRemove(entry.Key);
+                    }
+                }
             }
         }
 
