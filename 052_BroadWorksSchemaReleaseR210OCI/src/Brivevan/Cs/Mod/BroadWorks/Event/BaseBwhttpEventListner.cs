@@ -188,6 +188,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
                 bool moreData = false;
                 do
                 {
+                    moreData = false;
+
                     // In a do-while, continue jumps to the condition; moreData is still false
                     // here, so a disposed connection ends the loop.
                     if (clientSocketConnection.IsDisposed)
