@@ -325,7 +325,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
             // the ones to unsubscribe.
             foreach (var user in UserSubscriptionMap)
             {
-                if (user.Value.ContainsKey(eventPackage))
+                SubscriptionData knownSubscription;
+                if (user.Value.TryGetValue(eventPackage, out knownSubscription) && knownSubscription.Level == SubscriptionLevel.User)
                 {
                     knownSubscribedUsers.Add(user.Key);
                 }
@@ -395,8 +396,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
             //Unsubscribe users not allowed (removed from group or profile or never added
             okString = "";
             errorString = "";
-            // Also removes users whose targets are groups or enterprises if their target id is not
-            // in the list, because UserSubscriptionMap is shared by all levels.
+            // Only user level targets were collected, so group and enterprise subscriptions in the
+            // shared UserSubscriptionMap are kept.
             foreach (string broadWorksUserID in knownSubscribedUsers)
             {
                 try
@@ -543,11 +544,21 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
             {
                 return;
             }
-            AddInProgressSubscription(GetUserSubscriptionTag(eventPackage, broadWorksUserId, SubscriptionLevel.User));
-            // If SubscribeUser throws, the tag stays in SubscriptionsInProgress and the event
-            // stays reset, so VerifySubscriptions throws until a later successful subscribe with
-            // the same tag removes it.
-            AddSubscription(SubscribeUser(broadWorksUserId, eventPackage, initialSubscribe));
+            string subscriptionTag = GetUserSubscriptionTag(eventPackage, broadWorksUserId, SubscriptionLevel.User);
+            AddInProgressSubscription(subscriptionTag);
+            // If SubscribeUser throws, the tag is removed from SubscriptionsInProgress before the
+            // exception goes to the caller.
+            SubscriptionData subscriptionData;
+            try
+            {
+                subscriptionData = SubscribeUser(broadWorksUserId, eventPackage, initialSubscribe);
+            }
+            catch
+            {
+                RemoveInProgressSubscriptionTag(subscriptionTag);
+                throw;
+            }
+            AddSubscription(subscriptionData);
         }
 
         /// <summary>
@@ -569,6 +580,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
             }
             catch (ZyWebException e)
             {
+                RemoveInProgressSubscriptionTag(GetGroupSubscriptionTag(eventPackage, serviceProviderId, broadWorksgroupId, SubscriptionLevel.Group));
                 ErrorInfo error = GetErrorInfo(e.Response.Body);
                 //Error 110860 (Not subscribed to this event at the SP or Enterprise level), Error 110861 (The group service is not configured for the Business Communicator – PC)
                 if (error.ErrorCode != 0 && (error.ErrorCode == 110861 || error.ErrorCode == 110860))
@@ -594,6 +606,18 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
         protected void RemoveInProgressSubscription(SubscriptionData subscriptionData)
         {
             string subscriptionTag = GetSubscriptionTag(subscriptionData);
+            lock (SubscriptionsInProgress)
+            {
+                SubscriptionsInProgress.TryRemove(subscriptionTag);
+                if (SubscriptionsInProgress.IsEmpty)
+                {
+                    NoSubscriptionsInProgressEvent.Set();
+                }
+            }
+        }
+
+        private void RemoveInProgressSubscriptionTag(string subscriptionTag)
+        {
             lock (SubscriptionsInProgress)
             {
                 SubscriptionsInProgress.TryRemove(subscriptionTag);
@@ -788,7 +812,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
                 BwLog.LogExceptionMiddleLevel("Error checking for subscription updates, setting next update check to 2 minutes", e);
                 //fallback defualt verify tijme 2 minutes from now
                 nextCheck = DateTime.UtcNow;
-                nextCheck = nextCheck.AddMinutes(2);
+                nextCheck = nextCheck.AddMinutes(2).AddMilliseconds(CheckReSubscribeIntervalInMilliseconds);
             }
             // If everything was renewed, nextCheck is still MaxValue. The timer then only runs
             // again when AddSubscription adds a subscription.
