@@ -562,10 +562,17 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R20_0
 
             var subscriptionsTemp = new Dictionary<string, BaseEventSubscriber<EventPackage>.SubscriptionData>();
             var finished = new ManualResetEvent(false);
+            var sync = new object();
 
             this.RequestManager.ProcessCtiRequest(
                 request,
-                (resp, req) => subscriptionsTemp = this.GetSubscriptionsResponseHandler(resp, req, finished, subscriberId));
+                (resp, req) =>
+                {
+                    lock (sync)
+                    {
+                        subscriptionsTemp = this.GetSubscriptionsResponseHandler(resp, req, finished, subscriberId);
+                    }
+                });
 
             // Waits at most 30 seconds for the response handler to signal. On timeout the method
             // still returns whatever subscriptionsTemp holds then, which is the empty dictionary
@@ -575,7 +582,10 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R20_0
                 BwLog.LogWarningMiddleLevel(string.Format("Retrive subscription details for subscriber {0} applicationid {1}, did not return Response within 30 seconds. Ignoring any future Response.", subscriberId, applicationId));
             }
 
-            subscriptions = subscriptionsTemp;
+            lock (sync)
+            {
+                subscriptions = subscriptionsTemp;
+            }
 
             // Returns false when no response arrived in time, when the server returned an error,
             // or when the list was empty. In every one of these cases subscriptions is replaced
