@@ -151,6 +151,10 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R20_0
                     }
                 }
             }
+            catch (Exception e)
+            {
+                BwLog.LogDEBUG("Parsing: Error while parsing CTI data. E: ", e, null);
+            }
             finally
             {
                 if (xmlReader != null)
