@@ -172,7 +172,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R20_0
             string url = ConnectConfig.HttpConnectConfig.ConnectString() + String.Format(UserUrlTemplate, broadWorksUserId, ConnectConfig.BaseXsiEventUrl);
             ContactURL cUrl = new ContactURL
             {
-                uri = _contactUrl
+                uri = "http://" + _contactUrl
             };
 
             Subscription subscription = new Subscription
@@ -217,7 +217,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R20_0
 
             ContactURL cUrl = new ContactURL
             {
-                uri = _contactUrl
+                uri = "http://" + _contactUrl
             };
 
             Subscription subscription = new Subscription
