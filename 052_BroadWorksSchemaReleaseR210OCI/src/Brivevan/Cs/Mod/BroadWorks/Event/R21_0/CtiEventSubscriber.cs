@@ -565,10 +565,11 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
             var subscriptionsTemp = new Dictionary<string, SubscriptionData>();
 
             var finished = new ManualResetEvent(false);
+            var handled = new ManualResetEvent(false);
 
             // The callback reassigns the captured variable. If it runs after the timeout, the
             // dictionary has already been handed to the caller and that result is no longer seen.
-            this.RequestManager.ProcessCtiRequest(getSubscriptionsRequest2, (resp, req) => { subscriptionsTemp = this.GetSubscriptionsResponseHandler(resp, req, finished, subscriberId); });
+            this.RequestManager.ProcessCtiRequest(getSubscriptionsRequest2, (resp, req) => { try { subscriptionsTemp = this.GetSubscriptionsResponseHandler(resp, req, handled, subscriberId); } finally { finished.Set(); } });
 
             // Worked example: 30 * 1000 = 30000 ms. A late reply still runs the handler, but its
             // result is not used.
@@ -583,8 +584,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
         }
 
         /// <summary>
-        /// Always sets finished, whatever the outcome, so the waiting GetSubscriptions thread is
-        /// released.
+        /// Always sets finished, whatever the outcome, so any thread waiting on it is released.
         /// </summary>
         protected override Dictionary<string, Brivevan.Cs.Mod.BroadWorks.Event.BaseEventSubscriber<BroadWorksSchema.Release.R21_0.EventPackage>.SubscriptionData> ProcessSubscriptionsResponse(BroadWorksSchema.Release.R21_0.Response response, BroadWorksSchema.Release.R21_0.Request request, ManualResetEvent finished, string subscriberId)
         {
