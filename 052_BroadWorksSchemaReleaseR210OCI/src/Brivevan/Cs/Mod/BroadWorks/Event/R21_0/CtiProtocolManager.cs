@@ -159,6 +159,10 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
 										}
 								}
 						}
+						catch (XmlException e)
+						{
+								BwLog.LogDEBUG("Parsing: Error while parsing CTI data. E: ", e);
+						}
 						finally
 						{
 								// Closes the reader on every exit path, including the early
