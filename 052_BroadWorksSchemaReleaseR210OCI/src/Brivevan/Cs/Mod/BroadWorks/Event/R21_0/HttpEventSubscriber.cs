@@ -207,7 +207,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
 
 						BroadWorksSchema.Release.R21_0.ContactURL contactUrl = new BroadWorksSchema.Release.R21_0.ContactURL
 						{
-								uri = _contactUrl
+								uri = "http://" + _contactUrl
 						};
 						BroadWorksSchema.Release.R21_0.Subscription subscription = new BroadWorksSchema.Release.R21_0.Subscription
 						{
@@ -254,7 +254,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
 
 						BroadWorksSchema.Release.R21_0.ContactURL contactUrl = new BroadWorksSchema.Release.R21_0.ContactURL
 						{
-								uri = _contactUrl
+								uri = "http://" + _contactUrl
 						};
 						BroadWorksSchema.Release.R21_0.Subscription subscription = new BroadWorksSchema.Release.R21_0.Subscription
 						{
