@@ -256,6 +256,11 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.v1_0
                 ZyWebRequest.HttpMethod.GET, Xsiversion).SendReceive(
                     typeof(SubscriptionList)) as SubscriptionList;
 
+            if (body == null || body.subscription == null)
+            {
+                return false;
+            }
+
             foreach (
                 var subscription in body.subscription)
             {
