@@ -66,7 +66,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
                 callPhoneNumber = requestData.Number;
 
                 var request = new DialRequest { UserID = userID, CallPhonenumber = callPhoneNumber };
-                var response = request.SendReceive(requestData.Config);
+                using (var response = request.SendReceive(requestData.Config))
                 // Success is an exact 200 OK. Any other status, including other 2xx codes, is
                 // logged as an error.
                 if (response.StatusCode != HttpStatusCode.OK)
@@ -101,7 +101,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
                 callID = requestData.CallId;
 
                 var request = new TalkRequest { UserID = userID, CallID = callID };
-                var response = request.SendReceive(requestData.Config);
+                using (var response = request.SendReceive(requestData.Config))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error activating(talk) call {0} for user: {1}. Response:{2}.",
@@ -132,7 +132,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
                 callID = requestData.CallId;
 
                 var request = new HoldRequest { UserID = userID, CallID = callID };
-                var response = request.SendReceive(requestData.Config);
+                using (var response = request.SendReceive(requestData.Config))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error setting call {0} on hold for user: {1}. Response:{2}.",
@@ -165,7 +165,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
                 // Decline is passed through as ImmediatelyDecline. This is the only place the
                 // request's Decline flag is read.
                 var request = new ReleaseRequest { UserID = userID, CallID = callID, ImmediatelyDecline = requestData.Decline };
-                var response = request.SendReceive(requestData.Config);
+                using (var response = request.SendReceive(requestData.Config))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error releasing call {0} for user: {1}. Response:{2}.",
@@ -203,7 +203,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
                 destinationPhoneNumber = requestData.Number;
 
                 var request = new BlindTransferRequest { UserID = userID, CallID = callID, DestinationPhonenumber = destinationPhoneNumber};
-                var response = request.SendReceive(requestData.Config);
+                using (var response = request.SendReceive(requestData.Config))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error blind transfering call {0} to {1} for user: {2}. Response:{3}.",
@@ -242,7 +242,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
                 alternateVoiceMailAddress = requestData.Destination;
 
                 var request = new TransferToVoiceMailRequest { UserID = userID, CallID = callID, AlternateVoiceMailAddress = alternateVoiceMailAddress };
-                var response = request.SendReceive(requestData.Config);
+                using (var response = request.SendReceive(requestData.Config))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error transfering call {0} to voicemail {1} for user: {2}. Response:{3}.",
@@ -282,7 +282,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
                 transferCallID = requestData.CallId2;
 
                 var request = new ConsultTransferRequest { UserID = userID, CallID = callID, TransferCallID = transferCallID };
-                var response = request.SendReceive(requestData.Config);
+                using (var response = request.SendReceive(requestData.Config))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error performing consult transfer on call {0} to {1} for user: {2}. Response:{3}.",
@@ -402,7 +402,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
                 destinationPhoneNumber = requestData.Destination;
 
                 var request = new MuteTransferRequest { UserID = userID, CallID = callID, DestinationPhonenumber = destinationPhoneNumber };
-                var response = request.SendReceive(requestData.Config);
+                using (var response = request.SendReceive(requestData.Config))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error mute transfering call {0} to {1} for user: {2}. Response:{3}.",
@@ -438,7 +438,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
                 callID = requestData.CallId;
 
                 var request = new StartRecordingRequest { UserID = userID, CallID = callID };
-                var response = request.SendReceive(requestData.Config);
+                using (var response = request.SendReceive(requestData.Config))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error starting recording, call {0} for user: {1}. Response:{2}.",
@@ -469,7 +469,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
                 callID = requestData.CallId;
 
                 var request = new PauseRecordingRequest { UserID = userID, CallID = callID };
-                var response = request.SendReceive(requestData.Config);
+                using (var response = request.SendReceive(requestData.Config))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error pausing recording, call {0} for user: {1}. Response:{2}.",
@@ -500,7 +500,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
                 callID = requestData.CallId;
 
                 var request = new ResumeRecordingRequest { UserID = userID, CallID = callID };
-                var response = request.SendReceive(requestData.Config);
+                using (var response = request.SendReceive(requestData.Config))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error resuming recording, call {0} for user: {1}. Response:{2}.",
@@ -532,7 +532,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
                 callID = requestData.CallId;
 
                 var request = new StopRecordingRequest { UserID = userID, CallID = callID };
-                var response = request.SendReceive(requestData.Config);
+                using (var response = request.SendReceive(requestData.Config))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error stopping recording, call {0} for user: {1}. Response:{2}.",
@@ -559,7 +559,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
             try
             {
                 var request = new DialRequest { UserID = userID, CallPhonenumber = callPhoneNumber };
-                var response = request.SendReceive(connectConfig);
+                using (var response = request.SendReceive(connectConfig))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error dialing {0} for user: {1}. Response:{2}.",
@@ -587,7 +587,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
             try
             {
                 var request = new TalkRequest { UserID = userID, CallID = callID };
-                var response = request.SendReceive(connectConfig);
+                using (var response = request.SendReceive(connectConfig))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error activating(talk) call {0} for user: {1}. Response:{2}.",
@@ -612,7 +612,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
             try
             {
                 var request = new HoldRequest { UserID = userID, CallID = callID };
-                var response = request.SendReceive(connectConfig);
+                using (var response = request.SendReceive(connectConfig))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error setting call {0} on hold for user: {1}. Response:{2}.",
@@ -638,7 +638,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
             try
             {
                 var request = new ReleaseRequest { UserID = userID, CallID = callID, ImmediatelyDecline = immediatelyDecline};
-                var response = request.SendReceive(connectConfig);
+                using (var response = request.SendReceive(connectConfig))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error releasing call {0} for user: {1}. Response:{2}.",
@@ -664,7 +664,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
             try
             {
                 var request = new BlindTransferRequest { UserID = userID, CallID = callID, DestinationPhonenumber = destinationPhoneNumber};
-                var response = request.SendReceive(connectConfig);
+                using (var response = request.SendReceive(connectConfig))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error blind transfering call {0} to {1} for user: {2}. Response:{3}.",
@@ -691,7 +691,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
             try
             {
                 var request = new TransferToVoiceMailRequest { UserID = userID, CallID = callID, AlternateVoiceMailAddress = alternateVoiceMailAddress};
-                var response = request.SendReceive(connectConfig);
+                using (var response = request.SendReceive(connectConfig))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error transfering call {0} to voicemail {1} for user: {2}. Response:{3}.",
@@ -719,7 +719,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
             try
             {
                 var request = new ConsultTransferRequest { UserID = userID, CallID = callID, TransferCallID = transferCallID};
-                var response = request.SendReceive(connectConfig);
+                using (var response = request.SendReceive(connectConfig))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error performing consult transfer on call {0} to {1} for user: {2}. Response:{3}.",
@@ -806,7 +806,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
             try
             {
                 var request = new MuteTransferRequest {UserID = userID, CallID = callID, DestinationPhonenumber = destinationPhoneNumber};
-                var response = request.SendReceive(connectConfig);
+                using (var response = request.SendReceive(connectConfig))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error mute transfering call {0} to {1} for user: {2}. Response:{3}.",
@@ -833,7 +833,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
             try
             {
                 var request = new StartRecordingRequest { UserID = userID, CallID = callID };
-                var response = request.SendReceive(connectConfig);
+                using (var response = request.SendReceive(connectConfig))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error starting recording, call {0} for user: {1}. Response:{2}.",
@@ -858,7 +858,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
             try
             {
                 var request = new PauseRecordingRequest { UserID = userID, CallID = callID };
-                var response = request.SendReceive(connectConfig);
+                using (var response = request.SendReceive(connectConfig))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error pausing recording, call {0} for user: {1}. Response:{2}.",
@@ -883,7 +883,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
             try
             {
                 var request = new ResumeRecordingRequest { UserID = userID, CallID = callID };
-                var response = request.SendReceive(connectConfig);
+                using (var response = request.SendReceive(connectConfig))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error resuming recording, call {0} for user: {1}. Response:{2}.",
@@ -908,7 +908,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy
             try
             {
                 var request = new StopRecordingRequest { UserID = userID, CallID = callID };
-                var response = request.SendReceive(connectConfig);
+                using (var response = request.SendReceive(connectConfig))
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     BwLog.LogWarningMiddleLevel(string.Format("Error stopping recording, call {0} for user: {1}. Response:{2}.",
