@@ -12,16 +12,24 @@ namespace Brivevan.Cs.Mod.CallAction.Queue
     {
         private Semaphore queueSemaphore = new Semaphore(0, Int32.MaxValue);
 
+        private readonly object queueLock = new object();
+
         public new void Enqueue(T item)
         {
-            base.Enqueue(item);
+            lock (queueLock)
+            {
+                base.Enqueue(item);
+            }
             queueSemaphore.Release();
         }
 
         public new T Dequeue()
         {
             queueSemaphore.WaitOne();
-            return base.Dequeue();
+            lock (queueLock)
+            {
+                return base.Dequeue();
+            }
         }
     }
 }
