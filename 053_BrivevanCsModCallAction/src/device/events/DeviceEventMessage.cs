@@ -54,10 +54,10 @@ namespace Brivevan.Cs.Mod.CallAction.device.events {
 
             DeviceEventMessage other = obj as DeviceEventMessage; // cast the object as this mandatory class
             if (other != null) { // check if we can successfully uncast the object
-                // Throws NullReferenceException when CallID or OwnUserID is null, as with objects
-                // built by the callID-only constructors.
-                return this.ID.Equals(other.ID) && this.CallID.Equals(other.CallID) && this.IsIncoming == other.IsIncoming &&
-                       this.OwnUserID.Equals(other.OwnUserID) && this.OwnPhoneNumber == other.OwnPhoneNumber &&
+                // CallID or OwnUserID may be null, as with objects built by the callID-only
+                // constructors; two nulls compare equal.
+                return this.ID.Equals(other.ID) && this.CallID == other.CallID && this.IsIncoming == other.IsIncoming &&
+                       this.OwnUserID == other.OwnUserID && this.OwnPhoneNumber == other.OwnPhoneNumber &&
                        this.FromPhoneNumber == other.FromPhoneNumber && this.ToPhoneNumber == other.ToPhoneNumber && this.OriginalToPhoneNumber == other.OriginalToPhoneNumber;
             }
 
@@ -65,12 +65,12 @@ namespace Brivevan.Cs.Mod.CallAction.device.events {
         }
 
         public override int GetHashCode() {
-            // Throws on a null CallID, user or number, so messages built with the callID-only
-            // constructors cannot be hashed. Overflow wraps in the default unchecked context.
-            return (((((((unchecked(13 * 7) + this.ID.GetHashCode()) * 7 + this.CallID.GetHashCode()) *
-                       7 + this.IsIncoming.GetHashCode()) * 7 + this.OwnUserID.GetHashCode()) *
-                       7 + this.OwnPhoneNumber.GetHashCode()) * 7 + this.FromPhoneNumber.GetHashCode()) *
-                       7 + this.ToPhoneNumber.GetHashCode()) * 7 + this.OriginalToPhoneNumber.GetHashCode();
+            // A null CallID, user or number, as with messages built with the callID-only
+            // constructors, hashes as zero. Overflow wraps in the default unchecked context.
+            return (((((((unchecked(13 * 7) + this.ID.GetHashCode()) * 7 + (this.CallID?.GetHashCode() ?? 0)) *
+                       7 + this.IsIncoming.GetHashCode()) * 7 + (this.OwnUserID?.GetHashCode() ?? 0)) *
+                       7 + (this.OwnPhoneNumber?.GetHashCode() ?? 0)) * 7 + (this.FromPhoneNumber?.GetHashCode() ?? 0)) *
+                       7 + (this.ToPhoneNumber?.GetHashCode() ?? 0)) * 7 + (this.OriginalToPhoneNumber?.GetHashCode() ?? 0);
         }
         #endregion
     }
