@@ -160,7 +160,7 @@ namespace Brivevan.Cs.Mod.CallAction.device.events
 	private Call[] calls;
 	private Forward[] forwards;
 
-	public EmloginDeviceEvent() { }
+	public EmloginDeviceEvent() : base(EventID.EMLOGIN) { }
 
 	/// <summary>
 	/// Requires a user ID and at least one terminal, call and forward; a login with no active calls
