@@ -83,5 +83,17 @@ namespace Zydesk.Tests
             controller.Process(Ring("c1", "4711"));
             Assert.Equal(1, controller.Process(new EndingDeviceEvent("c1", "op", "100", true, "4711", "100", "")));
         }
+
+        [Fact]
+        public void ABlacklistedCallIsForgottenWhenItEnds()
+        {
+            var config = Configuration(JaldeRaTreeNodeType.EndingCall, "true", "", "4711");
+            var controller = new ActionController();
+            controller.InitializeModules(config.ConfigurationNodeCollection, null, config);
+
+            controller.Process(Ring("c1", "4711"));
+            controller.Process(new EndingDeviceEvent("c1", "op", "100", true, "4711", "100", ""));
+            Assert.Equal(0, controller.Process(new EndingDeviceEvent("c1", "op", "100", true, "4712", "100", "")));
+        }
     }
 }

@@ -111,8 +111,13 @@ namespace Brivevan.Cs.Mod.CallAction.modifiers {
 
             #region Get data for event
 
-            if (blackListManager.IsBlacklisted(actionData))
+            if (blackListManager.IsBlacklisted(actionData)) {
+                if (actionData.EventID == DeviceEventMessage.EventID.ENDING)
+                    lock (callStateInfoMap) {
+                        callStateInfoMap.Remove(callID);
+                    }
                 return false;
+            }
 
             if (actionData[ActionData.ParameterID.CallType] == CallStateInfo.CallTypeInfo.IncommingCall.ToString())
                 actionData[ActionData.ParameterID.CallerLookup] = callerLookupManager.GetCallerLookup(actionData[ActionData.ParameterID.CallFromNumber]);
