@@ -28,11 +28,13 @@ namespace Brivevan.Cs.Mod.CallAction.parameter
         }
 
         /// <summary>
-        /// Compares id_ with obj itself, so this is true for a string with the same text.
+        /// Compares id_ with the id of another ParameterID, or else with obj itself, so this is
+        /// also true for a string with the same text.
         /// </summary>
         public override bool Equals(Object obj)
         {
-            return id_.Equals(obj);
+            ParameterID other = obj as ParameterID;
+            return other != null ? id_.Equals(other.id_) : id_.Equals(obj);
         }
     }
 
