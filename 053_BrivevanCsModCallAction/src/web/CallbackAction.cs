@@ -57,6 +57,9 @@ namespace Brivevan.Cs.Mod.CallAction.web
             this.Visible = !hideBrowser;
             this.ShowInTaskbar = !hideBrowser;
 
+            // A hidden form gets no handle from being shown, so create it here on this thread.
+            IntPtr handle = this.Handle;
+
             // Runs without a main form, so closing the window does not end this loop. Only
             // Application.ExitThread in OnFormClosing ends it.
             Application.Run();
@@ -455,6 +458,10 @@ namespace Brivevan.Cs.Mod.CallAction.web
                     {
                         break;
                     }
+                    if (browserReq == null)
+                    {
+                        continue;
+                    }
                     test(browserReq);
                 } 
                 catch (Exception error)
@@ -467,9 +474,9 @@ namespace Brivevan.Cs.Mod.CallAction.web
         }
 
         /// <summary>
-        /// The 100 ms sleep gives the new thread time to register its browser under CallID. If no
-        /// entry exists by then, the indexer throws KeyNotFoundException, which StartConsuming
-        /// logs. Navigation from here never auto-closes, because closeWhenDone is false.
+        /// The wait gives the new thread time to register its browser under CallID and create its
+        /// handle. If the thread ends without one, the request is logged and dropped. Navigation
+        /// from here never auto-closes, because closeWhenDone is false.
         /// </summary>
         private void test(BrowserRequestMessage browserReq)
         {
@@ -478,17 +485,31 @@ namespace Brivevan.Cs.Mod.CallAction.web
             // WebBrowser requires an STA thread.
             browserCreateThread.SetApartmentState(ApartmentState.STA);
             browserCreateThread.Start(browserReq);
-            Thread.Sleep(100);
-
-            Browser currentBrowser;
-            lock (ccmCallIDToBrowserMap)
+            // Without reuse the new thread navigates its own browser.
+            if (!browserReq.ReuseBrowserPerCallID)
             {
-                currentBrowser = ccmCallIDToBrowserMap[browserReq.CallID];
+                return;
             }
 
-            if (currentBrowser != null)
+            Browser currentBrowser = null;
+            bool creatorAlive = true;
+            while (creatorAlive && (currentBrowser == null || !currentBrowser.IsHandleCreated))
+            {
+                creatorAlive = browserCreateThread.IsAlive;
+                Thread.Sleep(100);
+                lock (ccmCallIDToBrowserMap)
+                {
+                    ccmCallIDToBrowserMap.TryGetValue(browserReq.CallID, out currentBrowser);
+                }
+            }
+
+            if (currentBrowser != null && currentBrowser.IsHandleCreated)
             {
                 currentBrowser.UpdateBrowser(new Uri(browserReq.EncodedUrl), browserReq.HideBrowser, false);
+            }
+            else
+            {
+                Logger.WriteToLog("No browser available for call " + browserReq.CallID, Logger.LogLevel.Warning);
             }
         }
 
@@ -537,8 +558,11 @@ namespace Brivevan.Cs.Mod.CallAction.web
                 }
                 else 
                 {
-                    // Browsers created without reuse are never stored in the map.
+                    // Browsers created without reuse are never stored in the map, so this thread
+                    // navigates its own browser.
                     browser = new Browser();
+                    browser.Start(new Uri(browserReq.EncodedUrl), browserReq.HideBrowser, false);
+                    return;
                 }
                 // Blocks this thread in the browser's message loop until the browser closes.
                 browser.Start(browserReq.HideBrowser);
