@@ -935,7 +935,7 @@ namespace Brivevan.Cs.Mod.Switch {
                             if (!first)
                                 sb.Append(", ");
 
-                            sb.Append(channelInformation.HasCustomerId);
+                            sb.Append(channelInformation.CustomerId);
                             first = false;
                         }
                         break;
