@@ -376,6 +376,11 @@ namespace Brivevan.Cs.Mod.Switch
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (mouseMoveTimer != null))
+            {
+                mouseMoveTimer.Stop();
+                mouseMoveTimer.Dispose();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
