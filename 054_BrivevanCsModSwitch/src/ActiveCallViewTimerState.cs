@@ -378,6 +378,15 @@ namespace Brivevan.Cs.Mod.Switch
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                durationtimer.Stop();
+                durationtimer.Dispose();
+                if (newStateMachine != null)
+                {
+                    newStateMachine.StateChanged -= NewStateMachine_StateChanged;
+                }
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
