@@ -677,7 +677,7 @@ namespace Brivevan.Cs.Mod.Switch.ActiveChannelView.ViewModels
 								{
 									if (Log.EnableExtendedLog) Log.LogOkLowLevel("ActiveChannelsViewModel", $"OnChannelsChanged. Update Incoming at {4}, zytag: {channel?.ZyTag}");
 									System.Console.WriteLine($"ActiveChannel (incoming) at {4}, zytag: {channel?.ZyTag}");
-									if (channel.IsCallbackCall)
+									if (channel.IsCallbackCall && statemachine.lastAcceptedCallbackChannel != null && statemachine.lastAcceptedCallbackChannel.HasQueueDigits)
 									{
 										channel.QueueDigits = statemachine.lastAcceptedCallbackChannel.QueueDigits;
 									}
