@@ -251,6 +251,7 @@ namespace Brivevan.Cs.Mod.Switch.AgentOverview.Models
 
                 hasWorkStateReason = value;
                 OnPropertyChanged();
+                OnPropertyChanged("AgentStateString");
             }
         }
 
@@ -276,6 +277,7 @@ namespace Brivevan.Cs.Mod.Switch.AgentOverview.Models
 
                 inFollowMe = value;
                 OnPropertyChanged();
+                OnPropertyChanged("DistributionModeString");
             }
         }
 
@@ -288,6 +290,7 @@ namespace Brivevan.Cs.Mod.Switch.AgentOverview.Models
 
                 mobileAgent = value;
                 OnPropertyChanged();
+                OnPropertyChanged("DistributionModeString");
             }
         }
 
