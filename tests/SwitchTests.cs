@@ -179,6 +179,17 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void CallHistoryRecordsReadFromCallDataCanBeSearchedAndHashed()
+        {
+            Func<string, CallHistoryItem> record = id => new CallHistoryItem(id, new DateTime(2026, 3, 2, 10, 0, 0), "src", "2001", 95, 5, 0, TimeSpan.Zero, false,
+                "cn=me", "", "", "", "", "", "", "", "", "Voice");
+            CallHistoryItem first = record("h1"), second = record("h2");
+
+            Assert.Equal(1, new List<CallHistoryItem> { first, second }.IndexOf(second));
+            Assert.Equal(2, new HashSet<CallHistoryItem> { first, second }.Count);
+        }
+
+        [Fact]
         public void SipTrunkComesFromTheDepartmentMappingOrStaysAsItWas()
         {
             var cmd = new SqlCommand("INSERT INTO switch_siptrunk (name, department, company) VALUES (@name, @department, '')");

@@ -233,8 +233,8 @@ namespace Brivevan.Cs.Mod.Switch
 			string name, string company, string numberType, string title, string city, string streetaddress, string mediatype)
 		{
 
-            // A record built from call data has a null guid, so Equals and GetHashCode throw on
-            // it.
+            // A record built from call data has a null guid, so Equals and GetHashCode fall back
+            // to reference identity for it.
             id = 0;
             guid = null;
             result = Result;
@@ -286,7 +286,7 @@ namespace Brivevan.Cs.Mod.Switch
 			{
 				
 					CallHistoryItem c = (obj as CallHistoryItem);
-					return this.guid.Equals(c.guid);
+					return this.guid == null ? ReferenceEquals(this, c) : this.guid.Equals(c.guid);
 				
 			}
 			else
@@ -296,7 +296,7 @@ namespace Brivevan.Cs.Mod.Switch
 		public override int GetHashCode()
 		{
             
-				int h = this.guid.GetHashCode();
+				int h = this.guid == null ? base.GetHashCode() : this.guid.GetHashCode();
 				return h;
             
 		}
