@@ -36,8 +36,8 @@ namespace Brivevan.Cs.Mod.Switch
         {
             get
             {
-                // True once a ready voice channel has been seen and no recording is running.
-                return somethingToRecord && !IsRecording;
+                // True once a ready voice channel has been seen, the recorder is ready and no recording is running.
+                return somethingToRecord && !IsRecording && RecordReady;
             }
         }
 
