@@ -676,8 +676,8 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter {
 				case nameof(newStateMachine.DestinationTargetName):
 					// The flag tells the next TextChanged that this text came from the state
 					// machine, so it is not sent back out as a new TargetSet.
-					this.settingTargetFromSM = true;
 					this.comboboxdial.BeginInvoke(new Action(() => {
+						this.settingTargetFromSM = this.comboboxdial.Text != newStateMachine.DestinationTargetString;
 						this.comboboxdial.Text = newStateMachine.DestinationTargetString;
 					}));
 					break;
@@ -863,6 +863,10 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter {
 		private event EventHandler IOCProvider_ListenMsgStopped;
 
 		private void ContactCenter_USBInterface_StateChanged(object sender, EventArgs e) {
+			if (this.InvokeRequired) {
+				this.BeginInvoke(new EventHandler(this.ContactCenter_USBInterface_StateChanged), sender, e);
+				return;
+			}
 			this.BeginWrapupFormHide();
 			this.SetBackColor();
 			this.SetForeColor();
@@ -1497,15 +1501,15 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter {
 		}
 
 		public void PressHoldResume() {
-			// The checks run in this order: hold, resume, toggle, extend offer. A wrap-up
+			// The checks run in this order: toggle, hold, resume, extend offer. A wrap-up
 			// extension is the last fallback, keyed on the agent state rather than on
 			// CanExtendWrapup.
-			if (this.newStateMachine.CanHold) {
+			if (this.newStateMachine.CanToggle) {
+				this.newStateMachine.Toggle();
+			} else if (this.newStateMachine.CanHold) {
 				this.newStateMachine.Hold();
 			} else if (this.newStateMachine.CanResume) {
 				this.newStateMachine.ResumeHold();
-			} else if (this.newStateMachine.CanToggle) {
-				this.newStateMachine.Toggle();
 			} else if (this.newStateMachine.CanExtendOffer) {
 				this.newStateMachine.ExtendOffer();
 			} else if (this.newStateMachine.AgentState == AgentState.LoggedInWrapUp) {
