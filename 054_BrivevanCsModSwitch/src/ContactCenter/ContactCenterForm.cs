@@ -53,7 +53,7 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter
             //init components
             InitializeComponent();
 
-            InInitializeComponent = true;
+            InInitializeComponent = false;
             AggressiveOnActivated = true;
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 
