@@ -111,8 +111,8 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter
         {
             base.OnPaint(e);
 
-            // Paints the chosen rectangle with the form's own back colour after the normal paint.
-            using (SolidBrush solidBrush = new SolidBrush(this.BackColor))
+            // Paints the chosen rectangle with the transparency key after the normal paint.
+            using (SolidBrush solidBrush = new SolidBrush(this.TransparencyKey))
                 e.Graphics.FillRectangle(solidBrush, this.transrect);
         }
 
