@@ -134,6 +134,12 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter.Tabs.Agents
 						agentwidth = Width - SystemInformation.VerticalScrollBarWidth;
 						agentwidthsmall = true;
 					}
+					else
+					{
+						hasscrollbar = false;
+						agentwidth = Width;
+						agentwidthsmall = false;
+					}
 				
 					// Update agent locations
 					int ypos = 0;
