@@ -104,7 +104,7 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter.Tabs.Calls
                 // Indices 0 to 2 are the non-postponing outcomes; -1 (nothing chosen) also passes
                 // this test. In the non-forced single-select list, the NoReasonCodeSelected entry
                 // at index 0 counts as a selection.
-                if (this.wrapUpRadioList.SelectedIndex <= 2 && (this.reasonCodeRadioListBox.SelectedIndex != -1 || this.reasonCodeCheckedListBox.SelectedItems.Count > 0))
+                if (this.wrapUpRadioList.SelectedIndex <= 2 && !IsPostponingMail() && (this.reasonCodeRadioListBox.SelectedIndex != -1 || this.reasonCodeCheckedListBox.SelectedItems.Count > 0))
                 {
                     return true;
                 }
