@@ -168,11 +168,12 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter.Tabs.Queues
       // on the array being replaced.
       using (ZyLock.Lock(queuechannels, "-"))
       {
-        this.queuechannels = new SwitchChannel[swchannels.Count];
+        var channels = new SwitchChannel[swchannels.Count];
         for (int i = 0; i < swchannels.Count; i++)
         {
-          this.queuechannels[i] = swchannels[i].SwitchChannel;
+          channels[i] = swchannels[i].SwitchChannel;
         }
+        this.queuechannels = channels;
       }
 
       // Raised after the lock is released, so handlers run without holding it.
