@@ -116,10 +116,10 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter.Tabs.Queues
 					else 
 					{
 						color = this.colorOk;
-						// Holds the time left of the last drawn call still under its limit;
-						// channels are sorted oldest first, so the last one has the most time
-						// left.
-						nextwarningms = foretime;
+						// Holds the smallest time left of any drawn call still under its limit,
+						// since queues may have different limits.
+						if (nextwarningms <= 0 || foretime < nextwarningms)
+							nextwarningms = foretime;
 					}
 				} 
 				else 
@@ -138,6 +138,7 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter.Tabs.Queues
 						Math.Min(255, color.B + lighten)), color);
 				
 				e.Graphics.FillRectangle(brush, basepx, 1, rwidth, this.Height - 2);
+				brush.Dispose();
 				e.Graphics.DrawLine(Pens.Black, new Point(basepx + rwidth, 0), new Point(basepx + rwidth, this.Height));
 
 				basepx += rwidth + offset;
