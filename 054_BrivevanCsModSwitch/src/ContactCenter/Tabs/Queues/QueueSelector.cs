@@ -53,6 +53,7 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter.Tabs.Queues
     public void Init(IEnumerable<SwitchQueue> queues)
     {
       int count = 0;
+      this.queuecheckedListBox.ItemCheck -= queuecheckedListBox_ItemCheck;
       this.queuecheckedListBox.Items.Clear();
       this.queuecheckedListBox.CheckOnClick = true;
       foreach (SwitchQueue queue in queues)
@@ -80,7 +81,7 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter.Tabs.Queues
     /// </summary>
     private void queuecheckedListBox_ItemCheck(object sender, ItemCheckEventArgs e)
     {
-      object selecteditem = this.queuecheckedListBox.SelectedItem;
+      object selecteditem = this.queuecheckedListBox.Items[e.Index];
       QueueDisplayer queuedisplayer = selecteditem as QueueDisplayer;
       string queuename = queuedisplayer.SwitchQueue.QueueName;
       if (this.IsChecked(queuename))
