@@ -74,6 +74,12 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter.Tabs.TabControl
         /// </summary>
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
+            if (tabItem != null && Control.Content != null)
+            {
+                object content = Control.Content;
+                Control.Content = null;
+                tabItem.Content = content;
+            }
             tabcontrol.Items.Add(tabItem);
             base.OnClosing(e);
         }
