@@ -418,7 +418,6 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter.Tabs.TabControl
         /// </summary>
         private void OnTabSelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            TabsControl.Height += 20;
             if (ReasonCodesExpanded)
             {
                 ContractReasonCodes();
