@@ -137,12 +137,12 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter
                         rectangle = new Rectangle(0, Height / 2, Width / 2, Height / 2);
                         break;
                     case AnchorStyles.Right | AnchorStyles.Top:
-                        // X puts the text flush right: with Width 201 and a text 60 wide, X is
-                        // 141. The width passed is measured the same way, not Width / 2.
-                        rectangle = new Rectangle(Width - g.MeasureString(s, font).ToSize().Width, 0, Width - g.MeasureString(s, font).ToSize().Width, Height / 2);
+                        // The whole row is repainted, so any earlier, longer text drawn flush
+                        // right is cleared as well.
+                        rectangle = new Rectangle(0, 0, Width, Height / 2);
                         break;
                     case AnchorStyles.Right | AnchorStyles.Bottom:
-                        rectangle = new Rectangle(Width - g.MeasureString(s, font).ToSize().Width, Height / 2, Width - g.MeasureString(s, font).ToSize().Width, Height / 2);
+                        rectangle = new Rectangle(0, Height / 2, Width, Height / 2);
                         break;
                 }
                 Lib.Windows.Forms.Invoke.Invalidate(this, rectangle);
@@ -189,9 +189,8 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter
                             // painted.
                             continue;
                     }
-                    // Add throws if a key already exists, so two values with the same corner
-                    // anchor in one list make this method throw.
-                    valuemap.Add(r, val);
+                    // A later value with the same rectangle replaces the earlier one.
+                    valuemap[r] = val;
                 }
             }
             Lib.Windows.Forms.Invoke.Invalidate(this);
