@@ -42,8 +42,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
         protected override string GetKey(User user)
         {
             // Lower-casing keeps the key matching whatever case the directory holds. A user with
-            // no SMTP address throws here.
-            return user.SmtpAddress.ToLower();
+            // no SMTP address gives "".
+            return (user.SmtpAddress ?? "").ToLower();
         }
 
         protected override string[] SubscriptionKeys
