@@ -48,7 +48,7 @@ namespace Brivevan.Common.Domain.Model.Business.ContactCenter.Channels
     /// Computed on each read, so it is true for any id other than -1, including 0.
     /// </summary>
     [DataMember]
-    public bool IsBeingHandled => HandlingAgentId != -1;
+    public bool IsBeingHandled { get => HandlingAgentId != -1; set { } }
 
     /// <summary>
     /// This property will always be set to the current queue of the channel. A channel can never be part of two queues at the
