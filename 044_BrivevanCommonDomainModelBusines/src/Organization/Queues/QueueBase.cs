@@ -11,7 +11,13 @@ namespace Brivevan.Common.Domain.Model.Business.Organization.Queues
         /// <summary>
         ///     The actual type of the queue.
         /// </summary>
-        [DataMember(IsRequired = true)]
         public abstract QueueType QueueType { get; }
+
+        [DataMember(Name = "QueueType", IsRequired = true)]
+        private QueueType QueueTypeData
+        {
+            get { return QueueType; }
+            set { }
+        }
     }
 }
