@@ -26,6 +26,7 @@ namespace Brivevan.Cs.Lib.Net.Sockets
         {
             if (content.Length > 0)
             {
+                length = Math.Min(length, content.Length);
                 string read = content.Substring(0, length);
                 content = content.Substring(length);
                 return read;
