@@ -29,7 +29,7 @@ namespace Brivevan.Cs.Lib.ChatClient.Message.Event
         [XmlAttribute("timestamp")]
         public string TimestampAsString
         {
-            get { return Timestamp.ToString(Constants.DatetimeFormat); }
+            get { return Timestamp.ToUniversalTime().ToString(Constants.DatetimeFormat); }
             set
             {
                 var result = default(DateTime);
