@@ -106,8 +106,7 @@ namespace Brivevan.Common.Utilities.Collections
 
         public bool Remove(KeyValuePair<TKey, TVal> item)
         {
-            // Only the key is matched. The value in item is not compared before removal.
-            return PerformWriteFunction(x => x.Remove(item.Key));
+            return PerformWriteFunction(x => ((ICollection<KeyValuePair<TKey, TVal>>)x).Remove(item));
         }
 
         public IEnumerator<KeyValuePair<TKey, TVal>> GetEnumerator()
