@@ -42,11 +42,14 @@ namespace Brivevan.Cs.Lib.Data.Device {
 		public static readonly DeviceCall Empty = new DeviceCall( String.Empty, String.Empty, DeviceState.Idle, "" );
 
 		/// <summary>
-		/// Calls are equal by call ID alone; a null other throws, and GetHashCode is not overridden
-		/// to match.
+		/// Calls are equal by call ID alone; a null other throws, and GetHashCode hashes the ID to
+		/// match.
 		/// </summary>
 		public bool Equals( DeviceCall other ) {
 			return CallID.Equals( other.CallID );
+		}
+		public override int GetHashCode() {
+			return CallID?.GetHashCode() ?? 0;
 		}
 	}
 }
