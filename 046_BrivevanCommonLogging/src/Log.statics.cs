@@ -376,6 +376,8 @@ namespace Brivevan.Common.Logging
             };
 
             AddTarget(async ?? true, severityLevel ?? LogSeverity.Info, debuggerTarget);
+
+            LogManager.ReconfigExistingLoggers();
         }
 
         /// <summary>
