@@ -10,7 +10,7 @@ namespace Brivevan.Cs.Mod.CallAction.device.events
 	private DeviceEventMessage.EventID eventID = EventID.EMLOGOUT;
 	private string userID;
 
-	public EmlogoutDeviceEvent() { }
+	public EmlogoutDeviceEvent() : base(EventID.EMLOGOUT) { }
 
 	/// <summary>
 	/// Only the user ID is required; empty or null fails.
