@@ -10,7 +10,7 @@ namespace Brivevan.Cs.Mod.CallAction.device.events
 	private DeviceEventMessage.EventID eventID = EventID.MULTILOGOUT;
 	private string remoteIPAddress;
 
-	public MultiLogoutDeviceEvent() { }
+	public MultiLogoutDeviceEvent() : base(EventID.MULTILOGOUT) { }
 
 	/// <summary>
 	/// Always true: RemoteIPAddress may be null or empty.
