@@ -11,7 +11,7 @@ namespace Brivevan.Cs.Mod.CallAction.device.events
 	private string userID;
 	private string phoneNumber;
 
-	public UserChangeDeviceEvent() { }
+	public UserChangeDeviceEvent() : base(EventID.USERCHANGE) { }
 
 	/// <summary>
 	/// Both user ID and phone number must be non-empty; either missing returns false.
