@@ -11,7 +11,7 @@ namespace Brivevan.Cs.Mod.CallAction.device.events
 	private string userID;
 	private Forward[] forwards;
 
-	public ForwardChangeDeviceEvent() { }
+	public ForwardChangeDeviceEvent() : base(EventID.FORWARDCHANGE) { }
 
 	/// <summary>
 	/// Needs a user ID and at least one forward; an empty array fails, so clearing all rules cannot
