@@ -702,6 +702,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
             }
             catch (ZyWebException e)
             {
+                RemoveInProgressSubscriptionTag(GetEnterpriseSubscriptionTag(eventPackage, enterpriseId, SubscriptionLevel.Enterprise));
                 ErrorInfo error = GetErrorInfo(e.Response.Body);
                 //Error 110861 (The group service is not configured for the Business Communicator – PC) - The resource you are requesting is not enabled for the group or user.
                 if (error.ErrorCode != 0 && error.ErrorCode == 110861)
