@@ -65,8 +65,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.HTTP
         }
 
         /// <summary>
-        /// Turns call forwarding always on toward forwardNumber. ringSplash is not copied into the
-        /// body, so the server keeps its current ring splash setting.
+        /// Turns call forwarding always on toward forwardNumber, with the given ringSplash.
         /// </summary>
         public bool SetCallForwardingAlways(string userId, string forwardNumber, bool ringSplash)
         {
@@ -78,6 +77,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.HTTP
             cfa.activeSpecified = true;
             cfa.forwardToPhoneNumber = new BroadWorksSchema.Release.R20_0.Address();
             cfa.forwardToPhoneNumber.Value = forwardNumber;
+            cfa.ringSplash = ringSplash;
+            cfa.ringSplashSpecified = true;
 
             BroadWorksWebRequestR20 webRequest = new BroadWorksWebRequestR20(url, connectInfo.HttpConnectConfig.User, connectInfo.HttpConnectConfig.Password, ZyWebRequest.HttpMethod.PUT, connectInfo.TenantId);
             webRequest.Body = Brivevan.Cs.Lib.Xml.SerializeManager.SerializeObject(cfa, typeof(BroadWorksSchema.Release.R20_0.CallForwardingAlways), connectInfo.Encoding);
