@@ -79,8 +79,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R21_0.HTTP
         }
 
         /// <summary>
-        /// Setting always turns forwarding on; the ringSplash argument is not placed in the request
-        /// body.
+        /// Setting always turns forwarding on; the ringSplash argument is placed in the request body.
         /// </summary>
         public bool SetCallForwardingAlways(string userId, string forwardNumber, bool ringSplash)
         {
@@ -94,6 +93,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R21_0.HTTP
             cfa.activeSpecified = true;
             cfa.forwardToPhoneNumber = new Address();
             cfa.forwardToPhoneNumber.Value = forwardNumber;
+            cfa.ringSplash = ringSplash;
+            cfa.ringSplashSpecified = true;
 
             var request = new BroadWorksWebRequestR21(url, 
                 connectInfo.HttpConnectConfig.User, connectInfo.HttpConnectConfig.Password, 
