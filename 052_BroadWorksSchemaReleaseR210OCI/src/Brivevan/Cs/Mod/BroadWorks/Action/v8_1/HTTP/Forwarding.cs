@@ -66,9 +66,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.HTTP
 		}
 
 		/// <summary>
-		/// Always sends active=true together with the given number. The ringSplash argument is
-		/// never copied into the request body, so the server's current ring splash setting is not
-		/// changed here.
+		/// Always sends active=true together with the given number and ringSplash.
 		/// </summary>
 		public bool SetCallForwardingAlways(string userId, string forwardNumber,
 			bool ringSplash)
@@ -84,6 +82,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.HTTP
 			resp.activeSpecified = true;
 			resp.forwardToPhoneNumber = new BroadWorksSchema.Release.R17_sp4.Address();
 			resp.forwardToPhoneNumber.Value = forwardNumber;
+			resp.ringSplash = ringSplash;
+			resp.ringSplashSpecified = true;
 
 			Brivevan.Cs.Mod.BroadWorks.Com.R17.BroadWorksWebRequestR17Sp4 req =
 				new Brivevan.Cs.Mod.BroadWorks.Com.R17.BroadWorksWebRequestR17Sp4(uri,
