@@ -53,8 +53,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.HTTP
         }
 
         /// <summary>
-        /// Turns do-not-disturb on with a PUT. Only the active flag is written into the body. Any
-        /// status other than 200 OK gives false.
+        /// Turns do-not-disturb on with a PUT, with active and ringSplash in the body. Any status
+        /// other than 200 OK gives false.
         /// </summary>
         public bool SetDoNotDisturb(string userId, bool ringSplash)
         {
@@ -65,6 +65,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.HTTP
             // Without this Specified flag, the serializer would leave active out of the body
             // entirely.
             newDND.activeSpecified = true;
+            newDND.ringSplash = ringSplash;
+            newDND.ringSplashSpecified = true;
 
             var request = new BroadWorksWebRequestR17Sp4(url,
                                                          connectInfo.HttpConnectConfig.User,
