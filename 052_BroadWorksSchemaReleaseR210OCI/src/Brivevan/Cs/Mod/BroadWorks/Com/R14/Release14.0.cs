@@ -59,8 +59,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v5_0 {
 		}
 
 		/// <summary>
-		/// ringSplash is accepted but never written into the request body, so only isActive is
-		/// sent.
+		/// isActive and ringSplash are written into the request body.
 		/// </summary>
 		public bool SetDoNotDisturb(string userId, bool ringSplash) {
 			string uri = connectInfo.HttpConnectConfig.ConnectString() + string.Format(cfaUrlTemplate, userId, connectInfo.BaseXsiActionUrl);
@@ -70,6 +69,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v5_0 {
 			// The Specified flag must be set or the serialiser omits isActive and the PUT carries
 			// no state change.
 			doNotDisturb.isActiveSpecified = true;
+			doNotDisturb.ringSplash = ringSplash;
+			doNotDisturb.ringSplashSpecified = true;
 
 			var request = new BroadWorksWebRequest(uri,
                                         connectInfo.HttpConnectConfig.User,
@@ -147,7 +148,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v5_0 {
 		}
 
 		/// <summary>
-		/// ringSplash is accepted but not copied into the request body.
+		/// ringSplash is copied into the request body.
 		/// </summary>
 		public bool SetCallForwardingAlways(string userId, string forwardNumber, bool ringSplash) {
 			var uri = connectInfo.HttpConnectConfig.ConnectString() + string.Format(cfaUrlTemplate, userId, connectInfo.BaseXsiActionUrl);
@@ -156,6 +157,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v5_0 {
 			callForwardingAlways.isActive = true;
 			callForwardingAlways.isActiveSpecified = true;
 			callForwardingAlways.forwardToPhoneNumber = forwardNumber;
+			callForwardingAlways.ringSplash = ringSplash;
+			callForwardingAlways.ringSplashSpecified = true;
 
             var request = new BroadWorksWebRequest(uri,
             								connectInfo.HttpConnectConfig.User,
