@@ -355,7 +355,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.HTTP
         public Boolean TransmitDtmf(String userId, String callId, String dtmf)
 		{
 			BroadWorksWebRequestR20 call = new BroadWorksWebRequestR20(connectInfo.HttpConnectConfig.ConnectString() + 
-				String.Format(transmitDTMFUrlTemplate, userId, callId, dtmf, connectInfo.BaseXsiActionUrl), 
+				String.Format(transmitDTMFUrlTemplate, userId, callId, dtmf != null ? dtmf.Replace("#", "%23") : dtmf, connectInfo.BaseXsiActionUrl), 
 				connectInfo.HttpConnectConfig.User, connectInfo.HttpConnectConfig.Password, ZyWebRequest.HttpMethod.PUT,connectInfo.TenantId, true);
 			using (HttpWebResponse response = call.SendReceive())
 			{
