@@ -55,10 +55,10 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R21_0.HTTP
                 searchParameters.StartIndex = searchResults.numberOfRecords + 1;
                 Group searchResultsSubset = (Group)DirectoryInterface.SendReceive(url + searchParameters.AsUrlString(), connectConfig, typeof(Group));
 
-                // If a page returns zero records the count never grows and the loop keeps
-                // requesting the same start index.
+                // A page that returns zero records ends the paging.
                 searchResults.numberOfRecords = searchResults.numberOfRecords + searchResultsSubset.numberOfRecords;
                 if (searchResultsSubset.groupDirectory != null && searchResultsSubset.groupDirectory.Length > 0) userList.AddRange(searchResultsSubset.groupDirectory);
+                if (searchResultsSubset.numberOfRecords <= 0) break;
             }
 
             // The returned numberOfRecords is the summed count, not the size of the last page.
@@ -97,11 +97,11 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R21_0.HTTP
                 searchParameters.StartIndex = searchResults.numberOfRecords + 1;
                 Enterprise searchResultsSubset = (Enterprise)DirectoryInterface.SendReceive(url + searchParameters.AsUrlString(), connectConfig, typeof(Enterprise));
 
-                // A page reporting zero records leaves the loop condition unchanged, so the
-                // request repeats.
+                // A page reporting zero records ends the paging.
                 searchResults.numberOfRecords = searchResults.numberOfRecords + searchResultsSubset.numberOfRecords;
 
                 if (searchResultsSubset.enterpriseDirectory != null && searchResultsSubset.enterpriseDirectory.Length > 0) userList.AddRange(searchResultsSubset.enterpriseDirectory);
+                if (searchResultsSubset.numberOfRecords <= 0) break;
 
             } //while
 
