@@ -75,10 +75,10 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R21_0.HTTP
             BroadWorksSchema.Release.R21_0.AccessDevices1 accessDeviceObj = (BroadWorksSchema.Release.R21_0.AccessDevices1)webReq.SendReceive(typeof(BroadWorksSchema.Release.R21_0.AccessDevices1));
             
             // The result array is sized from the response and filled by index, so the returned
-            // profile list keeps the order the server sent; a missing device list would fail here
-            // rather than yield an empty array.
-            returnProfile.Profiles = new DeviceProfiles.DeviceProfile[accessDeviceObj.accessDevice.Count()];
-            for (int i=0; i < accessDeviceObj.accessDevice.Length; i++)
+            // profile list keeps the order the server sent; a missing device list yields an empty
+            // array.
+            returnProfile.Profiles = new DeviceProfiles.DeviceProfile[accessDeviceObj.accessDevice == null ? 0 : accessDeviceObj.accessDevice.Count()];
+            for (int i=0; accessDeviceObj.accessDevice != null && i < accessDeviceObj.accessDevice.Length; i++)
             {
                 BroadWorksSchema.Release.R21_0.AccessDevice device = accessDeviceObj.accessDevice[i];
                 returnProfile.Profiles[i] = new DeviceProfiles.DeviceProfile()
