@@ -142,6 +142,10 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.v3_1
                     }
                 }
             }
+            catch (XmlException)
+            {
+                //Line is not well-formed xml, nothing to return
+            }
             finally
             {
                 if (xmlReader != null)
