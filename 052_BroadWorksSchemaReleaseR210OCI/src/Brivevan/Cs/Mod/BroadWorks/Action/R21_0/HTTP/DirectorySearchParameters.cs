@@ -41,13 +41,12 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R21_0.HTTP
         }
         
         /// <summary>
-        /// Values are appended without URL encoding, so characters such as '&amp;' in them would
-        /// split the query.
+        /// Values are appended URL-escaped, like the base parameters.
         /// </summary>
         public override string AsUrlString()
         {
             string result = base.AsUrlString();
-            return string.Format("{0}&yahooId={1}&mobile={2}", result, this.yahooId, this.mobile);
+            return string.Format("{0}&yahooId={1}&mobile={2}", result, Uri.EscapeDataString(this.yahooId ?? ""), Uri.EscapeDataString(this.mobile ?? ""));
         }
     }
 }
