@@ -4,6 +4,7 @@ using System.Xml;
 using System.Threading;
 
 using BroadWorksSchema.Release.R17_sp4;
+using ErrorInfo = BroadWorksSchema.Release.R17_sp4.ErrorInfo;
 
 using Brivevan.Cs.Mod.BroadWorks.Com;
 using Brivevan.Cs.Mod.BroadWorks.Event;
