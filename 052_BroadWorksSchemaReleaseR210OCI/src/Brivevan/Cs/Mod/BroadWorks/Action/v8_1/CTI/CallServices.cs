@@ -12,6 +12,7 @@ using Brivevan.Cs.Mod.BroadWorks.Event;
 using Brivevan.Cs.Mod.Presence.BroadWorksPresence;
 
 using BroadWorksSchema.Release.R17_sp4;
+using ErrorInfo = BroadWorksSchema.Release.R17_sp4.ErrorInfo;
 
 
 
