@@ -11,6 +11,7 @@ using System.Threading;
 using System.Xml.Serialization;
 using Brivevan.Cs.Mod.Presence.BroadWorksPresence;
 using BroadWorksSchema.Release.R17_sp4;
+using ErrorInfo = BroadWorksSchema.Release.R17_sp4.ErrorInfo;
 
 namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.CTI
 {
