@@ -4,6 +4,7 @@ using System.Threading;
 using System.Xml;
 using System.Xml.Serialization;
 using BroadWorksSchema.Release.R17_sp4;
+using ErrorInfo = BroadWorksSchema.Release.R17_sp4.ErrorInfo;
 using Brivevan.Cs.Lib.Xml;
 using Brivevan.Cs.Mod.BroadWorks.Action.v8_1.CTI.Parameters;
 using Brivevan.Cs.Mod.BroadWorks.Com;
