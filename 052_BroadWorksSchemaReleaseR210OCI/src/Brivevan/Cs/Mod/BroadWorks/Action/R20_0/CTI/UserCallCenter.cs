@@ -4,6 +4,7 @@ using Util = Brivevan.Cs.Mod.BroadWorks.Xsi.Action.Common.CallCenter.Util;
 using System.Xml;
 using Brivevan.Cs.Mod.BroadWorks.Com;
 using BroadWorksSchema.Release.R20_0;
+using ErrorInfo = BroadWorksSchema.Release.R20_0.ErrorInfo;
 using Brivevan.Cs.Mod.BroadWorks.Event;
 using System.Threading;
 using Brivevan.Cs.Lib.Xml;
