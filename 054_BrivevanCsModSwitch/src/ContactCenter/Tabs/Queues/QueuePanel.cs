@@ -134,12 +134,14 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter.Tabs.Queues {
 					height = queues[0].Height+1;
 				}
 
-				// Once set, hasscrollbar is never reset here, so a shrinking queue list keeps the
-				// narrower width.
 				if (queues.Count * height > this.Height) {
 					this.hasscrollbar = true;
 					this.queuewidth = this.Width - SystemInformation.VerticalScrollBarWidth;
 					this.queuewidthsmall = true;
+				} else {
+					this.hasscrollbar = false;
+					this.queuewidth = this.Width;
+					this.queuewidthsmall = false;
 				}
 
 				// Layout
