@@ -277,6 +277,8 @@ namespace Brivevan.Cs.Mod.Operator.SoftphoneCenter
 		{
 			if( disposing )
 			{
+				durationtimer.Stop();
+				durationtimer.Dispose();
 				if (components != null) 
 				{
 					components.Dispose();
