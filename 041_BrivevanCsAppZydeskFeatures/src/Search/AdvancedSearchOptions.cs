@@ -304,7 +304,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Search
         {
             InInitializeComponent = true;
             InitializeComponent();
-            InInitializeComponent = true;
+            InInitializeComponent = false;
             this.IsDockable = false;
             Localize(langconf);
             this.Paint += AdvancedSearchOptions_Paint;
