@@ -7,6 +7,7 @@ namespace Brivevan.Common.Domain.Model.Business.ContactCenter.AgentSessions
   /// <summary>
   /// Agent state as is known about the agent
   /// </summary>
+  [DataContract]
   public class AgentSessionBase
   {
     /// <summary>
@@ -26,6 +27,6 @@ namespace Brivevan.Common.Domain.Model.Business.ContactCenter.AgentSessions
     /// </summary>
     [DataMember]
     [DefaultValue(null)]
-    public Guid? UserId { get; }
+    public Guid? UserId { get; set; }
   }
 }

@@ -36,13 +36,19 @@ namespace Brivevan.Common.Domain.Model.Business.ContactCenter.Channels
     /// </summary>
     [DataMember]
     [DefaultValue(-1)]
-    public int HandlingAgentId { get; set; }
+    public int HandlingAgentId { get; set; } = -1;
+
+    [OnDeserializing]
+    private void SetHandlingAgentIdDefault(StreamingContext context)
+    {
+      HandlingAgentId = -1;
+    }
 
     /// <summary>
     /// Computed on each read, so it is true for any id other than -1, including 0.
     /// </summary>
     [DataMember]
-    public bool IsBeingHandled => HandlingAgentId != -1;
+    public bool IsBeingHandled { get => HandlingAgentId != -1; set { } }
 
     /// <summary>
     /// This property will always be set to the current queue of the channel. A channel can never be part of two queues at the

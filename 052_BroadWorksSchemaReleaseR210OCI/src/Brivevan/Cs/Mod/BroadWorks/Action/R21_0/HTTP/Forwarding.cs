@@ -79,8 +79,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R21_0.HTTP
         }
 
         /// <summary>
-        /// Setting always turns forwarding on; the ringSplash argument is not placed in the request
-        /// body.
+        /// Setting always turns forwarding on; the ringSplash argument is placed in the request body.
         /// </summary>
         public bool SetCallForwardingAlways(string userId, string forwardNumber, bool ringSplash)
         {
@@ -94,6 +93,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R21_0.HTTP
             cfa.activeSpecified = true;
             cfa.forwardToPhoneNumber = new Address();
             cfa.forwardToPhoneNumber.Value = forwardNumber;
+            cfa.ringSplash = ringSplash;
+            cfa.ringSplashSpecified = true;
 
             var request = new BroadWorksWebRequestR21(url, 
                 connectInfo.HttpConnectConfig.User, connectInfo.HttpConnectConfig.Password, 
@@ -480,8 +481,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R21_0.HTTP
             var url = connectInfo.HttpConnectConfig.ConnectString() +
                 string.Format(cfscUrlTemplate, userId, this.connectInfo.BaseXsiActionUrl, criteriaName);
 
-            // The selection is sent only when active and a number is given; inactive or
-            // empty-number requests leave it out, and an empty number is sent as no number at all.
+            // The selection is always sent, and an empty number is sent as no number at all.
             var cfsc = new BroadWorksSchema.Release.R21_0.CallForwardingSelectiveCriteria
             {
                 forwardToNumberSelection = !active ?
@@ -489,7 +489,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R21_0.HTTP
                            (defaultNumber == "" ?
                                 CallForwardingSelectiveNumberSelection.ForwardCalls :
                                 CallForwardingSelectiveNumberSelection.ForwardToSpecified),
-                forwardToNumberSelectionSpecified = (active && (defaultNumber != "")),
+                forwardToNumberSelectionSpecified = true,
                 forwardToPhoneNumber = (defaultNumber == "") ? null : defaultNumber,
             };
 
