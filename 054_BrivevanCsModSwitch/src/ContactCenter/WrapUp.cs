@@ -339,7 +339,7 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter
             // The old channel is unsubscribed first so it stops refreshing this grid. A new
             // delegate to the same method and target removes the earlier one.
             currentswitchchannel.HistoryChanged -= new EventHandler(switchchannel_HistoryChanged);
-            currentswitchchannel = switchchannel;
+            currentswitchchannel = switchchannel ?? SwitchChannel.Empty;
             if (switchchannel != null)
             {
                 currentswitchchannel.HistoryChanged += new EventHandler(switchchannel_HistoryChanged);
