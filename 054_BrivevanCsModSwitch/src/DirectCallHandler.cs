@@ -47,6 +47,7 @@ namespace Brivevan.Cs.Mod.Switch
 
         private SingleMethodConstruct singleMethodConstruct = new SingleMethodConstruct();
         private bool handlecalls = true;
+        private volatile Thread handlecallsthread;
 
         public DirectCallHandler(IStateMachine statemachine, DirectCallWindow directCallWindow, Operator.ICallController callController)
         {
@@ -107,6 +108,7 @@ namespace Brivevan.Cs.Mod.Switch
             handlecalls = true;
             Thread handlecallsqueue = new Thread(HandleCallsQueue);
             handlecallsqueue.Name = "HandleCallsQueue";
+            handlecallsthread = handlecallsqueue;
             handlecallsqueue.Start();
         }
 
@@ -221,7 +223,7 @@ namespace Brivevan.Cs.Mod.Switch
             // Read once per worker run. A config change takes effect at the next login.
             var hasPersonalQueue = statemachine.Config.HasPersonalQueue;
 
-            while (handlecalls)
+            while (handlecalls && Thread.CurrentThread == handlecallsthread)
             {
                 DeviceCall[] calls;
                 HashSet<string> handled;
@@ -247,7 +249,7 @@ namespace Brivevan.Cs.Mod.Switch
                         }
                         // A pulse from logout can arrive with an empty queue. Without this check,
                         // Dequeue would throw.
-                        if (!handlecalls)
+                        if (!handlecalls || Thread.CurrentThread != handlecallsthread)
                         {
                             break;
                         }
