@@ -201,5 +201,22 @@ namespace Zydesk.Tests
             Assert.Equal("trunk-sales", trunks.GetSipTrunk("2001", "Sales", "Acme", "old"));
             Assert.Equal("old", trunks.GetSipTrunk("2001", "Support", "Acme", "old"));
         }
+
+        [Fact]
+        public void SwitchMessagesKeepTheirFieldsFromGetBytesToFromBytes()
+        {
+            var exit = (Message.Exit)Message.FromBytes(new Message.Exit("10.0.0.2", "Ann Lee").GetBytes());
+            Assert.Equal("Ann Lee", exit.responsible);
+
+            var followMe = (Message.EnterFollowMe)Message.FromBytes(new Message.EnterFollowMe("2001", "trunk-sales", "10.0.0.2").GetBytes());
+            Assert.Equal("2001", followMe.Extension);
+            Assert.Equal("trunk-sales", followMe.SipTrunk);
+
+            var subscription = (Message.QueueSubscription)Message.FromBytes(new Message.QueueSubscription("10.0.0.2", "cn=ann", new List<string> { "q1", "q2" }, new List<string>()).GetBytes());
+            Assert.Equal("cn=ann", subscription.RemoteUser);
+            Assert.Equal("10.0.0.2", subscription.RemoteIP);
+            Assert.Equal(new[] { "q1", "q2" }, subscription.SubscribeQueues);
+            Assert.Empty(subscription.UnsubscribeQueues);
+        }
     }
 }

@@ -249,9 +249,10 @@ namespace Brivevan.Cs.Mod.Switch
 
             protected override string GetMessageString()
             {
-                // Only RemoteIP is written, so an Exit built here and parsed back has a null
-                // responsible.
+                // responsible is written only when set, so a null value parses back as null.
                 string s = "remoteIP: " + RemoteIP;
+                if (responsible != null)
+                    s += "\nresponsible: " + responsible;
 
                 return s;
             }
@@ -395,9 +396,13 @@ namespace Brivevan.Cs.Mod.Switch
 
             protected override string GetMessageString()
             {
-                // Only RemoteIP is written, so Extension and SipTrunk come back null after a round
-                // trip through GetBytes and FromBytes.
+                // Extension and SipTrunk are written only when set, so a null field comes back null
+                // after a round trip through GetBytes and FromBytes.
                 string s = "remoteIP: " + RemoteIP;
+                if (Extension != null)
+                    s += "\nextension: " + Extension;
+                if (SipTrunk != null)
+                    s += "\nsiptrunk: " + SipTrunk;
 
                 return s;
             }
@@ -498,10 +503,14 @@ namespace Brivevan.Cs.Mod.Switch
 
             protected override string GetMessageString()
             {
-                // Only the user is written, with the key "remoteUser", while ParseTokens reads
-                // "remoteUserDn". A round trip therefore gives "Unknown", a null IP and empty
-                // queue lists.
-                string s = "remoteUser: " + RemoteUser;
+                // Queue lists are written only when non-empty, since an empty value would parse
+                // back as a single empty entry.
+                string s = "remoteUserDn: " + RemoteUser;
+                s += "\nremoteIP: " + RemoteIP;
+                if (SubscribeQueues != null && SubscribeQueues.Count > 0)
+                    s += "\nsubscribe: " + string.Join(",", SubscribeQueues);
+                if (UnsubscribeQueues != null && UnsubscribeQueues.Count > 0)
+                    s += "\nunsubscribe: " + string.Join(",", UnsubscribeQueues);
 
                 return s;
             }
