@@ -69,6 +69,9 @@ namespace Brivevan.Cs.Mod.Switch
                 this.BeginInvoke(new SetDelegate(Set), channelData);
                 return;
             }
+            // A different channel gets its own info instead of the cached info of the previous one.
+            if (channelData != ownChannelData)
+                ownChannelInformation = null;
             ownChannelData = channelData;
             // Full channel info is fetched only while none is cached. ChannelInformationUpdated
             // calls Set again; by then ownChannelInformation is set, so this branch is skipped and
