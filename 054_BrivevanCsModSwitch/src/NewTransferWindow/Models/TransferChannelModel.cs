@@ -109,6 +109,9 @@ namespace Brivevan.Cs.Mod.Switch.NewTransferWindow.Models
                 {
                     channelState = value;
                     OnPropertyChanged(nameof(ChannelState));
+                    OnPropertyChanged(nameof(IsTransferring));
+                    OnPropertyChanged(nameof(IsParked));
+                    OnPropertyChanged(nameof(IsCamped));
                 }
             }
         }
