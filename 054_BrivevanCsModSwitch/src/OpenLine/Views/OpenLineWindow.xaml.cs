@@ -78,8 +78,8 @@ namespace Brivevan.Cs.Mod.Switch.OpenLine.Views
         }
 
         /// <summary>
-        /// The action depends on the last state seen. Not established or waiting for call end opens
-        /// the line. Being established or established closes it. The labels set in
+        /// The action depends on the last state seen. Not established opens the line. Being
+        /// established, established or waiting for call end closes it. The labels set in
         /// NewStateMachine_StateChanged must stay in step with this switch.
         /// </summary>
         private void EstablishButtonAction()
@@ -100,7 +100,7 @@ namespace Brivevan.Cs.Mod.Switch.OpenLine.Views
                     break;
                 case ActiveLineState.WAITING_CALL_END_FOR_ALL:
                 case ActiveLineState.WAITING_CALL_END_FOR_SELF:
-                    this.newStateMachine.ActiveLineOpen();
+                    this.newStateMachine.ActiveLineClose();
                     break;
             }
         }
