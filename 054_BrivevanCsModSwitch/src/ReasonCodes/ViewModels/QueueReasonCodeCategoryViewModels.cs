@@ -144,8 +144,8 @@ namespace Brivevan.Cs.Mod.Switch.ReasonCodes.ViewModels
 
             // Each checked reason is paired with its category: "Sales" with "Quote" checked and
             // "Refund" unchecked gives ["Sales:Quote"].
-            return reasonCodes.Select(reasonCode => reasonCode?.Reasons)
-                .SelectMany(reasons => reasons, (reasonCode, reason) => new {reasonCode, reason})
+            return reasonCodes
+                .SelectMany(reasonCode => reasonCode?.Reasons, (reasonCode, reason) => new {reasonCode, reason})
                 .Where(b => b.reason.IsChecked)
                 .Select(b =>
                     $@"{b.reasonCode?.Category}:{b.reason?.Reason}")
