@@ -550,6 +550,7 @@ namespace Brivevan.Cs.Mod.Switch
 				// Set default callernumber.
 				string callerNumber, displayName;
 				BeforeSwitchChannelEventArgs prepargs = BeforeSwitchChannelEventArgs.FromExtension(extension,this.Config.CheckCallerNumberPick, SwitchChannelCallDirection.Outgoing);
+				switchuser.OnBeforeSwitchChannel(prepargs);
 				SolveCallernumberDisplayname(siptrunktype, switchuser, out callerNumber, out displayName);
 				args.PrepareCallernumber(ref callerNumber);
 				string trunk = GetSipTrunk(extension, department, company, siptrunk);
