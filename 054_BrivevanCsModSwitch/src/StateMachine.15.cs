@@ -546,7 +546,7 @@ namespace Brivevan.Cs.Mod.Switch
 				// threads to one type is serialized.
 				using( ZyLock.Lock( map, "-" ) )
 				{
-					System.Console.WriteLine( "Setting value: {0} = {1}", identifier, value.ToString() );
+					System.Console.WriteLine( "Setting value: {0} = {1}", identifier, value );
 					// Setting an existing identifier again replaces its value.
 					map[ identifier ]					= value;
 				}
