@@ -436,6 +436,17 @@ namespace Brivevan.Cs.Mod.Switch
                 this.statemachine = statemachine;
             }
 
+            protected override void PrepareInvokation()
+            {
+                statemachine.m_client.OnUserLoggedOut += Handle;
+            }
+
+            protected override void CleanUp()
+            {
+                base.CleanUp();
+                statemachine.m_client.OnUserLoggedOut -= Handle;
+            }
+
             /// <summary>
             /// The target is stored before sending so Handle can match the confirmation against it.
             /// </summary>
