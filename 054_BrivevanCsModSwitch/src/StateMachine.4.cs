@@ -375,10 +375,10 @@ namespace Brivevan.Cs.Mod.Switch
                 SwitchUser switchuser = SwitchUser.Empty;
                 if (GetSwitchUser(e.Channel1.ZapUsername, out switchuser))
                 {
-                    if (!switchuser.Equals(OwnUser))
+                    if (switchuser.Equals(OwnUser))
                     {
-                        // Unlike a successful bridge, the failure notice is shown only when the
-                        // channel belongs to another user.
+                        // As with a successful bridge, the failure notice is shown only when the
+                        // channel belongs to the own user.
                         OnClientActionInfo(ClientInfoEventArgs.Format("{0} {1}", m_langconfig.TransferFailed, e.Channel1.Receiver.Extension, e.Result));
                     }
                 }
@@ -412,9 +412,9 @@ namespace Brivevan.Cs.Mod.Switch
                 else
                 {
                     Log.LogWarningLowLevel(logId, "SwitchChannel not in map (OnChannelsUpdated)");
-                    // An unknown channel stops processing of the rest of the batch. The overall
-                    // channels-changed event below is still raised.
-                    break;
+                    // An unknown channel is skipped and the rest of the batch is still processed.
+                    // The overall channels-changed event below is still raised.
+                    continue;
                 }
 
             }
