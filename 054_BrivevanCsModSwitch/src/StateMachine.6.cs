@@ -40,7 +40,9 @@ namespace Brivevan.Cs.Mod.Switch
                 {
                     // A copy is returned so callers can iterate and remove subscriptions without
                     // holding the lock. An unknown user gives an empty array, never null.
-                    return dict.Values.ToArray();
+                    return dict.Values.Where(s =>
+                        (s.SwitchUser.WorkState == SwitchUserWorkState.Standby)
+                        || (s.SubscriptionRole == QueueSubscriptionRole.Backup)).ToArray();
                 }
                 return new ISwitchQueueUserClientSubscription[] { };
             }
