@@ -612,18 +612,20 @@ namespace Brivevan.Cs.Mod.Switch {
 			string extension = e.Extension;
 
 				// The normalized target URI is set before the handlers run, so they see it. The
-				// device type and extension are copied before the handlers run, so the values
-				// resolved below come from the original input and overwrite whatever the handlers
-				// set for them.
+				// device type and extension are read again after the handlers run, so the values
+				// resolved below include whatever the handlers set for them.
 				e.TargetUriExtension = InternalNormalizationExtension(e.Extension);
 
 			if (BeforeCampOnHold != null) {
 				BeforeCampOnHold(this, e);
 			}
 
+			targetdevicetype = e.TargetDeviceType;
+			extension = e.Extension;
+
 			string siptrunk;
-			// The trunk and extension are resolved from the device type and extension saved
-			// earlier, and written back into the arguments.
+			// The trunk and extension are resolved from the device type and extension read
+			// after the handlers, and written back into the arguments.
 			SolveSiptrunkExtension(ref targetdevicetype, ref extension, out siptrunk);
 
 			e.TargetDeviceType = targetdevicetype;
