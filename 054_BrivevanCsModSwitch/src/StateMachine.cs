@@ -344,6 +344,7 @@ namespace Brivevan.Cs.Mod.Switch {
             else
             {
                 Brivevan.Cs.Lib.Data.Log.LogWarningLowLevel(logId, "SwitchChannel not in map (OnSpySuccess)", null);
+                return;
             }
 
             // The channel lookup above still updates the ZapChannel before the full channel list
