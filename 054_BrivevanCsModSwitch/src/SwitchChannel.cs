@@ -1827,6 +1827,7 @@ namespace Brivevan.Cs.Mod.Switch
                     Log.LogOkMiddleLevel("Switch/SwitchChannel", String.Format("SetFromDetails ({0}): Add item = {1}", this.ZapZyTag, item.EventType));
                     history.Add(item);
                 }
+                callstate = SwitchChannelCallState.NotSolved;
             }
             this.lastlinks = lastlinks;
             this.note = Mod.Switch.SwitchChannelNote.FromString(note);
@@ -1862,8 +1863,9 @@ namespace Brivevan.Cs.Mod.Switch
         /// </summary>
         public override bool Equals(object obj)
         {
-            // It is ok to use hashcode because it is determined only by a string, which has a good standardized equals
-            return GetHashCode().Equals(obj.GetHashCode());
+            // The ZyTag is a string, which has a good standardized equals
+            SwitchChannel other = obj as SwitchChannel;
+            return other != null && ZapZyTag == other.ZapZyTag;
         }
 
         /// <summary>
