@@ -239,7 +239,7 @@ namespace Brivevan.Cs.Mod.Switch
                             if (statemachine.ConnectionManager.OwnUser.IncommingTransferChannel.ZapChannel.ChannelType == Zap.ChannelType.Mail)
                             {
                                 this.idlebusytime.Stop();
-                                this.Onswitchuserstateprovider_StateChanged(CurrentMailState(), string.Empty);
+                                this.Onswitchuserstateprovider_StateChanged(SwitchUserState.Busy, string.Empty);
                             }
                         }
                         else
