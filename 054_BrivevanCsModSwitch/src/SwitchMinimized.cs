@@ -237,10 +237,10 @@ namespace Brivevan.Cs.Mod.Switch
                     workArea.X += taskbarHeight;
                     workArea.Width -= taskbarHeight;
                     break;
-                // On a bottom taskbar the width is reduced and the bottom edge stays put, so the
-                // window is placed against the screen bottom.
+                // On a bottom taskbar the height is reduced, so the window is placed just above
+                // the taskbar.
                 case Win32.Taskbar.TaskBarEdge.Bottom:
-                    workArea.Width -= taskbarHeight;
+                    workArea.Height -= taskbarHeight;
                     break;
                 case Win32.Taskbar.TaskBarEdge.Left:
                     workArea.Y += taskbarHeight;
