@@ -128,11 +128,16 @@ namespace Brivevan.Cs.Mod.Switch
 
 			if (connectionmanager.StateMachine.IsContactCenter)
 			{
-				// At most one dialog thread runs at a time. Repeated server events while it is
-				// alive only set the state again.
+				// At most one dialog thread runs at a time. A repeated server event before the box
+				// is shown only sets the state again; an open box is closed by that state change,
+				// so the old thread is awaited and the agent is asked again.
 				if (showDialogThread != null && showDialogThread.IsAlive)
 				{
-					return;
+					if (unavailableMessageBox == null || !unavailableMessageBox.Visible)
+					{
+						return;
+					}
+					showDialogThread.Join();
 				}
 
 				// ShowDialog blocks until the agent answers, so it runs on a separate thread and
