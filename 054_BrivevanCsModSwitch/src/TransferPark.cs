@@ -19,7 +19,7 @@ namespace Brivevan.Cs.Mod.Switch
 
 		/// <summary>
 		/// Null is stored as SwitchChannel.Empty, so OnPaint can test against Empty. ParkedChanged
-		/// fires on every set. The setter does not repaint the control by itself.
+		/// fires on every set. The setter also repaints the control.
 		/// </summary>
 		public SwitchChannel Parked
 		{
@@ -33,6 +33,15 @@ namespace Brivevan.Cs.Mod.Switch
 				else
 				{
 					parked = value;
+				}
+
+				if (InvokeRequired)
+				{
+					BeginInvoke(new InvalidateHandler(Invalidate));
+				}
+				else
+				{
+					Invalidate();
 				}
 
 				OnParkedChanged(EventArgs.Empty);
