@@ -278,6 +278,15 @@ namespace Brivevan.Cs.Mod.Switch
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                connectionmanager.SwitchUsersChanged -= new System.EventHandler(connectionmanager_SwitchUsersChanged);
+                queuemanager.SwitchQueueSubscribersChanged -= new SwitchQueueEventHandler(queuemanager_SwitchQueueSubscribersChanged);
+                if (beginSetUsersTimer != null)
+                {
+                    beginSetUsersTimer.Stop();
+                }
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
