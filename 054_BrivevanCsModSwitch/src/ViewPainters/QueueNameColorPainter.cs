@@ -34,9 +34,11 @@ namespace Brivevan.Cs.Mod.Switch.ViewPainters
                 var g2d = e.Graphics;
                 var rect = e.ClipRectangle;
                 // A solid 4 px bar on the left edge.
+                var solidBrush = new SolidBrush(color);
                 g2d.FillRectangle(
-                    new SolidBrush(color),
+                    solidBrush,
                     new Rectangle(rect.X, rect.Y, 4, rect.Height));
+                solidBrush.Dispose();
                 // Fades from full colour to the faint tint between X + 3 and X + 8, overlapping
                 // the bar by 1 px.
                 var gradient1 = new LinearGradientBrush(
@@ -48,6 +50,7 @@ namespace Brivevan.Cs.Mod.Switch.ViewPainters
                 g2d.FillRectangle(
                     gradient1,
                     new Rectangle(new Point(rect.X + 3, rect.Top), new Size(w-3, rect.Height)));
+                gradient1.Dispose();
                 // Then fades from the faint tint to transparent across the rest of the cell,
                 // starting at X + 7.
                 var gradient2 = new LinearGradientBrush(
@@ -58,6 +61,7 @@ namespace Brivevan.Cs.Mod.Switch.ViewPainters
                 g2d.FillRectangle(
                     gradient2,
                     new Rectangle(new Point(rect.X + w - 1, rect.Top), new Size(rect.Width - (w) - 1, rect.Height)));
+                gradient2.Dispose();
                 // The caller should indent text by this amount, 10 px; an invalid colour returns 0
                 // and draws nothing.
                 return w + 2;
