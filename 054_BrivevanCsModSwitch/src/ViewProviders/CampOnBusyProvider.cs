@@ -30,6 +30,7 @@ namespace Brivevan.Cs.Mod.Switch.ViewProviders
             this.queuemanager.SwitchChannelRemoved += new SwitchChannelEventHandler(queuemanager_SwitchChannelRemoved);
 
             this.formatter = formatter;
+            UpdateCamps();
         }
 
         private void queuemanager_SwitchChannelRemoved(object sender, SwitchChannelEventArgs e)
@@ -83,6 +84,8 @@ namespace Brivevan.Cs.Mod.Switch.ViewProviders
         /// </summary>
         public CampOnBusyItem Request(User.User item)
         {
+            using (transfermap.Lock())
+            {
             string num = formatter.FormatString(item.OfficePhonenumber);
             if(transfermap.ContainsKey(num))
             {
@@ -108,6 +111,7 @@ namespace Brivevan.Cs.Mod.Switch.ViewProviders
             }
 
             return CampOnBusyItem.Empty;
+            }
         }
 
         public CampOnBusyItem RequestPeriodsShown(User.User item)
@@ -135,8 +139,8 @@ namespace Brivevan.Cs.Mod.Switch.ViewProviders
         #region IGridColumnDataProvider<User, CampOnBusyItem> Members
 
         /// <summary>
-        /// The clone subscribes to the queue manager itself and starts with an empty map and no
-        /// column.
+        /// The clone subscribes to the queue manager itself, builds its map from the current
+        /// transfers and starts with no column.
         /// </summary>
         public IGridColumnDataProvider<User.User, CampOnBusyItem> Clone()
         {
