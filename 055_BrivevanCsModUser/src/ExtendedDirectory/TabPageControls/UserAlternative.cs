@@ -43,7 +43,7 @@ namespace Brivevan.Cs.Mod.User.ExtendedDirectory.TabPageControls
 
             var b_setnotset = true;
             // A missing field, or an empty value, selects "not set".
-            if (userdata.Fields["alternative_id"] != null) b_setnotset = userdata.Fields["alternative_id"].CurrentValue.Equals(string.Empty);
+            if (userdata.Fields.ContainsKey("alternative_id")) b_setnotset = userdata.Fields["alternative_id"].CurrentValue.Equals(string.Empty);
             radioButton1.Checked = b_setnotset;    // notset
             radioButton2.Checked = !b_setnotset;   // useselected
 
@@ -85,7 +85,7 @@ namespace Brivevan.Cs.Mod.User.ExtendedDirectory.TabPageControls
             var users = new List<UserBase>();
             UserBase user = UserBase.Empty;
             var b_usrfound = false;
-            var altuser_dn = userdata.Fields["alternative_id"]?.CurrentValue;
+            var altuser_dn = userdata.Fields.ContainsKey("alternative_id") ? userdata.Fields["alternative_id"].CurrentValue : null;
             foreach (var user_ in all_users)
             {
                 if (user_.UsrTypeName == UsrTypeName.User) 
@@ -132,13 +132,13 @@ namespace Brivevan.Cs.Mod.User.ExtendedDirectory.TabPageControls
             if (radioButton1.Checked)
             {
                 altusrComboBox.Enabled = false;
-                userdata.Fields["alternative_id"].CurrentValue = string.Empty;
+                if (userdata.Fields.ContainsKey("alternative_id")) userdata.Fields["alternative_id"].CurrentValue = string.Empty;
             }
             else
             {
                 altusrComboBox.Enabled = true;
                 if ((altusrComboBox.SelectedIndex > -1) && radioButton2.Checked)
-                    if (altusrComboBox.SelectedItem is UserBase selecteditem)
+                    if ((altusrComboBox.SelectedItem is UserBase selecteditem) && userdata.Fields.ContainsKey("alternative_id"))
                         userdata.Fields["alternative_id"].CurrentValue = selecteditem.Dn;
             }
         }
