@@ -319,6 +319,7 @@ namespace Brivevan.Cs.Mod.User
             {
                 isRootNode = data.Dn == DN_ROOT;
                 isMember = data.IsMember;
+                isPublic = data.IsPublic;
                 currentNodeDn = data.Dn;
             }
         }
