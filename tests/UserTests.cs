@@ -157,5 +157,17 @@ namespace Zydesk.Tests
             Assert.True(alternative.HasADn);
             Assert.Equal("alpha\r\nzeta", alternative.GetSortedKeywords().Replace(System.Environment.NewLine, "\r\n"));
         }
+
+        [Fact]
+        public void AnAlternativeContactSetOnAUserNotYetLoadedIsNotShownForOtherUsers()
+        {
+            Run("INSERT INTO usr (dn, display_name, usr_type_name) VALUES (N'CN=Anna,O=ZyDesk', N'Anna', 'Person')");
+            Run("INSERT INTO usr (dn, display_name, usr_type_name) VALUES (N'CN=Bo,O=ZyDesk', N'Bo', 'Person')");
+            UserProvider users = Directory();
+
+            users.GetUserFromDn("CN=Anna,O=ZyDesk").UserAlt = new UserAlt("CN=Anna,O=ZyDesk", "Ask reception", "", OperatorDn, "", "", "");
+
+            Assert.False(users.GetUserFromDn("CN=Bo,O=ZyDesk").UserAlt.HasADn);
+        }
     }
 }

@@ -103,7 +103,7 @@ namespace Brivevan.Cs.Mod.User
 				{
 					num5 = num2;
 				}
-				if (num5 != -1)
+				if (num5 >= 0)
 				{
 					return dn.Substring(num, num5 - num);
 				}
@@ -219,7 +219,19 @@ namespace Brivevan.Cs.Mod.User
 				}
 				// This is one batched provider call per drained batch. Dns the provider returns no
 				// values for stay unloaded, and their Dn stays in proxymapqueue.
-				User.ProxyValues[] userProxyValues = User._userprovider.GetUserProxyValues(new List<string>(dictionary.Keys).ToArray());
+				User.ProxyValues[] userProxyValues;
+				try
+				{
+					userProxyValues = User._userprovider.GetUserProxyValues(new List<string>(dictionary.Keys).ToArray());
+				}
+				catch
+				{
+					foreach (User failed in dictionary.Values)
+					{
+						failed.DBReader.ClearProxyValues();
+					}
+					throw;
+				}
 				for (int j = 0; j < userProxyValues.Length; j++)
 				{
 					User u;
@@ -240,6 +252,10 @@ namespace Brivevan.Cs.Mod.User
 		{
 			try
 			{
+				if (e.Error != null)
+				{
+					Log.LogExceptionTopLevel(User.logId, "_worker_RunWorkerCompleted, loading users failed: ", e.Error);
+				}
 				if (User._workerqueue.Count > 0)
 				{
 					int num = 0;
@@ -257,7 +273,7 @@ namespace Brivevan.Cs.Mod.User
 					// UserLoadCompleted fires only once the queue is seen empty after a run, not
 					// once per user. Handlers get a null sender.
 					Log.LogOkLowLevel(User.logId, "_worker_RunWorkerCompleted. Send UserLoadCompleted event", new object[0]);
-					if (User.UserLoadCompleted != null)
+					if (e.Error == null && User.UserLoadCompleted != null)
 					{
 						User.UserLoadCompleted(null, EventArgs.Empty);
 					}
@@ -776,7 +792,11 @@ namespace Brivevan.Cs.Mod.User
 			}
 			set
 			{
-				this.DBReader.ProxyValues.UserAlt = value;
+				User.ProxyValues proxyValues = this.DBReader.ProxyValues;
+				if (!proxyValues.IsEmpty)
+				{
+					proxyValues.UserAlt = value;
+				}
 			}
 		}
 
@@ -1135,8 +1155,8 @@ namespace Brivevan.Cs.Mod.User
 			public readonly string RoutingPriority;
 
 			/// <summary>
-			/// This field is mutable and shared. Setting User.UserAlt before a load writes into the
-			/// shared Empty instance, which every unloaded user sees.
+			/// This field is mutable and shared. User.UserAlt is not written while the values are
+			/// the shared Empty instance, which every unloaded user sees.
 			/// </summary>
 			public UserAlt UserAlt = UserAlt.Empty;
 
@@ -1179,11 +1199,14 @@ namespace Brivevan.Cs.Mod.User
 				get
 				{
 					User.ProxyValues result;
-					// This read takes no lock, while the writes to proxymap are locked. The lock
+					// This read takes the same lock as the writes to proxymap. The lock
 					// names suggest ZyLock locks on the collection object.
-					if (User.UserDBReader.proxymap.TryGetValue(this.user.Dn, out result))
+					using (ZyLock.Lock(User.UserDBReader.proxymap, "User.ProxyValues (proxymap)"))
 					{
-						return result;
+						if (User.UserDBReader.proxymap.TryGetValue(this.user.Dn, out result))
+						{
+							return result;
+						}
 					}
 					return User.ProxyValues.Empty;
 				}
