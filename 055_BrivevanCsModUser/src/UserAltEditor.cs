@@ -89,6 +89,7 @@ namespace Brivevan.Cs.Mod.User
 
                 this.keywordTextBox.Text = useralt.Keywords.Trim();
 
+                this.altusrComboBox.SelectedIndex = -1;
                 foreach (object item in this.altusrComboBox.Items)
                 {
                     User user = item as User;
