@@ -47,8 +47,11 @@ namespace Brivevan.Cs.Mod.User
 
 		public bool ContainsDn(string dn)
 		{
-			// Reads the map without the lock, so it can race with Set.
-			return dnmap.ContainsKey(dn);
+			// Reads the map under the lock, so it cannot race with Set.
+			using (_lock.Lock("UserBaseProvider.ContainsDn (_lock)"))
+			{
+				return dnmap.ContainsKey(dn);
+			}
 		}
 
 
