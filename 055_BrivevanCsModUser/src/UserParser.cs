@@ -571,7 +571,7 @@ namespace Brivevan.Cs.Mod.User
             }
             else
             {
-                sql.AppendFormat("WHERE {0}", CreateInProfileGroup(usr_dn, profile_id, "u"));
+                sql.AppendFormat(" WHERE {0}", CreateInProfileGroup(usr_dn, profile_id, "u"));
             }
             sql.Append(";");
 
