@@ -151,12 +151,12 @@ namespace Brivevan.Cs.Mod.ZydeskUser
                 {
                     try
                     {
-                        // Outside a transaction the method returns after the first user whose
-                        // update changes a row, so later users in the list are not updated here.
+                        // Outside a transaction each user's update is sent at once, and the loop
+                        // goes on for every user in the list.
                         if (this.msSqlHandler.Request(statement) > 0)
                         {
                             this.map.Clear();
-                            return;
+                            continue;
                         }
                     }
                     catch (Exception exception)
@@ -186,14 +186,17 @@ namespace Brivevan.Cs.Mod.ZydeskUser
                 Log.LogWarningLowLevel(logId, String.Format("Save. Owner not a 'User Default' user? authlevel = {0}, ownerId = {1}", authlevel, ownerId));
             bool shouldsave = true;
             string entryMapKey = GetMapKey(ownerId, authlevel);
-            // Reads and writes the cache without taking the lock that Load and InvalidateConfig
+            // Reads and writes the cache under the same lock that Load and InvalidateConfig
             // use.
-            if (map.ContainsKey(entryMapKey) && map[entryMapKey].ContainsKey(KeyId))
+            using (ZyLock.Lock(map, "-"))
             {
-                if (map[entryMapKey][KeyId].Value == value)
-                    shouldsave = false;
-                else
-                    map[entryMapKey][KeyId].Value = value;
+                if (map.ContainsKey(entryMapKey) && map[entryMapKey].ContainsKey(KeyId))
+                {
+                    if (map[entryMapKey][KeyId].Value == value)
+                        shouldsave = false;
+                    else
+                        map[entryMapKey][KeyId].Value = value;
+                }
             }
 
             if( shouldsave == false )
@@ -219,7 +222,10 @@ namespace Brivevan.Cs.Mod.ZydeskUser
                     {
                         // The whole cache is dropped after any successful write, for all owners,
                         // so every later Load refetches from the database.
-                        map.Clear();
+                        using (ZyLock.Lock(map, "-"))
+                        {
+                            map.Clear();
+                        }
                         return;
                     }
                 }
