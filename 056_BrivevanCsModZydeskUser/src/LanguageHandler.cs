@@ -182,6 +182,7 @@ namespace Brivevan.Cs.Mod.ZydeskUser {
 					// The returned row count is not checked, so the delete events fire even if no
 					// row matched.
 					this.sqlHandler.Request(deleteCmd);
+					this.languages.Clear();
 
 					Log.LogOkMiddleLevel(logId, "Langauge deleted");
 					this.OnLanguageDeleted(new LanguageHandlerEventArgs<TIdentifier>(language));
@@ -214,6 +215,7 @@ namespace Brivevan.Cs.Mod.ZydeskUser {
 				if(sqlHandler.Request(createLanguageStmt) == 1) {
 					Statement insertEntriesStmnt = this.languageParser.InsertLanguageEntriesSQL(language);
 					sqlHandler.Request(insertEntriesStmnt);
+					this.languages.Clear();
 
 					OnLanguageInserted(new LanguageHandlerEventArgs<TIdentifier>(language));
 					OnUpdate(new EventArgs());
