@@ -220,5 +220,21 @@ namespace Zydesk.Tests
             Assert.Equal(LicenseFeatureStatus.Ok, manager.GetFeature("Operator").Status);
             Assert.False(manager.HasFeature("Switch"));
         }
+
+        [Fact]
+        public void ALanguageAddedAfterTheListWasReadIsWrittenOutEditedAndReadBackIn()
+        {
+            var languages = new LanguageHandler<Texts>(fixture.Handler());
+            Assert.DoesNotContain(languages.LanguagesNoEntries, l => l.LanguageName.Value == "Norsk");
+            using (DismissMessageBoxes())
+            {
+                languages.FromLines(new[] { "name=Norsk", "hello=Hei", "goodbye=Ha det" });
+                Language<Texts> norsk = languages.Languages.Single(l => l.LanguageName.Value == "Norsk");
+                languages.FromLines(languages.ToString(norsk).Replace("Hei", "Hallo").Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
+            }
+
+            var stored = new LanguageHandler<Texts>(fixture.Handler()).Languages.Single(l => l.LanguageName.Value == "Norsk");
+            Assert.Equal(new[] { "Hallo", "Ha det" }, new[] { stored.EntryString(Texts.hello), stored.EntryString(Texts.goodbye) });
+        }
     }
 }

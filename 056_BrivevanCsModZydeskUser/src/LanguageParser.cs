@@ -138,7 +138,7 @@ namespace Brivevan.Cs.Mod.ZydeskUser
             };
             cmd.Parameters["@languageId"].Value = language.LanguageId.ToString();
             cmd.Parameters["@languageName"].Value = language.LanguageName.ToString();
-            cmd.Parameters["@deleted"].Value = language.Deleted.ToSQLString();
+            cmd.Parameters["@deleted"].Value = language.Deleted.ToSQLString() == "1";
             cmd.Parameters["@modified"].Value = language.Modified.Ticks;
             return cmd;
         }
@@ -172,7 +172,7 @@ namespace Brivevan.Cs.Mod.ZydeskUser
             };
             cmd.Parameters["@languageId"].Value = language.LanguageId.ToString();
             cmd.Parameters["@languageName"].Value = language.LanguageName.ToString();
-            cmd.Parameters["@deleted"].Value = language.Deleted.ToSQLString();
+            cmd.Parameters["@deleted"].Value = language.Deleted.ToSQLString() == "1";
             cmd.Parameters["@modified"].Value = language.Modified.Ticks;
             return cmd;
         }
@@ -576,9 +576,10 @@ namespace Brivevan.Cs.Mod.ZydeskUser
                 return false;
             }
 
-            identifier = ParseFromString(sarr[0]);
-            // The value is taken as it stands, without trimming.
-            value = new LanguageValue(sarr[1]);
+            identifier = ParseFromString(sarr[0].Trim());
+            // The single space written after the separator is removed; the rest of the value is
+            // taken as it stands.
+            value = new LanguageValue(sarr[1].StartsWith(" ") ? sarr[1].Substring(1) : sarr[1]);
             return true;
         }
 
