@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Linq;
 using System.Text;
 using Brivevan.Cs.Lib.Data.Sql;
 using Brivevan.Cs.Mod.Form;
@@ -173,6 +174,7 @@ namespace Brivevan.Cs.Mod.ZydeskUser
                 }
             }
             Array.Sort(cg);
+            cg = CallActionOrderParentFirst(cg);
             foreach(ExportCallActionConfig c in cg)
             {
                 string varparent;
@@ -204,6 +206,32 @@ namespace Brivevan.Cs.Mod.ZydeskUser
         private string CallActionCreateProfileId(int indexof)
         {
             return string.Format("@capid{0}", indexof);
+        }
+
+        private static ExportCallActionConfig[] CallActionOrderParentFirst(ExportCallActionConfig[] cg)
+        {
+            List<ExportCallActionConfig> ordered = new List<ExportCallActionConfig>();
+            List<ExportCallActionConfig> rest = new List<ExportCallActionConfig>(cg);
+            HashSet<int> done = new HashSet<int>();
+            while (rest.Count > 0)
+            {
+                int count = rest.Count;
+                for (int i = 0; i < rest.Count; i++)
+                {
+                    if (rest[i].ParentId == 0 || done.Contains(rest[i].ParentId))
+                    {
+                        done.Add(rest[i].ConfigId);
+                        ordered.Add(rest[i]);
+                        rest.RemoveAt(i--);
+                    }
+                }
+                if (rest.Count == count)
+                {
+                    ordered.AddRange(rest);
+                    break;
+                }
+            }
+            return ordered.ToArray();
         }
 
         /// <summary>
@@ -239,7 +267,10 @@ namespace Brivevan.Cs.Mod.ZydeskUser
                     try
                     {
                         Statement statement = parser.UpdateInsertDeleteProfiles(value);
-                        sqlHandler.Request(statement);
+                        if (sqlHandler.Request(statement) < value.Count())
+                        {
+                            MdiMessageBox.Show("Can not insert/update profiles");
+                        }
                     }
                     catch (Exception ex)
                     {
