@@ -196,7 +196,7 @@ namespace Brivevan.Cs.Mod.ZydeskUser
                 return 0;
             }
 
-            return timerids[0];
+            return timerids.Length > 0 ? timerids[0] : 0;
         }
 
         private Profile OnSelectProfile(List<Profile> profiles)
