@@ -54,7 +54,7 @@ namespace Brivevan.Cs.Mod.ZydeskUser {
             set { activeauthLevel = value; }
         }
 
-        public ZydeskUser(string dn, InnerTypes.SmtpAddress smtpAddress, InnerTypes.Usersession usersession, InnerTypes.Username username, InnerTypes.Password password, AuthLevel authLevel, InnerTypes.Enabled enabled) : this(new InnerTypes.Id(), dn, smtpAddress, usersession, username, password, AuthLevel.AUTHORIZED, enabled) { }
+        public ZydeskUser(string dn, InnerTypes.SmtpAddress smtpAddress, InnerTypes.Usersession usersession, InnerTypes.Username username, InnerTypes.Password password, AuthLevel authLevel, InnerTypes.Enabled enabled) : this(new InnerTypes.Id(), dn, smtpAddress, usersession, username, password, authLevel, enabled) { }
         /// <summary>
         /// Stores every argument as given without checks, so null values are accepted and come back
         /// out through the properties.
