@@ -31,7 +31,7 @@ namespace Sydelio
                 pointers[i] = Marshal.StringToCoTaskMemAnsi(source[i]);
             }
             //Allocate an array-of-pointers structure and copy the array-of-pointers into it
-            IntPtr pointerArray = Marshal.AllocCoTaskMem(source.Length * 4);
+            IntPtr pointerArray = Marshal.AllocCoTaskMem(source.Length * IntPtr.Size);
             Marshal.Copy(pointers, 0, pointerArray, source.Length);
             return pointerArray;
         }
