@@ -356,7 +356,7 @@ internal class ErrCodes {
 			case "80EE00A3":
 				return new err("80EE00A3","UCC_E_INVALID_SERVER_VERSION", "Server version received from the server is invalid.");
 			case "00EE00A4":
-				return new err("00EE00A4","UCC_S_RETRIEVE_SUCCESS", "Server version received from the server is invalid.");
+				return new err("00EE00A4","UCC_S_RETRIEVE_SUCCESS", "Retrieve operation successful.");
 			case "80EE00A5":
 				return new err("80EE00A5","UCC_E_MEDIA_TYPE_NOT_ALLOWED", "Remote party does not support this media type.");
 			case "80EE00A6":
