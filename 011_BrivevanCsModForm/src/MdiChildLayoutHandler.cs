@@ -103,82 +103,82 @@ namespace Brivevan.Cs.Mod.Form {
 			// other count is logged and every field keeps its previous value.
 			set {
 				System.Drawing.Point desktopLocation = this.mainform.DesktopLocation;
-				int num = 0;
-				int num2 = 0;
+				int screensWidth = 0;
+				int screensHeight = 0;
 				Screen[] allScreens = Screen.AllScreens;
 				// Screens are summed by width and maxed by height, assuming they sit side by side.
 				// Two 1920x1080 screens give 3840 by 1080.
 				for (int i = 0; i < allScreens.Length; i++) {
 					Screen screen = allScreens[i];
-					num += screen.Bounds.Width;
-					num2 = Math.Max(num2, screen.Bounds.Height);
+					screensWidth += screen.Bounds.Width;
+					screensHeight = Math.Max(screensHeight, screen.Bounds.Height);
 				}
 				// Parse errors on any field throw out of the setter, leaving the fields before the
 				// bad one already assigned.
-				string[] array = value.Split(new char[] {
+				string[] fields = value.Split(new char[] {
 					';'
 				});
-				if (array.Length == 14) {
-					this.dockposition = (DockPosition)System.Enum.Parse(typeof(DockPosition), array[0]);
-					this.designIndex = int.Parse(array[1]);
-					this.isChecked = bool.Parse(array[2]);
+				if (fields.Length == 14) {
+					this.dockposition = (DockPosition)System.Enum.Parse(typeof(DockPosition), fields[0]);
+					this.designIndex = int.Parse(fields[1]);
+					this.isChecked = bool.Parse(fields[2]);
 					// Clamps the saved position so the window stays reachable: with 3840 by 1080,
 					// X is held to 0..3790 and Y to 0..980.
-					this.location.X = Math.Min(num - 50, Math.Max(0, int.Parse(array[3])));
-					this.location.Y = Math.Min(num2 - 100, Math.Max(0, int.Parse(array[4])));
-					this.size.Width = int.Parse(array[5]);
-					this.size.Height = int.Parse(array[6]);
-					this.snappedside = (ScreenSide)System.Enum.Parse(typeof(ScreenSide), array[7]);
-					this.snaptoscreen = bool.Parse(array[8]);
-					this.stayontop = bool.Parse(array[9]);
-					this.windowstate = (System.Windows.Forms.FormWindowState)System.Enum.Parse(typeof(System.Windows.Forms.FormWindowState), array[10]);
-					this.hidetoolstrip = bool.Parse(array[11]);
-					this.showheader = bool.Parse(array[12]);
-					this.visibleButtons = array[13];
+					this.location.X = Math.Min(screensWidth - 50, Math.Max(0, int.Parse(fields[3])));
+					this.location.Y = Math.Min(screensHeight - 100, Math.Max(0, int.Parse(fields[4])));
+					this.size.Width = int.Parse(fields[5]);
+					this.size.Height = int.Parse(fields[6]);
+					this.snappedside = (ScreenSide)System.Enum.Parse(typeof(ScreenSide), fields[7]);
+					this.snaptoscreen = bool.Parse(fields[8]);
+					this.stayontop = bool.Parse(fields[9]);
+					this.windowstate = (System.Windows.Forms.FormWindowState)System.Enum.Parse(typeof(System.Windows.Forms.FormWindowState), fields[10]);
+					this.hidetoolstrip = bool.Parse(fields[11]);
+					this.showheader = bool.Parse(fields[12]);
+					this.visibleButtons = fields[13];
 				}
-				else if (array.Length == 15) {
-					this.dockposition = (DockPosition)System.Enum.Parse(typeof(DockPosition), array[0]);
-					this.designIndex = int.Parse(array[1]);
-					this.isChecked = bool.Parse(array[2]);
-					this.location.X = Math.Min(num - 50, Math.Max(0, int.Parse(array[3])));
-					this.location.Y = Math.Min(num2 - 100, Math.Max(0, int.Parse(array[4])));
-					this.size.Width = int.Parse(array[5]);
-					this.size.Height = int.Parse(array[6]);
-					this.snappedside = (ScreenSide)System.Enum.Parse(typeof(ScreenSide), array[7]);
-					this.snaptoscreen = bool.Parse(array[8]);
-					this.stayontop = bool.Parse(array[9]);
-					this.windowstate = (System.Windows.Forms.FormWindowState)System.Enum.Parse(typeof(System.Windows.Forms.FormWindowState), array[10]);
-					this.hidetoolstrip = bool.Parse(array[11]);
-					this.showheader = bool.Parse(array[12]);
-					this.visibleButtons = array[13];
-					this.isdockable = bool.Parse(array[14]);
+				else if (fields.Length == 15) {
+					this.dockposition = (DockPosition)System.Enum.Parse(typeof(DockPosition), fields[0]);
+					this.designIndex = int.Parse(fields[1]);
+					this.isChecked = bool.Parse(fields[2]);
+					this.location.X = Math.Min(screensWidth - 50, Math.Max(0, int.Parse(fields[3])));
+					this.location.Y = Math.Min(screensHeight - 100, Math.Max(0, int.Parse(fields[4])));
+					this.size.Width = int.Parse(fields[5]);
+					this.size.Height = int.Parse(fields[6]);
+					this.snappedside = (ScreenSide)System.Enum.Parse(typeof(ScreenSide), fields[7]);
+					this.snaptoscreen = bool.Parse(fields[8]);
+					this.stayontop = bool.Parse(fields[9]);
+					this.windowstate = (System.Windows.Forms.FormWindowState)System.Enum.Parse(typeof(System.Windows.Forms.FormWindowState), fields[10]);
+					this.hidetoolstrip = bool.Parse(fields[11]);
+					this.showheader = bool.Parse(fields[12]);
+					this.visibleButtons = fields[13];
+					this.isdockable = bool.Parse(fields[14]);
 					// Layouts without dock-strip fields restore as not stripped and unselected.
 					this.dockStripped = false;
 					this.dockPos = 0;
 					this.dockstripSelected = false;
 				}
-				else if (array.Length == 18) {
-					this.dockposition = (DockPosition)System.Enum.Parse(typeof(DockPosition), array[0]);
-					this.designIndex = int.Parse(array[1]);
-					this.isChecked = bool.Parse(array[2]);
-					this.location.X = Math.Min(num - 50, Math.Max(0, int.Parse(array[3])));
-					this.location.Y = Math.Min(num2 - 100, Math.Max(0, int.Parse(array[4])));
-					this.size.Width = int.Parse(array[5]);
-					this.size.Height = int.Parse(array[6]);
-					this.snappedside = (ScreenSide)System.Enum.Parse(typeof(ScreenSide), array[7]);
-					this.snaptoscreen = bool.Parse(array[8]);
-					this.stayontop = bool.Parse(array[9]);
-					this.windowstate = (System.Windows.Forms.FormWindowState)System.Enum.Parse(typeof(System.Windows.Forms.FormWindowState), array[10]);
-					this.hidetoolstrip = bool.Parse(array[11]);
-					this.showheader = bool.Parse(array[12]);
-					this.visibleButtons = array[13];
-					this.isdockable = bool.Parse(array[14]);
-					this.dockStripped = bool.Parse(array[15]);
-					this.dockPos = int.Parse(array[16]);
-					this.dockstripSelected = bool.Parse(array[17]);
+				else if (fields.Length == 18) {
+					this.dockposition = (DockPosition)System.Enum.Parse(typeof(DockPosition), fields[0]);
+					this.designIndex = int.Parse(fields[1]);
+					this.isChecked = bool.Parse(fields[2]);
+					this.location.X = Math.Min(screensWidth - 50, Math.Max(0, int.Parse(fields[3])));
+					this.location.Y = Math.Min(screensHeight - 100, Math.Max(0, int.Parse(fields[4])));
+					this.size.Width = int.Parse(fields[5]);
+					this.size.Height = int.Parse(fields[6]);
+					this.snappedside = (ScreenSide)System.Enum.Parse(typeof(ScreenSide), fields[7]);
+					this.snaptoscreen = bool.Parse(fields[8]);
+					this.stayontop = bool.Parse(fields[9]);
+					this.windowstate = (System.Windows.Forms.FormWindowState)System.Enum.Parse(typeof(System.Windows.Forms.FormWindowState), fields[10]);
+					this.hidetoolstrip = bool.Parse(fields[11]);
+					this.showheader = bool.Parse(fields[12]);
+					this.visibleButtons = fields[13];
+					this.isdockable = bool.Parse(fields[14]);
+					this.dockStripped = bool.Parse(fields[15]);
+					this.dockPos = int.Parse(fields[16]);
+					this.dockstripSelected = bool.Parse(fields[17]);
 				}
 				else {
-					Brivevan.Cs.Lib.Data.Log.LogWarningLowLevel("LayoutHandler", string.Format("LayoutParam. Settng wrong number of parameters. lemgth = {0}", array.Length));
+					Brivevan.Cs.Lib.Data.Log.LogWarningLowLevel("LayoutHandler", string.Format("LayoutParam. Settng wrong number of parameters. lemgth = {0}", fields.Length));
 				}
 			}
 		}
