@@ -151,27 +151,27 @@ namespace Brivevan.Cs.Mod.Form {
 		private void SetLocationAndSize() {
 			MdiForm mdiForm = base.ParentControl.FindForm() as MdiForm;
 			if (!(mdiForm != null) || mdiForm.WindowState != FormWindowState.Minimized) {
-				int num = this.margin;
-				if (num - base.Location.X != 0) {
-					this.AddToLeft(num - base.Location.X);
+				int left = this.margin;
+				if (left - base.Location.X != 0) {
+					this.AddToLeft(left - base.Location.X);
 				}
-				int num2 = this.margin;
-				if (num2 - base.Location.Y != 0) {
-					this.AddToTop(num2 - base.Location.Y);
+				int top = this.margin;
+				if (top - base.Location.Y != 0) {
+					this.AddToTop(top - base.Location.Y);
 				}
-				int num3 = base.ParentControl.Width - 2 * this.margin;
-				if (num3 - base.Size.Width != 0) {
-					int num4 = num3 - base.Size.Width;
+				int width = base.ParentControl.Width - 2 * this.margin;
+				if (width - base.Size.Width != 0) {
+					int widthChange = width - base.Size.Width;
 					// Width may reach the minimum exactly, but height must stay strictly above it.
-					if (base.Size.Width + num4 >= this.MinimumSize.Width) {
-						this.AddToRight(num4);
+					if (base.Size.Width + widthChange >= this.MinimumSize.Width) {
+						this.AddToRight(widthChange);
 					}
 				}
-				int num5 = base.ParentControl.Height - 2 * this.margin;
-				if (num5 - base.Size.Height != 0) {
-					int num6 = num5 - base.Size.Height;
-					if (base.Size.Height + num6 > this.MinimumSize.Height) {
-						this.AddToBottom(num6);
+				int height = base.ParentControl.Height - 2 * this.margin;
+				if (height - base.Size.Height != 0) {
+					int heightChange = height - base.Size.Height;
+					if (base.Size.Height + heightChange > this.MinimumSize.Height) {
+						this.AddToBottom(heightChange);
 					}
 				}
 			}
