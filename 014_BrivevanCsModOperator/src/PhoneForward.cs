@@ -55,9 +55,9 @@ namespace Brivevan.Cs.Mod.Operator
 		/// </summary>
 		public override bool Equals(object obj)
 		{
-			PhoneForward obj2 = obj as PhoneForward;
-			if ( obj2 == null ) return false;
-			return PhoneNumber == obj2.PhoneNumber && Destination == obj2.Destination;
+			PhoneForward other = obj as PhoneForward;
+			if ( other == null ) return false;
+			return PhoneNumber == other.PhoneNumber && Destination == other.Destination;
 		}
 
 		public override int GetHashCode()
