@@ -333,9 +333,9 @@ namespace Brivevan.Cs.Lib.Windows.Forms
 				int darkestR = GetDarkestR(this.bitmap);
 				int darkestG = GetDarkestG(this.bitmap);
 				int darkestB = GetDarkestB(this.bitmap);
-				double redFactor = (double)(backColor.R - darkestR);
-				double greenFactor = (double)(backColor.G - darkestG);
-				double blueFactor = (double)(backColor.B - darkestB);
+				double redFactor = backColor.R - darkestR;
+				double greenFactor = backColor.G - darkestG;
+				double blueFactor = backColor.B - darkestB;
 				if (darkestR < 255)
 				{
 					// Maps the channel range [darkest, 255] linearly onto [darkest, backColor]:
