@@ -2004,8 +2004,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
             {
                 return -1;
             }
-            int intex = (point.Y - HeaderHeight) / rowHeight;
-            return intex;
+            return (point.Y - HeaderHeight) / rowHeight;
         }
         protected IGridColumn<T> ToColumn(Point point)
         {
