@@ -108,8 +108,7 @@ namespace Brivevan.Cs.Mod.Operator
                             {
                                 using (reader = new StreamReader(streamResponse, Encoding.UTF8))
                                 {
-                                    string result = reader.ReadToEnd();
-                                    return result;
+                                    return reader.ReadToEnd();
                                 }
                             }
                             else
