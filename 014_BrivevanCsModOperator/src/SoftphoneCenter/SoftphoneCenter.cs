@@ -1086,8 +1086,7 @@ namespace Brivevan.Cs.Mod.Operator.SoftphoneCenter
             }
             else
             {
-                bool focused = textboxdial.Focused;
-                return focused;
+                return textboxdial.Focused;
             }
         }
 
@@ -1134,8 +1133,7 @@ namespace Brivevan.Cs.Mod.Operator.SoftphoneCenter
             }
             else
             {
-                bool enabled = textboxdial.Enabled;
-                return enabled;
+                return textboxdial.Enabled;
             }
         }
 
@@ -1191,8 +1189,7 @@ namespace Brivevan.Cs.Mod.Operator.SoftphoneCenter
             }
             else
             {
-                string dialTextBoxText = textboxdial.Text;
-                return dialTextBoxText;
+                return textboxdial.Text;
             }
         }
 
