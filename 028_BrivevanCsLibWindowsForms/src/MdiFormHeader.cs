@@ -149,10 +149,10 @@ namespace Brivevan.Cs.Lib.Windows.Forms
                     e.Graphics.DrawImageUnscaledAndClipped(this.bitmap, r);
                     r.X += bitmap.Width;
                 }
-                Point ivec = new Point(4, icon != null ? (Height - icon.Height) / 2 : 0);
+                Point iconLocation = new Point(4, icon != null ? (Height - icon.Height) / 2 : 0);
                 if (painticon && icon != null && e.ClipRectangle.Contains(e.ClipRectangle.Location))
-                    e.Graphics.DrawImageUnscaled(this.icon, ivec);
-                Brush tfb = new SolidBrush(ForeColor);
+                    e.Graphics.DrawImageUnscaled(this.icon, iconLocation);
+                Brush textBrush = new SolidBrush(ForeColor);
                 int cButtons = 0;
                 foreach (MdiFormHeaderButton b in buttons)
                     if (b.Enabled)
@@ -169,7 +169,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
                 Rectangle rtext = new Rectangle(tleft, ttop, Width - 20 - cButtons * 16, Height - ttop);
                 StringFormat sf = new StringFormat();
                 sf.Trimming = StringTrimming.EllipsisCharacter;
-                e.Graphics.DrawString(this.headertext, this.Font, tfb, rtext, sf);
+                e.Graphics.DrawString(this.headertext, this.Font, textBrush, rtext, sf);
                 // Buttons are painted last, on top of the gradient and the title.
                 foreach (MdiFormHeaderButton button in this.buttons)
                     button.Paint(e);
