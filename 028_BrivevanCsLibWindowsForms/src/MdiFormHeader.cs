@@ -213,18 +213,18 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         /// </summary>
         public void Arrange()
         {
-            int dace = 1;
+            int gap = 1;
             if (this.buttons.Count > 0)
             {
                 int bwidth = this.buttons[0].Width;
                 int bheight = this.buttons[0].Height;
-                Point start = new Point(this.Width - dace - bwidth - 3, (this.Height - bheight) / 2);
+                Point start = new Point(this.Width - gap - bwidth - 3, (this.Height - bheight) / 2);
                 foreach (MdiFormHeaderButton button in this.buttons)
                     if (button.Enabled)
                     {
                         button.Location = new Point(start.X, start.Y);
                         start.X -= button.Width;
-                        start.X -= dace;
+                        start.X -= gap;
                     }
             }
             this.Invalidate();
