@@ -2855,8 +2855,8 @@ namespace Brivevan.Cs.Lib.Windows.Forms
                 {
                     for (int k = 0; k < locked.Count; k++)
                     {
-                        int ij = gridSource.ToIndex(locked[k]);
-                        if (ij > -1 && ij < i)
+                        int lockedIndex = gridSource.ToIndex(locked[k]);
+                        if (lockedIndex > -1 && lockedIndex < i)
                         {
                             i--;
                         }
