@@ -149,10 +149,10 @@ namespace Brivevan.Cs.Lib.Windows.Forms
                     e.Graphics.DrawImageUnscaledAndClipped(this.bitmap, r);
                     r.X += bitmap.Width;
                 }
-                Point ivec = new Point(4, icon != null ? (Height - icon.Height) / 2 : 0);
+                Point iconLocation = new Point(4, icon != null ? (Height - icon.Height) / 2 : 0);
                 if (painticon && icon != null && e.ClipRectangle.Contains(e.ClipRectangle.Location))
-                    e.Graphics.DrawImageUnscaled(this.icon, ivec);
-                Brush tfb = new SolidBrush(ForeColor);
+                    e.Graphics.DrawImageUnscaled(this.icon, iconLocation);
+                Brush textBrush = new SolidBrush(ForeColor);
                 int cButtons = 0;
                 foreach (MdiFormHeaderButton b in buttons)
                     if (b.Enabled)
@@ -169,7 +169,7 @@ namespace Brivevan.Cs.Lib.Windows.Forms
                 Rectangle rtext = new Rectangle(tleft, ttop, Width - 20 - cButtons * 16, Height - ttop);
                 StringFormat sf = new StringFormat();
                 sf.Trimming = StringTrimming.EllipsisCharacter;
-                e.Graphics.DrawString(this.headertext, this.Font, tfb, rtext, sf);
+                e.Graphics.DrawString(this.headertext, this.Font, textBrush, rtext, sf);
                 // Buttons are painted last, on top of the gradient and the title.
                 foreach (MdiFormHeaderButton button in this.buttons)
                     button.Paint(e);
@@ -213,18 +213,18 @@ namespace Brivevan.Cs.Lib.Windows.Forms
         /// </summary>
         public void Arrange()
         {
-            int dace = 1;
+            int gap = 1;
             if (this.buttons.Count > 0)
             {
                 int bwidth = this.buttons[0].Width;
                 int bheight = this.buttons[0].Height;
-                Point start = new Point(this.Width - dace - bwidth - 3, (this.Height - bheight) / 2);
+                Point start = new Point(this.Width - gap - bwidth - 3, (this.Height - bheight) / 2);
                 foreach (MdiFormHeaderButton button in this.buttons)
                     if (button.Enabled)
                     {
                         button.Location = new Point(start.X, start.Y);
                         start.X -= button.Width;
-                        start.X -= dace;
+                        start.X -= gap;
                     }
             }
             this.Invalidate();
