@@ -55,16 +55,16 @@ namespace Brivevan.Cs.Mod.User
 		/// </summary>
 		public static string DnOFromDN(string dnstr)
 		{
-			int num = dnstr.IndexOf("O=");
-			if (num != -1)
+			int valueStart = dnstr.IndexOf("O=");
+			if (valueStart != -1)
 			{
-				num += 2;
-				int num2 = dnstr.IndexOf('/', num);
-				if (num2 != -1)
+				valueStart += 2;
+				int slashIndex = dnstr.IndexOf('/', valueStart);
+				if (slashIndex != -1)
 				{
-					return dnstr.Substring(num, num2 - num);
+					return dnstr.Substring(valueStart, slashIndex - valueStart);
 				}
-				return dnstr.Substring(num);
+				return dnstr.Substring(valueStart);
 			}
 			return string.Empty;
 		}
@@ -76,38 +76,38 @@ namespace Brivevan.Cs.Mod.User
 		/// </summary>
 		public static string DnOU1FromDN(string dn)
 		{
-			string text = "OU=";
-			int num = dn.IndexOf(text);
-			if (num != -1)
+			string ouKey = "OU=";
+			int valueStart = dn.IndexOf(ouKey);
+			if (valueStart != -1)
 			{
-				num += text.Length;
-				int num2 = -1;
-				int num3 = dn.IndexOf('/', num);
-				int num4 = dn.IndexOf(",DC=", num);
-				if (num3 < 0)
+				valueStart += ouKey.Length;
+				int terminator = -1;
+				int slashIndex = dn.IndexOf('/', valueStart);
+				int dcIndex = dn.IndexOf(",DC=", valueStart);
+				if (slashIndex < 0)
 				{
-					num2 = num4;
+					terminator = dcIndex;
 				}
-				else if (num4 < 0)
+				else if (dcIndex < 0)
 				{
-					num2 = num3;
+					terminator = slashIndex;
 				}
 				else
 				{
-					num2 = Math.Min(num3, num4);
+					terminator = Math.Min(slashIndex, dcIndex);
 				}
 				// The minus one makes the cut land before the separator that precedes the next
 				// "OU=". Without it, that separator would end up in the value.
-				int num5 = dn.IndexOf(text, num) - 1;
-				if (num2 >= 0 && (num5 < 0 || num2 < num5))
+				int valueEnd = dn.IndexOf(ouKey, valueStart) - 1;
+				if (terminator >= 0 && (valueEnd < 0 || terminator < valueEnd))
 				{
-					num5 = num2;
+					valueEnd = terminator;
 				}
-				if (num5 >= 0)
+				if (valueEnd >= 0)
 				{
-					return dn.Substring(num, num5 - num);
+					return dn.Substring(valueStart, valueEnd - valueStart);
 				}
-				return dn.Substring(num);
+				return dn.Substring(valueStart);
 			}
 			return string.Empty;
 		}
@@ -120,36 +120,36 @@ namespace Brivevan.Cs.Mod.User
 		public static List<string> DnOU2FromDN(string dn, string needle)
 		{
 			List<string> list = new List<string>();
-			for (int num = dn.IndexOf(needle); num != -1; num = dn.IndexOf(needle, num))
+			for (int valueStart = dn.IndexOf(needle); valueStart != -1; valueStart = dn.IndexOf(needle, valueStart))
 			{
-				int num2 = -1;
-				num += needle.Length;
-				int num3 = dn.IndexOf('/', num);
-				int num4 = dn.IndexOf(",DC=", num);
-				if (num3 < 0)
+				int terminator = -1;
+				valueStart += needle.Length;
+				int slashIndex = dn.IndexOf('/', valueStart);
+				int dcIndex = dn.IndexOf(",DC=", valueStart);
+				if (slashIndex < 0)
 				{
-					num2 = num4;
+					terminator = dcIndex;
 				}
-				else if (num4 < 0)
+				else if (dcIndex < 0)
 				{
-					num2 = num3;
-				}
-				else
-				{
-					num2 = Math.Min(num3, num4);
-				}
-				int num5 = dn.IndexOf(needle, num) - 1;
-				if (num2 >= 0 && (num5 < 0 || num2 < num5))
-				{
-					num5 = num2;
-				}
-				if (num5 >= 0)
-				{
-					list.Add(dn.Substring(num, num5 - num));
+					terminator = slashIndex;
 				}
 				else
 				{
-					list.Add(dn.Substring(num));
+					terminator = Math.Min(slashIndex, dcIndex);
+				}
+				int valueEnd = dn.IndexOf(needle, valueStart) - 1;
+				if (terminator >= 0 && (valueEnd < 0 || terminator < valueEnd))
+				{
+					valueEnd = terminator;
+				}
+				if (valueEnd >= 0)
+				{
+					list.Add(dn.Substring(valueStart, valueEnd - valueStart));
+				}
+				else
+				{
+					list.Add(dn.Substring(valueStart));
 				}
 			}
 			return list;
@@ -160,18 +160,18 @@ namespace Brivevan.Cs.Mod.User
 			// Only the index search is upper-cased. The substring comes from the original text, so
 			// the value keeps its case; this holds only because upper-casing does not change
 			// string length here.
-			int num = dnstr.ToUpper().IndexOf("CN=");
-			if (num <= -1)
+			int valueStart = dnstr.ToUpper().IndexOf("CN=");
+			if (valueStart <= -1)
 			{
 				return string.Empty;
 			}
-			num += "CN=".Length;
-			int num2 = dnstr.IndexOf('/', num);
-			if (num2 > -1)
+			valueStart += "CN=".Length;
+			int slashIndex = dnstr.IndexOf('/', valueStart);
+			if (slashIndex > -1)
 			{
-				return dnstr.Substring(num, num2 - num);
+				return dnstr.Substring(valueStart, slashIndex - valueStart);
 			}
-			return dnstr.Substring(num);
+			return dnstr.Substring(valueStart);
 		}
 
 		public static event EventHandler UserLoadCompleted;
@@ -258,12 +258,12 @@ namespace Brivevan.Cs.Mod.User
 				}
 				if (User._workerqueue.Count > 0)
 				{
-					int num = 0;
-					while (User._worker.IsBusy && num < 2)
+					int attempts = 0;
+					while (User._worker.IsBusy && attempts < 2)
 					{
 						Log.LogErrorMiddleLevel(User.logId, "_worker_RunWorkerCompleted, Baggroundworker busy: " + User._worker.ToString(), new object[0]);
 						Thread.Sleep(200);
-						num++;
+						attempts++;
 					}
 					Log.LogOkLowLevel(User.logId, "_worker_RunWorkerCompleted. Start loading users", new object[0]);
 					User._worker.RunWorkerAsync();
@@ -882,12 +882,12 @@ namespace Brivevan.Cs.Mod.User
 		/// </summary>
 		public void EnsureUserBaseProviderData()
 		{
-			bool flag;
+			bool notLoaded;
 			using (User._userbaseprovider.RequireLock())
 			{
-				flag = !User._userbaseprovider.ContainsDn(this.Dn);
+				notLoaded = !User._userbaseprovider.ContainsDn(this.Dn);
 			}
-			if (flag)
+			if (notLoaded)
 			{
 				User._userbaseprovider.RequestUserLoad(this.Dn);
 			}
@@ -993,12 +993,12 @@ namespace Brivevan.Cs.Mod.User
 		/// </summary>
 		public int CompareTo(User user)
 		{
-			int num = string.Compare(this.DisplayName, user.DisplayName, StringComparison.CurrentCultureIgnoreCase);
-			if (num == 0)
+			int byName = string.Compare(this.DisplayName, user.DisplayName, StringComparison.CurrentCultureIgnoreCase);
+			if (byName == 0)
 			{
 				return this.Dn.CompareTo(user.Dn);
 			}
-			return num;
+			return byName;
 		}
 
 		public override string ToString()
