@@ -547,19 +547,19 @@ namespace Brivevan.Cs.Mod.User
         {
             List<string> dnlist = new List<string>();
 
-            List<User> list;
-            List<UserBase> list2;
+            List<User> droppedUsers;
+            List<UserBase> droppedUserBases;
 
-            if (droppedobject.ConvertList<object, User>(out list))
+            if (droppedobject.ConvertList<object, User>(out droppedUsers))
             {
-                foreach (User user in list)
+                foreach (User user in droppedUsers)
                 {
                     dnlist.Add(user.Dn);
                 }
             }
-            else if (droppedobject.ConvertList<object, UserBase>(out list2))
+            else if (droppedobject.ConvertList<object, UserBase>(out droppedUserBases))
             {
-                foreach (UserBase user in list2)
+                foreach (UserBase user in droppedUserBases)
                 {
                     dnlist.Add(user.Dn);
                 }
