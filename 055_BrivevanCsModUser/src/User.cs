@@ -199,22 +199,22 @@ namespace Brivevan.Cs.Mod.User
 		{
 			while (User._workerqueue.Count > 0)
 			{
-				User[] array;
+				User[] queuedUsers;
 				using (ZyLock.Lock(User._workerqueue, "User._worker_DoWork (_workerqueue)"))
 				{
-					array = User._workerqueue.ToArray();
+					queuedUsers = User._workerqueue.ToArray();
 					User._workerqueue.Clear();
 				}
 				// Duplicate users with the same Dn collapse to the first one queued. Every User
 				// with that Dn still sees the result, because proxymap is keyed by Dn rather than
 				// by instance.
-				Dictionary<string, User> dictionary = new Dictionary<string, User>();
-				for (int i = 0; i < array.Length; i++)
+				Dictionary<string, User> usersByDn = new Dictionary<string, User>();
+				for (int i = 0; i < queuedUsers.Length; i++)
 				{
-					string dn = array[i].Dn;
-					if (!dictionary.ContainsKey(dn))
+					string dn = queuedUsers[i].Dn;
+					if (!usersByDn.ContainsKey(dn))
 					{
-						dictionary[dn] = array[i];
+						usersByDn[dn] = queuedUsers[i];
 					}
 				}
 				// This is one batched provider call per drained batch. Dns the provider returns no
@@ -222,11 +222,11 @@ namespace Brivevan.Cs.Mod.User
 				User.ProxyValues[] userProxyValues;
 				try
 				{
-					userProxyValues = User._userprovider.GetUserProxyValues(new List<string>(dictionary.Keys).ToArray());
+					userProxyValues = User._userprovider.GetUserProxyValues(new List<string>(usersByDn.Keys).ToArray());
 				}
 				catch
 				{
-					foreach (User failed in dictionary.Values)
+					foreach (User failed in usersByDn.Values)
 					{
 						failed.DBReader.ClearProxyValues();
 					}
@@ -235,7 +235,7 @@ namespace Brivevan.Cs.Mod.User
 				for (int j = 0; j < userProxyValues.Length; j++)
 				{
 					User u;
-					if (dictionary.TryGetValue(userProxyValues[j].Dn, out u))
+					if (usersByDn.TryGetValue(userProxyValues[j].Dn, out u))
 					{
 						u.DBReader.EndLoadProxyValues(userProxyValues[j]);
 					}
