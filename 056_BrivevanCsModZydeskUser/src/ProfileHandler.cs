@@ -148,9 +148,9 @@ namespace Brivevan.Cs.Mod.ZydeskUser
                 sb.AppendLine();
                 sb.AppendFormat("INSERT INTO zydesk_layout (layout_id, profile_id, user_id, layout_name, tag, pos, origin_layout_id) VALUES (@lid, @pid, '00000000000000000000000000000000', N'{0}', '{1}', @lpos, '')", l.LayoutName, l.Tag);
                 sb.AppendLine();
-                foreach(ExportLayoutItem i2 in this.sqlHandler.Request(new Statement($"SELECT layout_identifier, layout_param FROM zydesk_layout_items WHERE layout_id = '{l.OrgLayoutID}'"), ExportLayoutItem.FromSqlReader))
+                foreach(ExportLayoutItem layoutItem in this.sqlHandler.Request(new Statement($"SELECT layout_identifier, layout_param FROM zydesk_layout_items WHERE layout_id = '{l.OrgLayoutID}'"), ExportLayoutItem.FromSqlReader))
                 {
-                    sb.AppendFormat("INSERT INTO zydesk_layout_items (layout_id, layout_identifier, layout_param) VALUES ('{0}', '{1}', '{2}')", l.LayoutID, i2.LayoutIdentifier, i2.LayoutParam);
+                    sb.AppendFormat("INSERT INTO zydesk_layout_items (layout_id, layout_identifier, layout_param) VALUES ('{0}', '{1}', '{2}')", l.LayoutID, layoutItem.LayoutIdentifier, layoutItem.LayoutParam);
                     sb.AppendLine();
                 }
             }
