@@ -96,10 +96,10 @@ namespace Brivevan.Cs.Mod.ZydeskUser
                         map[entryMapKey][entry.KeyId] = entry;
                 }
 
-                Entry entry1;
-                if (map[entryMapKey].TryGetValue(keyId, out entry1))
+                Entry cachedEntry;
+                if (map[entryMapKey].TryGetValue(keyId, out cachedEntry))
                 {
-                    s = entry1.Value;
+                    s = cachedEntry.Value;
                     return true;
                 }
             }
