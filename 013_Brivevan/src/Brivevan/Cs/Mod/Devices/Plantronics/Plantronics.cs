@@ -149,15 +149,15 @@ namespace Brivevan.Cs.Mod.Devices.Plantronics
         {
             try
             {
-                // If the native library cannot be loaded or the export is missing, obj stays
+                // If the native library cannot be loaded or the export is missing, nativeHandle stays
                 // IntPtr.Zero. The finalizer then skips cleanup, but the call methods still pass
                 // the zero handle through.
-                obj = createPlantronics();
+                nativeHandle = createPlantronics();
             }
             catch (Exception ex)
             {
                 Log.LogExceptionTopLevel(LOG, "Could not create Plantronics object", ex);
-                obj = IntPtr.Zero;
+                nativeHandle = IntPtr.Zero;
             }
         }
 
@@ -168,14 +168,14 @@ namespace Brivevan.Cs.Mod.Devices.Plantronics
         /// </summary>
         ~Plantronics()
         {
-            if (obj != IntPtr.Zero)
+            if (nativeHandle != IntPtr.Zero)
             {
                 try
                 {
                     // This disconnects a second time if Disconnect was already called. The native
                     // side has to accept a repeated disconnect.
-                    disconnectFromService(obj);
-                    deletePlantronics(obj);
+                    disconnectFromService(nativeHandle);
+                    deletePlantronics(nativeHandle);
                 }
                 catch (Exception ex)
                 {
@@ -201,11 +201,11 @@ namespace Brivevan.Cs.Mod.Devices.Plantronics
 
                 // The listeners are registered before connectToService, so events the service
                 // raises while the connection is being made already have a target.
-                registerDeviceAttachedListener(obj, deviceAttachedCB);
-                registerDeviceDetachedListener(obj, deviceDetachedCB);
-                registerHeadsetButtonPressedListener(obj, headsetButtonPressedCB);
-                registerBaseStateChangedListener(obj, baseStateChangedCB);
-                registerHeadsetStateChangedListener(obj, headsetStateChangedCB);
+                registerDeviceAttachedListener(nativeHandle, deviceAttachedCB);
+                registerDeviceDetachedListener(nativeHandle, deviceDetachedCB);
+                registerHeadsetButtonPressedListener(nativeHandle, headsetButtonPressedCB);
+                registerBaseStateChangedListener(nativeHandle, baseStateChangedCB);
+                registerHeadsetStateChangedListener(nativeHandle, headsetStateChangedCB);
 
                 // Keeps the delegates reachable for as long as this object lives. The native
                 // library holds only raw function pointers, so if the garbage collector freed a
@@ -217,7 +217,7 @@ namespace Brivevan.Cs.Mod.Devices.Plantronics
                 safe.Add(baseStateChangedCB);
                 safe.Add(headsetStateChangedCB);
 
-                if (connectToService(obj))
+                if (connectToService(nativeHandle))
                 {
                     return true;
                 }
@@ -233,7 +233,7 @@ namespace Brivevan.Cs.Mod.Devices.Plantronics
         {
             try
             {
-                disconnectFromService(obj);
+                disconnectFromService(nativeHandle);
             }
             catch (Exception ex)
             {
@@ -244,55 +244,55 @@ namespace Brivevan.Cs.Mod.Devices.Plantronics
         public void Incoming(int callId, string display)
         {
             Log.LogOkLowLevel(LOG, "Incoming: CallId" + callId);
-            incoming(obj, callId, display);
+            incoming(nativeHandle, callId, display);
         }
 
         public void Outgoing(int callId, string display)
         {
             Log.LogOkLowLevel(LOG, "Outgoing: CallId" + callId);
-            outgoing(obj, callId, display);
+            outgoing(nativeHandle, callId, display);
         }
 
         public void Terminated(int callId)
         {
             Log.LogOkLowLevel(LOG, "Terminated: CallId" + callId);
-            terminated(obj, callId);
+            terminated(nativeHandle, callId);
         }
 
         public void Answered(int callId)
         {
             Log.LogOkLowLevel(LOG, "Answered : CallId" + callId);
-            answered(obj, callId);
+            answered(nativeHandle, callId);
         }
 
         public void Hold(int callId)
         {
             Log.LogOkLowLevel(LOG, "Hold : CallId" + callId);
-            hold(obj, callId);
+            hold(nativeHandle, callId);
         }
 
         public void Resume(int callId)
         {
             Log.LogOkLowLevel(LOG, "Resume : CallId" + callId);
-            resume(obj, callId);
+            resume(nativeHandle, callId);
         }
 
         public void AudioOn()
         {
             Log.LogOkLowLevel(LOG, "Audio on");
-            audioOn(obj);
+            audioOn(nativeHandle);
         }
 
         public void MuteOn()
         {
             Log.LogOkLowLevel(LOG, "Mute on");
-            muteOn(obj);
+            muteOn(nativeHandle);
         }
 
         public void MuteOff()
         {
             Log.LogOkLowLevel(LOG, "Mute off");
-            muteOff(obj);
+            muteOff(nativeHandle);
         }
 
         /// <summary>
@@ -302,13 +302,13 @@ namespace Brivevan.Cs.Mod.Devices.Plantronics
         public void ringOn()
         {
             Log.LogOkLowLevel(LOG, "Ring on");
-            ringOn(obj);
+            ringOn(nativeHandle);
         }
 
         public void ringOff()
         {
             Log.LogOkLowLevel(LOG, "Ring off");
-            ringOff(obj);
+            ringOff(nativeHandle);
         }
 
         #region protected methods
@@ -422,7 +422,7 @@ namespace Brivevan.Cs.Mod.Devices.Plantronics
         }
         #endregion
 
-        private IntPtr obj;
+        private IntPtr nativeHandle;
         private List<Delegate> safe = new List<Delegate>();
     }
 }
