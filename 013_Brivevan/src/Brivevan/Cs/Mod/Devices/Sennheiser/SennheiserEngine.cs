@@ -100,15 +100,15 @@ namespace Brivevan.Cs.Mod.Devices.Sennheiser
         /// </summary>
         private bool ServerIsRunning()
         {
-            bool flag = false;
+            bool helperFound = false;
             Process[] processes = Process.GetProcesses();
             foreach (Process process in processes)
             {
                 if (process.ProcessName.Contains("SecomSDK"))
-                    flag = true;
+                    helperFound = true;
             }
 
-            return flag;
+            return helperFound;
         }
 
         public SennheiserSDK Sdk
