@@ -456,9 +456,9 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
         /// further dialling is possible.
         /// </summary>
         private void DialTextBoxEnable() {
-            bool b1 = softphoneController.CanResume && softphoneController.CanHold;
-            bool b2 = softphoneController.Alerting && !softphoneController.CanDial;
-            softphoneCenter.TextBoxDialEnable(!b1 && !b2);
+            bool twoCallsHeld = softphoneController.CanResume && softphoneController.CanHold;
+            bool alertingNoDial = softphoneController.Alerting && !softphoneController.CanDial;
+            softphoneCenter.TextBoxDialEnable(!twoCallsHeld && !alertingNoDial);
         }
 
         private void SoftphoneCenter_btnHoldResumeClick(object sender, System.EventArgs e) {
