@@ -1200,25 +1200,25 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
         }
 
         private void SetCallOnHold() {
-            string text = "";
+            string heldParty = "";
             callHistoryItem holdingitem = softphoneCallHistory.GetHoldingItem();
             if (holdingitem != null) {
                 if (holdingitem.ShowInfo) {
-                    text = holdingitem.CallingName;
+                    heldParty = holdingitem.CallingName;
                 }
-                if (string.IsNullOrEmpty(text)) {
-                    text = holdingitem.CallingNumber;
+                if (string.IsNullOrEmpty(heldParty)) {
+                    heldParty = holdingitem.CallingNumber;
                 }
             }
             // Trimmed so that a name made only of spaces counts as empty and stops the hold timer.
-            text = text.Trim();
+            heldParty = heldParty.Trim();
             // The hold timer is restarted only when the held party's text changes, so refreshes
             // while the same call stays on hold do not reset the displayed duration.
-            if (existingOnHold != text) {
-                softphoneCenter.SetTextBoxOnHold(text);
-                bool show = text != "";
+            if (existingOnHold != heldParty) {
+                softphoneCenter.SetTextBoxOnHold(heldParty);
+                bool show = heldParty != "";
                 RestartHoldTimer(show);
-                existingOnHold = text;
+                existingOnHold = heldParty;
             }
         }
 
