@@ -274,12 +274,12 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components
                 return;
             }
 
-            string text = set.Name;
+            string layoutName = set.Name;
             // Deducted layout names drop their "v_" prefix, so "v_Night" shows as "ZyDesk -
             // Night".
-            if (set.IsDeducted == true && (text.StartsWith("v_") == true))
-                text = text.Remove(0, 2);
-            mainform.Text = string.Format("ZyDesk - {0}", text);
+            if (set.IsDeducted == true && (layoutName.StartsWith("v_") == true))
+                layoutName = layoutName.Remove(0, 2);
+            mainform.Text = string.Format("ZyDesk - {0}", layoutName);
         }
 
         /// <summary>
