@@ -814,7 +814,7 @@ namespace Brivevan.Cs.Mod.SwitchMail
 
 				if (!string.IsNullOrEmpty(mailtransporter.LastMimeMessage.HtmlBody))
 				{
-					var text = parser.FindAndReplaceImgLinks(mailtransporter.LastMimeMessage.HtmlBody, mailtransporter.LastMimeMessage);
+					var bodyHtml = parser.FindAndReplaceImgLinks(mailtransporter.LastMimeMessage.HtmlBody, mailtransporter.LastMimeMessage);
 					// Only for the first mail after startup, the body is loaded once, the editor
 					// goes to WYSIWYG and back to Design, and the document is then emptied and
 					// reset to the HTML captured in the constructor. The real load below then runs
@@ -823,7 +823,7 @@ namespace Brivevan.Cs.Mod.SwitchMail
 					{
 						firstMailAfterStartup = false;
 						WpfHtmlEditor.EditorMode = EditorModes.Design;
-						WpfHtmlEditor.Content.SetBodyHtml(text);
+						WpfHtmlEditor.Content.SetBodyHtml(bodyHtml);
 						WpfHtmlEditor.EditorMode = EditorModes.WYSIWYG;
 						WpfHtmlEditor.EditorMode = EditorModes.Design;
 						WpfHtmlEditor.Content.SetBodyHtml("");
@@ -832,7 +832,7 @@ namespace Brivevan.Cs.Mod.SwitchMail
 						
 					}
 					WpfHtmlEditor.EditorMode = EditorModes.Design;
-					WpfHtmlEditor.Content.SetBodyHtml(text);
+					WpfHtmlEditor.Content.SetBodyHtml(bodyHtml);
 				}
 				else
 				{
