@@ -1614,9 +1614,9 @@ namespace Brivevan.Cs.Mod.SwitchMail
 		{
 			// Queues are requested only after the agent list has arrived, and the target list is
 			// rebuilt from both every time the drop-down opens.
-			StateMachine.GetAllAgents(delegate (GateKeeperResult result1, List<AgentData> agents)
+			StateMachine.GetAllAgents(delegate (GateKeeperResult agentsResult, List<AgentData> agents)
 			{
-				StateMachine.GetAllQueues(delegate (GateKeeperResult result2, QueuesAdded queues)
+				StateMachine.GetAllQueues(delegate (GateKeeperResult queuesResult, QueuesAdded queues)
 				{
 					SetTransferTargets(agents, queues.Queues);
 				});
