@@ -35,8 +35,8 @@ namespace Brivevan.Cs.Mod.SwitchMail
                     // only when a matching .aff file sits beside the .dic file.
                     foreach (var file in Directory.EnumerateFiles(dictPath, "*", SearchOption.TopDirectoryOnly).Where(s => s.EndsWith(".dic")).ToList())
                     {
-                        string file2 = Path.ChangeExtension(file, "aff");
-                        if (File.Exists(file2))
+                        string affFile = Path.ChangeExtension(file, "aff");
+                        if (File.Exists(affFile))
                         {
                             result.Add(Path.GetFileName(file).Replace(".dic", ""));
                         }
