@@ -75,20 +75,20 @@ namespace Brivevan.Cs.Mod.Calendar.CalendarDetails
                 hours++;
                 minutes = 0;
             }
-            string text;
+            string durationFormat;
             if (hours == 0)
-                text = minutes == 1 ? lang.one_minute : lang.n_minutes;
+                durationFormat = minutes == 1 ? lang.one_minute : lang.n_minutes;
             else if (hours == 1)
-                text = minutes == 0 ? lang.one_hour : minutes == 1 ? lang.one_hour_one_minute : lang.one_hour_n_minutes;
+                durationFormat = minutes == 0 ? lang.one_hour : minutes == 1 ? lang.one_hour_one_minute : lang.one_hour_n_minutes;
             else
-                text = minutes == 0 ? lang.n_hours : minutes == 1 ? lang.n_hours_one_minute : lang.n_hours_n_minutes;
+                durationFormat = minutes == 0 ? lang.n_hours : minutes == 1 ? lang.n_hours_one_minute : lang.n_hours_n_minutes;
             try
             {
-                return hours == 0 ? string.Format(text, minutes) : string.Format(text, hours, minutes);
+                return hours == 0 ? string.Format(durationFormat, minutes) : string.Format(durationFormat, hours, minutes);
             }
             catch (FormatException)
             {
-                return text;
+                return durationFormat;
             }
         }
     }
