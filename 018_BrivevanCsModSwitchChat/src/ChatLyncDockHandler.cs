@@ -496,7 +496,7 @@ namespace Brivevan.Cs.Mod.SwitchChat
    
         public void InsertMessage(String text, String id)
         {
-            InstantMessageModality text2 = null;
+            InstantMessageModality imModality = null;
             // A null text throws here, before the try block, so the exception reaches the caller.
             Log.LogOkLowLevel("ChatLyncDocHandler", $"InsertMessage. textlength = {text.Length}, id = {id}.");
 
@@ -512,11 +512,11 @@ namespace Brivevan.Cs.Mod.SwitchChat
                             {
                                 if (res != null)
                                 {
-                                    text2 = res as InstantMessageModality;
+                                    imModality = res as InstantMessageModality;
                                     // The send is started without waiting for it to finish. The
                                     // callback does nothing, so a failed delivery is never
                                     // reported back here.
-                                    text2.BeginSendMessage(text,
+                                    imModality.BeginSendMessage(text,
                                         delegate (IAsyncResult ar)
                                         {
                                             Action action = new Action(() =>
