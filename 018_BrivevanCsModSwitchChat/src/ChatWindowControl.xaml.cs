@@ -163,9 +163,9 @@ namespace Brivevan.Cs.Mod.SwitchChat
         private void TransferTargetBox_DropDownOpened(object sender, EventArgs e)
         {
             var queueName = ActiveChat?.Queue;
-            stateMachine.GetAllAgents(delegate (GateKeeperResult result1, List<AgentData> agents)
+            stateMachine.GetAllAgents(delegate (GateKeeperResult agentsResult, List<AgentData> agents)
             {
-                stateMachine.GetAllQueues(delegate (GateKeeperResult result2, QueuesAdded queues)
+                stateMachine.GetAllQueues(delegate (GateKeeperResult queuesResult, QueuesAdded queues)
                 {
                     var targets = agents
                         .Where(a => a.Workstate == WorkState.Active && a.XmppChatEnabled && a.AgentId != stateMachine.OwnAgentId)
