@@ -71,24 +71,21 @@ namespace Brivevan.Cs.Mod.ZydeskUser
                 Log.LogExceptionLowLevel(logId, "ParseToLayoutset: Failed", fehler);
             }
 
-            Layoutset layout_set = new Layoutset(profile_id, owner, position, layoutSetId, name, originLayoutSetId, layoutSetType, originOwner);
-            return layout_set;
+            return new Layoutset(profile_id, owner, position, layoutSetId, name, originLayoutSetId, layoutSetType, originOwner);
         }
 
         public ILayoutItem ParseToLayoutItem(DbDataReader reader)
         {
             var layoutId = reader.GetString(0);
             var layoutParam = reader.GetString(1);
-            var layoutItem = new LayoutItem(layoutId, layoutParam);
-            return layoutItem;
+            return new LayoutItem(layoutId, layoutParam);
         }
 
         public ILayoutItem ParseToLayoutItem(SQLiteDataReader reader)
         {
             var layoutId = reader.GetString(0);
             var layoutParam = reader.GetString(1);
-            var layoutItem = new LayoutItem(layoutId, layoutParam);
-            return layoutItem;
+            return new LayoutItem(layoutId, layoutParam);
         }
 
         public Statement Cleanup(int pid, string userid)
