@@ -546,7 +546,7 @@ namespace Brivevan.Cs.Mod.Calendar
                             StringBuilder hexString = new StringBuilder();
                             foreach (byte b in value)
                             {
-                                string s = ((int)b).ToString("X");
+                                string s = b.ToString("X");
                                 if (s.Length < 2)
                                     hexString.Append("0");
                                 hexString.Append(s);
