@@ -2083,11 +2083,11 @@ namespace Brivevan.Cs.Mod.SwitchMail
 			// unhandled.
 			if (e.KeyboardDevice.IsKeyDown(Key.LeftAlt) && e.SystemKey >= Key.D1 && e.SystemKey <= Key.D9)
 			{
-				int m = e.SystemKey - Key.D1;
+				int index = e.SystemKey - Key.D1;
 				var filteredItems = StandardEmailMessage.FilteredItems;
-				if (m < filteredItems.Count)
+				if (index < filteredItems.Count)
 				{
-					var message = StandardEmailMessage.GetMessage(filteredItems[m]);
+					var message = StandardEmailMessage.GetMessage(filteredItems[index]);
 					WpfHtmlEditor.Content.InsertHtml(message);
 					e.Handled = true;
 				}
