@@ -60,12 +60,12 @@ namespace Brivevan.Cs.Mod.ZydeskUser
             try
             {
                 value = reader.GetValue(0);
-                int t;
+                int parsedOwnerId;
                 if ((value is DBNull) == false)
                 {
-                    t = int.Parse(value.ToString());
-                    if (t > 0)
-                        ownerid = t;
+                    parsedOwnerId = int.Parse(value.ToString());
+                    if (parsedOwnerId > 0)
+                        ownerid = parsedOwnerId;
                 }
             }
             catch (Exception e)
