@@ -88,10 +88,10 @@ namespace Brivevan.Cs.Mod.User
 
             // The root item does nothing on click; its groups are filled in when the submenu
             // opens.
-            ContextMenuItem o = new ContextMenuItem(node, user_dn, text_add_to_group, Empty);
-            o.ContextMenuOpening += new EventHandler<DataToolStripMenuItemEventArgs>(item_ContextMenuOpening_Groups_Root);
+            ContextMenuItem rootItem = new ContextMenuItem(node, user_dn, text_add_to_group, Empty);
+            rootItem.ContextMenuOpening += new EventHandler<DataToolStripMenuItemEventArgs>(item_ContextMenuOpening_Groups_Root);
 
-            return o;
+            return rootItem;
         }
 
 
