@@ -1133,69 +1133,69 @@ namespace Brivevan.Cs.Mod.User
 
         public Statement SelectUserProxyValuesFromDn(List<string> dns, List<string> manually)
         {
-            StringBuilder sql = new StringBuilder();
+            StringBuilder dnList = new StringBuilder();
             for (int i = 0; i < dns.Count; i++)
             {
-                sql.AppendFormat(@", N'{0}'", Statement.Escape(dns[i]));
+                dnList.AppendFormat(@", N'{0}'", Statement.Escape(dns[i]));
             }
 
             StringBuilder extracol_sb = new StringBuilder();
             for (int i = 0; i < manually.Count; i++)
             {
-                sql.AppendFormat(@", N'{0}'", Statement.Escape(manually[i]));
+                dnList.AppendFormat(@", N'{0}'", Statement.Escape(manually[i]));
             }
 
 
-            StringBuilder sql2 = new StringBuilder();
-            sql2.AppendLine("SET TRANSACTION ISOLATION LEVEL READ UNCOMMITTED;");
-            sql2.AppendLine("BEGIN TRANSACTION;");
-            sql2.AppendLine(
+            StringBuilder query = new StringBuilder();
+            query.AppendLine("SET TRANSACTION ISOLATION LEVEL READ UNCOMMITTED;");
+            query.AppendLine("BEGIN TRANSACTION;");
+            query.AppendLine(
             "SELECT u.dn, u.alias, city, u.company, u.country, u.department, u.fax_phonenumber, u.home_phonenumber, u.initials, u.mobile_phonenumber, u.name, u.nt_account, u.nt_domain, u.office, u.office_phonenumber, u.pager_phonenumber, u.postal_code, u.state_province, u.street_address, u.surname, u.title, xu.mail_server, xu.mail_file, u.pbx_id, a.usr_dn, a.atext, a.akeywords, a.ausr_dn, x.description, org.orgdispname, org.orgdn, impkeywords.impkeywords, x.info, u.short_phonenumber, u.lync_phonenumber, ocs.sip_uri, ocs.exchVMEnabled, u.display_name, u.smtp_address, u.routingPriority" + extracol_sb.ToString() +
             "\n FROM usr_workset u");
             if (isDB17OrGreater)
             {
-                sql2.AppendLine("LEFT JOIN dbo.ocs_usr ocs ON ocs.usr_id = u.usrLyncID");
+                query.AppendLine("LEFT JOIN dbo.ocs_usr ocs ON ocs.usr_id = u.usrLyncID");
             }
             else
             {
-                sql2.AppendLine("LEFT JOIN dbo.ocs_usr ocs ON ocs.usr_id = u.usr_id");
+                query.AppendLine("LEFT JOIN dbo.ocs_usr ocs ON ocs.usr_id = u.usr_id");
             }
-            sql2.AppendLine(" LEFT OUTER JOIN zydesk_usr_alternative a ON u.dn = a.usr_dn");
+            query.AppendLine(" LEFT OUTER JOIN zydesk_usr_alternative a ON u.dn = a.usr_dn");
 
             if (isDB17OrGreater)
             {
-                sql2.AppendLine("LEFT OUTER JOIN usr_extended x ON u.usrExtendedID = x.usr_id");
+                query.AppendLine("LEFT OUTER JOIN usr_extended x ON u.usrExtendedID = x.usr_id");
             }
             else
             {
-                sql2.AppendLine("LEFT OUTER JOIN usr_extended x ON u.usr_id = x.usr_id");
+                query.AppendLine("LEFT OUTER JOIN usr_extended x ON u.usr_id = x.usr_id");
             }
             
-            sql2.AppendLine("LEFT JOIN xdom_usr xu ON u.usr_id = xu.usr_id");
+            query.AppendLine("LEFT JOIN xdom_usr xu ON u.usr_id = xu.usr_id");
 
-            sql2.AppendLine("LEFT OUTER JOIN ( select uw.dn as orgdn, uw.display_name as orgdispname, uw2.dn as usrdn from member_workset mw");
-            sql2.AppendLine("left join usr_workset uw on mw.group_id = uw.usr_id");
-            sql2.AppendLine("left join usr_workset uw2 on mw.usr_id = uw2.usr_id");
-            sql2.AppendLine("where uw.usr_type_name = 'OrganizationGroup' AND uw2.usr_type_name != 'OrganizationGroup' AND uw2.dn ");
-            sql2.AppendLine("IN (N''" + sql.ToString() + ")");
-            sql2.AppendLine(" ) AS org ON org.usrdn = dn ");
-            sql2.AppendLine("LEFT OUTER JOIN ( SELECT keywordImport as impkeywords, uw.usr_id as importid, uw.dn as impdn FROM usr_extended ue");
-            sql2.AppendLine("left join usr_workset uw on ue.usr_id = uw.usr_id");
-            sql2.AppendLine("where uw.dn ");
-            sql2.AppendLine("IN (N''" + sql.ToString() + ")");
-            sql2.AppendLine(" ) AS impkeywords ON impkeywords.impdn = dn ");
+            query.AppendLine("LEFT OUTER JOIN ( select uw.dn as orgdn, uw.display_name as orgdispname, uw2.dn as usrdn from member_workset mw");
+            query.AppendLine("left join usr_workset uw on mw.group_id = uw.usr_id");
+            query.AppendLine("left join usr_workset uw2 on mw.usr_id = uw2.usr_id");
+            query.AppendLine("where uw.usr_type_name = 'OrganizationGroup' AND uw2.usr_type_name != 'OrganizationGroup' AND uw2.dn ");
+            query.AppendLine("IN (N''" + dnList.ToString() + ")");
+            query.AppendLine(" ) AS org ON org.usrdn = dn ");
+            query.AppendLine("LEFT OUTER JOIN ( SELECT keywordImport as impkeywords, uw.usr_id as importid, uw.dn as impdn FROM usr_extended ue");
+            query.AppendLine("left join usr_workset uw on ue.usr_id = uw.usr_id");
+            query.AppendLine("where uw.dn ");
+            query.AppendLine("IN (N''" + dnList.ToString() + ")");
+            query.AppendLine(" ) AS impkeywords ON impkeywords.impdn = dn ");
 
-            sql2.Append(@"WHERE dn IN (N''" + sql.ToString() + ")");
-            sql2.AppendLine();
-            sql2.AppendLine("UNION SELECT u.dn, u.alias, city, u.company, u.country, u.department, u.faxphonenumber, u.homephonenumber, u.initials, u.mobilephonenumber, u.name, u.ntaccount, u.ntdomain, u.office, u.officephonenumber, u.pagerphonenumber, u.postalcode, u.stateprovince, u.streetaddress, u.surname, u.title, '', '', u.pbx_id, a.usr_dn, a.atext, a.akeywords, a.ausr_dn, '', '', '', '', '', u.short_phonenumber, u.lync_phonenumber, '', 0, '', '', ''" + extracol_sb.ToString());
-            sql2.AppendLine("FROM zydesk_usr u");
-            sql2.AppendLine("LEFT OUTER JOIN zydesk_usr_alternative a ON u.dn = a.usr_dn");
-            sql2.AppendLine("WHERE dn");
-            sql2.AppendLine("IN (N''" + sql.ToString() + ");");
-            sql2.AppendLine();
-            sql2.AppendLine("COMMIT TRANSACTION;");
+            query.Append(@"WHERE dn IN (N''" + dnList.ToString() + ")");
+            query.AppendLine();
+            query.AppendLine("UNION SELECT u.dn, u.alias, city, u.company, u.country, u.department, u.faxphonenumber, u.homephonenumber, u.initials, u.mobilephonenumber, u.name, u.ntaccount, u.ntdomain, u.office, u.officephonenumber, u.pagerphonenumber, u.postalcode, u.stateprovince, u.streetaddress, u.surname, u.title, '', '', u.pbx_id, a.usr_dn, a.atext, a.akeywords, a.ausr_dn, '', '', '', '', '', u.short_phonenumber, u.lync_phonenumber, '', 0, '', '', ''" + extracol_sb.ToString());
+            query.AppendLine("FROM zydesk_usr u");
+            query.AppendLine("LEFT OUTER JOIN zydesk_usr_alternative a ON u.dn = a.usr_dn");
+            query.AppendLine("WHERE dn");
+            query.AppendLine("IN (N''" + dnList.ToString() + ");");
+            query.AppendLine();
+            query.AppendLine("COMMIT TRANSACTION;");
 
-            return new Statement(sql2.ToString());
+            return new Statement(query.ToString());
         }
 
         public Statement SelectAllUserPhoneNumberValues()
