@@ -255,14 +255,14 @@ namespace Brivevan.Cs.Mod.User.ExtendedDirectory {
                 bool enabled = userData?.Editable ?? false;
                 bool edited = userData?.Edited ?? false;
 
-                string ext = userData?.CurrentValue;
+                string shownValue = userData?.CurrentValue;
                 // An edited field shows its CurrentValue. An unedited one shows OriginalValue,
                 // even if CurrentValue holds something.
                 if (!edited) {
-                    ext = userData?.OriginalValue;
+                    shownValue = userData?.OriginalValue;
                 }
-                var ext1 = TabPageTextBox.Create(
-                         label, ext,
+                var textBoxControl = TabPageTextBox.Create(
+                         label, shownValue,
                          delegate(object o, EventArgs args) {
                              // Every text change is written into content, which is the same
                              // EditUserData object that InitAD or InitCustom stores after the page
@@ -276,15 +276,15 @@ namespace Brivevan.Cs.Mod.User.ExtendedDirectory {
                          }, userData, edited);
                 
 
-                ext1.IsEnabled = enabled;
-                ext1.TextBox.MaxLength = GetMaxLength(identifier);
+                textBoxControl.IsEnabled = enabled;
+                textBoxControl.TextBox.MaxLength = GetMaxLength(identifier);
                 // Stores the field's editability in the cached column entry. ColumnEnabled
                 // compares only ColName, so a false here does not hide the field on later loads.
                 SetColumnEnabled(identifier, enabled);
                 
 
-                coninfo.AddControl(ext1);
-                return ext1;
+                coninfo.AddControl(textBoxControl);
+                return textBoxControl;
             }
             return null;
         }
