@@ -7,8 +7,8 @@ namespace Brivevan.Cs.Lib.Net.Mail
   /// </summary>
   public class Error
   {
-    private Exception e;
-    private Code c;
+    private Exception exception;
+    private Code code;
     private string msg;
 
     /// <summary>
@@ -18,8 +18,8 @@ namespace Brivevan.Cs.Lib.Net.Mail
     /// <param name="e">the exception that was throwed.</param>
     public Error(Code c, Exception e)
     {
-      this.e = e;
-      this.c = c;
+      this.exception = e;
+      this.code = c;
     }
 
     /// <summary>
@@ -28,7 +28,7 @@ namespace Brivevan.Cs.Lib.Net.Mail
     /// <param name="c">Cause of the error.</param>
     public Error(Code c)
     {
-      this.c = c;
+      this.code = c;
     }
 
     /// <summary>
@@ -38,7 +38,7 @@ namespace Brivevan.Cs.Lib.Net.Mail
     /// <param name="message">Message</param>
     public Error(Code c, string message)
     {
-      this.c = c;
+      this.code = c;
       this.msg = message;
     }
 
@@ -65,7 +65,7 @@ namespace Brivevan.Cs.Lib.Net.Mail
     /// </summary>
     public Code ErrorCode
     {
-      get { return this.c; }
+      get { return this.code; }
     }
 
     /// <summary>
@@ -73,7 +73,7 @@ namespace Brivevan.Cs.Lib.Net.Mail
     /// </summary>
     public Exception Exception
     {
-      get { return this.e; }
+      get { return this.exception; }
     }
 
     /// <summary>
@@ -87,11 +87,11 @@ namespace Brivevan.Cs.Lib.Net.Mail
     public override string ToString()
     {
       string value = "";
-      value = c.ToString();
+      value = code.ToString();
 
-      if (e != null)
+      if (exception != null)
       {
-        value = value + Environment.NewLine + e.Message;
+        value = value + Environment.NewLine + exception.Message;
       }
 
       if (msg != null)
