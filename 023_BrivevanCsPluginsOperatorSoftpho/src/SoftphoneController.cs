@@ -382,12 +382,12 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone
         public void TransferAttendant(string user, string callid)
         {
             if (!RequireConnectedAndInjected()) { return; }
-            CallState a;
-            CallState h;
-            if (GetCall(PhoneState.PHONE_STATE_CALL_IN_PROGRESS, out a) &&
-                GetCall(PhoneState.PHONE_STATE_HOLDING, out h))
+            CallState activeCall;
+            CallState heldCall;
+            if (GetCall(PhoneState.PHONE_STATE_CALL_IN_PROGRESS, out activeCall) &&
+                GetCall(PhoneState.PHONE_STATE_HOLDING, out heldCall))
             {
-                softphone.TransferAttendant(a, h);
+                softphone.TransferAttendant(activeCall, heldCall);
             }
         }
         public void TransferConsult(string user, string callid1, string callid2)
