@@ -814,7 +814,7 @@ namespace Brivevan.Cs.Mod.SwitchMail
 
 				if (!string.IsNullOrEmpty(mailtransporter.LastMimeMessage.HtmlBody))
 				{
-					var text = parser.FindAndReplaceImgLinks(mailtransporter.LastMimeMessage.HtmlBody, mailtransporter.LastMimeMessage);
+					var bodyHtml = parser.FindAndReplaceImgLinks(mailtransporter.LastMimeMessage.HtmlBody, mailtransporter.LastMimeMessage);
 					// Only for the first mail after startup, the body is loaded once, the editor
 					// goes to WYSIWYG and back to Design, and the document is then emptied and
 					// reset to the HTML captured in the constructor. The real load below then runs
@@ -823,7 +823,7 @@ namespace Brivevan.Cs.Mod.SwitchMail
 					{
 						firstMailAfterStartup = false;
 						WpfHtmlEditor.EditorMode = EditorModes.Design;
-						WpfHtmlEditor.Content.SetBodyHtml(text);
+						WpfHtmlEditor.Content.SetBodyHtml(bodyHtml);
 						WpfHtmlEditor.EditorMode = EditorModes.WYSIWYG;
 						WpfHtmlEditor.EditorMode = EditorModes.Design;
 						WpfHtmlEditor.Content.SetBodyHtml("");
@@ -832,7 +832,7 @@ namespace Brivevan.Cs.Mod.SwitchMail
 						
 					}
 					WpfHtmlEditor.EditorMode = EditorModes.Design;
-					WpfHtmlEditor.Content.SetBodyHtml(text);
+					WpfHtmlEditor.Content.SetBodyHtml(bodyHtml);
 				}
 				else
 				{
@@ -1614,9 +1614,9 @@ namespace Brivevan.Cs.Mod.SwitchMail
 		{
 			// Queues are requested only after the agent list has arrived, and the target list is
 			// rebuilt from both every time the drop-down opens.
-			StateMachine.GetAllAgents(delegate (GateKeeperResult result1, List<AgentData> agents)
+			StateMachine.GetAllAgents(delegate (GateKeeperResult agentsResult, List<AgentData> agents)
 			{
-				StateMachine.GetAllQueues(delegate (GateKeeperResult result2, QueuesAdded queues)
+				StateMachine.GetAllQueues(delegate (GateKeeperResult queuesResult, QueuesAdded queues)
 				{
 					SetTransferTargets(agents, queues.Queues);
 				});
@@ -2083,11 +2083,11 @@ namespace Brivevan.Cs.Mod.SwitchMail
 			// unhandled.
 			if (e.KeyboardDevice.IsKeyDown(Key.LeftAlt) && e.SystemKey >= Key.D1 && e.SystemKey <= Key.D9)
 			{
-				int m = e.SystemKey - Key.D1;
+				int index = e.SystemKey - Key.D1;
 				var filteredItems = StandardEmailMessage.FilteredItems;
-				if (m < filteredItems.Count)
+				if (index < filteredItems.Count)
 				{
-					var message = StandardEmailMessage.GetMessage(filteredItems[m]);
+					var message = StandardEmailMessage.GetMessage(filteredItems[index]);
 					WpfHtmlEditor.Content.InsertHtml(message);
 					e.Handled = true;
 				}
