@@ -416,42 +416,42 @@ namespace Brivevan.Cs.Mod.Presence.BroadWorksPresence  {
         /// </summary>
         public override bool Equals (object obj) {
             if (obj == null || !(obj is CallEntry)) { return false; }
-            CallEntry obj1 = obj as CallEntry;
+            CallEntry other = obj as CallEntry;
 
             // These two lines treat two null references as equal. When this side is set, the
             // comparison is delegated to its own Equals.
-            if (remoteParty != null && !remoteParty.Equals(obj1.remoteParty)) { return false; }
-            if (remoteParty == null && obj1.remoteParty != null) { return false; }
+            if (remoteParty != null && !remoteParty.Equals(other.remoteParty)) { return false; }
+            if (remoteParty == null && other.remoteParty != null) { return false; }
 
-            if (redirect != null && !redirect.Equals(obj1.redirect)) { return false; }
-            if (redirect == null && obj1.redirect != null) { return false; }
+            if (redirect != null && !redirect.Equals(other.redirect)) { return false; }
+            if (redirect == null && other.redirect != null) { return false; }
 
             // callId, externalTrackingID and clientSessionInfo are dereferenced here, so a null in
             // any of them on this side throws NullReferenceException.
-            if (!callId.Equals(obj1.callId) || !personality.Equals(obj1.personality) || !callState.Equals(obj1.callState) || !releaseCause.Equals(obj1.releaseCause) ||
-                !allowAnswer.Equals(obj1.allowAnswer) || !diversionInhibited.Equals(obj1.diversionInhibited) || !recallType.Equals(obj1.recallType) ||
-                !startTime.Equals(obj1.startTime) || !answerTime.Equals(obj1.answerTime) || !releaseTime.Equals(obj1.releaseTime) || !detachedTime.Equals(obj1.detachedTime)
-                || !externalTrackingID.Equals(obj1.externalTrackingID) || !clientSessionInfo.Equals(obj1.clientSessionInfo)) { return false; }
+            if (!callId.Equals(other.callId) || !personality.Equals(other.personality) || !callState.Equals(other.callState) || !releaseCause.Equals(other.releaseCause) ||
+                !allowAnswer.Equals(other.allowAnswer) || !diversionInhibited.Equals(other.diversionInhibited) || !recallType.Equals(other.recallType) ||
+                !startTime.Equals(other.startTime) || !answerTime.Equals(other.answerTime) || !releaseTime.Equals(other.releaseTime) || !detachedTime.Equals(other.detachedTime)
+                || !externalTrackingID.Equals(other.externalTrackingID) || !clientSessionInfo.Equals(other.clientSessionInfo)) { return false; }
 
             // Redirections are matched by Counter rather than by position, so the same entries in
             // a different order still compare equal. The arrays must have the same length. Every
             // entry here must find at least one entry on the other side with the same Counter, and
             // every match must be equal. A null array equals only a null array.
             if (redirections != null) {
-                if (obj1.redirections != null && redirections.Length == obj1.redirections.Length) {
+                if (other.redirections != null && redirections.Length == other.redirections.Length) {
                     for (int i = 0 ; i < redirections.Length ; i++) {
                         // Check with counter because it gets updated during redirections
                         Boolean found = false;
-                        for (int j = 0 ; j < obj1.redirections.Length; j++) {
-                            if (obj1.redirections[j].Counter.Equals(redirections[i].Counter)) {
+                        for (int j = 0 ; j < other.redirections.Length; j++) {
+                            if (other.redirections[j].Counter.Equals(redirections[i].Counter)) {
                                 found = true;
-                                if (!redirections[i].Equals(obj1.redirections[j])) { return false; }
+                                if (!redirections[i].Equals(other.redirections[j])) { return false; }
                             }
                         }
                         if (!found) { return false; }
                     }
                 } else { return false; }
-            } else if (redirections == null && obj1.redirections != null) { return false; }
+            } else if (redirections == null && other.redirections != null) { return false; }
 
             return true;
         }
