@@ -25,26 +25,22 @@ namespace Brivevan.Cs.Mod.BroadWorks.Oci.R21_sp1
 
     public override OCIMessage GetUser(string userId)
     {
-      var userGet = new UserGetRequest21sp1V2();
-      return CreateUserOCIMessage(userGet, userId);
+      return CreateUserOCIMessage(new UserGetRequest21sp1V2(), userId);
     }
 
     public override OCIMessage GetUserAlternateNumbers(string userId)
     {
-      var userGetNumbers = new UserAlternateNumbersGetRequest21();
-      return CreateUserOCIMessage(userGetNumbers, userId);
+      return CreateUserOCIMessage(new UserAlternateNumbersGetRequest21(), userId);
     }
 
     public override OCIMessage GetUserMobility(string userId)
     {
-      var userGetMobility = new UserBroadWorksMobilityGetRequest21sp1();
-      return CreateUserOCIMessage(userGetMobility, userId);
+      return CreateUserOCIMessage(new UserBroadWorksMobilityGetRequest21sp1(), userId);
     }
 
     public override OCIMessage GetUserPrivacy(string userId)
     {
-      var userGetPrivacy = new UserPrivacyGetRequest13mp17 ();
-      return CreateUserOCIMessage(userGetPrivacy, userId);
+      return CreateUserOCIMessage(new UserPrivacyGetRequest13mp17 (), userId);
     }
 
     public override OCIMessage GetGroupDepapartments(string userId, string serviceProviderId, string groupId)
@@ -59,8 +55,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Oci.R21_sp1
 
     public override OCIMessage GetGroupUsers(string userId)
     {
-      var userListGet = new UserGetListInGroupRequest();
-      return CreateUserOCIMessage(userListGet, userId);
+      return CreateUserOCIMessage(new UserGetListInGroupRequest(), userId);
     }
 
     /// <summary>
