@@ -27,14 +27,14 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
 
 		public override BroadWorksSchema.Release.R21_0.Request AddChannelRequest(string channelSetId, int weight, int priority, int expiresInSec)
 		{
-			var channelRequest1 = new BroadWorksSchema.Release.R21_0.AddChannelRequest
+			var channelRequest = new BroadWorksSchema.Release.R21_0.AddChannelRequest
 			{
 				version = Xsiversion,
 				method = "POST",
 				uri = string.Format(EventChannelUri, ConnectConfig.BaseXsiEventUrl),
 				@params = new object()
 			};
-			var channel1 = new BroadWorksSchema.Release.R21_0.Channel
+			var channel = new BroadWorksSchema.Release.R21_0.Channel
 			               	{
 			               		channelSetId = channelSetId,
 			               		expires = expiresInSec,
@@ -44,37 +44,37 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
 			               		weight = weight,
 			               		weightSpecified = true
 			               	};
-			var doc1 = new XmlDocument();
-			var namespaces1 = new XmlSerializerNamespaces();
-			namespaces1.Add("xsi", "http://schema.broadsoft.com/xsi");
-			doc1.LoadXml(SerializeManager.SerializeObject(channel1,
-				typeof (BroadWorksSchema.Release.R21_0.Channel), Encoding, true, namespaces1));
-			channelRequest1.payload = doc1.DocumentElement;
-			var request1 = new BroadWorksSchema.Release.R21_0.Request {version = Xsiversion};
+			var doc = new XmlDocument();
+			var namespaces = new XmlSerializerNamespaces();
+			namespaces.Add("xsi", "http://schema.broadsoft.com/xsi");
+			doc.LoadXml(SerializeManager.SerializeObject(channel,
+				typeof (BroadWorksSchema.Release.R21_0.Channel), Encoding, true, namespaces));
+			channelRequest.payload = doc.DocumentElement;
+			var request = new BroadWorksSchema.Release.R21_0.Request {version = Xsiversion};
 			// The cti prefix is added only after the channel is serialized. The inner Channel
 			// payload carries just the xsi prefix, and the outer AddChannelRequest carries both
 			// xsi and cti.
-			namespaces1.Add("cti", "http://schema.broadsoft.com/Cti");
-			// The argument is serialized before LoadXml replaces doc1's contents, so the payload
+			namespaces.Add("cti", "http://schema.broadsoft.com/Cti");
+			// The argument is serialized before LoadXml replaces doc's contents, so the payload
 			// element taken above is written into the outer request first.
-			doc1.LoadXml(SerializeManager.SerializeObject(channelRequest1,
-				typeof (BroadWorksSchema.Release.R21_0.AddChannelRequest), Encoding, true, namespaces1));
-			request1.payload = doc1.DocumentElement;
-			return request1;
+			doc.LoadXml(SerializeManager.SerializeObject(channelRequest,
+				typeof (BroadWorksSchema.Release.R21_0.AddChannelRequest), Encoding, true, namespaces));
+			request.payload = doc.DocumentElement;
+			return request;
 		}
 
 		public override BroadWorksSchema.Release.R21_0.Request UpdateChannelRequest(string channelId,
 			int expiresInSec, string channelSetId, int weight, int priority)
 		{
-			BroadWorksSchema.Release.R21_0.UpdateChannelRequest channelRequest1 = new BroadWorksSchema.Release.R21_0.UpdateChannelRequest()
+			BroadWorksSchema.Release.R21_0.UpdateChannelRequest channelRequest = new BroadWorksSchema.Release.R21_0.UpdateChannelRequest()
 				{
 					version = Xsiversion,
 					method = "POST",
 					uri = string.Format(EventChannelUri, ConnectConfig.BaseXsiEventUrl),
 					@params = new object()
 				};
-			channelRequest1.version = Xsiversion;
-			BroadWorksSchema.Release.R21_0.Channel channel1 = new BroadWorksSchema.Release.R21_0.Channel
+			channelRequest.version = Xsiversion;
+			BroadWorksSchema.Release.R21_0.Channel channel = new BroadWorksSchema.Release.R21_0.Channel
 			{
 				channelId = channelId,
 				expires = expiresInSec,
@@ -85,42 +85,42 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
 				weight = weight,
 				weightSpecified = true
 			};
-			var doc1 = new XmlDocument();
-			var namespaces1 = new XmlSerializerNamespaces();
-			namespaces1.Add("xsi", "http://schema.broadsoft.com/xsi");
-			doc1.LoadXml(SerializeManager.SerializeObject(channel1, typeof(BroadWorksSchema.Release.R21_0.Channel),
-				Encoding, true, namespaces1));
-			channelRequest1.payload = doc1.DocumentElement;
-			var request1 = new BroadWorksSchema.Release.R21_0.Request {version = Xsiversion};
+			var doc = new XmlDocument();
+			var namespaces = new XmlSerializerNamespaces();
+			namespaces.Add("xsi", "http://schema.broadsoft.com/xsi");
+			doc.LoadXml(SerializeManager.SerializeObject(channel, typeof(BroadWorksSchema.Release.R21_0.Channel),
+				Encoding, true, namespaces));
+			channelRequest.payload = doc.DocumentElement;
+			var request = new BroadWorksSchema.Release.R21_0.Request {version = Xsiversion};
 			// The order matters here as in AddChannelRequest: the channel is serialized with xsi
 			// only, and the wrapping request with xsi and cti.
-			namespaces1.Add("cti", "http://schema.broadsoft.com/Cti");
-			doc1.LoadXml(SerializeManager.SerializeObject(channelRequest1, typeof(BroadWorksSchema.Release.R21_0.UpdateChannelRequest),
-				Encoding, true, namespaces1));
-			request1.payload = doc1.DocumentElement;
-			return request1;
+			namespaces.Add("cti", "http://schema.broadsoft.com/Cti");
+			doc.LoadXml(SerializeManager.SerializeObject(channelRequest, typeof(BroadWorksSchema.Release.R21_0.UpdateChannelRequest),
+				Encoding, true, namespaces));
+			request.payload = doc.DocumentElement;
+			return request;
 		}
 
 		public override BroadWorksSchema.Release.R21_0.Request DeleteChannelRequest(string channelId)
 		{
-			BroadWorksSchema.Release.R21_0.DeleteChannelRequest channelRequest1 = new BroadWorksSchema.Release.R21_0.DeleteChannelRequest
+			BroadWorksSchema.Release.R21_0.DeleteChannelRequest channelRequest = new BroadWorksSchema.Release.R21_0.DeleteChannelRequest
 			{
 				version = Xsiversion,
 				method = "POST",
 				uri = string.Format(EventChannelUri, ConnectConfig.BaseXsiEventUrl),
 				@params = new ChannelIdParams(channelId)
 			};
-			channelRequest1.version = Xsiversion;
-			var request1 = new BroadWorksSchema.Release.R21_0.Request {version = Xsiversion};
-			XmlDocument doc1 = new XmlDocument();
-			var namespaces1 = new XmlSerializerNamespaces();
-			namespaces1.Add("cti", "http://schema.broadsoft.com/Cti");
+			channelRequest.version = Xsiversion;
+			var request = new BroadWorksSchema.Release.R21_0.Request {version = Xsiversion};
+			XmlDocument doc = new XmlDocument();
+			var namespaces = new XmlSerializerNamespaces();
+			namespaces.Add("cti", "http://schema.broadsoft.com/Cti");
 			// Because @params is typed as object, ChannelIdParams has to be listed as an extra
 			// known type, or its instance could not be serialized.
-			doc1.LoadXml(SerializeManager.SerializeObject(channelRequest1, typeof(BroadWorksSchema.Release.R21_0.DeleteChannelRequest),
-				Encoding, true, namespaces1, new[] { typeof(ChannelIdParams) }));
-			request1.payload = doc1.DocumentElement;
-			return request1;
+			doc.LoadXml(SerializeManager.SerializeObject(channelRequest, typeof(BroadWorksSchema.Release.R21_0.DeleteChannelRequest),
+				Encoding, true, namespaces, new[] { typeof(ChannelIdParams) }));
+			request.payload = doc.DocumentElement;
+			return request;
 		}
 
 		/// <summary>
@@ -128,12 +128,12 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
 		/// </summary>
 		public override string KeepAliveResponse(string requestId)
 		{
-			var result1 = new BroadWorksSchema.Release.R21_0.keepaliveResponse();
-			result1.requestId = requestId;
-			var namespaces1 = new XmlSerializerNamespaces();
-			namespaces1.Add("xsp", "http://schema.broadsoft.com/XspXMLInterface");
-			return SerializeManager.SerializeObject(result1,
-				typeof(BroadWorksSchema.Release.R21_0.keepaliveResponse), Encoding, false, namespaces1);
+			var response = new BroadWorksSchema.Release.R21_0.keepaliveResponse();
+			response.requestId = requestId;
+			var namespaces = new XmlSerializerNamespaces();
+			namespaces.Add("xsp", "http://schema.broadsoft.com/XspXMLInterface");
+			return SerializeManager.SerializeObject(response,
+				typeof(BroadWorksSchema.Release.R21_0.keepaliveResponse), Encoding, false, namespaces);
 		}
 
 		public override string EventResponseSuccess(string requestId, BroadWorksSchema.Release.R21_0.BaseEvent baseEvent)
@@ -147,16 +147,16 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
 				// wrapped as the payload of an EventResponse1 that carries the server's requestId.
 				BroadWorksSchema.Release.R21_0.EventResponse1 eventResponse = new BroadWorksSchema.Release.R21_0.EventResponse1 { requestId = requestId, version = Xsiversion };
 				BroadWorksSchema.Release.R21_0.EventResponse e = new BroadWorksSchema.Release.R21_0.EventResponse { eventID = se.eventID, statusCode = 200, reason = "OK" };
-				XmlDocument doc1 = new XmlDocument();
-				var namespaces1 = new XmlSerializerNamespaces();
-				namespaces1.Add("xsi", "http://schema.broadsoft.com/xsi");
-				doc1.LoadXml(SerializeManager.SerializeObject(e,
-					typeof(BroadWorksSchema.Release.R21_0.EventResponse), Encoding, true, namespaces1));
-				eventResponse.payload = doc1.DocumentElement;
-				var namespaces2 = new XmlSerializerNamespaces();
-				namespaces2.Add("xsp", "http://schema.broadsoft.com/XspXMLInterface");
+				XmlDocument doc = new XmlDocument();
+				var namespaces = new XmlSerializerNamespaces();
+				namespaces.Add("xsi", "http://schema.broadsoft.com/xsi");
+				doc.LoadXml(SerializeManager.SerializeObject(e,
+					typeof(BroadWorksSchema.Release.R21_0.EventResponse), Encoding, true, namespaces));
+				eventResponse.payload = doc.DocumentElement;
+				var responseNamespaces = new XmlSerializerNamespaces();
+				responseNamespaces.Add("xsp", "http://schema.broadsoft.com/XspXMLInterface");
 				return SerializeManager.SerializeObject(eventResponse,
-					typeof(BroadWorksSchema.Release.R21_0.EventResponse1), Encoding, false, namespaces2);
+					typeof(BroadWorksSchema.Release.R21_0.EventResponse1), Encoding, false, responseNamespaces);
 			}
 			return null;
 		}
@@ -172,16 +172,16 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
 				statusCode = 500,
 				reason = "Internal Server Error"
 			};
-			var doc1 = new XmlDocument();
-			var namespaces1 = new XmlSerializerNamespaces();
-			namespaces1.Add("xsi", "http://schema.broadsoft.com/xsi");
-			doc1.LoadXml(SerializeManager.SerializeObject(e,
-				typeof(BroadWorksSchema.Release.R21_0.EventResponse), Encoding, true, namespaces1));
-			eventResponse.payload = doc1.DocumentElement;
-			var namespaces2 = new XmlSerializerNamespaces();
-			namespaces2.Add("xsp", "http://schema.broadsoft.com/XspXMLInterface");
+			var doc = new XmlDocument();
+			var namespaces = new XmlSerializerNamespaces();
+			namespaces.Add("xsi", "http://schema.broadsoft.com/xsi");
+			doc.LoadXml(SerializeManager.SerializeObject(e,
+				typeof(BroadWorksSchema.Release.R21_0.EventResponse), Encoding, true, namespaces));
+			eventResponse.payload = doc.DocumentElement;
+			var responseNamespaces = new XmlSerializerNamespaces();
+			responseNamespaces.Add("xsp", "http://schema.broadsoft.com/XspXMLInterface");
 			return SerializeManager.SerializeObject(eventResponse,
-				typeof(BroadWorksSchema.Release.R21_0.EventResponse1), Encoding, false, namespaces2);
+				typeof(BroadWorksSchema.Release.R21_0.EventResponse1), Encoding, false, responseNamespaces);
 		}
 	}
 
