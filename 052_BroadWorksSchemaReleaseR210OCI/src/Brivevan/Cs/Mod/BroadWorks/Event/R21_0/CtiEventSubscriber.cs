@@ -65,7 +65,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
                 // Placeholder values only. They never reach the server, because nothing built here
                 // is passed to RequestManager.
                 var user = "user";
-                var params1 = BroadWorksSchema.Release.R21_0.EventPackage.AdvancedCall;
+                var eventPackage = BroadWorksSchema.Release.R21_0.EventPackage.AdvancedCall;
 
                 var addUserSubscriptionRequest = new BroadWorksSchema.Release.R21_0.AddUserSubscriptionRequest
                 {
@@ -79,29 +79,29 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
                 var subscription = new BroadWorksSchema.Release.R21_0.Subscription
                 {
                     applicationId = ApplicationId,
-                    @event = params1,
+                    @event = eventPackage,
                     eventSpecified = true,
                     expires = SubscriptionTimeInSeconds,
                     expiresSpecified = true,
                     Item = RequestManager.ChannelSetId,
                 };
-                var _xmlDocument1 = new XmlDocument();
+                var xmlDocument = new XmlDocument();
                 var ns1 = new XmlSerializerNamespaces();
                 ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-                _xmlDocument1.LoadXml(SerializeManager
+                xmlDocument.LoadXml(SerializeManager
                     .SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), base.Encoding, true, ns1));
-                addUserSubscriptionRequest.payload = _xmlDocument1.DocumentElement;
+                addUserSubscriptionRequest.payload = xmlDocument.DocumentElement;
 
                 var addUserSubscriptionReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
                 // The order matters here. The inner payload has already been serialized with only
                 // the xsi prefix, and the cti prefix is added only for the outer request document.
                 ns1.Add("cti", "http://schema.broadsoft.com/Cti");
-                _xmlDocument1.LoadXml(SerializeManager.SerializeObject(addUserSubscriptionRequest,
+                xmlDocument.LoadXml(SerializeManager.SerializeObject(addUserSubscriptionRequest,
                     typeof(BroadWorksSchema.Release.R21_0.AddUserSubscriptionRequest), base.Encoding, true, ns1,
                     new Type[] { typeof(UserParams) }));
-                addUserSubscriptionReq.payload = _xmlDocument1.DocumentElement;
+                addUserSubscriptionReq.payload = xmlDocument.DocumentElement;
 
-                var subscriptionData = new SubscriptionData(user, SubscriptionLevel.User, null, user, SubscriptionTimeInSeconds, params1, true)
+                var subscriptionData = new SubscriptionData(user, SubscriptionLevel.User, null, user, SubscriptionTimeInSeconds, eventPackage, true)
                 {
                     ApplicationId = this.ApplicationId
                 };
@@ -116,18 +116,18 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
 
                 // A fresh document and namespace set for each request, so the cti prefix added for
                 // the previous request does not leak into the next inner payload.
-                _xmlDocument1 = new XmlDocument();
+                xmlDocument = new XmlDocument();
                 ns1 = new XmlSerializerNamespaces();
                 ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-                _xmlDocument1.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), base.Encoding, true, ns1));
-                updateSubscriptionRequest.payload = _xmlDocument1.DocumentElement;
+                xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), base.Encoding, true, ns1));
+                updateSubscriptionRequest.payload = xmlDocument.DocumentElement;
 
                 var updateSubscriptionReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
                 ns1.Add("cti", "http://schema.broadsoft.com/Cti");
-                _xmlDocument1.LoadXml(SerializeManager.SerializeObject(updateSubscriptionRequest,
+                xmlDocument.LoadXml(SerializeManager.SerializeObject(updateSubscriptionRequest,
                     typeof(BroadWorksSchema.Release.R21_0.UpdateSubscriptionRequest), base.Encoding, true, ns1,
                     new Type[] { typeof(SubscriptionIdParams) }));
-                updateSubscriptionReq.payload = _xmlDocument1.DocumentElement;
+                updateSubscriptionReq.payload = xmlDocument.DocumentElement;
 
                 var deleteSubscriptionRequest = new BroadWorksSchema.Release.R21_0.DeleteSubscriptionRequest
                 {
@@ -139,18 +139,18 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
 
                 var emptyPayload = new BroadWorksSchema.Release.R21_0.EmptyPayload();
 
-                _xmlDocument1 = new XmlDocument();
+                xmlDocument = new XmlDocument();
                 ns1 = new XmlSerializerNamespaces();
                 ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-                _xmlDocument1.LoadXml(SerializeManager.SerializeObject(emptyPayload, typeof(BroadWorksSchema.Release.R21_0.EmptyPayload), base.Encoding, true, ns1));
-                deleteSubscriptionRequest.payload = _xmlDocument1.DocumentElement;
+                xmlDocument.LoadXml(SerializeManager.SerializeObject(emptyPayload, typeof(BroadWorksSchema.Release.R21_0.EmptyPayload), base.Encoding, true, ns1));
+                deleteSubscriptionRequest.payload = xmlDocument.DocumentElement;
 
                 var deleteSubscriptionReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
                 ns1.Add("cti", "http://schema.broadsoft.com/Cti");
-                _xmlDocument1.LoadXml(SerializeManager.SerializeObject(deleteSubscriptionRequest,
+                xmlDocument.LoadXml(SerializeManager.SerializeObject(deleteSubscriptionRequest,
                     typeof(BroadWorksSchema.Release.R21_0.DeleteSubscriptionRequest), base.Encoding, true, ns1,
                     new Type[] { typeof(SubscriptionIdParams) }));
-                deleteSubscriptionReq.payload = _xmlDocument1.DocumentElement;
+                deleteSubscriptionReq.payload = xmlDocument.DocumentElement;
 
                 var allGroups = "serproid";
                 var allGroupsId = "grpid";
@@ -163,18 +163,18 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
                     version = Xsiversion
                 };
 
-                _xmlDocument1 = new XmlDocument();
+                xmlDocument = new XmlDocument();
                 ns1 = new XmlSerializerNamespaces();
                 ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-                _xmlDocument1.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), base.Encoding, true, ns1));
-                addGroupSubscriptionRequest.payload = _xmlDocument1.DocumentElement;
+                xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), base.Encoding, true, ns1));
+                addGroupSubscriptionRequest.payload = xmlDocument.DocumentElement;
 
                 var addGroupSubscriptionReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
                 ns1.Add("cti", "http://schema.broadsoft.com/Cti");
-                _xmlDocument1.LoadXml(SerializeManager.SerializeObject(addGroupSubscriptionRequest,
+                xmlDocument.LoadXml(SerializeManager.SerializeObject(addGroupSubscriptionRequest,
                     typeof(BroadWorksSchema.Release.R21_0.AddGroupSubscriptionRequest), base.Encoding, true, ns1,
                     new Type[] { typeof(GroupParams) }));
-                addGroupSubscriptionReq.payload = _xmlDocument1.DocumentElement;
+                addGroupSubscriptionReq.payload = xmlDocument.DocumentElement;
 
                 var addEnterpriseSubscriptionRequest = new BroadWorksSchema.Release.R21_0.AddEnterpriseSubscriptionRequest
                 {
@@ -184,30 +184,30 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
                     version = Xsiversion,
                 };
 
-                _xmlDocument1 = new XmlDocument();
+                xmlDocument = new XmlDocument();
                 ns1 = new XmlSerializerNamespaces();
                 ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-                _xmlDocument1.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), base.Encoding, true, ns1));
-                addGroupSubscriptionRequest.payload = _xmlDocument1.DocumentElement;
+                xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), base.Encoding, true, ns1));
+                addGroupSubscriptionRequest.payload = xmlDocument.DocumentElement;
 
                 var addEnterpriseSubscriptionReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
                 ns1.Add("cti", "http://schema.broadsoft.com/Cti");
-                _xmlDocument1.LoadXml(SerializeManager.SerializeObject(addEnterpriseSubscriptionRequest,
+                xmlDocument.LoadXml(SerializeManager.SerializeObject(addEnterpriseSubscriptionRequest,
                     typeof(BroadWorksSchema.Release.R21_0.AddEnterpriseSubscriptionRequest), base.Encoding, true, ns1,
                     new Type[] { typeof(EnterpriseParams) }));
-                addEnterpriseSubscriptionReq.payload = _xmlDocument1.DocumentElement;
+                addEnterpriseSubscriptionReq.payload = xmlDocument.DocumentElement;
 
-                _xmlDocument1 = new XmlDocument();
+                xmlDocument = new XmlDocument();
                 ns1 = new XmlSerializerNamespaces();
                 ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-                _xmlDocument1.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), base.Encoding, true, ns1));
+                xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), base.Encoding, true, ns1));
 
                 // Serializes a Response with a Subscription payload, reads it back as a Response,
                 // then reads its payload as a Subscription. This follows the same path
                 // ProcessSubscribeResponse takes on a real reply.
                 var respDummy = Brivevan.Cs.Lib.Xml.SerializeManager.DeserializeObject(((BroadWorksSchema.Release.R21_0.Response)Brivevan.Cs.Lib.Xml.SerializeManager.DeserializeObject(Brivevan.Cs.Lib.Xml.SerializeManager.SerializeObject(new BroadWorksSchema.Release.R21_0.Response
                 {
-                    payload = _xmlDocument1.DocumentElement,
+                    payload = xmlDocument.DocumentElement,
                     reason = "OK",
                     requestId = "3",
                     sessionId = "2",
@@ -252,18 +252,18 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
                 Item = this.RequestManager.ChannelSetId,
             };
 
-            var _xmlDocument1 = new XmlDocument();
+            var xmlDocument = new XmlDocument();
             var ns1 = new XmlSerializerNamespaces();
             ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-            _xmlDocument1.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), this.Encoding, true, ns1));
-            addUserSubscriptionRequest.payload = _xmlDocument1.DocumentElement;
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), this.Encoding, true, ns1));
+            addUserSubscriptionRequest.payload = xmlDocument.DocumentElement;
 
             var addUserSubscriptionReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
             // The cti prefix is added only after the inner Subscription has been serialized, so it
             // appears only on the outer request.
             ns1.Add("cti", "http://schema.broadsoft.com/Cti");
-            _xmlDocument1.LoadXml(SerializeManager.SerializeObject(addUserSubscriptionRequest, typeof(BroadWorksSchema.Release.R21_0.AddUserSubscriptionRequest), base.Encoding, true, ns1, new[] { typeof(UserParams) }));
-            addUserSubscriptionReq.payload = _xmlDocument1.DocumentElement;
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(addUserSubscriptionRequest, typeof(BroadWorksSchema.Release.R21_0.AddUserSubscriptionRequest), base.Encoding, true, ns1, new[] { typeof(UserParams) }));
+            addUserSubscriptionReq.payload = xmlDocument.DocumentElement;
 
             // The expiry is taken from SubscriptionTimeInSeconds as it is now. If a later reply
             // lowers that value, ProcessSubscribeResponse corrects the expiry on this object.
@@ -305,16 +305,16 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
                 Item = this.RequestManager.ChannelSetId,
             };
 
-            var _xmlDocument1 = new XmlDocument();
+            var xmlDocument = new XmlDocument();
             var ns1 = new XmlSerializerNamespaces();
             ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-            _xmlDocument1.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), this.Encoding, true, ns1));
-            updateSubscriptionRequest.payload = _xmlDocument1.DocumentElement;
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), this.Encoding, true, ns1));
+            updateSubscriptionRequest.payload = xmlDocument.DocumentElement;
 
             var updateSubscriptionReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
             ns1.Add("cti", "http://schema.broadsoft.com/Cti");
-            _xmlDocument1.LoadXml(SerializeManager.SerializeObject(updateSubscriptionRequest, typeof(BroadWorksSchema.Release.R21_0.UpdateSubscriptionRequest), base.Encoding, true, ns1, new[] { typeof(SubscriptionIdParams) }));
-            updateSubscriptionReq.payload = _xmlDocument1.DocumentElement;
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(updateSubscriptionRequest, typeof(BroadWorksSchema.Release.R21_0.UpdateSubscriptionRequest), base.Encoding, true, ns1, new[] { typeof(SubscriptionIdParams) }));
+            updateSubscriptionReq.payload = xmlDocument.DocumentElement;
 
             this.RequestManager.ProcessCtiRequest(updateSubscriptionReq, (resp, req) => { this.SubscribeResponseHandler(resp, req, subscriptionData, Operation.Update); });
 
@@ -337,16 +337,16 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
 
             var emptyPayload = new BroadWorksSchema.Release.R21_0.EmptyPayload();
 
-            var _xmlDocument1 = new XmlDocument();
+            var xmlDocument = new XmlDocument();
             var ns1 = new XmlSerializerNamespaces();
             ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-            _xmlDocument1.LoadXml(SerializeManager.SerializeObject(emptyPayload, typeof(BroadWorksSchema.Release.R21_0.EmptyPayload), base.Encoding, true, ns1));
-            deleteSubscriptionRequest.payload = _xmlDocument1.DocumentElement;
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(emptyPayload, typeof(BroadWorksSchema.Release.R21_0.EmptyPayload), base.Encoding, true, ns1));
+            deleteSubscriptionRequest.payload = xmlDocument.DocumentElement;
 
             var deleteSubscriptionReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
             ns1.Add("cti", "http://schema.broadsoft.com/Cti");
-            _xmlDocument1.LoadXml(SerializeManager.SerializeObject(deleteSubscriptionRequest, typeof(BroadWorksSchema.Release.R21_0.DeleteSubscriptionRequest), base.Encoding, true, ns1, new[] { typeof(SubscriptionIdParams) }));
-            deleteSubscriptionReq.payload = _xmlDocument1.DocumentElement;
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(deleteSubscriptionRequest, typeof(BroadWorksSchema.Release.R21_0.DeleteSubscriptionRequest), base.Encoding, true, ns1, new[] { typeof(SubscriptionIdParams) }));
+            deleteSubscriptionReq.payload = xmlDocument.DocumentElement;
 
             this.RequestManager.ProcessCtiRequest(deleteSubscriptionReq, (resp, req) => { this.DeleteSubscribeResponseHandler(resp, req, data); });
         }
@@ -377,16 +377,16 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
                 Item = this.RequestManager.ChannelSetId,
             };
 
-            var _xmlDocument1 = new XmlDocument();
+            var xmlDocument = new XmlDocument();
             var ns1 = new XmlSerializerNamespaces();
             ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-            _xmlDocument1.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), this.Encoding, true, ns1));
-            addGroupSubscriptionRequest.payload = _xmlDocument1.DocumentElement;
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), this.Encoding, true, ns1));
+            addGroupSubscriptionRequest.payload = xmlDocument.DocumentElement;
 
             var addGroupSubscriptionReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
             ns1.Add("cti", "http://schema.broadsoft.com/Cti");
-            _xmlDocument1.LoadXml(SerializeManager.SerializeObject(addGroupSubscriptionRequest, typeof(BroadWorksSchema.Release.R21_0.AddGroupSubscriptionRequest), base.Encoding, true, ns1, new[] { typeof(EnterpriseServiceProviderGroupParams) }));
-            addGroupSubscriptionReq.payload = _xmlDocument1.DocumentElement;
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(addGroupSubscriptionRequest, typeof(BroadWorksSchema.Release.R21_0.AddGroupSubscriptionRequest), base.Encoding, true, ns1, new[] { typeof(EnterpriseServiceProviderGroupParams) }));
+            addGroupSubscriptionReq.payload = xmlDocument.DocumentElement;
 
             var subscriptionData = new SubscriptionData(this.ConnectConfig.CtiConnectConfig.User, SubscriptionLevel.Group, null, groupId, SubscriptionTimeInSeconds, eventPackage, serviceproviderId)
             {
@@ -422,16 +422,16 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
                 Item = this.RequestManager.ChannelSetId,
             };
 
-            var _xmlDocument1 = new XmlDocument();
+            var xmlDocument = new XmlDocument();
             var ns1 = new XmlSerializerNamespaces();
             ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-            _xmlDocument1.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), this.Encoding, true, ns1));
-            addEnterpriseSubscriptionRequest.payload = _xmlDocument1.DocumentElement;
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), this.Encoding, true, ns1));
+            addEnterpriseSubscriptionRequest.payload = xmlDocument.DocumentElement;
 
             var addGroupSubscriptionReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
             ns1.Add("cti", "http://schema.broadsoft.com/Cti");
-            _xmlDocument1.LoadXml(SerializeManager.SerializeObject(addEnterpriseSubscriptionRequest, typeof(BroadWorksSchema.Release.R21_0.AddEnterpriseSubscriptionRequest), base.Encoding, true, ns1, new[] { typeof(EnterpriseParams) }));
-            addGroupSubscriptionReq.payload = _xmlDocument1.DocumentElement;
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(addEnterpriseSubscriptionRequest, typeof(BroadWorksSchema.Release.R21_0.AddEnterpriseSubscriptionRequest), base.Encoding, true, ns1, new[] { typeof(EnterpriseParams) }));
+            addGroupSubscriptionReq.payload = xmlDocument.DocumentElement;
 
             var subscriptionData = new SubscriptionData(this.ConnectConfig.CtiConnectConfig.User, SubscriptionLevel.Enterprise, null, enterpriseId, SubscriptionTimeInSeconds, eventPackage)
             {
@@ -549,16 +549,16 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
 
             var emptyPayload = new BroadWorksSchema.Release.R21_0.EmptyPayload();
 
-            var _xmlDocument1 = new XmlDocument();
+            var xmlDocument = new XmlDocument();
             var ns1 = new XmlSerializerNamespaces();
             ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-            _xmlDocument1.LoadXml(SerializeManager.SerializeObject(emptyPayload, typeof(BroadWorksSchema.Release.R21_0.EmptyPayload), base.Encoding, true, ns1));
-            getSubscriptionsRequest.payload = _xmlDocument1.DocumentElement;
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(emptyPayload, typeof(BroadWorksSchema.Release.R21_0.EmptyPayload), base.Encoding, true, ns1));
+            getSubscriptionsRequest.payload = xmlDocument.DocumentElement;
 
-            var getSubscriptionsRequest2 = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
+            var getSubscriptionsReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
             ns1.Add("cti", "http://schema.broadsoft.com/Cti");
-            _xmlDocument1.LoadXml(SerializeManager.SerializeObject(getSubscriptionsRequest, typeof(BroadWorksSchema.Release.R21_0.GetSubscriptionsRequest), base.Encoding, true, ns1, new Type[] { typeof(SubscriberIdApplicationIdParams) }));
-            getSubscriptionsRequest2.payload = _xmlDocument1.DocumentElement;
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(getSubscriptionsRequest, typeof(BroadWorksSchema.Release.R21_0.GetSubscriptionsRequest), base.Encoding, true, ns1, new Type[] { typeof(SubscriberIdApplicationIdParams) }));
+            getSubscriptionsReq.payload = xmlDocument.DocumentElement;
 
             // Starts empty, so a timeout or a failed reply leaves the caller with an empty
             // dictionary rather than null.
@@ -569,7 +569,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
 
             // The callback reassigns the captured variable. If it runs after the timeout, the
             // dictionary has already been handed to the caller and that result is no longer seen.
-            this.RequestManager.ProcessCtiRequest(getSubscriptionsRequest2, (resp, req) => { try { subscriptionsTemp = this.GetSubscriptionsResponseHandler(resp, req, handled, subscriberId); } finally { finished.Set(); } });
+            this.RequestManager.ProcessCtiRequest(getSubscriptionsReq, (resp, req) => { try { subscriptionsTemp = this.GetSubscriptionsResponseHandler(resp, req, handled, subscriberId); } finally { finished.Set(); } });
 
             // Worked example: 30 * 1000 = 30000 ms. A late reply still runs the handler, but its
             // result is not used.
