@@ -149,11 +149,11 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.HTTP
                             // ends up as 0. Treat 0 as "not supplied", not as a real dialling
                             // code.
                             int countryCode = ((bwCall.redirections[i].party.address != null)) ? ((bwCall.redirections[i].party.address.countryCodeSpecified == true) ? bwCall.redirections[i].party.address.countryCode : 0) : 0;
-                            string userId1 = (bwCall.redirections[i].party.userId);
+                            string partyUserId = (bwCall.redirections[i].party.userId);
                             // Privacy, allowAnswer and diversionInhibited are presence flags. The
                             // element only being present counts as true, whatever it contains.
                             bool privacy = (bwCall.redirections[i].party.privacy != null);
-                            party = new PartyInformationData(name, address, countryCode, userId1, privacy, PartyInformationData.GetCallType(bwCall.redirections[i].party.callTypeSpecified == true ? bwCall.redirections[i].party.callType.ToString() : null));
+                            party = new PartyInformationData(name, address, countryCode, partyUserId, privacy, PartyInformationData.GetCallType(bwCall.redirections[i].party.callTypeSpecified == true ? bwCall.redirections[i].party.callType.ToString() : null));
                         }
                         // A redirection with no counter counts as 1. A redirection with no party
                         // still gets an entry, with party set to null, so the array stays the same
@@ -168,10 +168,10 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.HTTP
                     string name = bwCall.remoteParty.name;
                     string address = (bwCall.remoteParty.address != null) ? bwCall.remoteParty.address.Value : null;
                     int countryCode = (bwCall.remoteParty.address != null) ? ((bwCall.remoteParty.address.countryCodeSpecified == true) ? bwCall.remoteParty.address.countryCode : 0) : 0;
-                    string userId1 = (bwCall.remoteParty.userId);
+                    string partyUserId = (bwCall.remoteParty.userId);
                     bool privacy = (bwCall.remoteParty.privacy != null);
 
-                    remoteParty = new PartyInformationData(name, address, countryCode, userId1, privacy, PartyInformationData.GetCallType(bwCall.remoteParty.callTypeSpecified == true ? bwCall.remoteParty.callType.ToString() : null));
+                    remoteParty = new PartyInformationData(name, address, countryCode, partyUserId, privacy, PartyInformationData.GetCallType(bwCall.remoteParty.callTypeSpecified == true ? bwCall.remoteParty.callType.ToString() : null));
                 }
 
                 RedirectData redirect = null;
@@ -187,9 +187,6 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.HTTP
                 // A missing release cause is passed to GetReleaseCause as null, not as a default
                 // enum name.
                 ReleaseCause releaseCause = CallEntry.GetReleaseCause(bwCall.releaseCause != null ? bwCall.releaseCause.internalReleaseCause.ToString() : null);
-                PartyInformationData remoteParty1 = remoteParty;
-                RedirectionData[] redirections1 = redirections;
-                RedirectData redirect1 = redirect;
                 bool allowAnswer = (bwCall.allowAnswer != null);
                 bool diversionInhibited = (bwCall.diversionInhibited != null);
                 RecallType recallType = CallEntry.GetRecallType(bwCall.recallTypeSpecified == true ? bwCall.recallType.ToString() : null);
@@ -197,7 +194,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.HTTP
                 DateTime? answerTime = bwCall.answerTime;
                 DateTime? releaseTime = bwCall.releaseTime;
                 DateTime? detachedTime = bwCall.detachedTime;
-                callEntry = new CallEntry(callid, personality, callstate, releaseCause, remoteParty1, redirections1, redirect1, allowAnswer, diversionInhibited, recallType, startTime, answerTime, releaseTime, detachedTime);
+                callEntry = new CallEntry(callid, personality, callstate, releaseCause, remoteParty, redirections, redirect, allowAnswer, diversionInhibited, recallType, startTime, answerTime, releaseTime, detachedTime);
 			}
             return callEntry;
         }
