@@ -232,31 +232,31 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.HTTP
                 int lastSLashIndex = vmInfo.messageId.LastIndexOf("/");
                 string id = vmInfo.messageId.Substring(lastSLashIndex > -1 ? lastSLashIndex + 1 : 0);
 
-                VoicemailMessageInfo vmInfo2 = new VoicemailMessageInfo();
+                VoicemailMessageInfo voicemailInfo = new VoicemailMessageInfo();
                 // These markers are empty elements in the schema, so their presence alone means
                 // true.
-                vmInfo2.IsConfidential = vmInfo.confidential != null;
+                voicemailInfo.IsConfidential = vmInfo.confidential != null;
                 // -1 marks a duration or page count the server did not send, so callers must not
                 // treat it as a real length.
-                vmInfo2.Duration = vmInfo.durationSpecified ? vmInfo.duration : (int?)-1;
-                vmInfo2.IsFax = vmInfo.fax != null;
-                vmInfo2.FaxPageCount = vmInfo.faxPageCountSpecified ? vmInfo.faxPageCount : (int?)-1;
-                vmInfo2.MessageId = id;
-                vmInfo2.IsRead= vmInfo.read != null;
-                vmInfo2.Time = BwDate.GetDateFromBwTime(vmInfo.time);
-                vmInfo2.IsUrgent = vmInfo.urgent != null;
-                vmInfo2.IsVideo = vmInfo.video != null;
+                voicemailInfo.Duration = vmInfo.durationSpecified ? vmInfo.duration : (int?)-1;
+                voicemailInfo.IsFax = vmInfo.fax != null;
+                voicemailInfo.FaxPageCount = vmInfo.faxPageCountSpecified ? vmInfo.faxPageCount : (int?)-1;
+                voicemailInfo.MessageId = id;
+                voicemailInfo.IsRead= vmInfo.read != null;
+                voicemailInfo.Time = BwDate.GetDateFromBwTime(vmInfo.time);
+                voicemailInfo.IsUrgent = vmInfo.urgent != null;
+                voicemailInfo.IsVideo = vmInfo.video != null;
                 // CallingPartyInfo stays null when the server sent no calling-party element.
                 if (vmInfo.callingPartyInfo != null)
                 {
-                    vmInfo2.CallingPartyInfo = new VoicemailMessageInfo.VoiceMailPartyInformation();
-                    vmInfo2.CallingPartyInfo.Address = vmInfo.callingPartyInfo.address != null ? vmInfo.callingPartyInfo.address.Value : null;
-                    vmInfo2.CallingPartyInfo.Name = vmInfo.callingPartyInfo.name;
-                    vmInfo2.CallingPartyInfo.Privacy = vmInfo.callingPartyInfo.privacy != null;
-                    vmInfo2.CallingPartyInfo.UserId = vmInfo.callingPartyInfo.userId;
+                    voicemailInfo.CallingPartyInfo = new VoicemailMessageInfo.VoiceMailPartyInformation();
+                    voicemailInfo.CallingPartyInfo.Address = vmInfo.callingPartyInfo.address != null ? vmInfo.callingPartyInfo.address.Value : null;
+                    voicemailInfo.CallingPartyInfo.Name = vmInfo.callingPartyInfo.name;
+                    voicemailInfo.CallingPartyInfo.Privacy = vmInfo.callingPartyInfo.privacy != null;
+                    voicemailInfo.CallingPartyInfo.UserId = vmInfo.callingPartyInfo.userId;
                 }
 
-                retVal.Add(vmInfo2);
+                retVal.Add(voicemailInfo);
             }
 
             return retVal;
