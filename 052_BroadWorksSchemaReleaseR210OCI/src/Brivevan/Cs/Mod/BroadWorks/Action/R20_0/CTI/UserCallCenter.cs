@@ -80,7 +80,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.CTI
 			ManualResetEvent finished = new ManualResetEvent(false);
 			bool result = false;
 			_requestManager.ProcessCtiRequest(req,
-			                          delegate(Response resp, Request req2)
+			                          delegate(Response resp, Request sentRequest)
 			                          	{
 			                          		// The callback writes result through an out parameter
 			                          		// captured by the anonymous method, so the caller sees
@@ -135,7 +135,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.R20_0.CTI
 
 			ManualResetEvent finished = new ManualResetEvent(false);
 			bool result = false;
-			_requestManager.ProcessCtiRequest(req, delegate(Response resp, Request req2) { SetAgentStateResponseHandler(resp, userId, cc, finished, out result); });
+			_requestManager.ProcessCtiRequest(req, delegate(Response resp, Request sentRequest) { SetAgentStateResponseHandler(resp, userId, cc, finished, out result); });
 
 			if (!finished.WaitOne(30 * 1000))
 			{
