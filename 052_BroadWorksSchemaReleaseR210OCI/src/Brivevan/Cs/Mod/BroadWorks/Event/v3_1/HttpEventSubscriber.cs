@@ -124,7 +124,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.v3_1
             // SendReceive are not caught here and propagate to the caller.
             var resp = (Subscription)new BroadWorksWebRequestR17Sp4(url, ConnectConfig.HttpConnectConfig.User, ConnectConfig.HttpConnectConfig.Password, ZyWebRequest.HttpMethod.POST)
             {
-                Body = (string)SerializeManager.SerializeObject(s, typeof(Subscription), new UTF8Encoding(false))
+                Body = SerializeManager.SerializeObject(s, typeof(Subscription), new UTF8Encoding(false))
             }
             .SendReceive(typeof(Subscription));
 
@@ -175,7 +175,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.v3_1
             var resp = (Subscription) new BroadWorksWebRequestR17Sp4(url, ConnectConfig.HttpConnectConfig.User, ConnectConfig.HttpConnectConfig.Password, ZyWebRequest.HttpMethod.POST)
             {
                 Body =
-                    (string) SerializeManager.SerializeObject(s, typeof(Subscription), new UTF8Encoding(false))
+                    SerializeManager.SerializeObject(s, typeof(Subscription), new UTF8Encoding(false))
             }
             .SendReceive(typeof(Subscription));
 
@@ -218,7 +218,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.v3_1
 
             var resp = (Subscription)new BroadWorksWebRequestR17Sp4(url, ConnectConfig.HttpConnectConfig.User, ConnectConfig.HttpConnectConfig.Password, ZyWebRequest.HttpMethod.POST)
             {
-                Body = (string)SerializeManager.SerializeObject(s, typeof(Subscription), new UTF8Encoding(false))
+                Body = SerializeManager.SerializeObject(s, typeof(Subscription), new UTF8Encoding(false))
             }
             .SendReceive(typeof(Subscription));
 
@@ -251,7 +251,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.v3_1
                 expires = SubscriptionTimeInSeconds,
                 expiresSpecified = true
             };
-            br.Body = (string) SerializeManager.SerializeObject(s, typeof(Subscription), new UTF8Encoding(false));
+            br.Body = SerializeManager.SerializeObject(s, typeof(Subscription), new UTF8Encoding(false));
             var resp = (Subscription)br.SendReceive(typeof(Subscription));
 
             // The subscription id is taken from the reply. The level, target, event package and
