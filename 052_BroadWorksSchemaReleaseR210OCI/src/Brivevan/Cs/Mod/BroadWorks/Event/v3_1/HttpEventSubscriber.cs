@@ -72,20 +72,20 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.v3_1
             {
                 // Placeholder target used only by the warm-up; the result is discarded and never
                 // sent.
-                string targettmp = "grpid";
-                var cUrltmp = new ContactURL {uri = "http://" + _contactUrl};
+                string groupId = "grpid";
+                var contactUrl = new ContactURL {uri = "http://" + _contactUrl};
                 SerializeManager.SerializeObject(
                     new Subscription()
                     {
                         targetIdType = EntityType.Group,
-                        targetId = targettmp,
+                        targetId = groupId,
                         targetIdTypeSpecified = true,
                         applicationId = ApplicationId,
                         @event = EventPackage.AdvancedCall,
                         eventSpecified = true,
                         expires = SubscriptionTimeInSeconds,
                         expiresSpecified = true,
-                        Item = cUrltmp
+                        Item = contactUrl
                     }, typeof (Subscription), new UTF8Encoding(false));
             }
             catch (Exception ex)
