@@ -63,7 +63,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.v3_1
 
                 // Two-stage decode: first the outer event envelope, then its payload as the base
                 // event type.
-                var evnttmp =
+                var sampleEvent =
                     (BaseEvent)
                     SerializeManager.DeserializeObject(
                         ((BroadWorksSchema.Release.R17_sp4.Event)
@@ -75,7 +75,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.v3_1
 
                 // The success and failure responses are built only to exercise the code; the
                 // results are discarded.
-                ChannelRequestManager.EventResponseSuccess("reqid", evnttmp);
+                ChannelRequestManager.EventResponseSuccess("reqid", sampleEvent);
                 ChannelRequestManager.EventResponseFailure("reqid");
                 
             }
