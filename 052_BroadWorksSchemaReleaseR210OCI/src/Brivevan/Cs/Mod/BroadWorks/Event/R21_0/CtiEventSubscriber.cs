@@ -205,7 +205,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
                 // Serializes a Response with a Subscription payload, reads it back as a Response,
                 // then reads its payload as a Subscription. This follows the same path
                 // ProcessSubscribeResponse takes on a real reply.
-                var respDummy = Brivevan.Cs.Lib.Xml.SerializeManager.DeserializeObject(((BroadWorksSchema.Release.R21_0.Response)Brivevan.Cs.Lib.Xml.SerializeManager.DeserializeObject(Brivevan.Cs.Lib.Xml.SerializeManager.SerializeObject(new BroadWorksSchema.Release.R21_0.Response
+                Brivevan.Cs.Lib.Xml.SerializeManager.DeserializeObject(((BroadWorksSchema.Release.R21_0.Response)Brivevan.Cs.Lib.Xml.SerializeManager.DeserializeObject(Brivevan.Cs.Lib.Xml.SerializeManager.SerializeObject(new BroadWorksSchema.Release.R21_0.Response
                 {
                     payload = xmlDocument.DocumentElement,
                     reason = "OK",
