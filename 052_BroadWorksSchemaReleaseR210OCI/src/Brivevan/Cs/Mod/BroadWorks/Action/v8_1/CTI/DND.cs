@@ -37,9 +37,9 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.CTI
             // The serialized empty payload is built once and the same XmlElement is attached to
             // every GET request.
             EmptyPayload emptyPayLoad = new EmptyPayload();
-            XmlDocument tmp_XmlDoc = new XmlDocument();
-            tmp_XmlDoc.LoadXml(Lib.Xml.SerializeManager.SerializeObject(emptyPayLoad, typeof(EmptyPayload), _encoding, true, true, null));
-            _emptyElement = tmp_XmlDoc.DocumentElement;
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(Lib.Xml.SerializeManager.SerializeObject(emptyPayLoad, typeof(EmptyPayload), _encoding, true, true, null));
+            _emptyElement = doc.DocumentElement;
         }
 
         public Presence.BroadWorksPresence.DoNotDisturb GetDoNotDisturb(string userId)
@@ -50,13 +50,13 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.CTI
             request.uri = string.Format(doNotDisturbUri, _actionUrl);
             request.version = "17.sp4";
             request.payload = _emptyElement;
-            XmlDocument tmp_XmlDoc = new XmlDocument();
+            XmlDocument doc = new XmlDocument();
             Request ctiRequest = new Request();
             System.Xml.Serialization.XmlSerializerNamespaces ns = new System.Xml.Serialization.XmlSerializerNamespaces();
             ns.Add("xsi", "http://schema.broadsoft.com/xsi");
             ns.Add("cti", "http://schema.broadsoft.com/Cti");
-            tmp_XmlDoc.LoadXml(Lib.Xml.SerializeManager.SerializeObject(request, typeof(GetDoNotDisturbRequest), _encoding, true, ns, typeof(Parameters.SubscriberIDParams)));
-            ctiRequest.payload = tmp_XmlDoc.DocumentElement;
+            doc.LoadXml(Lib.Xml.SerializeManager.SerializeObject(request, typeof(GetDoNotDisturbRequest), _encoding, true, ns, typeof(Parameters.SubscriberIDParams)));
+            ctiRequest.payload = doc.DocumentElement;
 
             ManualResetEvent finished = new ManualResetEvent(false);
 
@@ -139,21 +139,21 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.CTI
                 ringSplashSpecified = true,
             };
 
-            XmlDocument tmp_XmlDoc = new XmlDocument();
+            XmlDocument doc = new XmlDocument();
             System.Xml.Serialization.XmlSerializerNamespaces ns = new System.Xml.Serialization.XmlSerializerNamespaces();
             ns.Add("xsi", "http://schema.broadsoft.com/xsi");
             // The inner payload carries only the xsi namespace; cti is added afterwards for the
             // outer request. Reordering these calls would also put the cti prefix on the inner
             // payload.
-            tmp_XmlDoc.LoadXml(Lib.Xml.SerializeManager.SerializeObject(dnd, typeof(BroadWorksSchema.Release.R17_sp4.DoNotDisturb), _encoding, true, ns, null));
+            doc.LoadXml(Lib.Xml.SerializeManager.SerializeObject(dnd, typeof(BroadWorksSchema.Release.R17_sp4.DoNotDisturb), _encoding, true, ns, null));
             // The element is taken from the document before the next LoadXml replaces that
             // document's content.
-            modifyDndRequest.payload = tmp_XmlDoc.DocumentElement;
+            modifyDndRequest.payload = doc.DocumentElement;
 
             Request ctiRequest = new Request();
             ns.Add("cti", "http://schema.broadsoft.com/Cti");
-            tmp_XmlDoc.LoadXml(Lib.Xml.SerializeManager.SerializeObject(modifyDndRequest, typeof(ModifyDoNotDisturbRequest), _encoding, true, ns, typeof(Parameters.SubscriberIDParams)));
-            ctiRequest.payload = tmp_XmlDoc.DocumentElement;
+            doc.LoadXml(Lib.Xml.SerializeManager.SerializeObject(modifyDndRequest, typeof(ModifyDoNotDisturbRequest), _encoding, true, ns, typeof(Parameters.SubscriberIDParams)));
+            ctiRequest.payload = doc.DocumentElement;
 
             ManualResetEvent finished = new ManualResetEvent(false);
 
@@ -244,16 +244,16 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.CTI
                 activeSpecified = true,
             };
 
-            XmlDocument tmp_XmlDoc = new XmlDocument();
+            XmlDocument doc = new XmlDocument();
             System.Xml.Serialization.XmlSerializerNamespaces ns = new System.Xml.Serialization.XmlSerializerNamespaces();
             ns.Add("xsi", "http://schema.broadsoft.com/xsi");
-            tmp_XmlDoc.LoadXml(Lib.Xml.SerializeManager.SerializeObject(dnd, typeof(BroadWorksSchema.Release.R17_sp4.DoNotDisturb), _encoding, true, ns, null));
-            modifyDndRequest.payload = tmp_XmlDoc.DocumentElement;
+            doc.LoadXml(Lib.Xml.SerializeManager.SerializeObject(dnd, typeof(BroadWorksSchema.Release.R17_sp4.DoNotDisturb), _encoding, true, ns, null));
+            modifyDndRequest.payload = doc.DocumentElement;
 
             Request ctiRequest = new Request();
             ns.Add("cti", "http://schema.broadsoft.com/Cti");
-            tmp_XmlDoc.LoadXml(Lib.Xml.SerializeManager.SerializeObject(modifyDndRequest, typeof(ModifyDoNotDisturbRequest), _encoding, true, ns, typeof(Parameters.SubscriberIDParams)));
-            ctiRequest.payload = tmp_XmlDoc.DocumentElement;
+            doc.LoadXml(Lib.Xml.SerializeManager.SerializeObject(modifyDndRequest, typeof(ModifyDoNotDisturbRequest), _encoding, true, ns, typeof(Parameters.SubscriberIDParams)));
+            ctiRequest.payload = doc.DocumentElement;
 
             ManualResetEvent finished = new ManualResetEvent(false);
 
