@@ -249,10 +249,10 @@ namespace Brivevan.Cs.Mod.Presence.MobilePresence
                     switch (xmlReader.Name)
                     {
                         case "state":
-                            string fromString = xmlReader.ReadString();
+                            string stateString = xmlReader.ReadString();
                             // Enum.IsDefined takes only exact names, so a numeric value or a name
                             // in another case becomes Disabled rather than throwing in Enum.Parse.
-                            state = Enum.IsDefined(typeof(MobileForwardState), fromString) ? (MobileForwardState)Enum.Parse(typeof(MobileForwardState), fromString) : MobileForwardState.Disabled;
+                            state = Enum.IsDefined(typeof(MobileForwardState), stateString) ? (MobileForwardState)Enum.Parse(typeof(MobileForwardState), stateString) : MobileForwardState.Disabled;
                             break;
                         case "redirectNumber":
                             redirectNumber = xmlReader.ReadString();
