@@ -86,18 +86,18 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
                     Item = RequestManager.ChannelSetId,
                 };
                 var xmlDocument = new XmlDocument();
-                var ns1 = new XmlSerializerNamespaces();
-                ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
+                var ns = new XmlSerializerNamespaces();
+                ns.Add("xsi", "http://schema.broadsoft.com/xsi");
                 xmlDocument.LoadXml(SerializeManager
-                    .SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), base.Encoding, true, ns1));
+                    .SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), base.Encoding, true, ns));
                 addUserSubscriptionRequest.payload = xmlDocument.DocumentElement;
 
                 var addUserSubscriptionReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
                 // The order matters here. The inner payload has already been serialized with only
                 // the xsi prefix, and the cti prefix is added only for the outer request document.
-                ns1.Add("cti", "http://schema.broadsoft.com/Cti");
+                ns.Add("cti", "http://schema.broadsoft.com/Cti");
                 xmlDocument.LoadXml(SerializeManager.SerializeObject(addUserSubscriptionRequest,
-                    typeof(BroadWorksSchema.Release.R21_0.AddUserSubscriptionRequest), base.Encoding, true, ns1,
+                    typeof(BroadWorksSchema.Release.R21_0.AddUserSubscriptionRequest), base.Encoding, true, ns,
                     new Type[] { typeof(UserParams) }));
                 addUserSubscriptionReq.payload = xmlDocument.DocumentElement;
 
@@ -117,15 +117,15 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
                 // A fresh document and namespace set for each request, so the cti prefix added for
                 // the previous request does not leak into the next inner payload.
                 xmlDocument = new XmlDocument();
-                ns1 = new XmlSerializerNamespaces();
-                ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-                xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), base.Encoding, true, ns1));
+                ns = new XmlSerializerNamespaces();
+                ns.Add("xsi", "http://schema.broadsoft.com/xsi");
+                xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), base.Encoding, true, ns));
                 updateSubscriptionRequest.payload = xmlDocument.DocumentElement;
 
                 var updateSubscriptionReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
-                ns1.Add("cti", "http://schema.broadsoft.com/Cti");
+                ns.Add("cti", "http://schema.broadsoft.com/Cti");
                 xmlDocument.LoadXml(SerializeManager.SerializeObject(updateSubscriptionRequest,
-                    typeof(BroadWorksSchema.Release.R21_0.UpdateSubscriptionRequest), base.Encoding, true, ns1,
+                    typeof(BroadWorksSchema.Release.R21_0.UpdateSubscriptionRequest), base.Encoding, true, ns,
                     new Type[] { typeof(SubscriptionIdParams) }));
                 updateSubscriptionReq.payload = xmlDocument.DocumentElement;
 
@@ -140,15 +140,15 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
                 var emptyPayload = new BroadWorksSchema.Release.R21_0.EmptyPayload();
 
                 xmlDocument = new XmlDocument();
-                ns1 = new XmlSerializerNamespaces();
-                ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-                xmlDocument.LoadXml(SerializeManager.SerializeObject(emptyPayload, typeof(BroadWorksSchema.Release.R21_0.EmptyPayload), base.Encoding, true, ns1));
+                ns = new XmlSerializerNamespaces();
+                ns.Add("xsi", "http://schema.broadsoft.com/xsi");
+                xmlDocument.LoadXml(SerializeManager.SerializeObject(emptyPayload, typeof(BroadWorksSchema.Release.R21_0.EmptyPayload), base.Encoding, true, ns));
                 deleteSubscriptionRequest.payload = xmlDocument.DocumentElement;
 
                 var deleteSubscriptionReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
-                ns1.Add("cti", "http://schema.broadsoft.com/Cti");
+                ns.Add("cti", "http://schema.broadsoft.com/Cti");
                 xmlDocument.LoadXml(SerializeManager.SerializeObject(deleteSubscriptionRequest,
-                    typeof(BroadWorksSchema.Release.R21_0.DeleteSubscriptionRequest), base.Encoding, true, ns1,
+                    typeof(BroadWorksSchema.Release.R21_0.DeleteSubscriptionRequest), base.Encoding, true, ns,
                     new Type[] { typeof(SubscriptionIdParams) }));
                 deleteSubscriptionReq.payload = xmlDocument.DocumentElement;
 
@@ -164,15 +164,15 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
                 };
 
                 xmlDocument = new XmlDocument();
-                ns1 = new XmlSerializerNamespaces();
-                ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-                xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), base.Encoding, true, ns1));
+                ns = new XmlSerializerNamespaces();
+                ns.Add("xsi", "http://schema.broadsoft.com/xsi");
+                xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), base.Encoding, true, ns));
                 addGroupSubscriptionRequest.payload = xmlDocument.DocumentElement;
 
                 var addGroupSubscriptionReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
-                ns1.Add("cti", "http://schema.broadsoft.com/Cti");
+                ns.Add("cti", "http://schema.broadsoft.com/Cti");
                 xmlDocument.LoadXml(SerializeManager.SerializeObject(addGroupSubscriptionRequest,
-                    typeof(BroadWorksSchema.Release.R21_0.AddGroupSubscriptionRequest), base.Encoding, true, ns1,
+                    typeof(BroadWorksSchema.Release.R21_0.AddGroupSubscriptionRequest), base.Encoding, true, ns,
                     new Type[] { typeof(GroupParams) }));
                 addGroupSubscriptionReq.payload = xmlDocument.DocumentElement;
 
@@ -185,22 +185,22 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
                 };
 
                 xmlDocument = new XmlDocument();
-                ns1 = new XmlSerializerNamespaces();
-                ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-                xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), base.Encoding, true, ns1));
+                ns = new XmlSerializerNamespaces();
+                ns.Add("xsi", "http://schema.broadsoft.com/xsi");
+                xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), base.Encoding, true, ns));
                 addGroupSubscriptionRequest.payload = xmlDocument.DocumentElement;
 
                 var addEnterpriseSubscriptionReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
-                ns1.Add("cti", "http://schema.broadsoft.com/Cti");
+                ns.Add("cti", "http://schema.broadsoft.com/Cti");
                 xmlDocument.LoadXml(SerializeManager.SerializeObject(addEnterpriseSubscriptionRequest,
-                    typeof(BroadWorksSchema.Release.R21_0.AddEnterpriseSubscriptionRequest), base.Encoding, true, ns1,
+                    typeof(BroadWorksSchema.Release.R21_0.AddEnterpriseSubscriptionRequest), base.Encoding, true, ns,
                     new Type[] { typeof(EnterpriseParams) }));
                 addEnterpriseSubscriptionReq.payload = xmlDocument.DocumentElement;
 
                 xmlDocument = new XmlDocument();
-                ns1 = new XmlSerializerNamespaces();
-                ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-                xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), base.Encoding, true, ns1));
+                ns = new XmlSerializerNamespaces();
+                ns.Add("xsi", "http://schema.broadsoft.com/xsi");
+                xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), base.Encoding, true, ns));
 
                 // Serializes a Response with a Subscription payload, reads it back as a Response,
                 // then reads its payload as a Subscription. This follows the same path
@@ -253,16 +253,16 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
             };
 
             var xmlDocument = new XmlDocument();
-            var ns1 = new XmlSerializerNamespaces();
-            ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-            xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), this.Encoding, true, ns1));
+            var ns = new XmlSerializerNamespaces();
+            ns.Add("xsi", "http://schema.broadsoft.com/xsi");
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), this.Encoding, true, ns));
             addUserSubscriptionRequest.payload = xmlDocument.DocumentElement;
 
             var addUserSubscriptionReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
             // The cti prefix is added only after the inner Subscription has been serialized, so it
             // appears only on the outer request.
-            ns1.Add("cti", "http://schema.broadsoft.com/Cti");
-            xmlDocument.LoadXml(SerializeManager.SerializeObject(addUserSubscriptionRequest, typeof(BroadWorksSchema.Release.R21_0.AddUserSubscriptionRequest), base.Encoding, true, ns1, new[] { typeof(UserParams) }));
+            ns.Add("cti", "http://schema.broadsoft.com/Cti");
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(addUserSubscriptionRequest, typeof(BroadWorksSchema.Release.R21_0.AddUserSubscriptionRequest), base.Encoding, true, ns, new[] { typeof(UserParams) }));
             addUserSubscriptionReq.payload = xmlDocument.DocumentElement;
 
             // The expiry is taken from SubscriptionTimeInSeconds as it is now. If a later reply
@@ -306,14 +306,14 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
             };
 
             var xmlDocument = new XmlDocument();
-            var ns1 = new XmlSerializerNamespaces();
-            ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-            xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), this.Encoding, true, ns1));
+            var ns = new XmlSerializerNamespaces();
+            ns.Add("xsi", "http://schema.broadsoft.com/xsi");
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), this.Encoding, true, ns));
             updateSubscriptionRequest.payload = xmlDocument.DocumentElement;
 
             var updateSubscriptionReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
-            ns1.Add("cti", "http://schema.broadsoft.com/Cti");
-            xmlDocument.LoadXml(SerializeManager.SerializeObject(updateSubscriptionRequest, typeof(BroadWorksSchema.Release.R21_0.UpdateSubscriptionRequest), base.Encoding, true, ns1, new[] { typeof(SubscriptionIdParams) }));
+            ns.Add("cti", "http://schema.broadsoft.com/Cti");
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(updateSubscriptionRequest, typeof(BroadWorksSchema.Release.R21_0.UpdateSubscriptionRequest), base.Encoding, true, ns, new[] { typeof(SubscriptionIdParams) }));
             updateSubscriptionReq.payload = xmlDocument.DocumentElement;
 
             this.RequestManager.ProcessCtiRequest(updateSubscriptionReq, (resp, req) => { this.SubscribeResponseHandler(resp, req, subscriptionData, Operation.Update); });
@@ -338,14 +338,14 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
             var emptyPayload = new BroadWorksSchema.Release.R21_0.EmptyPayload();
 
             var xmlDocument = new XmlDocument();
-            var ns1 = new XmlSerializerNamespaces();
-            ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-            xmlDocument.LoadXml(SerializeManager.SerializeObject(emptyPayload, typeof(BroadWorksSchema.Release.R21_0.EmptyPayload), base.Encoding, true, ns1));
+            var ns = new XmlSerializerNamespaces();
+            ns.Add("xsi", "http://schema.broadsoft.com/xsi");
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(emptyPayload, typeof(BroadWorksSchema.Release.R21_0.EmptyPayload), base.Encoding, true, ns));
             deleteSubscriptionRequest.payload = xmlDocument.DocumentElement;
 
             var deleteSubscriptionReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
-            ns1.Add("cti", "http://schema.broadsoft.com/Cti");
-            xmlDocument.LoadXml(SerializeManager.SerializeObject(deleteSubscriptionRequest, typeof(BroadWorksSchema.Release.R21_0.DeleteSubscriptionRequest), base.Encoding, true, ns1, new[] { typeof(SubscriptionIdParams) }));
+            ns.Add("cti", "http://schema.broadsoft.com/Cti");
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(deleteSubscriptionRequest, typeof(BroadWorksSchema.Release.R21_0.DeleteSubscriptionRequest), base.Encoding, true, ns, new[] { typeof(SubscriptionIdParams) }));
             deleteSubscriptionReq.payload = xmlDocument.DocumentElement;
 
             this.RequestManager.ProcessCtiRequest(deleteSubscriptionReq, (resp, req) => { this.DeleteSubscribeResponseHandler(resp, req, data); });
@@ -378,14 +378,14 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
             };
 
             var xmlDocument = new XmlDocument();
-            var ns1 = new XmlSerializerNamespaces();
-            ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-            xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), this.Encoding, true, ns1));
+            var ns = new XmlSerializerNamespaces();
+            ns.Add("xsi", "http://schema.broadsoft.com/xsi");
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), this.Encoding, true, ns));
             addGroupSubscriptionRequest.payload = xmlDocument.DocumentElement;
 
             var addGroupSubscriptionReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
-            ns1.Add("cti", "http://schema.broadsoft.com/Cti");
-            xmlDocument.LoadXml(SerializeManager.SerializeObject(addGroupSubscriptionRequest, typeof(BroadWorksSchema.Release.R21_0.AddGroupSubscriptionRequest), base.Encoding, true, ns1, new[] { typeof(EnterpriseServiceProviderGroupParams) }));
+            ns.Add("cti", "http://schema.broadsoft.com/Cti");
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(addGroupSubscriptionRequest, typeof(BroadWorksSchema.Release.R21_0.AddGroupSubscriptionRequest), base.Encoding, true, ns, new[] { typeof(EnterpriseServiceProviderGroupParams) }));
             addGroupSubscriptionReq.payload = xmlDocument.DocumentElement;
 
             var subscriptionData = new SubscriptionData(this.ConnectConfig.CtiConnectConfig.User, SubscriptionLevel.Group, null, groupId, SubscriptionTimeInSeconds, eventPackage, serviceproviderId)
@@ -423,14 +423,14 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
             };
 
             var xmlDocument = new XmlDocument();
-            var ns1 = new XmlSerializerNamespaces();
-            ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-            xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), this.Encoding, true, ns1));
+            var ns = new XmlSerializerNamespaces();
+            ns.Add("xsi", "http://schema.broadsoft.com/xsi");
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(subscription, typeof(BroadWorksSchema.Release.R21_0.Subscription), this.Encoding, true, ns));
             addEnterpriseSubscriptionRequest.payload = xmlDocument.DocumentElement;
 
             var addGroupSubscriptionReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
-            ns1.Add("cti", "http://schema.broadsoft.com/Cti");
-            xmlDocument.LoadXml(SerializeManager.SerializeObject(addEnterpriseSubscriptionRequest, typeof(BroadWorksSchema.Release.R21_0.AddEnterpriseSubscriptionRequest), base.Encoding, true, ns1, new[] { typeof(EnterpriseParams) }));
+            ns.Add("cti", "http://schema.broadsoft.com/Cti");
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(addEnterpriseSubscriptionRequest, typeof(BroadWorksSchema.Release.R21_0.AddEnterpriseSubscriptionRequest), base.Encoding, true, ns, new[] { typeof(EnterpriseParams) }));
             addGroupSubscriptionReq.payload = xmlDocument.DocumentElement;
 
             var subscriptionData = new SubscriptionData(this.ConnectConfig.CtiConnectConfig.User, SubscriptionLevel.Enterprise, null, enterpriseId, SubscriptionTimeInSeconds, eventPackage)
@@ -550,14 +550,14 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R21_0
             var emptyPayload = new BroadWorksSchema.Release.R21_0.EmptyPayload();
 
             var xmlDocument = new XmlDocument();
-            var ns1 = new XmlSerializerNamespaces();
-            ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-            xmlDocument.LoadXml(SerializeManager.SerializeObject(emptyPayload, typeof(BroadWorksSchema.Release.R21_0.EmptyPayload), base.Encoding, true, ns1));
+            var ns = new XmlSerializerNamespaces();
+            ns.Add("xsi", "http://schema.broadsoft.com/xsi");
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(emptyPayload, typeof(BroadWorksSchema.Release.R21_0.EmptyPayload), base.Encoding, true, ns));
             getSubscriptionsRequest.payload = xmlDocument.DocumentElement;
 
             var getSubscriptionsReq = new BroadWorksSchema.Release.R21_0.Request { version = Xsiversion };
-            ns1.Add("cti", "http://schema.broadsoft.com/Cti");
-            xmlDocument.LoadXml(SerializeManager.SerializeObject(getSubscriptionsRequest, typeof(BroadWorksSchema.Release.R21_0.GetSubscriptionsRequest), base.Encoding, true, ns1, new Type[] { typeof(SubscriberIdApplicationIdParams) }));
+            ns.Add("cti", "http://schema.broadsoft.com/Cti");
+            xmlDocument.LoadXml(SerializeManager.SerializeObject(getSubscriptionsRequest, typeof(BroadWorksSchema.Release.R21_0.GetSubscriptionsRequest), base.Encoding, true, ns, new Type[] { typeof(SubscriberIdApplicationIdParams) }));
             getSubscriptionsReq.payload = xmlDocument.DocumentElement;
 
             // Starts empty, so a timeout or a failed reply leaves the caller with an empty
