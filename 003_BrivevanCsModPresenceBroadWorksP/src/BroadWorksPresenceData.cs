@@ -354,13 +354,13 @@ namespace Brivevan.Cs.Mod.Presence.BroadWorksPresence
                 return false;
             }
 
-            var qceObj = obj as QueueCallData;
+            var other = obj as QueueCallData;
             // The lengths must match. Without that check, [A] would equal [A, C], because only
             // this side's entries are looked up.
             if (queueCallEntries != null)
             {
-                if (qceObj.queueCallEntries == null || queueCallEntries.Length !=
-                    qceObj.queueCallEntries.Length)
+                if (other.queueCallEntries == null || queueCallEntries.Length !=
+                    other.queueCallEntries.Length)
                 {
                     return false;
                 }
@@ -369,15 +369,15 @@ namespace Brivevan.Cs.Mod.Presence.BroadWorksPresence
                     var isExisted = false;
                     // Every entry on the other side with the same CallId must equal this entry.
                     // One such entry that differs is enough to give false.
-                    for (var j = 0; j < qceObj.queueCallEntries.Length; j++)
+                    for (var j = 0; j < other.queueCallEntries.Length; j++)
                     {
                         // CallId is read from the other side's entries without a null check, so
                         // those entries and their CallIds must be non-null.
-                        if (qceObj.queueCallEntries[j].CallId.Equals(
+                        if (other.queueCallEntries[j].CallId.Equals(
                             queueCallEntries[i].CallId))
                         {
                             isExisted = true;
-                            if (!queueCallEntries[i].Equals(qceObj.queueCallEntries[j]))
+                            if (!queueCallEntries[i].Equals(other.queueCallEntries[j]))
                             {
                                 return false;
                             }
@@ -392,7 +392,7 @@ namespace Brivevan.Cs.Mod.Presence.BroadWorksPresence
                     }
                 }
             }
-            else if (queueCallEntries == null && qceObj.queueCallEntries != null)
+            else if (queueCallEntries == null && other.queueCallEntries != null)
             {
                 return false;
             }
