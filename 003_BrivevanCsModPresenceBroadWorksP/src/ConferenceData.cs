@@ -88,13 +88,13 @@ namespace Brivevan.Cs.Mod.Presence.BroadWorksPresence  {
             if (callIdList != null) {
                 if ((obj as ConferenceData).callIdList != null && callIdList.Length == (obj as ConferenceData).callIdList.Length) {
                     for (int i = 0; i < callIdList.Length; i++) {
-                        Boolean equa = false;
+                        Boolean found = false;
                         for (int j = 0; j < (obj as ConferenceData).callIdList.Length; j++) {
                             if ((obj as ConferenceData).callIdList[j].Equals(callIdList[i])) {
-                                equa = true;
+                                found = true;
                             }
                         }
-                        if (!equa) { return false; }
+                        if (!found) { return false; }
                     }
                 } else { return false; }
             } else if (callIdList == null && (obj as ConferenceData).callIdList != null) { return false; }
