@@ -113,13 +113,13 @@ namespace Brivevan.Cs.Mod.Presence.BroadWorksPresence {
             if (queueEntries != null) {
                 if ((obj as CallCenterQueueData).queueEntries != null && queueEntries.Length == (obj as CallCenterQueueData).queueEntries.Length) {
                     for (int i = 0; i < queueEntries.Length; i++) {
-                        Boolean equa = false;
+                        Boolean found = false;
                         for (int j = 0; j < (obj as CallCenterQueueData).queueEntries.Length; j++) {
                             if ((obj as CallCenterQueueData).queueEntries[j].Equals(queueEntries[i])) {
-                                equa = true;
+                                found = true;
                             }
                         }
-                        if (!equa) { return false; }
+                        if (!found) { return false; }
                     }
                 } else { return false; }
             } else if (queueEntries == null && (obj as CallCenterQueueData).queueEntries != null) { return false; }
