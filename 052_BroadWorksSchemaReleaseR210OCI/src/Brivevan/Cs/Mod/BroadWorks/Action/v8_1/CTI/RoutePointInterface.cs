@@ -296,17 +296,17 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.CTI
             playMOHReqInfo.playCollectId = string.IsNullOrEmpty(collectId) ? null : collectId;
 
             var payloadDoc = new XmlDocument();
-            var ns1 = new XmlSerializerNamespaces();
-            ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-            payloadDoc.LoadXml(SerializeManager.SerializeObject(playMOHReqInfo, typeof(RoutePointPlayMusicOnHold), _encoding, true, ns1, null));
+            var payloadNs = new XmlSerializerNamespaces();
+            payloadNs.Add("xsi", "http://schema.broadsoft.com/xsi");
+            payloadDoc.LoadXml(SerializeManager.SerializeObject(playMOHReqInfo, typeof(RoutePointPlayMusicOnHold), _encoding, true, payloadNs, null));
             request.payload = payloadDoc.DocumentElement;
 
             var requestDoc = new XmlDocument();
             var requestXml = new Request();
-            var ns2 = new XmlSerializerNamespaces();
-            ns2.Add("xsi", "http://schema.broadsoft.com/xsi");
-            ns2.Add("cti", "http://schema.broadsoft.com/Cti");
-            requestDoc.LoadXml(SerializeManager.SerializeObject(request, typeof(RoutePointPlayMOHRequest), _encoding, true, ns2, typeof(RoutepointCallParams)));
+            var requestNs = new XmlSerializerNamespaces();
+            requestNs.Add("xsi", "http://schema.broadsoft.com/xsi");
+            requestNs.Add("cti", "http://schema.broadsoft.com/Cti");
+            requestDoc.LoadXml(SerializeManager.SerializeObject(request, typeof(RoutePointPlayMOHRequest), _encoding, true, requestNs, typeof(RoutepointCallParams)));
             requestXml.payload = requestDoc.DocumentElement;
 
             var finished = new ManualResetEvent(false);
@@ -387,17 +387,17 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.CTI
             playRingbackReqInfo.playCollectId = string.IsNullOrEmpty(collectId) ? null : collectId;
 
             var payloadDoc = new XmlDocument();
-            var ns1 = new XmlSerializerNamespaces();
-            ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-            payloadDoc.LoadXml(SerializeManager.SerializeObject(playRingbackReqInfo, typeof(RoutePointPlayRingBack), _encoding, true, ns1, null));
+            var payloadNs = new XmlSerializerNamespaces();
+            payloadNs.Add("xsi", "http://schema.broadsoft.com/xsi");
+            payloadDoc.LoadXml(SerializeManager.SerializeObject(playRingbackReqInfo, typeof(RoutePointPlayRingBack), _encoding, true, payloadNs, null));
             request.payload = payloadDoc.DocumentElement;
 
             var requestDoc = new XmlDocument();
             var requestXml = new Request();
-            var ns2 = new XmlSerializerNamespaces();
-            ns2.Add("xsi", "http://schema.broadsoft.com/xsi");
-            ns2.Add("cti", "http://schema.broadsoft.com/Cti");
-            requestDoc.LoadXml(SerializeManager.SerializeObject(request, typeof(RoutePointPlayRingbackRequest), _encoding, true, ns2, typeof(RoutepointCallParams)));
+            var requestNs = new XmlSerializerNamespaces();
+            requestNs.Add("xsi", "http://schema.broadsoft.com/xsi");
+            requestNs.Add("cti", "http://schema.broadsoft.com/Cti");
+            requestDoc.LoadXml(SerializeManager.SerializeObject(request, typeof(RoutePointPlayRingbackRequest), _encoding, true, requestNs, typeof(RoutepointCallParams)));
             requestXml.payload = requestDoc.DocumentElement;
 
             var finished = new ManualResetEvent(false);
@@ -433,17 +433,17 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.CTI
 
 
             var payloadDoc = new XmlDocument();
-            var ns1 = new XmlSerializerNamespaces();
-            ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-            payloadDoc.LoadXml(SerializeManager.SerializeObject(playSilenceReqInfo, typeof(RoutePointPlaySilence), _encoding, true, ns1, null));
+            var payloadNs = new XmlSerializerNamespaces();
+            payloadNs.Add("xsi", "http://schema.broadsoft.com/xsi");
+            payloadDoc.LoadXml(SerializeManager.SerializeObject(playSilenceReqInfo, typeof(RoutePointPlaySilence), _encoding, true, payloadNs, null));
             request.payload = payloadDoc.DocumentElement;
 
             var requestDoc = new XmlDocument();
             var requestXml = new Request();
-            var ns2 = new XmlSerializerNamespaces();
-            ns2.Add("xsi", "http://schema.broadsoft.com/xsi");
-            ns2.Add("cti", "http://schema.broadsoft.com/Cti");
-            requestDoc.LoadXml(SerializeManager.SerializeObject(request, typeof(RoutePointPlaySilenceRequest), _encoding, true, ns2, typeof(RoutepointCallParams)));
+            var requestNs = new XmlSerializerNamespaces();
+            requestNs.Add("xsi", "http://schema.broadsoft.com/xsi");
+            requestNs.Add("cti", "http://schema.broadsoft.com/Cti");
+            requestDoc.LoadXml(SerializeManager.SerializeObject(request, typeof(RoutePointPlaySilenceRequest), _encoding, true, requestNs, typeof(RoutepointCallParams)));
             requestXml.payload = requestDoc.DocumentElement;
 
             var finished = new ManualResetEvent(false);
@@ -481,17 +481,17 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.CTI
             playBusyReqInfo.playCollectId = string.IsNullOrEmpty(collectId) ? null : collectId;
 
             var payloadDoc = new XmlDocument();
-            var ns1 = new XmlSerializerNamespaces();
-            ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-            payloadDoc.LoadXml(SerializeManager.SerializeObject(playBusyReqInfo, typeof(RoutePointPlayBusy), _encoding, true, ns1, null));
+            var payloadNs = new XmlSerializerNamespaces();
+            payloadNs.Add("xsi", "http://schema.broadsoft.com/xsi");
+            payloadDoc.LoadXml(SerializeManager.SerializeObject(playBusyReqInfo, typeof(RoutePointPlayBusy), _encoding, true, payloadNs, null));
             request.payload = payloadDoc.DocumentElement;
 
             var requestDoc = new XmlDocument();
             var requestXml = new Request();
-            var ns2 = new XmlSerializerNamespaces();
-            ns2.Add("xsi", "http://schema.broadsoft.com/xsi");
-            ns2.Add("cti", "http://schema.broadsoft.com/Cti");
-            requestDoc.LoadXml(SerializeManager.SerializeObject(request, typeof(RoutePointPlayBusyRequest), _encoding, true, ns2, typeof(RoutepointCallParams)));
+            var requestNs = new XmlSerializerNamespaces();
+            requestNs.Add("xsi", "http://schema.broadsoft.com/xsi");
+            requestNs.Add("cti", "http://schema.broadsoft.com/Cti");
+            requestDoc.LoadXml(SerializeManager.SerializeObject(request, typeof(RoutePointPlayBusyRequest), _encoding, true, requestNs, typeof(RoutepointCallParams)));
             requestXml.payload = requestDoc.DocumentElement;
 
             var finished = new ManualResetEvent(false);
@@ -528,17 +528,17 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.CTI
             playTreatmentReqInfo.audioUrlList = audioUrlList;
 
             var payloadDoc = new XmlDocument();
-            var ns1 = new XmlSerializerNamespaces();
-            ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-            payloadDoc.LoadXml(SerializeManager.SerializeObject(playTreatmentReqInfo, typeof(RoutePointPlayTreatment), _encoding, true, ns1, null));
+            var payloadNs = new XmlSerializerNamespaces();
+            payloadNs.Add("xsi", "http://schema.broadsoft.com/xsi");
+            payloadDoc.LoadXml(SerializeManager.SerializeObject(playTreatmentReqInfo, typeof(RoutePointPlayTreatment), _encoding, true, payloadNs, null));
             request.payload = payloadDoc.DocumentElement;
 
             var requestDoc = new XmlDocument();
             var requestXml = new Request();
-            var ns2 = new XmlSerializerNamespaces();
-            ns2.Add("xsi", "http://schema.broadsoft.com/xsi");
-            ns2.Add("cti", "http://schema.broadsoft.com/Cti");
-            requestDoc.LoadXml(SerializeManager.SerializeObject(request, typeof(RoutePointPlayTreatmentRequest), _encoding, true, ns2, typeof(RoutepointCallParams)));
+            var requestNs = new XmlSerializerNamespaces();
+            requestNs.Add("xsi", "http://schema.broadsoft.com/xsi");
+            requestNs.Add("cti", "http://schema.broadsoft.com/Cti");
+            requestDoc.LoadXml(SerializeManager.SerializeObject(request, typeof(RoutePointPlayTreatmentRequest), _encoding, true, requestNs, typeof(RoutepointCallParams)));
             requestXml.payload = requestDoc.DocumentElement;
 
             var finished = new ManualResetEvent(false);
@@ -580,17 +580,17 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.CTI
             outgoingDial.address.Value = callPhoneNumber;
 
             var payloadDoc = new XmlDocument();
-            var ns1 = new XmlSerializerNamespaces();
-            ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-            payloadDoc.LoadXml(SerializeManager.SerializeObject(outgoingDial, typeof(RoutePointOutgoingDial), _encoding, true, ns1, null));
+            var payloadNs = new XmlSerializerNamespaces();
+            payloadNs.Add("xsi", "http://schema.broadsoft.com/xsi");
+            payloadDoc.LoadXml(SerializeManager.SerializeObject(outgoingDial, typeof(RoutePointOutgoingDial), _encoding, true, payloadNs, null));
             request.payload = payloadDoc.DocumentElement;
 
             var requestDoc = new XmlDocument();
             var requestXml = new Request();
-            var ns2 = new XmlSerializerNamespaces();
-            ns2.Add("xsi", "http://schema.broadsoft.com/xsi");
-            ns2.Add("cti", "http://schema.broadsoft.com/Cti");
-            requestDoc.LoadXml(SerializeManager.SerializeObject(request, typeof(RoutePointOutgoingDialRequest), _encoding, true, ns2, typeof(RoutepointParams)));
+            var requestNs = new XmlSerializerNamespaces();
+            requestNs.Add("xsi", "http://schema.broadsoft.com/xsi");
+            requestNs.Add("cti", "http://schema.broadsoft.com/Cti");
+            requestDoc.LoadXml(SerializeManager.SerializeObject(request, typeof(RoutePointOutgoingDialRequest), _encoding, true, requestNs, typeof(RoutepointParams)));
             requestXml.payload = requestDoc.DocumentElement;
 
             var finished = new ManualResetEvent(false);
@@ -828,19 +828,19 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.CTI
             // inactive.
             var doNotDisturb = (rpState == RpState.Normal) ? RoutePointState.active : RoutePointState.inactive;
             var payloadDoc = new XmlDocument();
-            var ns1 = new XmlSerializerNamespaces();
-            ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
+            var payloadNs = new XmlSerializerNamespaces();
+            payloadNs.Add("xsi", "http://schema.broadsoft.com/xsi");
             // The bare enum value is serialized as the payload root, with no wrapper object around
             // it.
-            payloadDoc.LoadXml(SerializeManager.SerializeObject(doNotDisturb, typeof(RoutePointState), _encoding, true, ns1, null));
+            payloadDoc.LoadXml(SerializeManager.SerializeObject(doNotDisturb, typeof(RoutePointState), _encoding, true, payloadNs, null));
             request.payload = payloadDoc.DocumentElement;
 
             var requestDoc = new XmlDocument();
             var requestXml = new Request();
-            var ns2 = new XmlSerializerNamespaces();
-            ns2.Add("xsi", "http://schema.broadsoft.com/xsi");
-            ns2.Add("cti", "http://schema.broadsoft.com/Cti");
-            requestDoc.LoadXml(SerializeManager.SerializeObject(request, typeof(ModifyRoutePointStateRequest), _encoding, true, ns2, typeof(RoutepointParams)));
+            var requestNs = new XmlSerializerNamespaces();
+            requestNs.Add("xsi", "http://schema.broadsoft.com/xsi");
+            requestNs.Add("cti", "http://schema.broadsoft.com/Cti");
+            requestDoc.LoadXml(SerializeManager.SerializeObject(request, typeof(ModifyRoutePointStateRequest), _encoding, true, requestNs, typeof(RoutepointParams)));
             requestXml.payload = requestDoc.DocumentElement;
 
             var finished = new ManualResetEvent(false);
@@ -967,17 +967,17 @@ namespace Brivevan.Cs.Mod.BroadWorks.Action.v8_1.CTI
             distribute.agentId = agentId;
 
             var payloadDoc = new XmlDocument();
-            var ns1 = new XmlSerializerNamespaces();
-            ns1.Add("xsi", "http://schema.broadsoft.com/xsi");
-            payloadDoc.LoadXml(SerializeManager.SerializeObject(distribute, typeof(RoutePointDistribute), _encoding, true, ns1, null));
+            var payloadNs = new XmlSerializerNamespaces();
+            payloadNs.Add("xsi", "http://schema.broadsoft.com/xsi");
+            payloadDoc.LoadXml(SerializeManager.SerializeObject(distribute, typeof(RoutePointDistribute), _encoding, true, payloadNs, null));
             request.payload = payloadDoc.DocumentElement;
 
             var requestDoc = new XmlDocument();
             var requestXml = new Request();
-            var ns2 = new XmlSerializerNamespaces();
-            ns2.Add("xsi", "http://schema.broadsoft.com/xsi");
-            ns2.Add("cti", "http://schema.broadsoft.com/Cti");
-            requestDoc.LoadXml(SerializeManager.SerializeObject(request, typeof(RoutePointDistributeCallRequest), _encoding, true, ns2, typeof(RoutepointCallParams)));
+            var requestNs = new XmlSerializerNamespaces();
+            requestNs.Add("xsi", "http://schema.broadsoft.com/xsi");
+            requestNs.Add("cti", "http://schema.broadsoft.com/Cti");
+            requestDoc.LoadXml(SerializeManager.SerializeObject(request, typeof(RoutePointDistributeCallRequest), _encoding, true, requestNs, typeof(RoutepointCallParams)));
             requestXml.payload = requestDoc.DocumentElement;
 
             var finished = new ManualResetEvent(false);
