@@ -147,9 +147,9 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R20_0
                 payloadDoc.LoadXml(SerializeManager.SerializeObject(evtResp, typeof (XspEvent.EventResponse), Encoding, true, ns));
                 resp.payload = payloadDoc.DocumentElement;
 
-                var ns2 = new XmlSerializerNamespaces();
-                ns2.Add("xsp", "http://schema.broadsoft.com/XspXMLInterface");
-                return SerializeManager.SerializeObject(resp, typeof (XspEvent.EventResponse1), Encoding, false, ns2);
+                var responseNs = new XmlSerializerNamespaces();
+                responseNs.Add("xsp", "http://schema.broadsoft.com/XspXMLInterface");
+                return SerializeManager.SerializeObject(resp, typeof (XspEvent.EventResponse1), Encoding, false, responseNs);
             }
             return null;
         }
@@ -169,9 +169,9 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.R20_0
             payloadDoc.LoadXml(SerializeManager.SerializeObject(evtResp, typeof (XspEvent.EventResponse), Encoding, true, ns));
             resp.payload = payloadDoc.DocumentElement;
 
-            var ns2 = new XmlSerializerNamespaces();
-            ns2.Add("xsp", "http://schema.broadsoft.com/XspXMLInterface");
-            return SerializeManager.SerializeObject(resp, typeof (XspEvent.EventResponse1), Encoding, false, ns2);
+            var responseNs = new XmlSerializerNamespaces();
+            responseNs.Add("xsp", "http://schema.broadsoft.com/XspXMLInterface");
+            return SerializeManager.SerializeObject(resp, typeof (XspEvent.EventResponse1), Encoding, false, responseNs);
         }
     }
 }
