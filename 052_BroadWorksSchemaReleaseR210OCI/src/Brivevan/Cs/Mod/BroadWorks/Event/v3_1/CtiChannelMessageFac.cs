@@ -207,10 +207,10 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.v3_1
                 response.payload = ret.DocumentElement;
                 // The outer response uses the xsp namespace, separate from the xsi namespace of
                 // its payload.
-                XmlSerializerNamespaces namespaces2 = new XmlSerializerNamespaces();
-                namespaces2.Add("xsp", "http://schema.broadsoft.com/XspXMLInterface");
+                XmlSerializerNamespaces responseNamespaces = new XmlSerializerNamespaces();
+                responseNamespaces.Add("xsp", "http://schema.broadsoft.com/XspXMLInterface");
                 return SerializeManager.SerializeObject(response, typeof(BroadWorksSchema.Release.R17_sp4.EventResponse),
-                                                    Encoding, false, namespaces2);
+                                                    Encoding, false, responseNamespaces);
             }
             return null;
         }
@@ -241,10 +241,10 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.v3_1
                                                      true, namespaces));
 
             response.payload = ret.DocumentElement;
-            XmlSerializerNamespaces namespaces2 = new XmlSerializerNamespaces();
-            namespaces2.Add("xsp", "http://schema.broadsoft.com/XspXMLInterface");
+            XmlSerializerNamespaces responseNamespaces = new XmlSerializerNamespaces();
+            responseNamespaces.Add("xsp", "http://schema.broadsoft.com/XspXMLInterface");
             return SerializeManager.SerializeObject(response, typeof(BroadWorksSchema.Release.R17_sp4.EventResponse),
-                                                    Encoding, false, namespaces2);
+                                                    Encoding, false, responseNamespaces);
         }
     }
 }
