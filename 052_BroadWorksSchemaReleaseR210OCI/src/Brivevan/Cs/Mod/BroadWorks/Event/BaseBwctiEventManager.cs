@@ -561,8 +561,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
                     BwLog.LogOkLowLevel(string.Format("Trying to reestablish terminated Cti Channel ({0})", value.ChannelName));
                     var request = ChannelRequestManager.AddChannelRequest(ChannelSetId, value.Weight, value.Priority, DefaultExpiration);
                     // Captured separately so the lambda keeps this channel, not the loop variable.
-                    var channel1 = value;
-                    SendRequest(request, value, (resp, req) => ChannelResponseHandler(resp, req, channel1, true, Operation.Add));
+                    var channel = value;
+                    SendRequest(request, value, (resp, req) => ChannelResponseHandler(resp, req, channel, true, Operation.Add));
                 }
             }
 
