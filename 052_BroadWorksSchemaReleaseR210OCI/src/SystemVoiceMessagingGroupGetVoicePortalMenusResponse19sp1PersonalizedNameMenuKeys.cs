@@ -1,5 +1,5 @@
 namespace BroadWorksSchema.Release.R21_0.OCI {
-    using Brivevan.Xml.Schema;
+    using System.Xml.Schema;
     
     
     /// <summary>

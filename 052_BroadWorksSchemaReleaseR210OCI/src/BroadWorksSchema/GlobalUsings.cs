@@ -1,9 +1,8 @@
 // Joins of the generated schema files (not generated): some OCI classes name types that the
-// generated files hold in another release namespace, and some files import two namespaces that
-// hold nothing in this assembly.
+// generated files hold in another release namespace, and some files import a namespace that
+// holds nothing in this assembly.
 global using BroadWorksSchema.Release.R14;
 global using BroadWorksSchema.Release.R17_0;
 global using BroadWorksSchema.Release.R17_sp4;
 
-namespace Brivevan.Xml.Schema { }
 namespace Brivevan.Cs.Mod.BroadWorks { }
