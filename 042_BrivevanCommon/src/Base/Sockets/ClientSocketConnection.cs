@@ -52,11 +52,11 @@ namespace Brivevan.Common.Base.Sockets
 			if (socketOptions.KeepAliveSettings != null && socketOptions.KeepAliveSettings.UseKeepAlive)
 			{
 				this.socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.KeepAlive, true);
-				byte[] array = new byte[Marshal.SizeOf(0U) * 3];
-				BitConverter.GetBytes(1U).CopyTo(array, 0);
-				BitConverter.GetBytes(socketOptions.KeepAliveSettings.KeepAliveTimeInMilSec).CopyTo(array, Marshal.SizeOf(0U));
-				BitConverter.GetBytes(socketOptions.KeepAliveSettings.KeepAliveIntervalInMilSec).CopyTo(array, Marshal.SizeOf(0U) * 2);
-				socket.IOControl(IOControlCode.KeepAliveValues, array, null);
+				byte[] keepAliveValues = new byte[Marshal.SizeOf(0U) * 3];
+				BitConverter.GetBytes(1U).CopyTo(keepAliveValues, 0);
+				BitConverter.GetBytes(socketOptions.KeepAliveSettings.KeepAliveTimeInMilSec).CopyTo(keepAliveValues, Marshal.SizeOf(0U));
+				BitConverter.GetBytes(socketOptions.KeepAliveSettings.KeepAliveIntervalInMilSec).CopyTo(keepAliveValues, Marshal.SizeOf(0U) * 2);
+				socket.IOControl(IOControlCode.KeepAliveValues, keepAliveValues, null);
 			}
 
 			this.encoding = socketOptions.Encoding ?? Encoding.GetEncoding(1252, new EncoderReplacementFallback("?"), new DecoderReplacementFallback("?"));
@@ -88,12 +88,12 @@ namespace Brivevan.Common.Base.Sockets
 			}
 			try
 			{
-				int num = socket.EndReceive(ar);
+				int bytesRead = socket.EndReceive(ar);
 				// Zero bytes means the remote side closed the connection.
-				if (num > 0)
+				if (bytesRead > 0)
 				{
-					messageBuffer.Append(receiveBuffer, 0, num);
-					LogReceived(num);
+					messageBuffer.Append(receiveBuffer, 0, bytesRead);
+					LogReceived(bytesRead);
 					DataReceived?.Invoke(this, EventArgs.Empty);
 					BeginReceive();
 				}
