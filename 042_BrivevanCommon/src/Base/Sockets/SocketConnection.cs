@@ -105,10 +105,10 @@ namespace Brivevan.Common.Base.Sockets
 			this.hostport = hostPort;
 
 			// The new buffer and reader replace the old ones before the old buffer is disposed.
-			StringConstructor oldmc = messageBuffer;
+			StringConstructor oldMessageBuffer = messageBuffer;
 			messageBuffer = CreateStringConstructor(this.Encoding);
 			socketreader = CreateSocketStringReader(messageBuffer, socketLineSeperator);
-			oldmc?.Dispose();
+			oldMessageBuffer?.Dispose();
 
 			using (ZyLock.Lock(connections, "SocketConnection.ConnectToHost (connect)"))
 			{
@@ -187,12 +187,12 @@ namespace Brivevan.Common.Base.Sockets
 		{
 			try
 			{
-				int num = ((Socket)result.AsyncState).EndReceive(result);
+				int bytesRead = ((Socket)result.AsyncState).EndReceive(result);
 				// A read of 0 bytes means the peer has closed its side.
-				if (num > 0)
+				if (bytesRead > 0)
 				{
-					messageBuffer.Append(receiveBuffer, 0, num);
-					LogReceived(num);
+					messageBuffer.Append(receiveBuffer, 0, bytesRead);
+					LogReceived(bytesRead);
 					BeginReceive();
 				}
 				else
