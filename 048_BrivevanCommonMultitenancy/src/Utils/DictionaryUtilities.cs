@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Brivevan.Common.Multitenancy.Utils
 {
-    internal static class DictionaryUtilitieaddfs
+    internal static class DictionaryUtilities
     {
         /// <summary>
         /// Lazily yields values for the keys that are present, in key order, and skips absent ones.
