@@ -58,8 +58,8 @@ namespace Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Globa
                 case GlobalSettingsField.standbyHeadsetAlwaysUseHeadsetReasonCode:
                 case GlobalSettingsField.dialUsingQueueNumberEnable:
                     // Anything that is not a boxed bool, null included, is sent as "0".
-                    bool? bvalue = value as bool?;
-                    return (bvalue != null && bvalue == true ? "1" : "0");
+                    bool? boolValue = value as bool?;
+                    return (boolValue != null && boolValue == true ? "1" : "0");
 
                 case GlobalSettingsField.maxChatsOnIdle:
                 case GlobalSettingsField.surveyPromptMode:
@@ -70,24 +70,24 @@ namespace Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Globa
                     return (value as int? != null ? value.ToString() : "0");
 
                 case GlobalSettingsField.routeLastAgent_minutes:
-                    TimeSpan? rlavalue = value as TimeSpan?;
+                    TimeSpan? routeLastAgentTime = value as TimeSpan?;
                     // TotalMinutes is a double, so 90 seconds gives "1.5" and the decimal
                     // separator follows the current culture.
-                    return (rlavalue != null ? ((TimeSpan)rlavalue).TotalMinutes.ToString() : "0");
+                    return (routeLastAgentTime != null ? ((TimeSpan)routeLastAgentTime).TotalMinutes.ToString() : "0");
 
                 case GlobalSettingsField.logoutReasonCodeList:
                 case GlobalSettingsField.standbyReasonCodeList:
-                    System.Collections.Generic.List<string> tlvalue = value as System.Collections.Generic.List<string>;
+                    System.Collections.Generic.List<string> reasonCodeList = value as System.Collections.Generic.List<string>;
                     // A null list gives an empty string here rather than "0".
-                    return (tlvalue != null ? string.Join(", ", tlvalue) : "");
+                    return (reasonCodeList != null ? string.Join(", ", reasonCodeList) : "");
 
                 case GlobalSettingsField.queueWeightMaxTimeMailSec:
                 case GlobalSettingsField.queueWeightMaxTimeSocialSec:
                 case GlobalSettingsField.queueWeightMaxTimeCallbackSec:
-                    TimeSpan? wtvalue = value as TimeSpan?;
+                    TimeSpan? queueWeightMaxTime = value as TimeSpan?;
                     // TotalSeconds is a double and is formatted with the current culture, so 1.5
                     // seconds may come out as "1,5".
-                    return (wtvalue != null ? ((TimeSpan)wtvalue).TotalSeconds.ToString() : "0");
+                    return (queueWeightMaxTime != null ? ((TimeSpan)queueWeightMaxTime).TotalSeconds.ToString() : "0");
 
                 default:
                     return "";
