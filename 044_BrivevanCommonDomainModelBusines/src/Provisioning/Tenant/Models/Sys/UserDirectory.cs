@@ -127,11 +127,11 @@ namespace Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Sys {
         /// </summary>
         public override bool Equals(object obj)
         {
-            var obj1 = obj as UserDirectoryCustomField;
-            if (obj1 == null)
+            var other = obj as UserDirectoryCustomField;
+            if (other == null)
                 return false;
 
-            return obj1.Key == this.Key;
+            return other.Key == this.Key;
         }
 
         /// <summary>
