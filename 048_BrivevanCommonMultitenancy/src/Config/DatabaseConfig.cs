@@ -848,9 +848,7 @@ namespace Brivevan.Common.Multitenancy.Config
 
         private Dictionary<string, Dictionary<string, Dictionary<string, string>>> GetConfigSectionsPrivate(string config)
         {
-            var result = GetConfigSectionsPrivate(new List<string> { config });
-
-            return result;
+            return GetConfigSectionsPrivate(new List<string> { config });
         }
 
         private Dictionary<string, Dictionary<string, Dictionary<string, string>>> GetConfigSectionsPrivate(List<string> configs)
