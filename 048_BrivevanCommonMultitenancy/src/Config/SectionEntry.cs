@@ -137,8 +137,7 @@ namespace Brivevan.Common.Multitenancy.Config
 
 		internal static string CreateToString( ConfigColumn config, ConfigColumn section )
 		{
-			string retVal =  string.Format( "Config: {0}, Section: {1}" , config, section);
-			return retVal;
+			return string.Format( "Config: {0}, Section: {1}" , config, section);
 		}
 	}
 }
