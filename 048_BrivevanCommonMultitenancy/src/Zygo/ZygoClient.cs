@@ -437,8 +437,7 @@ namespace Brivevan.Common.Multitenancy.Zygo
                     return port;
                 }
             }
-            int zygoPort = _databaseConfig.GetIntRequired(ConfigEntries.Interfaces.ZygoPort);
-            return zygoPort;
+            return _databaseConfig.GetIntRequired(ConfigEntries.Interfaces.ZygoPort);
         }
 
         public override string ToString()
