@@ -38,9 +38,7 @@ namespace Brivevan.Common.Utilities.Security
 
         public async Task<AuthenticationResult> AuthenticateCode(string clientId, string clientSecret, string code, string redirectUri = "None")
         {
-            var authenticationResult = await Post<AuthenticationResult>(GetAuthentactionCodeUri(clientId, clientSecret, code, redirectUri));
-
-            return authenticationResult;
+            return await Post<AuthenticationResult>(GetAuthentactionCodeUri(clientId, clientSecret, code, redirectUri));
         }
 
         public string GetAuthentactionCodeUri(string clientId, string clientSecret, string code, string redirectUri)
@@ -50,9 +48,7 @@ namespace Brivevan.Common.Utilities.Security
 
         public async Task<AuthenticationResult> Authenticate(string clientId, string clientSecret, AuthenticationScope scope, string userName, string password)
         {
-            var authenticationResult = await Post<AuthenticationResult>(GetGrantPasswordUri(clientId, clientSecret, scope, userName, password));
-
-            return authenticationResult;
+            return await Post<AuthenticationResult>(GetGrantPasswordUri(clientId, clientSecret, scope, userName, password));
         }
 
         public string GetGrantPasswordUri(string clientId, string clientSecret, AuthenticationScope scope, string userName, string password)
@@ -93,9 +89,7 @@ namespace Brivevan.Common.Utilities.Security
 
         public async Task<AuthenticationResult> RefreshToken(string clientId, string clientSecret, AuthenticationScope scope, string refreshToken, int tenantId)
         {
-            var authenticationResult = await Post<AuthenticationResult>(GetRefreshTokenUri(clientId, clientSecret, scope, refreshToken, tenantId));
-
-            return authenticationResult;
+            return await Post<AuthenticationResult>(GetRefreshTokenUri(clientId, clientSecret, scope, refreshToken, tenantId));
         }
 
         public string GetRefreshTokenUri(string clientId, string clientSecret, AuthenticationScope scope, string refreshToken, int tenantId)
@@ -112,16 +106,12 @@ namespace Brivevan.Common.Utilities.Security
                 return new AuthenticationValidationResult { Error = authenticationResult.Error, ErrorDescription = authenticationResult.ErrorDescription };
             }
 
-            var authenticationValidationResult = await ValidateToken(clientId, clientSecret, authenticationResult.AccessToken);
-
-            return authenticationValidationResult;
+            return await ValidateToken(clientId, clientSecret, authenticationResult.AccessToken);
         }
 
         public async Task<AuthenticationValidationResult> ValidateToken(string clientId, string clientSecret, string accessToken)
         {
-            var authenticationValidationResult = await Post<AuthenticationValidationResult>(GetValidateTokenUri(clientId, clientSecret, accessToken));
-
-            return authenticationValidationResult;
+            return await Post<AuthenticationValidationResult>(GetValidateTokenUri(clientId, clientSecret, accessToken));
         }
 
         public string GetValidateTokenUri(string clientId, string clientSecret, string accessToken)
@@ -136,9 +126,7 @@ namespace Brivevan.Common.Utilities.Security
                 return authenticationResult;
             }
 
-            var baseResult = await RevokeToken(clientId, clientSecret, authenticationResult.AccessToken);
-
-            return baseResult;
+            return await RevokeToken(clientId, clientSecret, authenticationResult.AccessToken);
         }
 
         /// <summary>
@@ -214,9 +202,7 @@ namespace Brivevan.Common.Utilities.Security
             var postcontent = new StringContent(content);
             // The body is empty, but the token endpoints get a form content type.
             postcontent.Headers.ContentType = new MediaTypeHeaderValue("application/x-www-form-urlencoded");
-            var response = await httpClient.PostAsync(uri, postcontent);
-
-            return response;
+            return await httpClient.PostAsync(uri, postcontent);
         }
 
         /// <summary>
@@ -229,9 +215,7 @@ namespace Brivevan.Common.Utilities.Security
                 var data = await response.Content.ReadAsByteArrayAsync();
                 var content = Encoding.UTF8.GetString(data, 0, data.Length);
 
-                var resultObject = JsonConvert.DeserializeObject<T>(content);
-
-                return resultObject;
+                return JsonConvert.DeserializeObject<T>(content);
             }
             catch (Exception)
             {
