@@ -90,7 +90,7 @@ namespace Brivevan.Common.Chat.Interface
         /// Caps each Login run: on the second failed attempt the loop stops, so at most two
         /// connection attempts are made.
         /// </summary>
-        private int tryLoginCounter = 2; //when attempting to log in. Should try to log in again after error
+        private int tryLoginMax = 2; //when attempting to log in. Should try to log in again after error
         private int autoReconnectMax = 5;
 
         public ChatUserProxy(string host, int port, ILanguage lang, string username, string password, string resource)
@@ -185,11 +185,11 @@ namespace Brivevan.Common.Chat.Interface
                         break;
                     }
                     loginCounter = loginCounter + 1;
-                    if (loginCounter < tryLoginCounter) 
+                    if (loginCounter < tryLoginMax) 
                         _logger.Warn("Login. Could not connect to chat server");
-                    else if (loginCounter == tryLoginCounter)
+                    else if (loginCounter == tryLoginMax)
                     {
-                        _logger.Warn(String.Format("Login. Connection to chat server attempted more than {0} times, giving up!", tryLoginCounter));
+                        _logger.Warn(String.Format("Login. Connection to chat server attempted more than {0} times, giving up!", tryLoginMax));
                         connecting = false;
                         break;
                     }
@@ -207,11 +207,11 @@ namespace Brivevan.Common.Chat.Interface
                         break;
                     }
                     loginCounter = loginCounter + 1;
-                    if (loginCounter < tryLoginCounter)
+                    if (loginCounter < tryLoginMax)
                         _logger.Error("Login. Could not connect to chat server. ChatException: ", ex);
-                    else if (loginCounter == tryLoginCounter)
+                    else if (loginCounter == tryLoginMax)
                     {
-                        _logger.Error(ex, String.Format("Login. Connection to chat server attempted more than {0} times, giving up! ChatException: {1}", tryLoginCounter, ex.Message));
+                        _logger.Error(ex, String.Format("Login. Connection to chat server attempted more than {0} times, giving up! ChatException: {1}", tryLoginMax, ex.Message));
                         connecting = false;
                         break;
                     }
@@ -220,11 +220,11 @@ namespace Brivevan.Common.Chat.Interface
                 {
                     ChatUserHandler = null;
                     loginCounter = loginCounter + 1;
-                    if (loginCounter < tryLoginCounter)
+                    if (loginCounter < tryLoginMax)
                         _logger.Error(ex, "Login. Could not connect to chat server. Exception: " + ex.Message);
-                    else if (loginCounter == tryLoginCounter)
+                    else if (loginCounter == tryLoginMax)
                     {
-                        _logger.Error(ex, String.Format("Login. Connection to chat server attempted more than {0} times, giving up!. Exception: {1}", tryLoginCounter, ex.Message));
+                        _logger.Error(ex, String.Format("Login. Connection to chat server attempted more than {0} times, giving up!. Exception: {1}", tryLoginMax, ex.Message));
                         connecting = false;
                         break;
                     }
