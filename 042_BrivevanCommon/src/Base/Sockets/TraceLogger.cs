@@ -87,10 +87,10 @@ namespace Brivevan.Common.Base.Sockets {
 					PingReply pr = ping.Send(ip, 1000, new byte[32], po);
 					sw.Stop();
 					
-					IPAddress ip2 = pr.Address;
+					IPAddress hopAddress = pr.Address;
 					string line = null;
-					if (ip2 != null) {
-						line = ip2.ToString();
+					if (hopAddress != null) {
+						line = hopAddress.ToString();
 					}
 					if (string.IsNullOrEmpty(line)) {
 						line = pr.Status.ToString();
