@@ -99,9 +99,9 @@ namespace Brivevan.Common.Base.Sockets {
 					tagPos = str.IndexOf('<', tagEndPos);
 				}
 				//message complete
-				string readBuffer2 = str.Substring(bracketPosStart, closingBracketPos - bracketPosStart);
-				Remove(Encoder.GetByteCount(readBuffer2));
-				return readBuffer2;
+				string xmlMessage = str.Substring(bracketPosStart, closingBracketPos - bracketPosStart);
+				Remove(Encoder.GetByteCount(xmlMessage));
+				return xmlMessage;
 			}
 			catch (XmlException ex) {
 				_logger.Trace(string.Format("Error parsing xml string, wait for more data: {0}", ex));
