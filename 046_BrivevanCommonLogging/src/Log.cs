@@ -100,9 +100,9 @@ namespace Brivevan.Common.Logging
                     FileTarget fileTarget = null;
                     // The file target may be wrapped for asynchronous writing, so the wrapper is
                     // unwrapped before its file name is checked.
-                    if (target is AsyncTargetWrapper target1)
+                    if (target is AsyncTargetWrapper asyncWrapper)
                     {
-                        fileTarget = target1.WrappedTarget as FileTarget;
+                        fileTarget = asyncWrapper.WrappedTarget as FileTarget;
                     }
                     else
                     {
