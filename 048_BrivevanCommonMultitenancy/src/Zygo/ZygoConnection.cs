@@ -295,13 +295,13 @@ namespace Brivevan.Common.Multitenancy.Zygo
                                     // Each update goes first to the client subscribed to the exact
                                     // id, then to the client subscribed to the whole type with id
                                     // "*".
-                                    var id2 = new ZygoKey(type, "*");
-                                    zygoClient = GetZygoClient(id2, resourceId);
+                                    var typeWideKey = new ZygoKey(type, "*");
+                                    zygoClient = GetZygoClient(typeWideKey, resourceId);
                                     if (zygoClient == null) continue;
 
                                     try
                                     {
-                                        zygoClient.RegisterZygoData(id2, zygoData);
+                                        zygoClient.RegisterZygoData(typeWideKey, zygoData);
                                     }
                                     catch (Exception e)
                                     {
