@@ -22,7 +22,7 @@ namespace Brivevan.Common.MessageBus.Interface.Protocol
             return ProtocolHandler.GenerateSubscribeMessage(ZygoVersion, presenceUri +
                                                                          (string.IsNullOrEmpty(id)
                                                                              ? string.Empty
-                                                                             : ZYGOMessage.typeKeyDelimiter + id), 0, _encoder);
+                                                                             : ZYGOMessage.typeKeyDelimiter + id), Subscribe.Period.Once, _encoder);
         }
         
         public ZYGOMessage GenerateNotifyMessage(PresenceData data)
@@ -33,7 +33,7 @@ namespace Brivevan.Common.MessageBus.Interface.Protocol
                                                                              : ZYGOMessage.typeKeyDelimiter + data.Id), data.Data, _encoder, data.TenantId);
         }
 
-        public ZYGOMessage GenerateSubscribeMessage(string presenceUri, string id, int? tenantId = null, int period = 1)
+        public ZYGOMessage GenerateSubscribeMessage(string presenceUri, string id, int? tenantId = null, int period = Subscribe.Period.Continuesly)
         {
             return ProtocolHandler.GenerateSubscribeMessage(ZygoVersion, presenceUri +
                                                                          (string.IsNullOrEmpty(id)
@@ -43,7 +43,7 @@ namespace Brivevan.Common.MessageBus.Interface.Protocol
 
         public ZYGOMessage GenerateSubscribeServerInfoOnceMessage()
         {
-            return ProtocolHandler.GenerateSubscribeMessage(ProtocolVersion.ZygoV1, "*", 0, _encoder);
+            return ProtocolHandler.GenerateSubscribeMessage(ProtocolVersion.ZygoV1, "*", Subscribe.Period.Once, _encoder);
         }
 
         public ZYGOMessage GenerateUnSubscribeMessage(string presenceUri, string id, int? tenantId = null)
