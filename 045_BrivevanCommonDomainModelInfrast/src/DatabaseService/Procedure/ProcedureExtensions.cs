@@ -22,9 +22,9 @@ namespace Brivevan.Common.Domain.Model.Infrastructure.DatabaseService.Procedure
         public static ProcedureParameter Parameter(this List<ProcedureParameter> parms, string name)
         {
             if (parms != null) return parms.SingleOrDefault(p => p.Name.ToLower() == name.ToLower());
-            var obj = new ProcedureParameter { Name = name };
-            parms?.Add(obj);
-            return obj;
+            var parameter = new ProcedureParameter { Name = name };
+            parms?.Add(parameter);
+            return parameter;
         }
     }
 }
