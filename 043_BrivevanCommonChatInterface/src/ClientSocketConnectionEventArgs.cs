@@ -11,9 +11,9 @@ namespace Brivevan.Common.Chat.Interface
         public readonly IClientSocketConnection ClientSocketConnection;
 
         public ClientSocketConnectionEventArgs(IClientSocketConnection 
-            clientClientSocketConnectionConnection)
+            clientSocketConnection)
         {
-            ClientSocketConnection = clientClientSocketConnectionConnection;
+            ClientSocketConnection = clientSocketConnection;
         }
     }
 }
