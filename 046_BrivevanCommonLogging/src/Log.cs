@@ -63,32 +63,32 @@ namespace Brivevan.Common.Logging
 
             // A configured variable is replaced only when its text is "auto" in any case; any
             // other configured value is kept as it stands.
-            if (currentLogConfiguration.Variables.TryGetValue("defaultlogpath", out SimpleLayout vDefaultLogPath))
+            if (currentLogConfiguration.Variables.TryGetValue("defaultlogpath", out SimpleLayout defaultLogPathVariable))
             {
-                if (vDefaultLogPath.Text.ToLower() == "auto")
+                if (defaultLogPathVariable.Text.ToLower() == "auto")
                 {
-                    vDefaultLogPath.Text = defaultLogPath;
+                    defaultLogPathVariable.Text = defaultLogPath;
                 }
             }
             else
             {
-                // When the variable is absent it is created, and vDefaultLogPath refers to the new
-                // layout.
-                currentLogConfiguration.Variables["defaultlogpath"] = vDefaultLogPath = new SimpleLayout(defaultLogPath);
+                // When the variable is absent it is created, and defaultLogPathVariable refers to the
+                // new layout.
+                currentLogConfiguration.Variables["defaultlogpath"] = defaultLogPathVariable = new SimpleLayout(defaultLogPath);
             }
 
             // The file name variable follows the same rule as the path: an "auto" value is
             // replaced, and a missing variable is added.
-            if (currentLogConfiguration.Variables.TryGetValue("defaultlogfilename", out SimpleLayout vDefaultLogFileName))
+            if (currentLogConfiguration.Variables.TryGetValue("defaultlogfilename", out SimpleLayout defaultLogFileNameVariable))
             {
-                if (vDefaultLogFileName.Text.ToLower() == "auto")
+                if (defaultLogFileNameVariable.Text.ToLower() == "auto")
                 {
-                    vDefaultLogFileName.Text = defaultLogFileName;
+                    defaultLogFileNameVariable.Text = defaultLogFileName;
                 }
             }
             else
             {
-                currentLogConfiguration.Variables["defaultlogfilename"] = vDefaultLogFileName = new SimpleLayout(defaultLogFileName);
+                currentLogConfiguration.Variables["defaultlogfilename"] = defaultLogFileNameVariable = new SimpleLayout(defaultLogFileName);
             }
 
             // Only the first target named "defaultlogfile", in any case, is examined; every branch
@@ -114,7 +114,7 @@ namespace Brivevan.Common.Logging
                     if (!(fileTarget.FileName is SimpleLayout targetFileName) || !targetFileName.OriginalText.Equals(@"auto\auto", StringComparison.InvariantCultureIgnoreCase)) break;
                     // This reads both variables through their out values, which hold either the
                     // configured layouts or the ones created above.
-                    fileTarget.FileName = new SimpleLayout(vDefaultLogPath.OriginalText + "\\" + vDefaultLogFileName.OriginalText);
+                    fileTarget.FileName = new SimpleLayout(defaultLogPathVariable.OriginalText + "\\" + defaultLogFileNameVariable.OriginalText);
                     break;
                 }
             }
@@ -307,12 +307,12 @@ namespace Brivevan.Common.Logging
         {
             // FindTargetByName returns null for an unknown name, and both "is" tests in the
             // callers then fail.
-            Target vTarget = LogManager.Configuration.FindTargetByName(name);
-            if (vTarget is AsyncTargetWrapper target)
+            Target configuredTarget = LogManager.Configuration.FindTargetByName(name);
+            if (configuredTarget is AsyncTargetWrapper target)
             {
                 return target.WrappedTarget;
             }
-            return vTarget;
+            return configuredTarget;
         }
         #endregion
     }
