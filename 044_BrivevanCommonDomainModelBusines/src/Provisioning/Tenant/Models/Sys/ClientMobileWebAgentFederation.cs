@@ -10,11 +10,11 @@ namespace Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Sys
     /// </summary>
     public static class ClientMobileWebAgentFederationActivitiesConverter
     {
-        public static ClientMobileWebAgentFederationActivities? ToFederationActivity(string a)
+        public static ClientMobileWebAgentFederationActivities? ToFederationActivity(string activity)
         {
             // Matching ignores case, so "ON-THE-PHONE" and "on-the-phone" give the same result. A
             // null argument throws here rather than returning null.
-            switch (a.ToLower())
+            switch (activity.ToLower())
             {
                 // An empty string stands for All, not for "unset"; an unrecognised name returns
                 // null instead.
@@ -35,9 +35,9 @@ namespace Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Sys
         /// Output uses a leading capital, e.g. OnThePhone becomes "On-the-phone", which
         /// ToFederationActivity still accepts because it lowercases first.
         /// </summary>
-        public static string ToString(ClientMobileWebAgentFederationActivities a)
+        public static string ToString(ClientMobileWebAgentFederationActivities activity)
         {
-            switch (a)
+            switch (activity)
             {
                 case ClientMobileWebAgentFederationActivities.All:
                     return "";
