@@ -218,11 +218,11 @@ namespace Brivevan.Common.MessageBus.Interface.Protocol.Version.Message
                     return 1;
                 }
 
-                var myId = 1;
-                // A present but non-numeric TenantID leaves myId at 0, since TryParse sets its
+                var tenantId = 1;
+                // A present but non-numeric TenantID leaves tenantId at 0, since TryParse sets its
                 // output to 0 on failure; only a missing header gives 1.
-                int.TryParse(headers["TenantID"], out myId);
-                return myId;
+                int.TryParse(headers["TenantID"], out tenantId);
+                return tenantId;
             }
         }
 
