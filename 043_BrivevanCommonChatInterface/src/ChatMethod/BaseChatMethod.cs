@@ -46,11 +46,11 @@ namespace Brivevan.Common.Chat.Interface.ChatMethod
                         }
                         else
                         {
-                            object byValue = x.GetValue(_body);
-                            if (byValue == null)
+                            object propertyValue = x.GetValue(_body);
+                            if (propertyValue == null)
                                 return null;
 
-                            value = byValue.ToString();
+                            value = propertyValue.ToString();
                         }
 
                         return $"{xmlName}: {value}";
