@@ -47,38 +47,38 @@ namespace Brivevan.Common.MessageBus.Interface.Protocol
             var header = reader.ReadLine();
             while (header.Trim().Length > 0)
             {
-                var h = header.Split(new[] { ZYGO.headerDelimiter }, StringSplitOptions.RemoveEmptyEntries);
-                if (h.Length == 2)
+                var headerParts = header.Split(new[] { ZYGO.headerDelimiter }, StringSplitOptions.RemoveEmptyEntries);
+                if (headerParts.Length == 2)
                 {
-                    if (ZYGO.Headers.ContentLength.ToLower().Equals(h[0].ToLower()))
+                    if (ZYGO.Headers.ContentLength.ToLower().Equals(headerParts[0].ToLower()))
                     {
-                        headers.Add(ZYGO.Headers.ContentLength, h[1].Trim());
+                        headers.Add(ZYGO.Headers.ContentLength, headerParts[1].Trim());
                         int.TryParse(headers[ZYGO.Headers.ContentLength], out bodyLength);
                     }
 
-                    if ("MaxVersion".ToLower().Equals(h[0].ToLower()))
+                    if ("MaxVersion".ToLower().Equals(headerParts[0].ToLower()))
                     {
-                        headers.Add("MaxVersion", h[1].Trim());
+                        headers.Add("MaxVersion", headerParts[1].Trim());
                     }
 
-                    if (protocolVersion != ProtocolVersion.ZygoV1 && "TenantID".ToLower().Equals(h[0].ToLower()))
+                    if (protocolVersion != ProtocolVersion.ZygoV1 && "TenantID".ToLower().Equals(headerParts[0].ToLower()))
                     {
-                        headers.Add("TenantID", h[1].Trim());
+                        headers.Add("TenantID", headerParts[1].Trim());
                     }
 
-                    if ("ErrorCode".ToLower().Equals(h[0].ToLower()))
+                    if ("ErrorCode".ToLower().Equals(headerParts[0].ToLower()))
                     {
-                        headers.Add("ErrorCode", h[1].Trim());
+                        headers.Add("ErrorCode", headerParts[1].Trim());
                     }
 
-                    if ("Description".ToLower().Equals(h[0].ToLower()))
+                    if ("Description".ToLower().Equals(headerParts[0].ToLower()))
                     {
-                        headers.Add("Description", h[1].Trim());
+                        headers.Add("Description", headerParts[1].Trim());
                     }
 
-                    if ("MaxBodySize".ToLower().Equals(h[0].ToLower()))
+                    if ("MaxBodySize".ToLower().Equals(headerParts[0].ToLower()))
                     {
-                        headers.Add("MaxBodySize", h[1].Trim());
+                        headers.Add("MaxBodySize", headerParts[1].Trim());
                     }
                 }
                 
