@@ -94,20 +94,20 @@ namespace Brivevan.Cs.Lib.Net.Sockets
 			}
 			try
 			{
-				int num = socket.EndReceive(ar);
+				int bytesReceived = socket.EndReceive(ar);
 				// Zero bytes means the remote side closed the connection, so this end is released.
-				if (num > 0)
+				if (bytesReceived > 0)
 				{
-					// Only the first num bytes are valid, since the buffer is reused; data is
+					// Only the first bytesReceived bytes are valid, since the buffer is reused; data is
 					// appended before DataReceived so handlers see it.
-					messageBuffer.Append(receiveBuffer, 0, num);
+					messageBuffer.Append(receiveBuffer, 0, bytesReceived);
 					if (this.DataReceived != null)
 					{
 						this.DataReceived(this, null);
 					}
 					// Must run before the next receive is started, because it decodes
 					// receiveBuffer, which that receive overwrites.
-					LogReceived(num);
+					LogReceived(bytesReceived);
 					BeginReceive();
 				}
 				else
