@@ -249,21 +249,21 @@ namespace Brivevan.Cs.Lib.Net.Sockets
         /// </summary>
         public int Send(byte[] bytes)
         {
-            int num;
+            int bytesSent;
             try
             {
-                num = this.socket.Send(bytes);
+                bytesSent = this.socket.Send(bytes);
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
                 if (!this.closing)
                 {
                     TraceLogger.LogTrace(ToString(), this.hostaddress.Value);
-                    Log.LogExceptionLowLevel(logId, string.Format("SocketConnection.Send error, Could not send data to {0}, {1} ({2})", hostaddress, hostport, ToString()), exception1);
+                    Log.LogExceptionLowLevel(logId, string.Format("SocketConnection.Send error, Could not send data to {0}, {1} ({2})", hostaddress, hostport, ToString()), exception);
                 }
                 return -1;
             }
-            return num;
+            return bytesSent;
         }
         /// <summary>
         /// Keeps one receive outstanding. HandleReceive calls this again after every non-empty
@@ -294,12 +294,12 @@ namespace Brivevan.Cs.Lib.Net.Sockets
             {
                 try
                 {
-                    int num = this.socket.EndReceive(result);
-                    this.receivedtotal += (long)num;
+                    int bytesReceived = this.socket.EndReceive(result);
+                    this.receivedtotal += (long)bytesReceived;
                     // A read of 0 bytes means the peer has closed its side.
-                    if (num > 0)
+                    if (bytesReceived > 0)
                     {
-                        this.messageBuffer.Append(this.receiveBuffer, 0, num);
+                        this.messageBuffer.Append(this.receiveBuffer, 0, bytesReceived);
                         BeginReceive();
                     }
                     else if (this.socket.Blocking)
