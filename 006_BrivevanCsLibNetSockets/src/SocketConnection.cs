@@ -295,7 +295,7 @@ namespace Brivevan.Cs.Lib.Net.Sockets
                 try
                 {
                     int bytesReceived = this.socket.EndReceive(result);
-                    this.receivedtotal += (long)bytesReceived;
+                    this.receivedtotal += bytesReceived;
                     // A read of 0 bytes means the peer has closed its side.
                     if (bytesReceived > 0)
                     {
