@@ -52,7 +52,7 @@ namespace Brivevan.Cs.Lib.Data
             this.currentSearchTree = SearchTree<TIdentifier>.FromString(string.Empty, config);
         }
 
-        protected abstract int CompareOwner(TOwner obj1, TOwner obj2);
+        protected abstract int CompareOwner(TOwner owner1, TOwner owner2);
 
         /// <summary>
         /// True for the identifier a term has when it names no field.
