@@ -108,22 +108,22 @@ namespace Brivevan.Cs.Lib.Data
                     return -1;
 				}
 
-                bool flag;
+                bool matches;
                 for (int i = 0; i <= bufferLen - arr.Length; i++)
                 {
-                    flag = true;
+                    matches = true;
                     for (int j = 0; j < arr.Length; j++)
                     {
                         // Offsets count from readDataOffset, so a returned index is relative to
                         // the first unread byte, not to the start of the buffer.
                         if (buffer[readDataOffset + i + j] != arr[j])
                         {
-                            flag = false;
+                            matches = false;
                             break;
                         }
                     }
 
-                    if (flag)
+                    if (matches)
 					{
 						return i;
 					}
