@@ -362,20 +362,20 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
 
 				foreach (string groupid in edituserdata.VisibleInGroups)
 				{
-					JObject obstac = new JObject();
-					obstac.Add("value", groupid);
-					obstac.Add("tag_type", "group");
-					jvisin.Add(obstac);
+					JObject groupEntry = new JObject();
+					groupEntry.Add("value", groupid);
+					groupEntry.Add("tag_type", "group");
+					jvisin.Add(groupEntry);
 				}
 
 				jset.Add("visible_in", jvisin);
 
 				foreach (string groupid in edituserdata.VisibleToGroups)
 				{
-					JObject obstac = new JObject();
-					obstac.Add("value", groupid);
-					obstac.Add("tag_type", "group");
-					jvisto.Add(obstac);
+					JObject groupEntry = new JObject();
+					groupEntry.Add("value", groupid);
+					groupEntry.Add("tag_type", "group");
+					jvisto.Add(groupEntry);
 				}
 
 				jset.Add("visible_to", jvisto);
