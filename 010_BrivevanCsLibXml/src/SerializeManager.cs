@@ -319,8 +319,8 @@ namespace Brivevan.Cs.Lib.Xml
                 // This drops anything before the first character with code 60, such as an encoding
                 // preamble decoded into the string. If that character is absent, IndexOf returns
                 // -1 and Substring throws.
-                xml = xml.Substring(xml.IndexOf(Convert.ToChar((int)60)));
-                xml = xml.Substring(0, xml.LastIndexOf(Convert.ToChar((int)62)) + 1);
+                xml = xml.Substring(xml.IndexOf(Convert.ToChar(60)));
+                xml = xml.Substring(0, xml.LastIndexOf(Convert.ToChar(62)) + 1);
                 return xml;
             }
             finally
