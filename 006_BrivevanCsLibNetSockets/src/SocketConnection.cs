@@ -452,7 +452,7 @@ namespace Brivevan.Cs.Lib.Net.Sockets
                 inValue[(i * 4) + 0] = (byte)((param[i] >> 0) & 0xFF);
             }
 
-            socket.IOControl(IOControlCode.KeepAliveValues, inValue, BitConverter.GetBytes((int)1));
+            socket.IOControl(IOControlCode.KeepAliveValues, inValue, BitConverter.GetBytes(1));
         }
 
         /// <summary>
@@ -468,7 +468,7 @@ namespace Brivevan.Cs.Lib.Net.Sockets
             };
             byte[] Buffer = new byte[inOptionValues.Length * 4];
             System.Buffer.BlockCopy(inOptionValues, 0, Buffer, 0, Buffer.Length);
-            byte[] OutBuffer = System.BitConverter.GetBytes((int)0);
+            byte[] OutBuffer = System.BitConverter.GetBytes(0);
             socket.IOControl(IOControlCode.KeepAliveValues, Buffer, OutBuffer);
         }
 
