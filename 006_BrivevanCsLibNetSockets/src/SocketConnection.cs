@@ -176,12 +176,12 @@ namespace Brivevan.Cs.Lib.Net.Sockets
 
             // The new buffer and reader are created before the old buffer is disposed, so
             // SocketReader is replaced before its old buffer goes away.
-            StringConstructor oldmc = messageBuffer;
+            StringConstructor oldMessageBuffer = messageBuffer;
             messageBuffer = CreateStringConstructor(this.encoding);
             this.socketreader = CreateSocketStringReader(messageBuffer, this.socketLineSeperator);
-            if (oldmc != null)
+            if (oldMessageBuffer != null)
             {
-                oldmc.Dispose();
+                oldMessageBuffer.Dispose();
             }
 
             // Connect and Close take the same lock, so a close cannot run in the middle of setting
