@@ -105,15 +105,15 @@ namespace Brivevan.Jaldera.TunnelLib {
 
 		public static TransStateObject Get ( ) {
 
-			TransStateObject srvr = new TransStateObject ( );
-			Array.Clear ( srvr.buffer, 0, srvr.buffer.Length );
-			return srvr;
+			TransStateObject stateObject = new TransStateObject ( );
+			Array.Clear ( stateObject.buffer, 0, stateObject.buffer.Length );
+			return stateObject;
 		}
 		public static TransStateObject Get ( ClientBase client ) {
 
-			TransStateObject srvr = new TransStateObject ( );
-			Array.Clear ( srvr.buffer, 0, srvr.buffer.Length );
-			return srvr;
+			TransStateObject stateObject = new TransStateObject ( );
+			Array.Clear ( stateObject.buffer, 0, stateObject.buffer.Length );
+			return stateObject;
 		}
 		public void Return ( ) {
 		}
