@@ -422,11 +422,11 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             
             // Every request is wrapped the same way: a top-level object with a "set" array holding
             // one element, and "tag_type" plus "key" choose the command.
-            JObject avaya = new JObject();
-            avaya.Add("tag_type", "phone");
-            avaya.Add("key", "call");
-            avaya.Add("phone_number", number);
-            callArray.Add(avaya);
+            JObject command = new JObject();
+            command.Add("tag_type", "phone");
+            command.Add("key", "call");
+            command.Add("phone_number", number);
+            callArray.Add(command);
 
             setObject.Add("set", callArray);
 
@@ -441,11 +441,11 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             JObject setObject = new JObject();
             JArray callArray = new JArray();
 
-            JObject avaya = new JObject();
-            avaya.Add("tag_type", "call");
-            avaya.Add("key", "answer");
-            avaya.Add("call_id", callId);
-            callArray.Add(avaya);
+            JObject command = new JObject();
+            command.Add("tag_type", "call");
+            command.Add("key", "answer");
+            command.Add("call_id", callId);
+            callArray.Add(command);
 
             setObject.Add("set", callArray);
 
@@ -458,14 +458,14 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             JObject setObject = new JObject();
             JArray callArray = new JArray();
 
-            JObject avaya = new JObject();
-            avaya.Add("tag_type", "call");
-            avaya.Add("key", "redirect");
-            avaya.Add("user_id", userDn);
-            avaya.Add("call_id", callId);
-            avaya.Add("redirect_to", redirectNumber);
+            JObject command = new JObject();
+            command.Add("tag_type", "call");
+            command.Add("key", "redirect");
+            command.Add("user_id", userDn);
+            command.Add("call_id", callId);
+            command.Add("redirect_to", redirectNumber);
             
-            callArray.Add(avaya);
+            callArray.Add(command);
 
             setObject.Add("set", callArray);
 
@@ -478,13 +478,13 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             JObject setObject = new JObject();
             JArray callArray = new JArray();
 
-            JObject avaya = new JObject();
-            avaya.Add("tag_type", "call");
-            avaya.Add("key", "answer");
-            avaya.Add("user_id", userDn);
-            avaya.Add("call_id", callId);
+            JObject command = new JObject();
+            command.Add("tag_type", "call");
+            command.Add("key", "answer");
+            command.Add("user_id", userDn);
+            command.Add("call_id", callId);
 
-            callArray.Add(avaya);
+            callArray.Add(command);
 
             setObject.Add("set", callArray);
 
@@ -497,10 +497,10 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             JObject setObject = new JObject();
             JArray callArray = new JArray();
 
-            JObject avaya = new JObject();
-            avaya.Add("tag_type", "call");
-            avaya.Add("key", "hold");
-            callArray.Add(avaya);
+            JObject command = new JObject();
+            command.Add("tag_type", "call");
+            command.Add("key", "hold");
+            callArray.Add(command);
 
             setObject.Add("set", callArray);
 
@@ -513,12 +513,12 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             JObject setObject = new JObject();
             JArray callArray = new JArray();
 
-            JObject avaya = new JObject();
-            avaya.Add("tag_type", "call");
-            avaya.Add("key", "resume");
-            avaya.Add("call_id", callId);
+            JObject command = new JObject();
+            command.Add("tag_type", "call");
+            command.Add("key", "resume");
+            command.Add("call_id", callId);
 
-            callArray.Add(avaya);
+            callArray.Add(command);
 
             setObject.Add("set", callArray);
 
@@ -531,19 +531,19 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             JObject setObject = new JObject();
             JArray callArray = new JArray();
 
-            JObject avaya = new JObject();
-            avaya.Add("tag_type", "phone");
-            avaya.Add("key", "forward");
-            avaya.Add("user_id", userDn);
-            avaya.Add("target", destination);
+            JObject command = new JObject();
+            command.Add("tag_type", "phone");
+            command.Add("key", "forward");
+            command.Add("user_id", userDn);
+            command.Add("target", destination);
             // The enum is converted to its protocol string here, so adding a ForwardLevel also
             // needs a matching case in ParseForwardType.
-            avaya.Add("type", ParseForwardType(forwardLevel));
+            command.Add("type", ParseForwardType(forwardLevel));
             // A single forward level is switched on or off per request; other levels for the same
             // user are not part of this message.
-            avaya.Add("active", active);
+            command.Add("active", active);
             
-            callArray.Add(avaya);
+            callArray.Add(command);
 
             setObject.Add("set", callArray);
 
@@ -556,13 +556,13 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             JObject setObject = new JObject();
             JArray callArray = new JArray();
 
-            JObject avaya = new JObject();
-            avaya.Add("tag_type", "phone");
-            avaya.Add("key", "do_not_disturb");
-            avaya.Add("user_id", userDn);
-            avaya.Add("value", active);
+            JObject command = new JObject();
+            command.Add("tag_type", "phone");
+            command.Add("key", "do_not_disturb");
+            command.Add("user_id", userDn);
+            command.Add("value", active);
             
-            callArray.Add(avaya);
+            callArray.Add(command);
 
             setObject.Add("set", callArray);
 
@@ -575,11 +575,11 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             JObject setObject = new JObject();
             JArray callArray = new JArray();
 
-            JObject avaya = new JObject();
-            avaya.Add("tag_type", "call");
-            avaya.Add("key", "end");
+            JObject command = new JObject();
+            command.Add("tag_type", "call");
+            command.Add("key", "end");
 
-            callArray.Add(avaya);
+            callArray.Add(command);
 
             setObject.Add("set", callArray);
 
@@ -592,12 +592,12 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             JObject setObject = new JObject();
             JArray callArray = new JArray();
 
-            JObject avaya = new JObject();
-            avaya.Add("tag_type", "call");
-            avaya.Add("key", "transfer");
-            avaya.Add("phone_number", destination);
+            JObject command = new JObject();
+            command.Add("tag_type", "call");
+            command.Add("key", "transfer");
+            command.Add("phone_number", destination);
             
-            callArray.Add(avaya);
+            callArray.Add(command);
 
             setObject.Add("set", callArray);
 
@@ -610,15 +610,15 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             JObject setObject = new JObject();
             JArray callArray = new JArray();
 
-            JObject avaya = new JObject();
-            avaya.Add("tag_type", "call");
-            avaya.Add("key", "transfer");
-            avaya.Add("phone_number", number);
+            JObject command = new JObject();
+            command.Add("tag_type", "call");
+            command.Add("key", "transfer");
+            command.Add("phone_number", number);
             // This is the same "transfer" command as a blind transfer, with the voicemail flag as
             // the only difference.
-            avaya.Add("to_voicemail", true);
+            command.Add("to_voicemail", true);
 
-            callArray.Add(avaya);
+            callArray.Add(command);
 
             setObject.Add("set", callArray);
 
@@ -631,12 +631,12 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             JObject setObject = new JObject();
             JArray callArray = new JArray();
 
-            JObject avaya = new JObject();
-            avaya.Add("tag_type", "call");
-            avaya.Add("key", "dtmf");
-            avaya.Add("dtmf", digits);
+            JObject command = new JObject();
+            command.Add("tag_type", "call");
+            command.Add("key", "dtmf");
+            command.Add("dtmf", digits);
 
-            callArray.Add(avaya);
+            callArray.Add(command);
 
             setObject.Add("set", callArray);
 
@@ -649,11 +649,11 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             JObject setObject = new JObject();
             JArray callArray = new JArray();
 
-            JObject avaya = new JObject();
-            avaya.Add("tag_type", "call");
-            avaya.Add("key", "bridge");
+            JObject command = new JObject();
+            command.Add("tag_type", "call");
+            command.Add("key", "bridge");
 
-            callArray.Add(avaya);
+            callArray.Add(command);
 
             setObject.Add("set", callArray);
 
@@ -669,12 +669,12 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             JObject setObject = new JObject();
             JArray callArray = new JArray();
 
-            JObject avaya = new JObject();
-            avaya.Add("tag_type", "phone");
-            avaya.Add("key", "breakthrough_forward");
-            avaya.Add("user_id", dn);
+            JObject command = new JObject();
+            command.Add("tag_type", "phone");
+            command.Add("key", "breakthrough_forward");
+            command.Add("user_id", dn);
             
-            callArray.Add(avaya);
+            callArray.Add(command);
 
             setObject.Add("set", callArray);
 
@@ -690,12 +690,12 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             JObject setObject = new JObject();
             JArray callArray = new JArray();
 
-            JObject avaya = new JObject();
-            avaya.Add("tag_type", "phone");
-            avaya.Add("key", "breakthrough_forward");
-            avaya.Add("user_id", dn);
+            JObject command = new JObject();
+            command.Add("tag_type", "phone");
+            command.Add("key", "breakthrough_forward");
+            command.Add("user_id", dn);
 
-            callArray.Add(avaya);
+            callArray.Add(command);
 
             // This uses the same element as CreateSetBreakthroughString, but under a top-level
             // "remove" key instead of "set".
@@ -710,15 +710,15 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             JObject setObject = new JObject();
             JArray callArray = new JArray();
 
-            JObject avaya = new JObject();
+            JObject command = new JObject();
             // Hunt-group requests carry no "key" field, unlike every other request here;
             // "tag_type" alone identifies the command.
-            avaya.Add("tag_type", "huntgroup");
-            avaya.Add("user_id", userDn);
-            avaya.Add("id", huntgroupId);
-            avaya.Add("logged_in", loggedIn);
+            command.Add("tag_type", "huntgroup");
+            command.Add("user_id", userDn);
+            command.Add("id", huntgroupId);
+            command.Add("logged_in", loggedIn);
             
-            callArray.Add(avaya);
+            callArray.Add(command);
 
             setObject.Add("set", callArray);
 
@@ -736,31 +736,31 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             JObject setObject = new JObject();
             JArray callArray = new JArray();
 
-            JObject avaya = new JObject();
-            avaya.Add("tag_type", "phone");
-            avaya.Add("key", "free_seating_guest");
-            avaya.Add("user_id", userDn);
-            avaya.Add("active", active);
+            JObject command = new JObject();
+            command.Add("tag_type", "phone");
+            command.Add("key", "free_seating_guest");
+            command.Add("user_id", userDn);
+            command.Add("active", active);
             // Both null and empty hosts are left out of the request, so the gateway never receives
             // a blank "host" value.
             if (!String.IsNullOrEmpty(host))
             {
-                avaya.Add("host", host);
+                command.Add("host", host);
             }
             // "has_guest" is sent only when the desk is being locked. When isOccupied is false,
             // the key is left out instead of being sent as false.
             if (isOccupied)
             {
-                avaya.Add("has_guest", true);
+                command.Add("has_guest", true);
             }
             // A null remember leaves "free_seating_remember_host" out entirely, so the gateway's
             // stored choice is not overwritten. True or false is sent explicitly.
             if (remember.HasValue)
             {
-                avaya.Add("free_seating_remember_host", remember);
+                command.Add("free_seating_remember_host", remember);
             }
 
-            callArray.Add(avaya);
+            callArray.Add(command);
 
             setObject.Add("set", callArray);
 
@@ -776,12 +776,12 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             JObject setObject = new JObject();
             JArray callArray = new JArray();
 
-            JObject avaya = new JObject();
-            avaya.Add("tag_type", "phone");
-            avaya.Add("key", "free_seating_hosts");
-            avaya.Add("user_id", userDn);
+            JObject command = new JObject();
+            command.Add("tag_type", "phone");
+            command.Add("key", "free_seating_hosts");
+            command.Add("user_id", userDn);
 
-            callArray.Add(avaya);
+            callArray.Add(command);
 
             // The top-level key is "get", so the reply is read by ParseFreeSeats rather than
             // ParseSet.
