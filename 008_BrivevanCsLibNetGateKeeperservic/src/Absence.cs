@@ -60,7 +60,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
 
         private static string GetAbsenceCreate(IEnumerable<string> subscriptions)
         {
-            JObject rss = new JObject();
+            JObject request = new JObject();
             JObject data = new JObject();
             JArray filters = new JArray();
 
@@ -75,9 +75,9 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             }
 
             data["get"] = filters;
-            rss["data"] = data;
+            request["data"] = data;
 
-            return rss.ToString();
+            return request.ToString();
         }
 
         private static GateKeeperResult ParseAbsenceCreate(string message, out List<AbsenceData> absencesList)
@@ -137,7 +137,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
 
         public string SetAbsenceCreate(string dn, DateTime from, DateTime to, string subject, string value, List<string> categories)
         {
-            JObject rss = new JObject();
+            JObject request = new JObject();
             JArray sets = new JArray();
             JArray categorys = new JArray();
             try
@@ -163,16 +163,16 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
                 field["categories"] = categorys;
 
                 sets.Add(field);
-                rss["set"] = sets;
+                request["set"] = sets;
             }
             catch (Exception ex)
             {
-                // rss["set"] is assigned only after every field is built. If anything throws, the
+                // request["set"] is assigned only after every field is built. If anything throws, the
                 // returned text is an empty JSON object and it is still sent.
                 Log.LogExceptionLowLevel(logId, "SetAbsenceCreate failed. Error:", ex);
             }
 
-            return rss.ToString();
+            return request.ToString();
         }
 
         private string FormateDate(DateTime dt)
@@ -202,7 +202,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
 
         public string SetAbsenceCreate(AbsenceData absenceData)
         {
-            JObject rss = new JObject();
+            JObject request = new JObject();
             JArray sets = new JArray();
             JArray categorys = new JArray();
             try
@@ -231,14 +231,14 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
                 field["categories"] = categorys;
 
                 sets.Add(field);
-                rss["set"] = sets;
+                request["set"] = sets;
             }
             catch (Exception ex)
             {
                 Log.LogExceptionLowLevel(logId, "SetAbsenceCreate failed. Error:", ex);
             }
 
-            return rss.ToString();
+            return request.ToString();
         }
     }
 }
