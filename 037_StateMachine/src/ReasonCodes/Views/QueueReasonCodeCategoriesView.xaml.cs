@@ -199,8 +199,8 @@ namespace StateMachine.ReasonCodes.Views
                         {
                             foreach (object c in child.Children)
                             {
-                                Border grd = c as Border;
-                                ContentPresenter cp = grd?.Child as ContentPresenter;
+                                Border border = c as Border;
+                                ContentPresenter cp = border?.Child as ContentPresenter;
                                 if (cp != null)
                                 {
                                     for (int iSub = 0; iSub < VisualTreeHelper.GetChildrenCount(cp); iSub++)
@@ -245,20 +245,20 @@ namespace StateMachine.ReasonCodes.Views
         private void CategoryGotFocus(object sender, RoutedEventArgs e)
         {
             CheckBox cb = sender as CheckBox;
-            Border grd = cb?.Parent as Border;
-            if (grd != null)
+            Border border = cb?.Parent as Border;
+            if (border != null)
             {
-                grd.Background = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF044C73");
+                border.Background = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF044C73");
             }
         }
 
         private void CategoryLostFocus(object sender, RoutedEventArgs e)
         {
             CheckBox cb = sender as CheckBox;
-            Border grd = cb?.Parent as Border;
-            if (grd != null)
+            Border border = cb?.Parent as Border;
+            if (border != null)
             {
-                grd.Background = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF016CA7");
+                border.Background = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF016CA7");
             }
         }
 
