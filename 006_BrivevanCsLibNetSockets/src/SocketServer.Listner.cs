@@ -73,11 +73,11 @@ namespace Brivevan.Cs.Lib.Net.Sockets
             {
                 // This is the first address DNS returns for the local host name; the listener
                 // binds IPAddress.Any, so it is only one of the addresses it answers on.
-                string ho = Dns.GetHostName();
-                IPAddress[] addresses = Dns.GetHostAddresses(ho);
+                string hostName = Dns.GetHostName();
+                IPAddress[] addresses = Dns.GetHostAddresses(hostName);
                 if (addresses.Length == 0)
                 {
-                    throw new Exception(string.Format("Could not get any IPAddres for current server ({0})", ho));
+                    throw new Exception(string.Format("Could not get any IPAddres for current server ({0})", hostName));
                 }
                 return addresses[0].ToString();
             }
