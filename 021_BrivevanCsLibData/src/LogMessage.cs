@@ -154,21 +154,21 @@ namespace Brivevan.Cs.Lib.Data
                         }
                         if (lastIndex > 1)
                         {
-                            var utab = new StringBuilder();
+                            var indent = new StringBuilder();
                             // Roughly one tab per 4 characters of prefix, plus 2. Example: a
                             // prefix of 40 characters gives 12 tabs.
                             for (var i = length / 4 + 2; i > 0; i--)
                             {
-                                utab.Append("\t");
+                                indent.Append("\t");
                             }
 
                             sb.AppendLine(strs[0]);
                             for (var ix = 1; ix < lastIndex - 1; ix++)
                             {
-                                sb.Append(utab);
+                                sb.Append(indent);
                                 sb.AppendLine(strs[ix]);
                             }
-                            sb.Append(utab);
+                            sb.Append(indent);
                             sb.Append(strs[lastIndex - 1]);
                         }
                         else
