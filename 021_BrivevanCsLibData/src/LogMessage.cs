@@ -138,15 +138,15 @@ namespace Brivevan.Cs.Lib.Data
                 if (!useLoggerFormat)
                 {
                     var nl = new[] { Environment.NewLine, "\n" };
-                    var strs = Message.Split(nl, StringSplitOptions.None);
-                    if (strs != null && strs.Length > 1)
+                    var lines = Message.Split(nl, StringSplitOptions.None);
+                    if (lines != null && lines.Length > 1)
                     {
                         var lastIndex = 0;
                         // Finds the last non-empty line so trailing blank lines are dropped;
                         // lastIndex is one past it.
-                        for (var i = strs.Length - 1; i > 0; i--)
+                        for (var i = lines.Length - 1; i > 0; i--)
                         {
-                            if (strs[i].Length > 0)
+                            if (lines[i].Length > 0)
                             {
                                 lastIndex = i + 1;
                                 break;
@@ -162,20 +162,20 @@ namespace Brivevan.Cs.Lib.Data
                                 indent.Append("\t");
                             }
 
-                            sb.AppendLine(strs[0]);
+                            sb.AppendLine(lines[0]);
                             for (var ix = 1; ix < lastIndex - 1; ix++)
                             {
                                 sb.Append(indent);
-                                sb.AppendLine(strs[ix]);
+                                sb.AppendLine(lines[ix]);
                             }
                             sb.Append(indent);
-                            sb.Append(strs[lastIndex - 1]);
+                            sb.Append(lines[lastIndex - 1]);
                         }
                         else
                         {
                             // Only the first line has text, so the trailing line breaks are
                             // dropped.
-                            sb.Append(strs[0]);
+                            sb.Append(lines[0]);
                         }
                     }
                     else
