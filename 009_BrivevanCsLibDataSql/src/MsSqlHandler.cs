@@ -389,28 +389,28 @@ namespace Brivevan.Cs.Lib.Data.Sql {
 
             // Each call opens a new SqlConnection on a separate thread, so every request does its
             // own connect through the pool and the wait can be bounded.
-            SqlConnector sw = new SqlConnector(db, GetSqlConnectionThisThread, mainThreadId);
+            SqlConnector connector = new SqlConnector(db, GetSqlConnectionThisThread, mainThreadId);
 
             bool connectedSuccessfully = true;
 
             // The monitor is taken before the thread starts, so the worker's PulseAll cannot
             // happen before Wait begins listening and be missed.
-            Monitor.Enter(sw);
+            Monitor.Enter(connector);
             DateTime start = System.DateTime.Now;
             long startms = start.Ticks / TimeSpan.TicksPerMillisecond;
 
-            Thread thread = new Thread(sw.run);
+            Thread thread = new Thread(connector.run);
             thread.Name = "SqlConnect";
             thread.Priority = ThreadPriority.AboveNormal;
             thread.Start();
             // Waits at most sqlloglength ms (10 s). Wait releases the lock, letting the worker
             // enter it to pulse, and takes it back before returning.
-            Monitor.Wait(sw, sqlloglength);
+            Monitor.Wait(connector, sqlloglength);
 
             // Not done after the wait means timeout. The worker stays running; TerminateConnection
             // only sets a flag so the worker closes the connection once Open finally returns.
-            if (!sw.done) {
-                sw.TerminateConnection();
+            if (!connector.done) {
+                connector.TerminateConnection();
 
                 DateTime end = System.DateTime.Now;
                 long endms = end.Ticks / TimeSpan.TicksPerMillisecond;
@@ -419,12 +419,12 @@ namespace Brivevan.Cs.Lib.Data.Sql {
                 connectedSuccessfully = false;
             }
 
-            Monitor.Exit(sw);
+            Monitor.Exit(connector);
 
             // On timeout this may still be null or a connection that is still opening; callers
             // should rely on the return value, not on the connection.
-            sqlconnection = sw.sqlConnection;
-            errormsg = sw.errormsg;
+            sqlconnection = connector.sqlConnection;
+            errormsg = connector.errormsg;
 
             return connectedSuccessfully;
         }
