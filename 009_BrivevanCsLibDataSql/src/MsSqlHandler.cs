@@ -934,7 +934,7 @@ namespace Brivevan.Cs.Lib.Data.Sql {
         }  // PerformNonQueryRequest
 
         internal List<T> PerformRequest<T>(MsSqlHandler handler, MsSqlHandler.Database database, SqlCommand sqlCommand, DataParser<T> parser, ChangeRange onchanges) {
-            List<T> rt = new List<T>();
+            List<T> results = new List<T>();
             SqlConnection conn = null;
 
             // Only logs a stack trace; the query still runs on that thread.
@@ -963,7 +963,7 @@ namespace Brivevan.Cs.Lib.Data.Sql {
                                 try {
                                     // A row that fails to parse is skipped and recorded in the
                                     // shared error map; the rest of the rows are still read.
-                                    rt.Add(parser(reader));
+                                    results.Add(parser(reader));
                                 }
                                 catch (Exception ex) {
                                     OnError(handler, new SqlErrorEventArgs(sqlCommand.CommandText.GetHashCode(), string.Format("PerformRequest, command = {0}, Parse error: ", sqlCommand.CommandText), ex));
@@ -991,7 +991,7 @@ namespace Brivevan.Cs.Lib.Data.Sql {
                 CloseConnectionn(conn);
             }
 
-            return rt;
+            return results;
         }  // PerformRequest
 
         /// <summary>
