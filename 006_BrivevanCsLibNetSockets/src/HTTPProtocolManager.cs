@@ -251,38 +251,32 @@ namespace Brivevan.Cs.Lib.Net.Sockets
             /// </summary>
             public static HTTPResponse CreateOKResponse(bool useConnectionClose)
             {
-                HTTPResponse response = new HTTPResponse(200, "OK", useConnectionClose);
-                return response;
+                return new HTTPResponse(200, "OK", useConnectionClose);
             }
 
             public static HTTPResponse CreateInternalServerErrorResponse(bool useConnectionClose)
             {
-                HTTPResponse response = new HTTPResponse(500, "Internal Server Error", useConnectionClose);
-                return response;
+                return new HTTPResponse(500, "Internal Server Error", useConnectionClose);
             }
 
             public static HTTPResponse CreateNotImplementedErrorResponse(bool useConnectionClose)
             {
-                HTTPResponse response = new HTTPResponse(501, "Not Implemented", useConnectionClose);
-                return response;
+                return new HTTPResponse(501, "Not Implemented", useConnectionClose);
             }
 
             public static HTTPResponse CreateServiceUnavailableResponse(bool useConnectionClose)
             {
-                HTTPResponse response = new HTTPResponse(503, "Service Unavailable", useConnectionClose);
-                return response;
+                return new HTTPResponse(503, "Service Unavailable", useConnectionClose);
             }
 
             public static HTTPResponse CreateBadRequestErrorResponse(bool useConnectionClose)
             {
-                HTTPResponse response = new HTTPResponse(400, "Bad Request", useConnectionClose);
-                return response;
+                return new HTTPResponse(400, "Bad Request", useConnectionClose);
             }
 
             public static HTTPResponse CreateUnauthorizedErrorResponse(bool useConnectionClose)
             {
-                HTTPResponse response = new HTTPResponse(401, "Unauthorized", useConnectionClose);
-                return response;
+                return new HTTPResponse(401, "Unauthorized", useConnectionClose);
             }
 
             /// <summary>
@@ -290,14 +284,12 @@ namespace Brivevan.Cs.Lib.Net.Sockets
             /// </summary>
             public static HTTPResponse Create100Continue()
             {
-                HTTPResponse response = new HTTPResponse(100, "Continue", false);
-                return response;
+                return new HTTPResponse(100, "Continue", false);
             }
 
             public static HTTPResponse CreateMethodNotAllowedResponse(bool useConnectionClose)
             {
-                HTTPResponse response = new HTTPResponse(405, "Method Not Allowed", useConnectionClose);
-                return response;
+                return new HTTPResponse(405, "Method Not Allowed", useConnectionClose);
             }
 
             public HTTPResponse(int statusCode, string errorDescription) : this(statusCode, errorDescription, false)
