@@ -387,8 +387,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
 			message.Add("set", set);
 			message.Add("remove", remove);
 
-			string outp = message.ToString();
-			return outp;
+			return message.ToString();
 		}
 
 		string CreateCustomUserCreate()
@@ -402,8 +401,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
 			set.Add(jset);
 			message.Add("set", set);
 
-			string outp = message.ToString();
-			return outp;
+			return message.ToString();
 		}
 
 		string DeleteCustomUserCreate(string dn)
@@ -418,8 +416,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
 			remove.Add(jset);
 			message.Add("remove", remove);
 
-			string outp = message.ToString();
-			return outp;
+			return message.ToString();
 		}
 
 		static string CustomUserCreatedParse(string response, out GateKeeperResult result)
