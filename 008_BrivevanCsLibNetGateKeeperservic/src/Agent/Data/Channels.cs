@@ -406,8 +406,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data
         {
             get
             {
-                var ts = new TimeSpan(0, 0, this.WaitTime);
-                return ts;
+                return new TimeSpan(0, 0, this.WaitTime);
             }
         }
 
