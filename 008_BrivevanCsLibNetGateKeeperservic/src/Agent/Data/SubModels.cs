@@ -39,8 +39,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data
             var token = JToken.Load(reader);
             if (token.Type == JTokenType.Date)
             {
-                DateTime l_Time = token.Value<DateTime>().ToLocalTime();
-                return l_Time;
+                return token.Value<DateTime>().ToLocalTime();
             }
                 
             return DateTime.Now;
