@@ -1225,8 +1225,7 @@ namespace StateMachine
         public List<ChannelData> GetAllChannels()
         {
             // Lists the channels oldest first by CallTime.
-            var channels = ChannelMap.Values.ToList().OrderBy(x => x.CallTime).ToList();
-            return channels;
+            return ChannelMap.Values.ToList().OrderBy(x => x.CallTime).ToList();
         }
 
         /// <summary>
@@ -1240,8 +1239,7 @@ namespace StateMachine
             // The ordering by CallTime makes the oldest matching channel win. Ringing and Alerting
             // qualify on their own; Offered qualifies only for a callback, so a plain Offered
             // channel is left to GetIncomingChannels instead.
-            var channel = ChannelMap.Values.ToList().OrderBy(x => x.CallTime).FirstOrDefault(x => x.State == ChannelState.Ringing || x.State == ChannelState.Alerting || ((x.State == ChannelState.Offered || x.State == ChannelState.Ringing) && x.IsCallback));
-            return channel;
+            return ChannelMap.Values.ToList().OrderBy(x => x.CallTime).FirstOrDefault(x => x.State == ChannelState.Ringing || x.State == ChannelState.Alerting || ((x.State == ChannelState.Offered || x.State == ChannelState.Ringing) && x.IsCallback));
         }
 
         /// <summary>
