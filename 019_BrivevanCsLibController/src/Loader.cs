@@ -172,8 +172,7 @@ namespace Brivevan.Cs.Lib.Controller
             {
                 // For example, 10 at start with 4 left gives 0.6. With 0 at start this is 0/0,
                 // which is NaN.
-                double retval = ((double)initialcount - (double)controller.ComponentsCount) / (double)initialcount;
-                return retval;
+                return ((double)initialcount - (double)controller.ComponentsCount) / (double)initialcount;
             }
         }
         #endregion
