@@ -301,12 +301,12 @@ namespace Brivevan.Jaldera.TunnelLib.Clients
             string contact = message.Headers["Contact"];
             if (string.IsNullOrEmpty(contact)) return null;
 
-            string[] temp = contact.Split('>');
+            string[] contactParts = contact.Split('>');
 
-            if (temp[0].StartsWith("<")) temp[0] = temp[0].Substring(1);
+            if (contactParts[0].StartsWith("<")) contactParts[0] = contactParts[0].Substring(1);
 
-            string[] temp2 = temp[0].Split(';');
-            string[] ips = temp2[0].Split('@');
+            string[] contactParams = contactParts[0].Split(';');
+            string[] ips = contactParams[0].Split('@');
 
             int offsetip = ips.Length > 1 ? 1 : 0;
             string[] ipAndPort = ips[offsetip].Split(':');
@@ -327,13 +327,13 @@ namespace Brivevan.Jaldera.TunnelLib.Clients
             if (newContact != null)
             {
                 ips[offsetip] = newContact.ToString();
-                temp2[0] = string.Join("@", ips);
-                if (temp2[0].StartsWith("sip:"))
-                    temp[0] = "<" + string.Join(";", temp2);
+                contactParams[0] = string.Join("@", ips);
+                if (contactParams[0].StartsWith("sip:"))
+                    contactParts[0] = "<" + string.Join(";", contactParams);
                 else
-                    temp[0] = "<sip:" + string.Join(";", temp2);
+                    contactParts[0] = "<sip:" + string.Join(";", contactParams);
 
-                message.Headers["Contact"] = string.Join(">", temp);
+                message.Headers["Contact"] = string.Join(">", contactParts);
             }
             return result;
         }
@@ -450,22 +450,22 @@ namespace Brivevan.Jaldera.TunnelLib.Clients
 
                         if (_tunnelSession.Tunnel.TunnelType == Tunnel.TunnelTypes.Client)
                         {
-                            string[] temp = ip.Split(';');
-                            string[] temp2 = temp[0].Split(':');
+                            string[] uriParts = ip.Split(';');
+                            string[] addressParts = uriParts[0].Split(':');
 
                             IPEndPoint sender = (IPEndPoint)Socket.RemoteEndPoint;
 
-                            temp2[temp2.Length - 1] = originalContactPort.ToString();
+                            addressParts[addressParts.Length - 1] = originalContactPort.ToString();
 
-                            temp[0] = string.Join(":", temp2);
+                            uriParts[0] = string.Join(":", addressParts);
 
-                            if (!temp[0].StartsWith("sip:"))
-                                temp[0] = "sip:" + temp[0];
+                            if (!uriParts[0].StartsWith("sip:"))
+                                uriParts[0] = "sip:" + uriParts[0];
 
-                            string[] tt = workMessage.Headers.Seperators;
+                            string[] savedSeparators = workMessage.Headers.Seperators;
                             workMessage.Headers.Seperators = new string[] { "" };
-                            workMessage.Headers["BYE"] = " " + string.Join(";", temp);
-                            workMessage.Headers.Seperators = tt;
+                            workMessage.Headers["BYE"] = " " + string.Join(";", uriParts);
+                            workMessage.Headers.Seperators = savedSeparators;
                         }
 
                         string firstLine = workMessage.ToString();
@@ -485,22 +485,22 @@ namespace Brivevan.Jaldera.TunnelLib.Clients
 
                         if (_tunnelSession.Tunnel.TunnelType == Tunnel.TunnelTypes.Client)
                         {
-                            string[] temp = ip.Split(';');
-                            string[] temp2 = temp[0].Split(':');
+                            string[] uriParts = ip.Split(';');
+                            string[] addressParts = uriParts[0].Split(':');
 
                             IPEndPoint sender = (IPEndPoint)Socket.RemoteEndPoint;
 
-                            temp2[temp2.Length - 1] = originalContactPort.ToString();
+                            addressParts[addressParts.Length - 1] = originalContactPort.ToString();
 
-                            temp[0] = string.Join(":", temp2);
+                            uriParts[0] = string.Join(":", addressParts);
 
-                            if (!temp[0].StartsWith("sip:"))
-                                temp[0] = "sip:" + temp[0];
+                            if (!uriParts[0].StartsWith("sip:"))
+                                uriParts[0] = "sip:" + uriParts[0];
 
-                            string[] tt = workMessage.Headers.Seperators;
+                            string[] savedSeparators = workMessage.Headers.Seperators;
                             workMessage.Headers.Seperators = new string[] { "" };
-                            workMessage.Headers["CANCEL"] = " " + string.Join(";", temp);
-                            workMessage.Headers.Seperators = tt;
+                            workMessage.Headers["CANCEL"] = " " + string.Join(";", uriParts);
+                            workMessage.Headers.Seperators = savedSeparators;
                         }
 
                         string firstLine = workMessage.ToString();
@@ -519,22 +519,22 @@ namespace Brivevan.Jaldera.TunnelLib.Clients
 
                         if (_tunnelSession.Tunnel.TunnelType == Tunnel.TunnelTypes.Client)
                         {
-                            string[] temp = ip.Split(';');
-                            string[] temp2 = temp[0].Split(':');
+                            string[] uriParts = ip.Split(';');
+                            string[] addressParts = uriParts[0].Split(':');
 
                             IPEndPoint sender = (IPEndPoint)Socket.RemoteEndPoint;
 
-                            temp2[temp2.Length - 1] = originalContactPort.ToString();
+                            addressParts[addressParts.Length - 1] = originalContactPort.ToString();
 
-                            temp[0] = string.Join(":", temp2);
+                            uriParts[0] = string.Join(":", addressParts);
 
-                            if (!temp[0].StartsWith("sip:"))
-                                temp[0] = "sip:" + temp[0];
+                            if (!uriParts[0].StartsWith("sip:"))
+                                uriParts[0] = "sip:" + uriParts[0];
 
-                            string[] tt = workMessage.Headers.Seperators;
+                            string[] savedSeparators = workMessage.Headers.Seperators;
                             workMessage.Headers.Seperators = new string[] { "" };
-                            workMessage.Headers["ACK"] = " " + string.Join(";", temp);
-                            workMessage.Headers.Seperators = tt;
+                            workMessage.Headers["ACK"] = " " + string.Join(";", uriParts);
+                            workMessage.Headers.Seperators = savedSeparators;
                         }
 
                         string firstLine = workMessage.ToString();
