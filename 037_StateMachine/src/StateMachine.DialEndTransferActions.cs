@@ -158,7 +158,7 @@ namespace StateMachine
         /// isLync the call goes out as Presence and the info argument is replaced by the agent's
         /// own short number. An empty or null num cancels and restores the last state.
         /// </summary>
-        public void DialExtension(string num, string info, bool isLync = false)
+        public void DialExtension(string extension, string info, bool isLync = false)
         {
             TimeSpan monkeyMilliseconds = new TimeSpan(0, 0, 0, 1);
             var isMonkey = IsMonkey(lastDialExtension, monkeyMilliseconds);
@@ -167,16 +167,16 @@ namespace StateMachine
 
             if (!isMonkey)
             {
-                if (!string.IsNullOrEmpty(num))
+                if (!string.IsNullOrEmpty(extension))
                 {
-                    LogOk($"Dial extension request. Extension: {num}, info: {info}, isLync = {isLync}");
+                    LogOk($"Dial extension request. Extension: {extension}, info: {info}, isLync = {isLync}");
                     if (isLync)
                     {
-                        AgentManager.Dial(num, UserBaseProvider.OwnUser.ShortPhonenumber ?? "", Impersonating, Agent.StatusType.Presence, "");
+                        AgentManager.Dial(extension, UserBaseProvider.OwnUser.ShortPhonenumber ?? "", Impersonating, Agent.StatusType.Presence, "");
                     }
                     else
                     {
-                        AgentManager.Dial(num, info, Impersonating, Agent.StatusType.None, "");
+                        AgentManager.Dial(extension, info, Impersonating, Agent.StatusType.None, "");
                     }
 
                     DisableAbilities();
