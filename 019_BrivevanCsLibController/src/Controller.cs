@@ -113,15 +113,15 @@ namespace Brivevan.Cs.Lib.Controller
                         Log.LogOkLowLevel(logId, String.Format("AddFromPath, {0}, static = {1}", method.Module.Name, method.IsStatic));
                         if (method != null && method.IsStatic)
                         {
-                            object piResult = method.Invoke(null, new object[] { }) as IEnumerable<RootComponent>;
+                            object getComponentsResult = method.Invoke(null, new object[] { }) as IEnumerable<RootComponent>;
 
                             // A result that is not an IEnumerable<RootComponent> is treated as no
                             // components.
-                            IEnumerable<RootComponent> component = piResult as IEnumerable<RootComponent>;
+                            IEnumerable<RootComponent> pluginComponents = getComponentsResult as IEnumerable<RootComponent>;
 
-                            if (component != null)
+                            if (pluginComponents != null)
                             {
-                                foreach (RootComponent c in component)
+                                foreach (RootComponent c in pluginComponents)
                                 {
                                     // A null entry stops the loop and returns false. Components
                                     // added before it stay added.
