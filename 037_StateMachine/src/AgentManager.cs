@@ -225,18 +225,18 @@ namespace StateMachine
             int request = RequestId;
             string logMsg = $"AgentSet SafeLogin... Setting subsciptions, AgentScope: {agentScope}, QueueScope: {queueScope}";
             AddLog(logMsg, LogType.request, request);
-            AgentSet.PersistentConnectionSubscription(agentScope, queueScope, result1 =>
+            AgentSet.PersistentConnectionSubscription(agentScope, queueScope, subscriptionResult =>
             {
-                AddLog(logMsg, LogType.result, request, result1);
-                if (result1.Ok)
+                AddLog(logMsg, LogType.result, request, subscriptionResult);
+                if (subscriptionResult.Ok)
                 {
-                    int request2 = RequestId;
+                    int loginRequest = RequestId;
 
-                    string logMsg2 = $"AgentSet Login... Setting state, LoggedIn: {true}, ProfileId: {profileId} AgentWorkState: {state}, Distribution mode: {mode}, Number: {number}. ClientFeatures: {string.Join(", ", clientFeatures.ToArray())}";
-                    AddLog(logMsg2, LogType.request, request2);
-                    AgentSet.Login(profileId, state, mode,"", number, clientFeatures, AgentGuid, result2 =>
+                    string loginLogMsg = $"AgentSet Login... Setting state, LoggedIn: {true}, ProfileId: {profileId} AgentWorkState: {state}, Distribution mode: {mode}, Number: {number}. ClientFeatures: {string.Join(", ", clientFeatures.ToArray())}";
+                    AddLog(loginLogMsg, LogType.request, loginRequest);
+                    AgentSet.Login(profileId, state, mode,"", number, clientFeatures, AgentGuid, loginResult =>
                     {
-                        AddLog(logMsg2, LogType.result, request2, result2);
+                        AddLog(loginLogMsg, LogType.result, loginRequest, loginResult);
                         // Runs whatever the login result. Agent and queue fetches check the result
                         // themselves, and reason codes are requested regardless.
                         if (isSupervisor)
@@ -244,10 +244,10 @@ namespace StateMachine
                             SetSpyAgentSubscriptions();
                         }
                         // GetAgents and GetQueues do nothing unless the login result is Ok.
-                        GetAgents(result2);
-                        GetQueues(result2);
+                        GetAgents(loginResult);
+                        GetQueues(loginResult);
                         GetQueueReasonCodes();
-                        safeLogin(result2);
+                        safeLogin(loginResult);
                     });
                 }
             });
