@@ -615,55 +615,55 @@ namespace StateMachine.StateMachineHelpers
         private string ToClientProfile(string clientProfile)
         {
             List<string> parts = clientProfile.Split(',').ToList();
-            string ret = "";
+            string profileNames = "";
             bool first = true;
             foreach (string subprofile in parts)
             {
-                string subpret = "";
+                string profileName = "";
                 switch (subprofile.Replace(" ", ""))
                 {
                     case "MOBILE":
-                        subpret = StateMachineMessageLang.MultiLoginMobile;
+                        profileName = StateMachineMessageLang.MultiLoginMobile;
                         break;
                     case "WEB_OPERATOR":
-                        subpret = StateMachineMessageLang.MultiLoginWebOperator;
+                        profileName = StateMachineMessageLang.MultiLoginWebOperator;
                         break;
                     case "WEB_AGENT":
-                        subpret = StateMachineMessageLang.MultiLoginWebAgent;
+                        profileName = StateMachineMessageLang.MultiLoginWebAgent;
                         break;
                     case "SERVICE_CLIENT":
-                        subpret = StateMachineMessageLang.MultiLoginServiceClient;
+                        profileName = StateMachineMessageLang.MultiLoginServiceClient;
                         break;
                     case "OPERATOR":
-                        subpret = StateMachineMessageLang.MultiLoginOperator;
+                        profileName = StateMachineMessageLang.MultiLoginOperator;
                         break;
                     case "TIME":
-                        subpret = StateMachineMessageLang.MultiLoginTime;
+                        profileName = StateMachineMessageLang.MultiLoginTime;
                         break;
                     case "SWITCH":
-                        subpret = StateMachineMessageLang.MultiLoginAttendantConsole;
+                        profileName = StateMachineMessageLang.MultiLoginAttendantConsole;
                         break;
                     case "SERVICE_CENTER":
-                        subpret = StateMachineMessageLang.MultiLoginServiceCenter;
+                        profileName = StateMachineMessageLang.MultiLoginServiceCenter;
                         break;
                     case "CONTACT_CENTER":
-                        subpret = StateMachineMessageLang.MultiLoginContactCenter;
+                        profileName = StateMachineMessageLang.MultiLoginContactCenter;
                         break;
                     case "CALL_ACTION":
-                        subpret = StateMachineMessageLang.MultiloginCallAction;
+                        profileName = StateMachineMessageLang.MultiloginCallAction;
                         break;
                 }
                 if (first)
                 {
-                    ret = subpret;
+                    profileNames = profileName;
                     first = false;
                 }
                 else
                 {
-                    ret += ", " + subpret;
+                    profileNames += ", " + profileName;
                 }
             }
-            return (!string.IsNullOrEmpty(ret)) ? "(" + ret + ")" : ret;
+            return (!string.IsNullOrEmpty(profileNames)) ? "(" + profileNames + ")" : profileNames;
         }
 
         /// <summary>
