@@ -66,17 +66,17 @@ namespace StateMachine.ReasonCodes.ViewModels
             switch (reasonCodeFor)
             {
                 case ReasonCodeControl.ReasonCodeFor.Callback:
-                    var ViewModel = new QueueReasonCodeViewModel<T>(reasonCodes, forceSelection, multiSelection, langconf);
-                    ViewModel.ReasonCodeView.OnSelectedReasonCode += HasSelectedReasonCode;
-                    QueueViewModel = ViewModel;
+                    var listViewModel = new QueueReasonCodeViewModel<T>(reasonCodes, forceSelection, multiSelection, langconf);
+                    listViewModel.ReasonCodeView.OnSelectedReasonCode += HasSelectedReasonCode;
+                    QueueViewModel = listViewModel;
                     break;
                 case ReasonCodeControl.ReasonCodeFor.CallbackCategories:
-                    var ViewModel2 = new QueueReasonCodeCategoryViewModels<T>(reasonCodes, forceSelection, multiSelection, langconf);
-                    ViewModel2.ReasonCodeView.OnSelectedReasonCode += HasSelectedReasonCode;
+                    var categoriesViewModel = new QueueReasonCodeCategoryViewModels<T>(reasonCodes, forceSelection, multiSelection, langconf);
+                    categoriesViewModel.ReasonCodeView.OnSelectedReasonCode += HasSelectedReasonCode;
                     // The tree gets the view's max height minus the tab header, which is the font
                     // size plus 16. Example: 400 - (12 + 16) = 372.
-                    ViewModel2.SetMaxHeight((ReasonCodeView.MaxHeight - (ReasonCodeView.TabItem1.FontSize + 16)));
-                    QueueViewModel = ViewModel2;
+                    categoriesViewModel.SetMaxHeight((ReasonCodeView.MaxHeight - (ReasonCodeView.TabItem1.FontSize + 16)));
+                    QueueViewModel = categoriesViewModel;
                     break;
             }
             CallbackPostponeView = new CallbackPostponeView(langconf.CustomTimeLabel);
