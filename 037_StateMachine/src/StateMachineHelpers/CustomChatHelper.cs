@@ -91,7 +91,7 @@ namespace StateMachine.StateMachineHelpers
         {
             try
             {
-                System.Diagnostics.Process cTi = new System.Diagnostics.Process();
+                System.Diagnostics.Process browserProcess = new System.Diagnostics.Process();
                 // Every occurrence is replaced, e.g. "chat?t=$token$" becomes "chat?t=" followed
                 // by the agent GUID.
                 var uri = customChatUri.Replace("$token$", AgentGuid.ToString());
@@ -100,11 +100,11 @@ namespace StateMachine.StateMachineHelpers
                 // Without Chrome the URI alone is started, which the shell hands to the default
                 // browser.
                 if (chromePath == null)
-                    cTi.StartInfo = new System.Diagnostics.ProcessStartInfo(uri);
+                    browserProcess.StartInfo = new System.Diagnostics.ProcessStartInfo(uri);
                 else
-                    cTi.StartInfo = new System.Diagnostics.ProcessStartInfo(chromePath, uri);
+                    browserProcess.StartInfo = new System.Diagnostics.ProcessStartInfo(chromePath, uri);
 
-                cTi.Start();
+                browserProcess.Start();
             }
             catch (Exception ex)
             {
