@@ -26,14 +26,14 @@ namespace StateMachineTestClient.ReasonCodes.ViewModels
             ReasonCodeView = new StateReasonCodesView();
             ReasonCodeView.DataContext = this;
 
-            List<ReasonCode> reasonCodes1 = new List<ReasonCode>();
+            List<ReasonCode> reasonCodeItems = new List<ReasonCode>();
             // Each string becomes its own entry, so duplicates show twice. A null list throws
             // here.
             foreach (string r in reasonCodes)
             {
-                reasonCodes1.Add(new ReasonCode(r));
+                reasonCodeItems.Add(new ReasonCode(r));
             }
-            this.Reasons = reasonCodes1;
+            this.Reasons = reasonCodeItems;
 
             this.forceSelection = forceSelection;
             this.multiSelection = multiSelection;
