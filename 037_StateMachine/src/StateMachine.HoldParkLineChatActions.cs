@@ -281,8 +281,8 @@ namespace StateMachine
 
                         // BeforeAction is raised only once a talking call is known, and before the
                         // pending tag is set and the park request is sent.
-                        var ba = new BeforeActionEventArgs("Park");
-                        BeforeAction?.Invoke(this, ba);
+                        var beforeActionArgs = new BeforeActionEventArgs("Park");
+                        BeforeAction?.Invoke(this, beforeActionArgs);
                         
                         // AgentManager.Park takes no channel, so the talking call's tag is
                         // recorded here as the call expected to be parked.
@@ -561,8 +561,8 @@ namespace StateMachine
                     // BeforeAction fires as soon as CanCamp holds, before the destination and
                     // channel are checked, so listeners see it even for requests that are later
                     // cancelled.
-                    var ba = new BeforeActionEventArgs("Camp");
-                    BeforeAction?.Invoke(this, ba);
+                    var beforeActionArgs = new BeforeActionEventArgs("Camp");
+                    BeforeAction?.Invoke(this, beforeActionArgs);
                     
                     if (DestinationTarget != null)
                     {
@@ -678,8 +678,8 @@ namespace StateMachine
 
                     // This is raised as a "Transfer" action, not "CallbackRedirect", so listeners
                     // handle it as a transfer.
-                    var ba = new BeforeActionEventArgs("Transfer");
-                    BeforeAction?.Invoke(this, ba);
+                    var beforeActionArgs = new BeforeActionEventArgs("Transfer");
+                    BeforeAction?.Invoke(this, beforeActionArgs);
 
                     // DestinationTarget is read without a null check here, unlike Camp and
                     // TransferToVoicemail, which check it before use.
