@@ -860,12 +860,12 @@ namespace StateMachine
             // Removing the whole queue before running its delegates means a request for the same
             // ZyTag arriving while they run starts a new queue. Each waiting delegate is called
             // once with false and the pushed info, then discarded.
-            if (PendingChannelInfoQueues.TryRemove(zytag, out var value))
+            if (PendingChannelInfoQueues.TryRemove(zytag, out var pendingDelegates))
             {
-                while (value.Any())
+                while (pendingDelegates.Any())
                 {
-                    var del = value.Dequeue();
-                    del(false, channelInfo);
+                    var pendingDelegate = pendingDelegates.Dequeue();
+                    pendingDelegate(false, channelInfo);
                 }
             }
         }
@@ -918,12 +918,12 @@ namespace StateMachine
             // TryRemove takes the queue out before the delegates run. A later GetChannelHistory
             // for the same ZyTag starts a fresh request instead of joining a queue that is being
             // drained.
-            if (PendingChannelHistoryQueues.TryRemove(zytag, out var value))
+            if (PendingChannelHistoryQueues.TryRemove(zytag, out var pendingDelegates))
             {
-                while (value.Any())
+                while (pendingDelegates.Any())
                 {
-                    var del = value.Dequeue();
-                    del(channelHistory);
+                    var pendingDelegate = pendingDelegates.Dequeue();
+                    pendingDelegate(channelHistory);
                 }
             }
         }
