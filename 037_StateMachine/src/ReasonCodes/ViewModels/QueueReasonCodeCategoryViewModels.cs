@@ -27,14 +27,14 @@ namespace StateMachine.ReasonCodes.ViewModels
             {
                 if (reasonCodes != null && reasonCodes.Any())
                 {
-                    ReasonCodes rc = reasonCodes.FirstOrDefault() as ReasonCodes;
-                    if (rc != null)
+                    ReasonCodes firstCategory = reasonCodes.FirstOrDefault() as ReasonCodes;
+                    if (firstCategory != null)
                     {
-                        rc.Category = langconf.NoReasonCodeSelectedCategory;
-                        var fr = rc.Reasons.FirstOrDefault();
-                        if (fr != null)
+                        firstCategory.Category = langconf.NoReasonCodeSelectedCategory;
+                        var firstReason = firstCategory.Reasons.FirstOrDefault();
+                        if (firstReason != null)
                         {
-                            fr.Reason = langconf.NoReasonCodeSelected;
+                            firstReason.Reason = langconf.NoReasonCodeSelected;
                         }
                     }
                 }
