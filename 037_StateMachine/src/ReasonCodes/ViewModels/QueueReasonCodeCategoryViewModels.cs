@@ -152,17 +152,17 @@ namespace StateMachine.ReasonCodes.ViewModels
         /// </summary>
         public List<string> GetReasonCodes()
         {
-            var l = Reasons as List<ReasonCodes>;
+            var categories = Reasons as List<ReasonCodes>;
             if (!MultiSelection && !ForceSelection)
             {
-                if (l != null)
+                if (categories != null)
                 {
-                    var d = l.FirstOrDefault();
-                    var n = d?.Reasons;
-                    if (n != null && n.Any() && n.First().IsChecked) return new List<string>();
+                    var firstCategory = categories.FirstOrDefault();
+                    var firstCategoryReasons = firstCategory?.Reasons;
+                    if (firstCategoryReasons != null && firstCategoryReasons.Any() && firstCategoryReasons.First().IsChecked) return new List<string>();
                 }
             }
-            return l.SelectMany(reasonCode => reasonCode.Reasons, (reasonCode, reason) => new { reasonCode, reason })
+            return categories.SelectMany(reasonCode => reasonCode.Reasons, (reasonCode, reason) => new { reasonCode, reason })
                 .Where(c => c.reason.IsChecked)
                 .Select(c => (c.reasonCode?.Category + ":" + c.reason?.Reason)).ToList();
         }
