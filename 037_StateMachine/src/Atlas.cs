@@ -761,22 +761,22 @@ namespace StateMachine
                 // adds the entry twice.
                 if (!queueReasonCodeData.ReasonCodesForced && !queueReasonCodeData.MultipleReasonCodes)
                 {
-                    var noncode = new ReasonCode(ReasonCodeLang.NoReason);
+                    var noReason = new ReasonCode(ReasonCodeLang.NoReason);
                     if (queueReasonCodeData.HasCategories)
                     {
-                        var cat = new Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data.ReasonCodes
+                        var noReasonCategory = new Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data.ReasonCodes
                         {
                             Category = ReasonCodeLang.NoReason,
                             Reasons = new List<ReasonCode>
                             {
-                                noncode
+                                noReason
                             }
                         };
-                        queueReasonCodeData.QueueReasonCodesCategories.Insert(0, cat);
+                        queueReasonCodeData.QueueReasonCodesCategories.Insert(0, noReasonCategory);
                     }
                     else
                     {
-                        queueReasonCodeData.QueueReasonCodes.Insert(0, noncode);
+                        queueReasonCodeData.QueueReasonCodes.Insert(0, noReason);
                     }
                 }
                 QueueReasonCodes.TryAdd(queueReasonCodeData.QueueName, queueReasonCodeData);
@@ -796,22 +796,22 @@ namespace StateMachine
                 // instead of being merged.
                 if (!queueReasonCode.ReasonCodesForced && !queueReasonCode.MultipleReasonCodes)
                 {
-                    var noncode = new ReasonCode(ReasonCodeLang.NoReason);
+                    var noReason = new ReasonCode(ReasonCodeLang.NoReason);
                     if (queueReasonCode.HasCategories)
                     {
-                        var cat = new Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data.ReasonCodes
+                        var noReasonCategory = new Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data.ReasonCodes
                         {
                             Category = ReasonCodeLang.NoReason,
                             Reasons = new List<ReasonCode>
                             {
-                                noncode
+                                noReason
                             }
                         };
-                        queueReasonCode.QueueReasonCodesCategories.Insert(0, cat);
+                        queueReasonCode.QueueReasonCodesCategories.Insert(0, noReasonCategory);
                     }
                     else
                     {
-                        queueReasonCode.QueueReasonCodes.Insert(0, noncode);
+                        queueReasonCode.QueueReasonCodes.Insert(0, noReason);
                     }
                 }
                 // Update or add
