@@ -139,10 +139,10 @@ namespace StateMachine
             {
                 if (string.IsNullOrEmpty(agentName))
                 {
-                    Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data.AgentData ag = null;
-                    if (Atlas.GetAgentFromId(OwnAgentId, out ag))
+                    Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data.AgentData ownAgent = null;
+                    if (Atlas.GetAgentFromId(OwnAgentId, out ownAgent))
                     {
-                        agentName = ag.Name;
+                        agentName = ownAgent.Name;
                     }
                 }
 
