@@ -84,7 +84,7 @@ namespace Brivevan.Cs.Lib.Net.Sockets
         {
             // Only the first address DNS returns for the host is traced.
             IPAddress ipadress = Dns.GetHostEntry(address).AddressList[0];
-            StringBuilder textBox1 = new StringBuilder();
+            StringBuilder traceOutput = new StringBuilder();
             using (Ping pinger = new Ping())
             {
                 PingOptions pingerOptions = new PingOptions();
@@ -99,8 +99,8 @@ namespace Brivevan.Cs.Lib.Net.Sockets
                 pingerOptions.Ttl = 1;
                 int maxHops = 30;
 
-                textBox1.AppendLine(string.Format("Tracing route to {0} over a maximum of {1} hops:", ipadress, maxHops));
-                textBox1.AppendLine();
+                traceOutput.AppendLine(string.Format("Tracing route to {0} over a maximum of {1} hops:", ipadress, maxHops));
+                traceOutput.AppendLine();
                 for (int i = 1; i < maxHops + 1; i++)
                 {
                     timer.Reset();
@@ -122,14 +122,14 @@ namespace Brivevan.Cs.Lib.Net.Sockets
                     }
 
                     // One row per hop: hop number, tab, elapsed ms, tab, address or status.
-                    textBox1.AppendLine(string.Format("{0}\t{1} ms\t{2}", i, timer.ElapsedMilliseconds, hostName));
+                    traceOutput.AppendLine(string.Format("{0}\t{1} ms\t{2}", i, timer.ElapsedMilliseconds, hostName));
 
                     // Success means the target itself answered; otherwise tracing stops after hop
                     // 30.
                     if (reply.Status == IPStatus.Success)
                     {
-                        textBox1.AppendLine();
-                        textBox1.AppendLine("Trace complete.");
+                        traceOutput.AppendLine();
+                        traceOutput.AppendLine("Trace complete.");
                         break;
                     }
 
@@ -137,7 +137,7 @@ namespace Brivevan.Cs.Lib.Net.Sockets
                     pingerOptions.Ttl++;
                 }
             }
-            return textBox1.ToString();
+            return traceOutput.ToString();
         }
     }
 }
