@@ -208,8 +208,8 @@ namespace Brivevan.Cs.Lib.Net.Sockets
                     }
                     else
                     {
-                        IPAddress[] al = System.Net.Dns.GetHostEntry(hostAddress.Value).AddressList;
-                        this.socket.Connect(al, hostPort.Value);
+                        IPAddress[] addresses = System.Net.Dns.GetHostEntry(hostAddress.Value).AddressList;
+                        this.socket.Connect(addresses, hostPort.Value);
                     }
                     Log.LogOkLowLevel(logId, string.Format("Connected to {0}, {1} ({2})", hostaddress, hostport, ToString()));
                     if (monitorConnection)
