@@ -51,7 +51,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
 
         private static string GetAbsenceTemplatesCreate(IEnumerable<string> subscriptions)
         {
-            JObject rss = new JObject();
+            JObject request = new JObject();
             JObject data = new JObject();
             JArray filters = new JArray();
 
@@ -65,9 +65,9 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             }
 
             data["get"] = filters;
-            rss["data"] = data;
+            request["data"] = data;
 
-            return rss.ToString();
+            return request.ToString();
         }
 
         private static GateKeeperResult ParseAbsenceTemplatesCreate(string message, out List<AbsenceTemplatesData> absenceTemplatesList)
