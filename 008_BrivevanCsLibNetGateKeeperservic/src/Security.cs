@@ -87,43 +87,43 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
 
         public string AccessCreate(string subject, Aspect aspect)
         {
-            JObject j = new JObject();
-            JArray c = new JArray();
-            JObject i = new JObject();
+            JObject request = new JObject();
+            JArray getArray = new JArray();
+            JObject query = new JObject();
 
-            i["target"] = subject;
+            query["target"] = subject;
             // The server receives the enum member name, e.g. "Calendar_Free_Busy", so renaming a
             // member changes the request.
-            i["aspect"] = aspect.ToString();
-            i["request_type"] = "permission";
-            i["tag_type"] = ServiceName;
+            query["aspect"] = aspect.ToString();
+            query["request_type"] = "permission";
+            query["tag_type"] = ServiceName;
 
-            c.Add(i);
+            getArray.Add(query);
 
-            j["get"] = c;
+            request["get"] = getArray;
 
-            return j.ToString();
+            return request.ToString();
         }
 
         public string AccessCreate(AccessAspect aspect)
         {
-            JObject j = new JObject();
-            JObject a = new JObject();
-            JArray b = new JArray();
-            JObject i = new JObject();
+            JObject request = new JObject();
+            JObject data = new JObject();
+            JArray getArray = new JArray();
+            JObject query = new JObject();
 
-            i["aspect"] = aspect.ToString();
-            i["request_type"] = "access";
-            i["tag_type"] = ServiceName;
+            query["aspect"] = aspect.ToString();
+            query["request_type"] = "access";
+            query["tag_type"] = ServiceName;
 
-            b.Add(i);
+            getArray.Add(query);
 
-            a["get"] = b;
+            data["get"] = getArray;
 
             // Supervisor access requests are nested under "data", giving {"data":{"get":[{...}]}}.
-            j["data"] = a;
+            request["data"] = data;
 
-            return j.ToString();
+            return request.ToString();
         }
 
         /// <summary>
@@ -134,16 +134,16 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
         {
             try
             {
-                JObject j = JObject.Parse(response);
+                JObject reply = JObject.Parse(response);
 
                 // A missing "get" or an empty array throws here and is logged by the catch.
-                if (j["get"][0] is JObject r)
+                if (reply["get"][0] is JObject firstGet)
                 {
-                    if (r.TryGetValue("value", out JToken value))
+                    if (firstGet.TryGetValue("value", out JToken value))
                     {
-                        var value_str = value.Value<string>();
-                        Log.LogOkLowLevel("GateKeeper", "AccessParse = " + value_str);
-                        return value_str == "True";
+                        var valueText = value.Value<string>();
+                        Log.LogOkLowLevel("GateKeeper", "AccessParse = " + valueText);
+                        return valueText == "True";
                     }
                 }
                 else
