@@ -41,21 +41,21 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
         {
             try
             {
-                JObject obj = JObject.Parse(response);
+                JObject reply = JObject.Parse(response);
                 // A missing "set" key or an empty array throws and is caught below. A "result"
                 // that is not an object becomes null.
-                JObject result = obj["set"][0]["result"] as JObject;
+                JObject result = reply["set"][0]["result"] as JObject;
 
-                GateKeeperResult r = ParseResultElement(result);
+                GateKeeperResult parsedResult = ParseResultElement(result);
                 // Unknown only comes from a null result element, so it is reported as a parse
                 // error without the raw response.
-                if (r.Result == Result.Unknown)
+                if (parsedResult.Result == Result.Unknown)
                 {
                     Log.LogWarningLowLevel("GateKeeper", "Could not parse set response: " + response);
                     return new GateKeeperResult(Result.ParseError);
                 }
 
-                return r;
+                return parsedResult;
             }
             catch (Exception)
             {
@@ -68,18 +68,18 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
         {
             try
             {
-                JObject obj = JObject.Parse(response);
+                JObject reply = JObject.Parse(response);
                 // Same shape as set replies, but read from the "remove" array.
-                JObject result = obj["remove"][0]["result"] as JObject;
+                JObject result = reply["remove"][0]["result"] as JObject;
 
-                GateKeeperResult r = ParseResultElement(result);
-                if (r.Result == Result.Unknown)
+                GateKeeperResult parsedResult = ParseResultElement(result);
+                if (parsedResult.Result == Result.Unknown)
                 {
                     Log.LogWarningLowLevel("GateKeeper", "Could not parse remove response: " + response);
                     return new GateKeeperResult(Result.ParseError);
                 }
 
-                return r;
+                return parsedResult;
             }
             catch (Exception)
             {
