@@ -160,29 +160,29 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
                                                     switch (action)
                                                     {
                                                         case "new":
-                                                            JToken n = qUpdate.Value<JToken>("user");
-                                                            if ( n != null)
+                                                            JToken newAgent = qUpdate.Value<JToken>("user");
+                                                            if ( newAgent != null)
                                                             {
-                                                                qUpdates[qName].AddedAgents.Add(n.ToObject<QueueAgentData>(JsonSerializer.Create(settings)));
+                                                                qUpdates[qName].AddedAgents.Add(newAgent.ToObject<QueueAgentData>(JsonSerializer.Create(settings)));
                                                             }
                                                             break;
                                                         case "updated":
-                                                            JToken u = qUpdate.Value<JToken>("user");
-                                                            if ( u != null)
+                                                            JToken updatedAgent = qUpdate.Value<JToken>("user");
+                                                            if ( updatedAgent != null)
                                                             {
-                                                                qUpdates[qName].UpdatedAgents.Add(u.ToObject<QueueAgentData>(JsonSerializer.Create(settings)));
+                                                                qUpdates[qName].UpdatedAgents.Add(updatedAgent.ToObject<QueueAgentData>(JsonSerializer.Create(settings)));
                                                             }
                                                             break;
                                                         case "removed":
-                                                            JToken r = qUpdate.Value<JToken>("user_id");
-                                                            if (r != null) 
+                                                            JToken removedAgentId = qUpdate.Value<JToken>("user_id");
+                                                            if (removedAgentId != null) 
                                                             {
                                                                 // Value<int> throws when user_id is not numeric,
                                                                 // which aborts the whole message. The users branch
                                                                 // below uses TryParse and skips such ids instead.
                                                                 // Only AgentId is filled; other fields keep their
                                                                 // defaults.
-                                                                qUpdates[qName].RemovedAgents.Add(new QueueAgentData { AgentId = r.Value<int>() });
+                                                                qUpdates[qName].RemovedAgents.Add(new QueueAgentData { AgentId = removedAgentId.Value<int>() });
                                                             }
                                                             break;
                                                         default:
@@ -195,26 +195,26 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
                                                     switch (action)
                                                     {
                                                         case "new":
-                                                            JToken n = qUpdate.Value<JToken>("channel");
-                                                            if ( n != null)
+                                                            JToken newChannel = qUpdate.Value<JToken>("channel");
+                                                            if ( newChannel != null)
                                                             {
-                                                                qUpdates[qName].AddedChannel.Add(n.ToObject<QueueChannelData>(JsonSerializer.Create(settings)));
+                                                                qUpdates[qName].AddedChannel.Add(newChannel.ToObject<QueueChannelData>(JsonSerializer.Create(settings)));
                                                             }
                                                             break;
                                                         case "updated":
-                                                            JToken u = qUpdate.Value<JToken>("channel");
-                                                            if ( u != null)
+                                                            JToken updatedChannel = qUpdate.Value<JToken>("channel");
+                                                            if ( updatedChannel != null)
                                                             {
-                                                                qUpdates[qName].UpdatedChannels.Add(u.ToObject<QueueChannelData>(JsonSerializer.Create(settings)));
+                                                                qUpdates[qName].UpdatedChannels.Add(updatedChannel.ToObject<QueueChannelData>(JsonSerializer.Create(settings)));
                                                             }
                                                             break;
                                                         case "removed":
-                                                            JToken r = qUpdate.Value<JToken>("channel_id");
-                                                            if (r != null) 
+                                                            JToken removedChannelId = qUpdate.Value<JToken>("channel_id");
+                                                            if (removedChannelId != null) 
                                                             {
                                                                 // A removed channel carries only its tag; the rest
                                                                 // of QueueChannelData keeps its defaults.
-                                                                qUpdates[qName].RemovedChannels.Add(new QueueChannelData { ZyTag = r.Value<string>() });
+                                                                qUpdates[qName].RemovedChannels.Add(new QueueChannelData { ZyTag = removedChannelId.Value<string>() });
                                                             }
                                                             break;
                                                         default:
