@@ -61,18 +61,18 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
                 // deserialization. A fresh serializer is built from these settings for every item
                 // below.
                 settings.MissingMemberHandling = MissingMemberHandling.Ignore;
-                JObject o = JObject.Parse(message);
+                JObject agentEvent = JObject.Parse(message);
                 // Only the first property under "agent" is dispatched; any later ones are ignored.
                 // If "agent" is an empty object or an array, operation is null and falls to the
                 // default branch. A missing "agent" throws and is caught below.
-                string operation = (o["agent"].First as JProperty)?.Name;
+                string operation = (agentEvent["agent"].First as JProperty)?.Name;
                 switch (operation)
                 {
                     // status change
                     case "status":
                         {
                             // A "status" value that is not an object raises no event.
-                            if (o["agent"]["status"] is JObject status)
+                            if (agentEvent["agent"]["status"] is JObject status)
                             {
                                 State state = status.ToObject<State>(JsonSerializer.Create(settings));
                                 // Only a state that is not offline and has a non-empty Dn is
@@ -88,7 +88,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
                         }
                     case "queues":
                         {
-                            if (o["agent"]["queues"] is JObject queues)
+                            if (agentEvent["agent"]["queues"] is JObject queues)
                             {
                                 // Within each operation the sub-lists are raised in a fixed order
                                 // (new, updated, removed, plus handled for channels), whatever
@@ -252,7 +252,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
                         }
                     case "users":
                         {
-                            if (o["agent"]["users"] is JObject users)
+                            if (agentEvent["agent"]["users"] is JObject users)
                             {
                                 if (users.TryGetValue("new", out JToken uNew))
                                 {
@@ -296,7 +296,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
                         }
                     case "channels":
                         {
-                            if (o["agent"]["channels"] is JObject channels)
+                            if (agentEvent["agent"]["channels"] is JObject channels)
                             {
                                 if (channels.TryGetValue("new", out JToken cNew))
                                 {
@@ -345,7 +345,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
                         }
                     case "lookup":
                         {
-                            if (o["agent"]["lookup"] is JObject lookup)
+                            if (agentEvent["agent"]["lookup"] is JObject lookup)
                             {
                                 string type = lookup["type"]?.ToString();
                                 // Matching ignores case, and Enum.TryParse also accepts numeric
