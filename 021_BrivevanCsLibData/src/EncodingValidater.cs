@@ -12,16 +12,16 @@ namespace Brivevan.Cs.Lib.Data {
         if (f_stream.CanSeek) {
           // Reads up to four bytes to check for a byte order mark. If the file is shorter, the
           // remaining bytes stay 0.
-          byte[] unk = new byte[4];
-          f_stream.Read(unk, 0, 4);
+          byte[] byteOrderMark = new byte[4];
+          f_stream.Read(byteOrderMark, 0, 4);
           f_stream.Seek(0, SeekOrigin.Begin);
 
           // Accepts the UTF-8, UTF-16 LE, UTF-16 BE and UTF-32 BE marks. A file without a mark
           // falls through to asking the user.
-          if (unk[0] == 0xEF && unk[1] == 0xBB && unk[2] == 0xBF // utf 8
-            || unk[0] == 0xFF && unk[1] == 0xFE
-            || unk[0] == 0xFE && unk[1] == 0xFF
-            || unk[0] == 0 && unk[1] == 0 && unk[2] == 0xFE && unk[3] == 0xFF) {
+          if (byteOrderMark[0] == 0xEF && byteOrderMark[1] == 0xBB && byteOrderMark[2] == 0xBF // utf 8
+            || byteOrderMark[0] == 0xFF && byteOrderMark[1] == 0xFE
+            || byteOrderMark[0] == 0xFE && byteOrderMark[1] == 0xFF
+            || byteOrderMark[0] == 0 && byteOrderMark[1] == 0 && byteOrderMark[2] == 0xFE && byteOrderMark[3] == 0xFF) {
             return true;
           }
         }
