@@ -800,8 +800,7 @@ namespace Brivevan.Cs.Lib.Data.Sql {
         public T[] Request<T>(SqlCommand sqlCommand, DataParser<T> parser, ChangeRange onchanges) {
             // Never throws for SQL or connection failures: they are logged and an empty array
             // comes back, so an empty result can also mean an error.
-            List<T> l = PerformRequest(this, MsSqlHandler.Database.data, sqlCommand, parser, onchanges);
-            return l.ToArray();
+            return PerformRequest(this, MsSqlHandler.Database.data, sqlCommand, parser, onchanges).ToArray();
         }
 
         public int Request(Statement sql) {
@@ -836,8 +835,7 @@ namespace Brivevan.Cs.Lib.Data.Sql {
         }
 
         public T[] RequestStat<T>(SqlCommand sqlCommand, DataParser<T> parser, ChangeRange onchanges) {
-            List<T> l = PerformRequest(this, MsSqlHandler.Database.stat, sqlCommand, parser, onchanges);
-            return l.ToArray();
+            return PerformRequest(this, MsSqlHandler.Database.stat, sqlCommand, parser, onchanges).ToArray();
         }
 
         public int RequestStat(Statement sql) {
