@@ -132,9 +132,9 @@ namespace Brivevan.Cs.Lib.Data
                     var split = line.Split(new string[] { "=" }, StringSplitOptions.None);
                     if (split.Length != 2)
                         throw new Exception("Parse error: expected two arguments splitted by '='");
-                    var var = this.GetVarArg(split[0]);
+                    var varName = this.GetVarArg(split[0]);
                     var value = this.GetIntArg(split[1].Trim());
-                    EnvIntVars[var] = value;
+                    EnvIntVars[varName] = value;
                     continue;
                 }
                 if (line.IndexOf("define string @") == 0)
@@ -142,29 +142,29 @@ namespace Brivevan.Cs.Lib.Data
                     var split = line.Split(new string[] { "=" }, StringSplitOptions.None);
                     if (split.Length != 2)
                         throw new Exception("Parse error: expected two arguments splitted by '='");
-                    var var = this.GetVarArg(split[0]);
+                    var varName = this.GetVarArg(split[0]);
                     var value = this.GetStringArg(split[1].Trim());
-                    EnvStringVars[var] = value;
+                    EnvStringVars[varName] = value;
                     continue;
                 }
                 if (line.IndexOf("define macro @") == 0)
                 {
-                    var var = this.GetVarArg(line);
+                    var varName = this.GetVarArg(line);
                     var scope = this.GetScope(lines);
                     // Building the list forces the macro body to be parsed now, which also fills
                     // any variables defined inside it.
                     var parsedscope = new List<IFormatFunc>(Parse(new Queue<string>(scope))).ToArray();
-                    EnvMacros[var] = parsedscope;
+                    EnvMacros[varName] = parsedscope;
                     continue;
                 }
                 if (line.IndexOf("include @") == 0)
                 {
-                    var var = this.GetVarArg(line);
-                    if (!EnvMacros.ContainsKey(var))
-                        throw new Exception("var not defined: " + var);
+                    var varName = this.GetVarArg(line);
+                    if (!EnvMacros.ContainsKey(varName))
+                        throw new Exception("var not defined: " + varName);
                     // The macro's steps are inlined here; every include shares the same step
                     // instances.
-                    foreach (var func in EnvMacros[var])
+                    foreach (var func in EnvMacros[varName])
                         yield return func;
                     continue;
                 }
@@ -391,11 +391,11 @@ namespace Brivevan.Cs.Lib.Data
             }
             if (line.IndexOf('@') > -1)
             {
-                var var = this.GetVarArg(line);
+                var varName = this.GetVarArg(line);
                 string output;
-                if (EnvStringVars.TryGetValue(var, out output))
+                if (EnvStringVars.TryGetValue(varName, out output))
                     return output;
-                throw new Exception("Undefined string: " + var);
+                throw new Exception("Undefined string: " + varName);
             }
             else
             {
@@ -418,11 +418,11 @@ namespace Brivevan.Cs.Lib.Data
         {
             if (s.IndexOf('@') > -1)
             {
-                var var = this.GetVarArg(s);
+                var varName = this.GetVarArg(s);
                 int value;
-                if (EnvIntVars.TryGetValue(var, out value))
+                if (EnvIntVars.TryGetValue(varName, out value))
                     return value;
-                throw new Exception("Undefined int: " + var);
+                throw new Exception("Undefined int: " + varName);
             }
             else
             {
