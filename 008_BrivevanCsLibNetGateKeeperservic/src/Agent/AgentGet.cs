@@ -562,18 +562,18 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
         {
             try
             {
-                JObject m = JObject.Parse(message);
+                JObject reply = JObject.Parse(message);
                 // Replies mirror the request: a "get" array whose first element carries the
                 // answer. A missing or non-object element is a ParseError, and the raw message is
                 // kept for the caller.
-                JObject g = m["get"]?[0] as JObject;
-                if (g == null)
+                JObject firstGet = reply["get"]?[0] as JObject;
+                if (firstGet == null)
                 {
                     result = new GateKeeperResult(Result.ParseError, message);
                     return null;
                 }
 
-                result = Service.ParseResultElement(g["result"] as JObject);
+                result = Service.ParseResultElement(firstGet["result"] as JObject);
                 // The server only sends a result element on failure. The parsed status comes back
                 // Unknown when it is absent, and that case counts as success. Any other status
                 // returns null data with that status.
@@ -595,7 +595,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
 
                 // The whole reply element, including "result" and request echo fields, is mapped
                 // onto State. Only matching members are filled.
-                State state = g.ToObject<State>(JsonSerializer.Create(settings));
+                State state = firstGet.ToObject<State>(JsonSerializer.Create(settings));
 
                 return state;
             }
@@ -611,15 +611,15 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
         {
             try
             {
-                JObject m = JObject.Parse(message);
-                JObject g = m["get"]?[0] as JObject;
-                if (g == null)
+                JObject reply = JObject.Parse(message);
+                JObject firstGet = reply["get"]?[0] as JObject;
+                if (firstGet == null)
                 {
                     result = new GateKeeperResult(Result.ParseError, message);
                     return null;
                 }
 
-                result = Service.ParseResultElement(g["result"] as JObject);
+                result = Service.ParseResultElement(firstGet["result"] as JObject);
                 if (result.Result == Result.Unknown)    // Unknown result indicates success
                 {
                     result = new GateKeeperResult(Result.Ok);
@@ -634,7 +634,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
 
-                LogoutSafety logoutSafety = g.ToObject<LogoutSafety>(JsonSerializer.Create(settings));
+                LogoutSafety logoutSafety = firstGet.ToObject<LogoutSafety>(JsonSerializer.Create(settings));
 
                 return logoutSafety;
             }
@@ -650,15 +650,15 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
         {
             try
             {
-                JObject m = JObject.Parse(message);
-                JObject g = m["get"]?[0] as JObject;
-                if (g == null)
+                JObject reply = JObject.Parse(message);
+                JObject firstGet = reply["get"]?[0] as JObject;
+                if (firstGet == null)
                 {
                     result = new GateKeeperResult(Result.ParseError, message);
                     return null;
                 }
 
-                result = Service.ParseResultElement(g["result"] as JObject);
+                result = Service.ParseResultElement(firstGet["result"] as JObject);
                 if (result.Result == Result.Unknown)    // Unknown result indicates success
                 {
                     result = new GateKeeperResult(Result.Ok);
@@ -677,13 +677,13 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
 
                 // Both "queues" and "users" must be present. A missing key throws during
                 // enumeration and the whole reply becomes ParseError, not a partial result.
-                foreach (JToken queue in g["queues"])
+                foreach (JToken queue in firstGet["queues"])
                 {
                     queuesAdded.Queues.Add(queue.ToObject<QueueData>(JsonSerializer.Create(settings)));
                 }
                 // The "users" entries here are queue membership records, stored as QueueAgentData,
                 // separate from the queue list.
-                foreach (JToken queue in g["users"])
+                foreach (JToken queue in firstGet["users"])
                 {
                     queuesAdded.Agents.Add(queue.ToObject<QueueAgentData>(JsonSerializer.Create(settings)));
                 }
@@ -702,15 +702,15 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
         {
             try
             {
-                JObject m = JObject.Parse(message);
-                JObject g = m["get"]?[0] as JObject;
-                if (g == null)
+                JObject reply = JObject.Parse(message);
+                JObject firstGet = reply["get"]?[0] as JObject;
+                if (firstGet == null)
                 {
                     result = new GateKeeperResult(Result.ParseError, message);
                     return null;
                 }
 
-                result = Service.ParseResultElement(g["result"] as JObject);
+                result = Service.ParseResultElement(firstGet["result"] as JObject);
                 if (result.Result == Result.Unknown)    // Unknown result indicates success
                 {
                     result = new GateKeeperResult(Result.Ok);
@@ -726,7 +726,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
                 };
                 List<AgentData> users = new List<AgentData>();
 
-                foreach (JToken user in g["users"])
+                foreach (JToken user in firstGet["users"])
                 {
                     users.Add(user.ToObject<AgentData>(JsonSerializer.Create(settings)));
                 }
@@ -745,15 +745,15 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
         {
             try
             {
-                JObject m = JObject.Parse(message);
-                JObject g = m["get"]?[0] as JObject;
-                if (g == null)
+                JObject reply = JObject.Parse(message);
+                JObject firstGet = reply["get"]?[0] as JObject;
+                if (firstGet == null)
                 {
                     result = new GateKeeperResult(Result.ParseError, message);
                     return null;
                 }
 
-                result = Service.ParseResultElement(g["result"] as JObject);
+                result = Service.ParseResultElement(firstGet["result"] as JObject);
                 if (result.Result == Result.Unknown)    // Unknown result indicates success
                 {
                     result = new GateKeeperResult(Result.Ok);
@@ -773,7 +773,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
                 // skipped rather than making Add throw.
                 Dictionary<int, ChannelData> channelData = new Dictionary<int, ChannelData>();
 
-                foreach (JToken channel in g["channels"])
+                foreach (JToken channel in firstGet["channels"])
                 {
                     ChannelData c = channel.ToObject<ChannelData>(JsonSerializer.Create(settings));
                     // Non-voice channels are ignored, so ActiveChannel is only ever a voice
@@ -786,7 +786,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
 
                 List<SpyAgentData> spyAgentData = new List<SpyAgentData>();
 
-                foreach (JToken user in g["users"])
+                foreach (JToken user in firstGet["users"])
                 {
                     SpyAgentData a = user.ToObject<SpyAgentData>(JsonSerializer.Create(settings));
                     // Agents without a voice channel are still returned, with ActiveChannel left
@@ -812,15 +812,15 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
         {
             try
             {
-                JObject m = JObject.Parse(message);
-                JObject g = m["get"]?[0] as JObject;
-                if (g == null)
+                JObject reply = JObject.Parse(message);
+                JObject firstGet = reply["get"]?[0] as JObject;
+                if (firstGet == null)
                 {
                     result = new GateKeeperResult(Result.ParseError, message);
                     return null;
                 }
 
-                result = Service.ParseResultElement(g["result"] as JObject);
+                result = Service.ParseResultElement(firstGet["result"] as JObject);
                 if (result.Result == Result.Unknown)    // Unknown result indicates success
                 {
                     result = new GateKeeperResult(Result.Ok);
@@ -836,7 +836,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
                 };
                 List<ChannelData> channelData = new List<ChannelData>();
 
-                foreach (JToken channel in g["channels"])
+                foreach (JToken channel in firstGet["channels"])
                 {
                     channelData.Add(channel.ToObject<ChannelData>(JsonSerializer.Create(settings)));
                 }
@@ -855,15 +855,15 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
         {
             try
             {
-                JObject m = JObject.Parse(message);
-                JObject g = m["get"]?[0] as JObject;
-                if (g == null)
+                JObject reply = JObject.Parse(message);
+                JObject firstGet = reply["get"]?[0] as JObject;
+                if (firstGet == null)
                 {
                     result = new GateKeeperResult(Result.ParseError, message);
                     return null;
                 }
 
-                result = Service.ParseResultElement(g["result"] as JObject);
+                result = Service.ParseResultElement(firstGet["result"] as JObject);
                 if (result.Result == Result.Unknown)    // Unknown result indicates success
                 {
                     result = new GateKeeperResult(Result.Ok);
@@ -879,7 +879,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
                 };
                 List<ChannelData> channels = new List<ChannelData>();
 
-                foreach (JToken call in g["calls"])
+                foreach (JToken call in firstGet["calls"])
                 {
                     channels.Add(call.ToObject<ChannelData>(JsonSerializer.Create(settings)));
                 }
@@ -898,15 +898,15 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
         {
             try
             {
-                JObject m = JObject.Parse(message);
-                JObject g = m["get"]?[0] as JObject;
-                if (g == null)
+                JObject reply = JObject.Parse(message);
+                JObject firstGet = reply["get"]?[0] as JObject;
+                if (firstGet == null)
                 {
                     result = new GateKeeperResult(Result.ParseError, message);
                     return null;
                 }
 
-                result = Service.ParseResultElement(g["result"] as JObject);
+                result = Service.ParseResultElement(firstGet["result"] as JObject);
                 if (result.Result == Result.Unknown)    // Unknown result indicates success
                 {
                     result = new GateKeeperResult(Result.Ok);
@@ -921,7 +921,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
 
-                CallStatistic callStatistic = g.ToObject<CallStatistic>(JsonSerializer.Create(settings));
+                CallStatistic callStatistic = firstGet.ToObject<CallStatistic>(JsonSerializer.Create(settings));
 
                 return callStatistic;
             }
@@ -937,15 +937,15 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
         {
             try
             {
-                JObject m = JObject.Parse(message);
-                JObject g = m["get"]?[0] as JObject;
-                if (g == null)
+                JObject reply = JObject.Parse(message);
+                JObject firstGet = reply["get"]?[0] as JObject;
+                if (firstGet == null)
                 {
                     result = new GateKeeperResult(Result.ParseError, message);
                     return null;
                 }
 
-                result = Service.ParseResultElement(g["result"] as JObject);
+                result = Service.ParseResultElement(firstGet["result"] as JObject);
                 if (result.Result == Result.Unknown)    // Unknown result indicates success
                 {
                     result = new GateKeeperResult(Result.Ok);
@@ -960,7 +960,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
 
-                CallbackData callback = g.ToObject<CallbackData>(JsonSerializer.Create(settings));
+                CallbackData callback = firstGet.ToObject<CallbackData>(JsonSerializer.Create(settings));
 
                 return callback;
             }
@@ -976,9 +976,9 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
         {
             try
             {
-                JObject m = JObject.Parse(message);
-                JObject g = m["get"]?[0] as JObject;
-                if (g == null)
+                JObject reply = JObject.Parse(message);
+                JObject firstGet = reply["get"]?[0] as JObject;
+                if (firstGet == null)
                 {
                     // Unlike most parsers, this ParseError does not carry the raw message. The
                     // exception path below does.
@@ -986,7 +986,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
                     return null;
                 }
 
-                result = Service.ParseResultElement(g["result"] as JObject);
+                result = Service.ParseResultElement(firstGet["result"] as JObject);
                 if (result.Result == Result.Unknown)    // Unknown result indicates success
                 {
                     result = new GateKeeperResult(Result.Ok);
@@ -1006,32 +1006,32 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
                 // A single "queue" object, as returned when a queue name was sent, takes
                 // precedence. In that case the standby, logout and "queues" arrays are not read at
                 // all, even if present.
-                if (g["queue"] is JObject)
+                if (firstGet["queue"] is JObject)
                 {
-                    allReasonCodeData.QueueReasonCodes.Add(g["queue"].ToObject<ReasonCodeData>(JsonSerializer.Create(settings)));
+                    allReasonCodeData.QueueReasonCodes.Add(firstGet["queue"].ToObject<ReasonCodeData>(JsonSerializer.Create(settings)));
                 }
                 else
                 {
                     // Each section is optional; a missing or non-array key leaves that list empty
                     // instead of failing the whole reply. An entry without "value" throws and
                     // yields ParseError.
-                    if (g["reason_codes_standby"] is JArray)
+                    if (firstGet["reason_codes_standby"] is JArray)
                     {
-                        foreach (JToken reasonCode in g["reason_codes_standby"])
+                        foreach (JToken reasonCode in firstGet["reason_codes_standby"])
                         {
                             allReasonCodeData.StandbyReasonCodes.Add(reasonCode["value"].ToString());
                         }
                     }
-                    if (g["reason_codes_logout"] is JArray)
+                    if (firstGet["reason_codes_logout"] is JArray)
                     {
-                        foreach (JToken reasonCode in g["reason_codes_logout"])
+                        foreach (JToken reasonCode in firstGet["reason_codes_logout"])
                         {
                             allReasonCodeData.LogoutReasonCodes.Add(reasonCode["value"].ToString());
                         }
                     }
-                    if (g["queues"] is JArray)
+                    if (firstGet["queues"] is JArray)
                     {
-                        foreach (JToken reasonCode in g["queues"])
+                        foreach (JToken reasonCode in firstGet["queues"])
                         {
                             allReasonCodeData.QueueReasonCodes.Add(reasonCode.ToObject<ReasonCodeData>(JsonSerializer.Create(settings)));
                         }
@@ -1052,15 +1052,15 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
         {
             try
             {
-                JObject m = JObject.Parse(message);
-                JObject g = m["get"]?[0] as JObject;
-                if (g == null)
+                JObject reply = JObject.Parse(message);
+                JObject firstGet = reply["get"]?[0] as JObject;
+                if (firstGet == null)
                 {
                     result = new GateKeeperResult(Result.ParseError);
                     return null;
                 }
 
-                result = Service.ParseResultElement(g["result"] as JObject);
+                result = Service.ParseResultElement(firstGet["result"] as JObject);
                 if (result.Result == Result.Unknown)    // Unknown result indicates success
                 {
                     result = new GateKeeperResult(Result.Ok);
@@ -1079,7 +1079,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
 
                 // Only the first element of "calls" is read; its "call_history" array becomes the
                 // list. A missing "calls" key throws, which the catch below turns into ParseError.
-                if (g["calls"][0] is JObject call)
+                if (firstGet["calls"][0] is JObject call)
                 {
                     foreach (JToken history in call["call_history"])
                     {
@@ -1101,15 +1101,15 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
         {
             try
             {
-                JObject m = JObject.Parse(message);
-                JObject g = m["get"]?[0] as JObject;
-                if (g == null)
+                JObject reply = JObject.Parse(message);
+                JObject firstGet = reply["get"]?[0] as JObject;
+                if (firstGet == null)
                 {
                     result = new GateKeeperResult(Result.ParseError);
                     return null;
                 }
 
-                result = Service.ParseResultElement(g["result"] as JObject);
+                result = Service.ParseResultElement(firstGet["result"] as JObject);
                 if (result.Result == Result.Unknown)    // Unknown result indicates success
                 {
                     result = new GateKeeperResult(Result.Ok);
@@ -1126,10 +1126,10 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
 
                 List<KnowledgeBaseMessage> knowledgeBaseMessages = new List<KnowledgeBaseMessage>();
 
-                // The pattern match only binds g to a new name; g is already a non-null JObject
+                // The pattern match only binds firstGet to a new name; firstGet is already a non-null JObject
                 // here. A missing "knowledge_base" key throws on enumeration and ends in
                 // ParseError.
-                if (g is JObject knowledgeBase)
+                if (firstGet is JObject knowledgeBase)
                 {
                     foreach (JToken message2 in knowledgeBase["knowledge_base"])
                     {
