@@ -322,21 +322,21 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
                 // Any parse failure, including malformed JSON, lands in the catch below and is
                 // reported as ParseError with the raw message; freeSeats is assigned before the
                 // parse so the out parameter is set on every path.
-                var o = JObject.Parse(message);
+                var reply = JObject.Parse(message);
                 GateKeeperResult parseResult = null;
-                if (o != null)
+                if (reply != null)
                 {
                     var settings = new JsonSerializerSettings { MissingMemberHandling = MissingMemberHandling.Ignore };
                     // The reply is expected as {"get":[ ... ]}; if "get" is missing or is not an
                     // array, the method falls through to ParseError.
-                    if (o["get"] is JArray resultObject1)
+                    if (reply["get"] is JArray getArray)
                     {
                         // Only the first element of the "get" array is checked for a "result"
                         // object. That result is kept as a fallback and is returned only if no
                         // host list is found.
-                        if (resultObject1.FirstOrDefault() is JObject resultObject2)
+                        if (getArray.FirstOrDefault() is JObject firstGet)
                         {
-                            if (resultObject2.TryGetValue("result", out var result))
+                            if (firstGet.TryGetValue("result", out var result))
                             {
                                 if (result is JObject resultElement)
                                 {
@@ -348,7 +348,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
                         // Each element is scanned for "free_seating_hosts". The first element that
                         // holds it as an array decides the outcome, and any later elements are not
                         // read.
-                        foreach (var resultElement in resultObject1)
+                        foreach (var resultElement in getArray)
                         {
                             if (resultElement is JObject resultElementObject)
                             {
