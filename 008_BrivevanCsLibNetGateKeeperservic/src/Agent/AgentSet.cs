@@ -2214,10 +2214,10 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent
             // be the way to send no codes.
             foreach (string code in reasoncodes)
             {
-                JObject c = new JObject();
-                c.Add("tag_type", "code");
-                c.Add("value", code);
-                codeArray.Add(c);
+                JObject codeEntry = new JObject();
+                codeEntry.Add("tag_type", "code");
+                codeEntry.Add("value", code);
+                codeArray.Add(codeEntry);
             }
             json.Add("reason_codes", codeArray);
 
