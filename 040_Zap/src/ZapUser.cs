@@ -269,9 +269,9 @@ namespace Zap
         {
             // Builds "State-WorkState", for example "Busy-Talking", and adds "-admin" for Admin
             // access; the final form is "12:Jane(Busy-Talking-admin)".
-            string str = mEnumState.ToString() + "-" + mObjWorkState.State.ToString();
-            if (mEnumAccessLevel == AccessLevel.Admin) str += "-admin";
-            return string.Format("{0}:{1}({2})", mIntZapUserID, mStrDisplayname, str);
+            string stateText = mEnumState.ToString() + "-" + mObjWorkState.State.ToString();
+            if (mEnumAccessLevel == AccessLevel.Admin) stateText += "-admin";
+            return string.Format("{0}:{1}({2})", mIntZapUserID, mStrDisplayname, stateText);
         }
         #endregion
     }
