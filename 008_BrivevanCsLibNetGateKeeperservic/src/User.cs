@@ -362,20 +362,20 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
 
 				foreach (string groupid in edituserdata.VisibleInGroups)
 				{
-					JObject obstac = new JObject();
-					obstac.Add("value", groupid);
-					obstac.Add("tag_type", "group");
-					jvisin.Add(obstac);
+					JObject groupEntry = new JObject();
+					groupEntry.Add("value", groupid);
+					groupEntry.Add("tag_type", "group");
+					jvisin.Add(groupEntry);
 				}
 
 				jset.Add("visible_in", jvisin);
 
 				foreach (string groupid in edituserdata.VisibleToGroups)
 				{
-					JObject obstac = new JObject();
-					obstac.Add("value", groupid);
-					obstac.Add("tag_type", "group");
-					jvisto.Add(obstac);
+					JObject groupEntry = new JObject();
+					groupEntry.Add("value", groupid);
+					groupEntry.Add("tag_type", "group");
+					jvisto.Add(groupEntry);
 				}
 
 				jset.Add("visible_to", jvisto);
@@ -387,8 +387,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
 			message.Add("set", set);
 			message.Add("remove", remove);
 
-			string outp = message.ToString();
-			return outp;
+			return message.ToString();
 		}
 
 		string CreateCustomUserCreate()
@@ -402,8 +401,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
 			set.Add(jset);
 			message.Add("set", set);
 
-			string outp = message.ToString();
-			return outp;
+			return message.ToString();
 		}
 
 		string DeleteCustomUserCreate(string dn)
@@ -418,8 +416,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
 			remove.Add(jset);
 			message.Add("remove", remove);
 
-			string outp = message.ToString();
-			return outp;
+			return message.ToString();
 		}
 
 		static string CustomUserCreatedParse(string response, out GateKeeperResult result)

@@ -389,28 +389,28 @@ namespace Brivevan.Cs.Lib.Data.Sql {
 
             // Each call opens a new SqlConnection on a separate thread, so every request does its
             // own connect through the pool and the wait can be bounded.
-            SqlConnector sw = new SqlConnector(db, GetSqlConnectionThisThread, mainThreadId);
+            SqlConnector connector = new SqlConnector(db, GetSqlConnectionThisThread, mainThreadId);
 
             bool connectedSuccessfully = true;
 
             // The monitor is taken before the thread starts, so the worker's PulseAll cannot
             // happen before Wait begins listening and be missed.
-            Monitor.Enter(sw);
+            Monitor.Enter(connector);
             DateTime start = System.DateTime.Now;
             long startms = start.Ticks / TimeSpan.TicksPerMillisecond;
 
-            Thread thread = new Thread(sw.run);
+            Thread thread = new Thread(connector.run);
             thread.Name = "SqlConnect";
             thread.Priority = ThreadPriority.AboveNormal;
             thread.Start();
             // Waits at most sqlloglength ms (10 s). Wait releases the lock, letting the worker
             // enter it to pulse, and takes it back before returning.
-            Monitor.Wait(sw, sqlloglength);
+            Monitor.Wait(connector, sqlloglength);
 
             // Not done after the wait means timeout. The worker stays running; TerminateConnection
             // only sets a flag so the worker closes the connection once Open finally returns.
-            if (!sw.done) {
-                sw.TerminateConnection();
+            if (!connector.done) {
+                connector.TerminateConnection();
 
                 DateTime end = System.DateTime.Now;
                 long endms = end.Ticks / TimeSpan.TicksPerMillisecond;
@@ -419,12 +419,12 @@ namespace Brivevan.Cs.Lib.Data.Sql {
                 connectedSuccessfully = false;
             }
 
-            Monitor.Exit(sw);
+            Monitor.Exit(connector);
 
             // On timeout this may still be null or a connection that is still opening; callers
             // should rely on the return value, not on the connection.
-            sqlconnection = sw.sqlConnection;
-            errormsg = sw.errormsg;
+            sqlconnection = connector.sqlConnection;
+            errormsg = connector.errormsg;
 
             return connectedSuccessfully;
         }
@@ -800,8 +800,7 @@ namespace Brivevan.Cs.Lib.Data.Sql {
         public T[] Request<T>(SqlCommand sqlCommand, DataParser<T> parser, ChangeRange onchanges) {
             // Never throws for SQL or connection failures: they are logged and an empty array
             // comes back, so an empty result can also mean an error.
-            List<T> l = PerformRequest(this, MsSqlHandler.Database.data, sqlCommand, parser, onchanges);
-            return l.ToArray();
+            return PerformRequest(this, MsSqlHandler.Database.data, sqlCommand, parser, onchanges).ToArray();
         }
 
         public int Request(Statement sql) {
@@ -836,8 +835,7 @@ namespace Brivevan.Cs.Lib.Data.Sql {
         }
 
         public T[] RequestStat<T>(SqlCommand sqlCommand, DataParser<T> parser, ChangeRange onchanges) {
-            List<T> l = PerformRequest(this, MsSqlHandler.Database.stat, sqlCommand, parser, onchanges);
-            return l.ToArray();
+            return PerformRequest(this, MsSqlHandler.Database.stat, sqlCommand, parser, onchanges).ToArray();
         }
 
         public int RequestStat(Statement sql) {
@@ -934,7 +932,7 @@ namespace Brivevan.Cs.Lib.Data.Sql {
         }  // PerformNonQueryRequest
 
         internal List<T> PerformRequest<T>(MsSqlHandler handler, MsSqlHandler.Database database, SqlCommand sqlCommand, DataParser<T> parser, ChangeRange onchanges) {
-            List<T> rt = new List<T>();
+            List<T> results = new List<T>();
             SqlConnection conn = null;
 
             // Only logs a stack trace; the query still runs on that thread.
@@ -963,7 +961,7 @@ namespace Brivevan.Cs.Lib.Data.Sql {
                                 try {
                                     // A row that fails to parse is skipped and recorded in the
                                     // shared error map; the rest of the rows are still read.
-                                    rt.Add(parser(reader));
+                                    results.Add(parser(reader));
                                 }
                                 catch (Exception ex) {
                                     OnError(handler, new SqlErrorEventArgs(sqlCommand.CommandText.GetHashCode(), string.Format("PerformRequest, command = {0}, Parse error: ", sqlCommand.CommandText), ex));
@@ -991,7 +989,7 @@ namespace Brivevan.Cs.Lib.Data.Sql {
                 CloseConnectionn(conn);
             }
 
-            return rt;
+            return results;
         }  // PerformRequest
 
         /// <summary>
