@@ -71,7 +71,7 @@ namespace Brivevan.Cs.Mod.Switch {
         /// </summary>
         BreakthroughForward,
 
-        // the names the switch settings (038) read and store, as numbers after the ones above
+        // the names the switch plug-in's settings read and store, as numbers after the ones above
         Manual,
         Soft,
         POD,
