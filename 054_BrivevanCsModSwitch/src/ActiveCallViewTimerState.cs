@@ -320,7 +320,7 @@ namespace Brivevan.Cs.Mod.Switch
 
 
 
-                e.Graphics.DrawString(durationlabel, font, Brushes.Black, (float)stateTextCenter - sizedurationlabel.Width / (float)2, textbottom + spacing);
+                e.Graphics.DrawString(durationlabel, font, Brushes.Black, stateTextCenter - sizedurationlabel.Width / 2, textbottom + spacing);
 
                 int stateLabelTop = labelTop - (int)sizestatelabel.Height - spacing;
 
@@ -331,7 +331,7 @@ namespace Brivevan.Cs.Mod.Switch
                 int stateBottom = callbackControl.GetHeight();
                 if (stateLabelTop > stateBottom)
                 {
-                    e.Graphics.DrawString(state, font, Brushes.Black, (float)stateTextCenter - sizestatelabel.Width / (float)2, labelTop - (int)sizestatelabel.Height - spacing);
+                    e.Graphics.DrawString(state, font, Brushes.Black, stateTextCenter - sizestatelabel.Width / 2, labelTop - (int)sizestatelabel.Height - spacing);
                 }
 
 
@@ -357,10 +357,10 @@ namespace Brivevan.Cs.Mod.Switch
                 int wrapupTextTop = labelTop - (int)sizeTimeLabel.Height;
 
                 SizeF sizerWrapUp = e.Graphics.MeasureString(wrapup, font);
-                e.Graphics.DrawString(wrapup, font, Brushes.Black, (float)35 - sizerWrapUp.Width / (float)2, wrapupTextTop - (float)sizerWrapUp.Height - (float)spacing);
+                e.Graphics.DrawString(wrapup, font, Brushes.Black, 35 - sizerWrapUp.Width / 2, wrapupTextTop - sizerWrapUp.Height - spacing);
                 // Both lines are centred on the width of the wrap-up caption, so the countdown is
                 // aligned with the caption.
-                e.Graphics.DrawString(time, font, Brushes.Black, (float)35 - sizerWrapUp.Width / (float)2, wrapupTextTop + (float)spacing);
+                e.Graphics.DrawString(time, font, Brushes.Black, 35 - sizerWrapUp.Width / 2, wrapupTextTop + spacing);
 
             }
         }
