@@ -1371,8 +1371,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Queues);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Queues);
             }
         }
         
@@ -1380,8 +1379,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Agents);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Agents);
             }
         }
         
@@ -1389,8 +1387,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Calls);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Calls);
             }
         }
         
@@ -1398,8 +1395,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Login);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Login);
             }
         }
         
@@ -1407,8 +1403,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Logout);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Logout);
             }
         }
         
@@ -1416,8 +1411,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Hold);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Hold);
             }
         }
         
@@ -1425,8 +1419,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Resume);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Resume);
             }
         }
         
@@ -1434,8 +1427,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Toggle);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Toggle);
             }
         }
         
@@ -1443,8 +1435,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Hangup);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Hangup);
             }
         }
         
@@ -1452,8 +1443,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.SkipWrapup);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.SkipWrapup);
             }
         }
 
@@ -1462,8 +1452,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.NewCall);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.NewCall);
             }
         }
         
@@ -1471,8 +1460,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.NewCallback);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.NewCallback);
             }
         }
         
@@ -1480,8 +1468,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.CallerHungUp);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.CallerHungUp);
             }
         }
         
@@ -1489,8 +1476,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.CallbackDialing);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.CallbackDialing);
             }
         }
         
@@ -1498,8 +1484,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.CallbackTalking);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.CallbackTalking);
             }
         }
         
@@ -1507,8 +1492,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.CallbackOnHold);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.CallbackOnHold);
             }
         }
         
@@ -1516,8 +1500,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.NewCallTalking);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.NewCallTalking);
             }
         }
         
@@ -1525,8 +1508,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.NewCallOnHold);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.NewCallOnHold);
             }
         }
         
@@ -1534,8 +1516,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.OutgoingDialing);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.OutgoingDialing);
             }
         }
         
@@ -1543,8 +1524,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.OutgoingTalking);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.OutgoingTalking);
             }
         }
         
@@ -1552,8 +1532,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.OutgoingOnHold);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.OutgoingOnHold);
             }
         }
         
@@ -1561,8 +1540,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.NoCalls);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.NoCalls);
             }
         }
         
@@ -1570,8 +1548,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.History);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.History);
             }
         }
         
@@ -1579,8 +1556,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Lookup);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Lookup);
             }
         }
         
@@ -1588,8 +1564,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Answer, "Answer");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Answer, "Answer");
             }
         }
         
@@ -1599,8 +1574,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
             {
                 // The default for AnswerInfo is built from the Answer label. Example: "Answer"
                 // gives "Answer (info)".
-                string s = langconf.EntryString(LanguageIdentifiers.AnswerInfo, langconf.EntryString(LanguageIdentifiers.Answer, "Answer") + " (info)");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.AnswerInfo, langconf.EntryString(LanguageIdentifiers.Answer, "Answer") + " (info)");
             }
         }
         
@@ -1608,8 +1582,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Anumber);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Anumber);
             }
         }
         
@@ -1617,8 +1590,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.WaitingTime);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.WaitingTime);
             }
         }
         
@@ -1626,8 +1598,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.CallStatus);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.CallStatus);
             }
         }
         
@@ -1635,8 +1606,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Queue);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Queue);
             }
         }
         
@@ -1644,8 +1614,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.FirstQueue, "First queue");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.FirstQueue, "First queue");
             }
         }
         
@@ -1653,8 +1622,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.LoggedOut);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.LoggedOut);
             }
         }
         
@@ -1662,8 +1630,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Disconnected);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Disconnected);
             }
         }
         
@@ -1671,8 +1638,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Idle);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Idle);
             }
         }
         
@@ -1680,8 +1646,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Busy);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Busy);
             }
         }
         
@@ -1689,8 +1654,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Wrapup);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Wrapup);
             }
         }
         
@@ -1698,8 +1662,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Away);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Away);
             }
         }
         
@@ -1707,8 +1670,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Agent);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Agent);
             }
         }
         
@@ -1716,8 +1678,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.SubscribedQueues);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.SubscribedQueues);
             }
         }
         
@@ -1725,8 +1686,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.EditSubscribedQueues);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.EditSubscribedQueues);
             }
         }
         
@@ -1734,8 +1694,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.AllQueues);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.AllQueues);
             }
         }
         
@@ -1743,8 +1702,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.MyQueues, "My queues");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.MyQueues, "My queues");
             }
         }
         
@@ -1752,8 +1710,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.QueueGroup, "Queue group");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.QueueGroup, "Queue group");
             }
         }
         
@@ -1761,8 +1718,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.NoName);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.NoName);
             }
         }
         
@@ -1770,8 +1726,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Unknown);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Unknown);
             }
         }
         
@@ -1779,8 +1734,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.AverageCallDuration);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.AverageCallDuration);
             }
         }
         
@@ -1788,8 +1742,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.AnsweredCallsToday);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.AnsweredCallsToday);
             }
         }
         
@@ -1797,8 +1750,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.EndWrapup);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.EndWrapup);
             }
         }
         
@@ -1806,8 +1758,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Monday);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Monday);
             }
         }
         
@@ -1815,8 +1766,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Tuesday);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Tuesday);
             }
         }
         
@@ -1824,8 +1774,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Wednesday);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Wednesday);
             }
         }
         
@@ -1833,8 +1782,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Thursday);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Thursday);
             }
         }
         
@@ -1842,8 +1790,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Friday);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Friday);
             }
         }
         
@@ -1851,8 +1798,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Saturday);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Saturday);
             }
         }
         
@@ -1860,8 +1806,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Sunday);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Sunday);
             }
         }
         
@@ -1869,8 +1814,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Note);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Note);
             }
         }
         
@@ -1878,8 +1822,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Description);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Description);
             }
         }
         
@@ -1887,8 +1830,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Time);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Time);
             }
         }
         
@@ -1896,8 +1838,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.RemoveCallback);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.RemoveCallback);
             }
         }
         
@@ -1905,8 +1846,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Reason);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Reason);
             }
         }
         
@@ -1914,8 +1854,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Select);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Select);
             }
         }
         
@@ -1923,8 +1862,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.PostponeCallback);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.PostponeCallback);
             }
         }
         
@@ -1932,8 +1870,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Reschedule);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Reschedule);
             }
         }
         
@@ -1941,8 +1878,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Minutes);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Minutes);
             }
         }
         
@@ -1950,8 +1886,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Hour);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Hour);
             }
         }
         
@@ -1959,8 +1894,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Hours);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Hours);
             }
         }
         
@@ -1968,8 +1902,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Enqueued);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Enqueued);
             }
         }
         
@@ -1977,8 +1910,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Current);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Current);
             }
         }
         
@@ -1986,8 +1918,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.CallControlCancel);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.CallControlCancel);
             }
         }
         
@@ -1995,8 +1926,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Save);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Save);
             }
         }
         
@@ -2004,8 +1934,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Seconds);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Seconds);
             }
         }
         
@@ -2013,8 +1942,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Day);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Day);
             }
         }
         
@@ -2022,8 +1950,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Days);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Days);
             }
         }
         
@@ -2031,8 +1958,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Success);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Success);
             }
         }
         
@@ -2040,8 +1966,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.NoAnswer);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.NoAnswer);
             }
         }
         
@@ -2049,8 +1974,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Other);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Other);
             }
         }
         
@@ -2058,8 +1982,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Custom);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Custom);
             }
         }
         
@@ -2067,8 +1990,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Finish);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Finish);
             }
         }
         
@@ -2076,8 +1998,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Result);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Result);
             }
         }
         
@@ -2085,8 +2006,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Callback);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Callback);
             }
         }
         
@@ -2094,8 +2014,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.MessageLeftStopCallingAndHearNow);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.MessageLeftStopCallingAndHearNow);
             }
         }
         
@@ -2103,8 +2022,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.CallbackMessage);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.CallbackMessage);
             }
         }
         
@@ -2112,8 +2030,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.ExtendWrapup, "Extend wrapup");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.ExtendWrapup, "Extend wrapup");
             }
         }
         
@@ -2121,8 +2038,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.ExtendOfferTimeout, "Extend offer");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.ExtendOfferTimeout, "Extend offer");
             }
         }
 
@@ -2131,8 +2047,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.SameDepartment);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.SameDepartment);
             }
         }
         
@@ -2140,8 +2055,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.All);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.All);
             }
         }
         
@@ -2149,8 +2063,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.LoggedIn);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.LoggedIn);
             }
         }
         
@@ -2158,8 +2071,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.SameQueueGroup);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.SameQueueGroup);
             }
         }
         
@@ -2167,8 +2079,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Call);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Call);
             }
         }
         
@@ -2176,8 +2087,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Play);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Play);
             }
         }
         
@@ -2185,8 +2095,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.CallControlHeader, "Enter new number");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.CallControlHeader, "Enter new number");
             }
         }
         
@@ -2194,8 +2103,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.CallControlNumber, "Number");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.CallControlNumber, "Number");
             }
         }
         
@@ -2203,8 +2111,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.CallControlCancel, "Cancel");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.CallControlCancel, "Cancel");
             }
         }
         
@@ -2212,8 +2119,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.CallCustom, "Call custom number");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.CallCustom, "Call custom number");
             }
         }
         
@@ -2221,8 +2127,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.CallbackNumber);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.CallbackNumber);
             }
         }
         
@@ -2230,8 +2135,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.DialbackNumber, "Dialout number");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.DialbackNumber, "Dialout number");
             }
         }
         
@@ -2239,8 +2143,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Close, "Close");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Close, "Close");
             }
         }
         
@@ -2248,8 +2151,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Dial);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Dial);
             }
         }
         
@@ -2257,8 +2159,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Transfer);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Transfer);
             }
         }
         
@@ -2266,8 +2167,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Notes);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Notes);
             }
         }
         
@@ -2275,8 +2175,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.NoNotes);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.NoNotes);
             }
         }
         
@@ -2284,8 +2183,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.PrivateQueueName);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.PrivateQueueName);
             }
         }
         
@@ -2293,8 +2191,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.PlayingMessage);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.PlayingMessage);
             }
         }
         
@@ -2302,8 +2199,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Stop);
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Stop);
             }
         }
         
@@ -2311,8 +2207,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.EnterStandby, "Enter standby");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.EnterStandby, "Enter standby");
             }
         }
         
@@ -2320,8 +2215,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.LeaveStandby, "Leave standby");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.LeaveStandby, "Leave standby");
             }
         }
         
@@ -2329,8 +2223,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Standby, "Standby");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Standby, "Standby");
             }
         }
         
@@ -2338,8 +2231,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.LoginStandby, "Login as standby");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.LoginStandby, "Login as standby");
             }
         }
         
@@ -2347,8 +2239,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Name, "Name");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Name, "Name");
             }
         }
         
@@ -2356,8 +2247,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Number, "Number");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Number, "Number");
             }
         }
         
@@ -2365,8 +2255,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.Unavailable, "Unavailable");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Unavailable, "Unavailable");
             }
         }
         
@@ -2374,8 +2263,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.QueuesStandby, "Standby");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.QueuesStandby, "Standby");
             }
         }
         string ContactCenter.ILanguage.Inactive
@@ -2384,8 +2272,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
             {
                 // '&' marks a mnemonic in Windows Forms text. It is removed so the label shows
                 // without an underline marker.
-                string s = langconf.EntryString(LanguageIdentifiers.Inactive, "Inactive").Replace("&", "");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.Inactive, "Inactive").Replace("&", "");
             }
         }
         
@@ -2393,8 +2280,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.PhoneBusy, "Phone busy");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.PhoneBusy, "Phone busy");
             }
         }
         
@@ -2402,8 +2288,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.WrapupReason, "Reason codes");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.WrapupReason, "Reason codes");
             }
         }
         
@@ -2411,8 +2296,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.ReasonCodeLogout, "Choose reason for logout");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.ReasonCodeLogout, "Choose reason for logout");
             }
         }
         
@@ -2420,144 +2304,126 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.ReasonCodeStandby, "Choose reason for standby");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.ReasonCodeStandby, "Choose reason for standby");
             }
         }
         string ContactCenter.ILanguage.ReasonAccept
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.ReasonAccept, "Accept");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.ReasonAccept, "Accept");
             }
         }
         string ContactCenter.ILanguage.ReasonCancel
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.ReasonCancel, "Cancel");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.ReasonCancel, "Cancel");
             }
         }
         string ContactCenter.ILanguage.DefaultNoteText
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.DefaultNoteText, "Enter note here...");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.DefaultNoteText, "Enter note here...");
             }
         }
         string ContactCenter.ILanguage.CreatedText
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.CreatedText, "Created");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.CreatedText, "Created");
             }
         }
         string ContactCenter.ILanguage.NoteText
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.NoteText, "Note");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.NoteText, "Note");
             }
         }
         string ContactCenter.ILanguage.ShowHistory
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.ShowHistory, "Show History");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.ShowHistory, "Show History");
             }
         }
         string ContactCenter.ILanguage.AgentNotActiveForTransfer
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.AgentNotActiveForTransfer, "The agent is not currently active! Do you wish to transfer the call anyway?");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.AgentNotActiveForTransfer, "The agent is not currently active! Do you wish to transfer the call anyway?");
             }
         }
         string ContactCenter.ILanguage.AgentNotActiveForTransferMessageTitle
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.AgentNotActiveForTransfer, "Transfer");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.AgentNotActiveForTransfer, "Transfer");
             }
         }
         string ContactCenter.ILanguage.MailSent
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.MailSent, "Mail sent");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.MailSent, "Mail sent");
             }
         }
         string ContactCenter.ILanguage.MailAccepted
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.MailAccepted, "Accepted mail");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.MailAccepted, "Accepted mail");
             }
         }
         string ContactCenter.ILanguage.DialFailed
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.DialFailed, "Dial failed");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.DialFailed, "Dial failed");
             }
         }
         string ContactCenter.ILanguage.QueueWarning
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.QueueWarning, "Warning: You are last subscriber on queue");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.QueueWarning, "Warning: You are last subscriber on queue");
             }
         }
         string ContactCenter.ILanguage.QueueWarningTitle
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.QueueWarningTitle, "Queue subscription");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.QueueWarningTitle, "Queue subscription");
             }
         }
         string ContactCenter.ILanguage.DialoutText
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.DialoutText, "Dialout");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.DialoutText, "Dialout");
             }
         }
         string ContactCenter.ILanguage.DialoutNoteText
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.DialoutNoteText, "Note");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.DialoutNoteText, "Note");
             }
         }
         string ContactCenter.ILanguage.DialoutOnBehalfOf
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.DialoutOnBehalfOf, "On behalf of");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.DialoutOnBehalfOf, "On behalf of");
             }
         }
         string ContactCenter.ILanguage.HeadsetMuted
         {
             get
             {
-                string s = langconf.EntryString(LanguageIdentifiers.HeadsetMuted, "Muted");
-                return s;
+                return langconf.EntryString(LanguageIdentifiers.HeadsetMuted, "Muted");
             }
         }
         string ContactCenter.ILanguage.OpenLineButtonToolTipEstablished
