@@ -83,14 +83,12 @@ namespace Brivevan.Cs.Plugins.Switch.Components
 
         private ICallRecorder CreateApresaRecorder(StateMachine.StateMachine newStateMachine, Lib.Net.GateKeeper.GateKeeper gatekeeper)
         {
-            var callRecorder = new CallRecorderApresa(newStateMachine, gatekeeper);
-            return callRecorder;
+            return new CallRecorderApresa(newStateMachine, gatekeeper);
         }
 
         private ICallRecorder CreateBroadWorksRecorder(StateMachine.StateMachine newStateMachine, Lib.Net.GateKeeper.GateKeeper gatekeeper)
         {
-            var callRecorder = new CallRecorderBroadWorks(newStateMachine, gatekeeper);
-            return callRecorder;
+            return new CallRecorderBroadWorks(newStateMachine, gatekeeper);
        }
 
         /// <summary>
@@ -146,8 +144,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
             sqlglobalsettings = GetArgument<zeta.SQLGlobalSettings>(); 
             // Passes this instance as the recorder's LanguageConfig, so the texts below come from
             // langconf, which Init sets before this runs.
-            var callRecorder = new CallRecorderInternal(presetRecordingName, newStateMachine, client, emailAddress, recordingEmailAddress, scheduler, this, recordCall, callRecordingAlways, gatekeeper) { DisabledBecauseNoSoftphone = disabledBecauseNoSoftphone };
-            return callRecorder;
+            return new CallRecorderInternal(presetRecordingName, newStateMachine, client, emailAddress, recordingEmailAddress, scheduler, this, recordCall, callRecordingAlways, gatekeeper) { DisabledBecauseNoSoftphone = disabledBecauseNoSoftphone };
         }
 
         /// <summary>
@@ -158,8 +155,7 @@ namespace Brivevan.Cs.Plugins.Switch.Components
         {
             var recordingDTMF = confSection[ConfSwitch.RecordDTMF];
             var keepDTMF = confSection[ConfSwitch.KeepDTMF];
-            var callRecorder = new CallRecorderRecordIt(recordingDTMF, keepDTMF, newStateMachine, gatekeeper);
-            return callRecorder;
+            return new CallRecorderRecordIt(recordingDTMF, keepDTMF, newStateMachine, gatekeeper);
         }
 
         /// <summary>
