@@ -296,8 +296,7 @@ namespace Brivevan.Cs.Mod.Switch
 		public override int GetHashCode()
 		{
             
-				int h = this.guid == null ? base.GetHashCode() : this.guid.GetHashCode();
-				return h;
+				return this.guid == null ? base.GetHashCode() : this.guid.GetHashCode();
             
 		}
 
