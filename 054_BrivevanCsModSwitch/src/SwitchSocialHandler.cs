@@ -258,8 +258,7 @@ namespace Brivevan.Cs.Mod.Switch
 
         private SwitchUserState CurrentSocialState()
         {
-            var result = HasAcceptedSocial ? SwitchUserState.Busy : SwitchUserState.Idle;
-            return result;
+            return HasAcceptedSocial ? SwitchUserState.Busy : SwitchUserState.Idle;
         }
     }
 }
