@@ -194,15 +194,15 @@ namespace Brivevan.Cs.Mod.Switch.ContactCenter.Tabs.Queues
 
 					// Counts are padded to two digits so every label is the same width as the
 					// measured "00"; 100 or more shows " X ".
-					string num = "";
+					string countText = "";
 					if (count[x] < 10)
-						num = "0" + count[x].ToString();
+						countText = "0" + count[x].ToString();
 					else if (count[x] < 100)
-						num = count[x].ToString();
+						countText = count[x].ToString();
 					else
-						num = " X ";
+						countText = " X ";
 					
-					e.Graphics.DrawString(num, new Font("Arial", 9, GraphicsUnit.Point), Brushes.Black, rect);					
+					e.Graphics.DrawString(countText, new Font("Arial", 9, GraphicsUnit.Point), Brushes.Black, rect);					
 					
 					basepx += (int)textsize.Width + offset - 1;
 				}
