@@ -60,12 +60,12 @@ namespace Brivevan.Cs.Mod.Switch.ViewProviders
                     {
                         if (t.TransferType == TransferType.Camp)
                         {
-                            string num = formatter.FormatString(t.Destination.Extension);
-                            if (transfermap.ContainsKey(num) == false)
+                            string number = formatter.FormatString(t.Destination.Extension);
+                            if (transfermap.ContainsKey(number) == false)
                             {
-                                transfermap.Add(num, new List<SwitchChannelEvent.TransferTrying>());
+                                transfermap.Add(number, new List<SwitchChannelEvent.TransferTrying>());
                             }
-                            transfermap[num].Add(t);
+                            transfermap[number].Add(t);
                         }
                     }
                 }
@@ -86,28 +86,28 @@ namespace Brivevan.Cs.Mod.Switch.ViewProviders
         {
             using (transfermap.Lock())
             {
-            string num = formatter.FormatString(item.OfficePhonenumber);
-            if(transfermap.ContainsKey(num))
+            string number = formatter.FormatString(item.OfficePhonenumber);
+            if(transfermap.ContainsKey(number))
             {
-                return new CampOnBusyItem(transfermap[num]);
+                return new CampOnBusyItem(transfermap[number]);
             }
 
-            num = formatter.FormatString(item.MobilePhonenumber);
-            if (transfermap.ContainsKey(num))
+            number = formatter.FormatString(item.MobilePhonenumber);
+            if (transfermap.ContainsKey(number))
             {
-                return new CampOnBusyItem(transfermap[num]);
+                return new CampOnBusyItem(transfermap[number]);
             }
 
-            num = formatter.FormatString(item.ShortPhonenumber);
-            if (transfermap.ContainsKey(num))
+            number = formatter.FormatString(item.ShortPhonenumber);
+            if (transfermap.ContainsKey(number))
             {
-                return new CampOnBusyItem(transfermap[num]);
+                return new CampOnBusyItem(transfermap[number]);
             }
 
-            num = formatter.FormatString(item.LyncNumber);
-            if (transfermap.ContainsKey(num))
+            number = formatter.FormatString(item.LyncNumber);
+            if (transfermap.ContainsKey(number))
             {
-                return new CampOnBusyItem(transfermap[num]);
+                return new CampOnBusyItem(transfermap[number]);
             }
 
             return CampOnBusyItem.Empty;
