@@ -1471,10 +1471,10 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
             // 5 lines plus "...and 3" followed by the additional-queues text.
             lastInQueues.Sort();
             string appendix = "";
-            int num = lastInQueues.Count;
+            int lastInQueueCount = lastInQueues.Count;
             int cnt = 5;
-            if (num < cnt) cnt = num;
-            int additional = num - cnt;
+            if (lastInQueueCount < cnt) cnt = lastInQueueCount;
+            int additional = lastInQueueCount - cnt;
             for (int i = 0; i < cnt; ++i)
             {
                 appendix += "\n - " + lastInQueues[i];
@@ -1485,7 +1485,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
             }
             appendix += "\n";
 
-            Brivevan.Cs.Lib.Data.Log.LogOkLowLevel(logId, string.Format("LastUserMonotoringQueues show box, lastinqueue = {0}, privatequeue = {1}, number in queuelist = {2}", lastInQueue, privateCall, num), null);
+            Brivevan.Cs.Lib.Data.Log.LogOkLowLevel(logId, string.Format("LastUserMonotoringQueues show box, lastinqueue = {0}, privatequeue = {1}, number in queuelist = {2}", lastInQueue, privateCall, lastInQueueCount), null);
 
             // Three message variants follow. When there is neither a last-in-queue case nor a
             // private call, no dialog is shown and cancel stays false.
@@ -1510,7 +1510,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
                 cancel = !(res == DialogResult.OK || res == DialogResult.Yes);
             }
 
-            Brivevan.Cs.Lib.Data.Log.LogOkLowLevel(logId, string.Format("LastUserMonotoringQueues close box, lastinqueue = {0}, privatequeue = {1}, number in queuelist = {2}", lastInQueue, privateCall, num), null);
+            Brivevan.Cs.Lib.Data.Log.LogOkLowLevel(logId, string.Format("LastUserMonotoringQueues close box, lastinqueue = {0}, privatequeue = {1}, number in queuelist = {2}", lastInQueue, privateCall, lastInQueueCount), null);
 
             // The debounce timestamp is set only when the change is allowed. A cancelled attempt
             // therefore prompts again on the next try.
