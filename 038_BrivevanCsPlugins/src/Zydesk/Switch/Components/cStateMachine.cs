@@ -151,19 +151,19 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
             partition = cr.GetCiscoUserProxyConfig()[CiscoUserProxy.Partition];
             cucmFailoverPrefix = cr.GetInterfacesConfig()[ConfInterfaces.cucmFailoverPrefix];
 
-            int tmp = this.GetArgument<Brivevan.Cs.Plugins.Zydesk.Switch.Config.SwitchConfig>().Behaviour.AutolookupForwardedCalls.Value;
+            int autoLookupSetting = this.GetArgument<Brivevan.Cs.Plugins.Zydesk.Switch.Config.SwitchConfig>().Behaviour.AutolookupForwardedCalls.Value;
             // Config values outside 0–3 (the four CallAutoLookup members) fall back to off, so
             // that the cast cannot produce an undefined enum value.
-            if (tmp < 0 || tmp > 3) {
-                tmp = 0;   // Default to off
+            if (autoLookupSetting < 0 || autoLookupSetting > 3) {
+                autoLookupSetting = 0;   // Default to off
             }
-            autoLookupForwarded = (CallAutoLookup)tmp;
+            autoLookupForwarded = (CallAutoLookup)autoLookupSetting;
 
-            tmp = this.GetArgument<Brivevan.Cs.Plugins.Zydesk.Switch.Config.SwitchConfig>().Behaviour.AutolookupDirectCalls.Value;
-            if (tmp < 0 || tmp > 3) {
-                tmp = 0;
+            autoLookupSetting = this.GetArgument<Brivevan.Cs.Plugins.Zydesk.Switch.Config.SwitchConfig>().Behaviour.AutolookupDirectCalls.Value;
+            if (autoLookupSetting < 0 || autoLookupSetting > 3) {
+                autoLookupSetting = 0;
             }
-            autoLookupDirect = (CallAutoLookup)tmp;
+            autoLookupDirect = (CallAutoLookup)autoLookupSetting;
 
             switchconfig = this.GetArgument<Brivevan.Cs.Plugins.Zydesk.Switch.Config.SwitchConfig>();            
             switchconfig.QueuesUpdated += new EventHandler(switchconfig_QueuesUpdated);
@@ -1666,9 +1666,9 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         private void systemInfo_InfoRequest(object sender, SystemInfo.SystemInfoEventArgs eventArgs)
         {
             // Assumes TData is a StateMachine instance. Any other IStateMachine gives null here.
-            StateMachine tmp = this.TData as StateMachine;
-            eventArgs.Addframework("Zap Client: " + tmp.ZapVersion);
-            eventArgs.AddInterface("Queue Manager: " + tmp.SwitchProxyVersion);
+            StateMachine zapStateMachine = this.TData as StateMachine;
+            eventArgs.Addframework("Zap Client: " + zapStateMachine.ZapVersion);
+            eventArgs.AddInterface("Queue Manager: " + zapStateMachine.SwitchProxyVersion);
         }
 
         string IStateActionDescString.NotPossibleWithCallOnHold
