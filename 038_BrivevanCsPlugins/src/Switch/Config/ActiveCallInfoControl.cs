@@ -713,12 +713,12 @@ namespace Brivevan.Cs.Plugins.Switch.Config {
                 listBox.SelectedIndex = (selectedIndex - 1);
 
                 //Retrieve items to be swapped
-                bool temp1 = listBox.GetItemChecked(selectedIndex);
-                bool temp2 = listBox.GetItemChecked(selectedIndex - 1);
+                bool checkedAtSelected = listBox.GetItemChecked(selectedIndex);
+                bool checkedAtAbove = listBox.GetItemChecked(selectedIndex - 1);
 
                 //Set swapped items in listbox
-                listBox.SetItemCheckState(selectedIndex, temp2 ? CheckState.Checked : CheckState.Unchecked);
-                listBox.SetItemCheckState(selectedIndex - 1, temp1 ? CheckState.Checked : CheckState.Unchecked);
+                listBox.SetItemCheckState(selectedIndex, checkedAtAbove ? CheckState.Checked : CheckState.Unchecked);
+                listBox.SetItemCheckState(selectedIndex - 1, checkedAtSelected ? CheckState.Checked : CheckState.Unchecked);
             }
         }
 
@@ -728,12 +728,12 @@ namespace Brivevan.Cs.Plugins.Switch.Config {
                 listBox.SelectedIndex = (selectedIndex + 1);
 
                 //Retrieve items to be swapped
-                bool temp1 = listBox.GetItemChecked(selectedIndex);
-                bool temp2 = listBox.GetItemChecked(selectedIndex + 1);
+                bool checkedAtSelected = listBox.GetItemChecked(selectedIndex);
+                bool checkedAtBelow = listBox.GetItemChecked(selectedIndex + 1);
 
                 //Set swapped items in listbox
-                listBox.SetItemCheckState(selectedIndex, temp2 ? CheckState.Checked : CheckState.Unchecked);
-                listBox.SetItemCheckState(selectedIndex + 1, temp1 ? CheckState.Checked : CheckState.Unchecked);
+                listBox.SetItemCheckState(selectedIndex, checkedAtBelow ? CheckState.Checked : CheckState.Unchecked);
+                listBox.SetItemCheckState(selectedIndex + 1, checkedAtSelected ? CheckState.Checked : CheckState.Unchecked);
             }
         }
 
