@@ -21,16 +21,16 @@ namespace Brivevan.Cs.Plugins.Switch.Components
         /// </summary>
         protected override void Init(out MailTransporter data)
         {
-            string dspuh = "";
-            string dspcmd = "";
+            string outgoingUniqueHandle = "";
+            string outgoingCmdline = "";
 
             ConfReader conf = GetArgument<ConfReader>();
             ConfSection<ConfInterfaces> interfaceconf = conf.Read<ConfInterfaces>("interfaces", true);
 
-            dspuh = interfaceconf[ConfInterfaces.switchmail_outgoing_uniquehandle];
-            dspcmd = interfaceconf[ConfInterfaces.switchmail_outgoing_cmdline];
+            outgoingUniqueHandle = interfaceconf[ConfInterfaces.switchmail_outgoing_uniquehandle];
+            outgoingCmdline = interfaceconf[ConfInterfaces.switchmail_outgoing_cmdline];
 
-            data = new MailTransporter(dspuh, dspcmd);
+            data = new MailTransporter(outgoingUniqueHandle, outgoingCmdline);
         }
     }
 
