@@ -77,19 +77,19 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.ToolStripItems
         }
         private void SetButton()
         {
-            bool a = false;
+            bool canTransfer = false;
             try
             {
                 // Voicemail counts only when the last selected user has voicemail enabled and the
                 // clicked grid column is the voicemail presence column; the null-conditional
                 // treats a missing column as no match.
-                a = this.NewStateMachine.CanTransferUnattended || this.NewStateMachine.CanTransferAttended || this.NewStateMachine.CanRedirectCallback || (this.NewStateMachine.CanTransferToVoicemail && gantt.LastSelected != null && gantt.LastSelected.LyncVoicemailEnabled && gantt.Grid.ClickedColumn?.TextId == "gantcolumnvoicemailpresence");
+                canTransfer = this.NewStateMachine.CanTransferUnattended || this.NewStateMachine.CanTransferAttended || this.NewStateMachine.CanRedirectCallback || (this.NewStateMachine.CanTransferToVoicemail && gantt.LastSelected != null && gantt.LastSelected.LyncVoicemailEnabled && gantt.Grid.ClickedColumn?.TextId == "gantcolumnvoicemailpresence");
             }
             finally
             {
                 // In finally so the button is still updated, and disabled, if reading the grid
                 // throws; the exception still propagates.
-                this.Enabled = a;
+                this.Enabled = canTransfer;
             }
             
         }
