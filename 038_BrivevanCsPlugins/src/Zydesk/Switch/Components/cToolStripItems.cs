@@ -1508,11 +1508,11 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 		/// </summary>
 		private int CalcButtonWidth(Bitmap image, string buttonText, string shortcutText, Font font)
 		{	
-			int w1 = TextWidth(buttonText,font);
-			int w2 = TextWidth(shortcutText,font);
-			int w = w1;
-			if(w1<w2)w=w2;
-			return w + image.Width + 16;
+			int buttonTextWidth = TextWidth(buttonText,font);
+			int shortcutTextWidth = TextWidth(shortcutText,font);
+			int width = buttonTextWidth;
+			if(buttonTextWidth<shortcutTextWidth)width=shortcutTextWidth;
+			return width + image.Width + 16;
 		}
 		
 		private int TextWidth(string text,Font f)
