@@ -222,64 +222,64 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
 
                     if (callInfo != null)
                     {
-                        string n = "", c = "";
-                        string cbp;
-                        string e = "", m = "";
-                        string t = "", i = "", p = "";
-                        string ci = "", cs = "";
+                        string name = "", company = "";
+                        string phone;
+                        string email = "", mobile = "";
+                        string title = "", info = "", priority = "";
+                        string custId = "", custSegName = "";
 
                         // For a callback call the stored callback number is used, falling back to
                         // the extension when it is null or empty.
                         if (talkingCall.IsCallbackCall) // callback calls use the callback phone number
                         {
-                            cbp = newStateMachine.CallbackData?.PhoneNumber;
-                            if (string.IsNullOrEmpty(cbp))
-                                cbp = talkingCall.Extension;
+                            phone = newStateMachine.CallbackData?.PhoneNumber;
+                            if (string.IsNullOrEmpty(phone))
+                                phone = talkingCall.Extension;
                         }
                         else
-                            cbp = talkingCall.Extension;
+                            phone = talkingCall.Extension;
 
                         // The mobile number comes only from the user directory looked up by Dn.
                         if (callInfo.HasDn)
                         {
                             var userInfo = userBaseProvider.GetUserBaseFromDn(callInfo.Dn);
                             if (userInfo != null)
-                                m = userInfo.MobilePhonenumber;
+                                mobile = userInfo.MobilePhonenumber;
                         }
 
                         if (callInfo.HasName)
-                            n = callInfo.Name;
+                            name = callInfo.Name;
 
                         // The email in the channel info takes precedence; the directory address is
                         // used only when it is absent.
                         if (callInfo.HasEmail)
-                            e = callInfo.Email;
+                            email = callInfo.Email;
                         else
                         {
                             if (callInfo.HasDn)
                             {
                                 var userInfo = userBaseProvider.GetUserBaseFromDn(callInfo.Dn);
                                 if (userInfo != null)
-                                    e = userInfo.Smtp;
+                                    email = userInfo.Smtp;
                             }
                         }
 
                         if (callInfo.HasCompany)
-                            c = callInfo.Company;
+                            company = callInfo.Company;
 
                         if (callInfo.HasTitle)
-                            t = callInfo.Title;
+                            title = callInfo.Title;
                         if (callInfo.HasInfo)
-                            i = callInfo.Info;
+                            info = callInfo.Info;
                         if (callInfo.HasPriority)
-                            p = callInfo.Priority;
+                            priority = callInfo.Priority;
                         if (callInfo.HasCustomerId)
-                            ci = callInfo.CustomerId;
+                            custId = callInfo.CustomerId;
                         if (callInfo.HasCustomerSegmentName)
-                            cs = callInfo.CustomerSegmentName;
+                            custSegName = callInfo.CustomerSegmentName;
 
                         // Fields the channel info lacks stay empty strings, not null.
-                        return new TemplatePayload(n, c, cbp, e, m, t, i, p, ci, cs);
+                        return new TemplatePayload(name, company, phone, email, mobile, title, info, priority, custId, custSegName);
                     }
                     else
                         Log.LogOkLowLevel(nameof(cMessageTemplateAutoFill), "Channel information missing. No template payload resolved");
