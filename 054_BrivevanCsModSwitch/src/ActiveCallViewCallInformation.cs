@@ -983,7 +983,7 @@ namespace Brivevan.Cs.Mod.Switch {
 
                                 Color startColor = Color.FromArgb(30, r1, g1, b1);
                                 Color endColor = Color.Transparent;
-                                Graphics g2 = e.Graphics;
+                                Graphics graphics = e.Graphics;
                                 // The colour band starts after the icon and the current gap, and
                                 // it runs to the right edge of the row.
                                 Rectangle rect = new Rectangle(type + xpos + width, y, this.Width, iconheight);
@@ -991,14 +991,14 @@ namespace Brivevan.Cs.Mod.Switch {
                                 // The band has three parts. There is a 4 px solid stripe, then a
                                 // gradient from the full colour to alpha 30 up to 8 px, then a
                                 // fade to transparent across the rest of the row.
-                                g2.FillRectangle(
+                                graphics.FillRectangle(
                                         new SolidBrush( color),
                                         new Rectangle(rect.X, rect.Y, 4, rect.Height));
 
                                 System.Drawing.Drawing2D.LinearGradientBrush startBrush = new System.Drawing.Drawing2D.LinearGradientBrush(
                                                                     new System.Drawing.Point(rect.X + 3, rect.Y), 
                                                                     new System.Drawing.Point(rect.X + areawidth, rect.Y), color, startColor);
-                                g2.FillRectangle(startBrush, new Rectangle(new Point(rect.X + 3,  rect.Top),
+                                graphics.FillRectangle(startBrush, new Rectangle(new Point(rect.X + 3,  rect.Top),
                                 new Size(areawidth-3, rect.Height)));
 
                                 startBrush.Dispose();
@@ -1007,7 +1007,7 @@ namespace Brivevan.Cs.Mod.Switch {
                                     new System.Drawing.Drawing2D.LinearGradientBrush(
                                           new Point(rect.X + areawidth - 1, rect.Y), 
                                           new Point(rect.X + rect.Width, rect.Y), startColor, endColor);
-                                g2.FillRectangle(endBrush, 
+                                graphics.FillRectangle(endBrush, 
                                         new Rectangle(new Point(rect.X + areawidth - 1, rect.Top),
                                         new Size(rect.Width - areawidth - 1, rect.Height)));
 
