@@ -300,8 +300,8 @@ namespace Brivevan.Cs.Mod.Switch
 
                 int starty = 5;
 
-                int h = this.HorizontalScroll.Value;
-                int v = this.VerticalScroll.Value;
+                int scrollX = this.HorizontalScroll.Value;
+                int scrollY = this.VerticalScroll.Value;
 
                 // Draws in reverse order, so the newest entry is on top but keeps its number. For
                 // example, with 3 entries they are drawn as 3, 2, 1, each row 30 px lower than the
@@ -309,9 +309,9 @@ namespace Brivevan.Cs.Mod.Switch
                 for (int i = strings.Count - 1; i > -1; i--)
                 {
                     // Offsets by the scroll position so the content moves with the scrollbars.
-                    e.Graphics.DrawImage(images[i], new Rectangle(startx - h, starty - v, images[i].Width, images[i].Height));
-                    e.Graphics.DrawString((i + 1) + ": " + EllipsisString(strings[i], f, this.Width, new Rectangle(new Point(startx, starty - v), new Size(this.Width, height))),
-                        f, fontBrush, indent - h, starty - v);
+                    e.Graphics.DrawImage(images[i], new Rectangle(startx - scrollX, starty - scrollY, images[i].Width, images[i].Height));
+                    e.Graphics.DrawString((i + 1) + ": " + EllipsisString(strings[i], f, this.Width, new Rectangle(new Point(startx, starty - scrollY), new Size(this.Width, height))),
+                        f, fontBrush, indent - scrollX, starty - scrollY);
                     starty += height;
                 }
 
@@ -341,18 +341,18 @@ namespace Brivevan.Cs.Mod.Switch
                 using (Graphics g = this.CreateGraphics())
                 {
                     g.TextRenderingHint = TextRenderingHint.AntiAlias;
-                    SizeF q = g.MeasureString("a", f, new PointF(0f, 0f), StringFormat.GenericTypographic);
-                    int result = (int)(maxwidth / q.Width);
+                    SizeF averageCharSize = g.MeasureString("a", f, new PointF(0f, 0f), StringFormat.GenericTypographic);
+                    int maxChars = (int)(maxwidth / averageCharSize.Width);
 
                     bool firstTry = true;
                     bool cutString = false;
                     foreach (string split in s.Split(new string[] { Environment.NewLine }, StringSplitOptions.None))
                     {
-                        if (split.Length < result)
+                        if (split.Length < maxChars)
                             sb.Append(split);
-                        else if (result > 3)
+                        else if (maxChars > 3)
                         {
-                            sb.Append(split.Substring(0, result - 3) + "...");
+                            sb.Append(split.Substring(0, maxChars - 3) + "...");
                             cutString = true;
                         }
 
