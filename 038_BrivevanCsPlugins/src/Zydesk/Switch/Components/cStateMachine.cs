@@ -151,19 +151,19 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
             partition = cr.GetCiscoUserProxyConfig()[CiscoUserProxy.Partition];
             cucmFailoverPrefix = cr.GetInterfacesConfig()[ConfInterfaces.cucmFailoverPrefix];
 
-            int tmp = this.GetArgument<Brivevan.Cs.Plugins.Zydesk.Switch.Config.SwitchConfig>().Behaviour.AutolookupForwardedCalls.Value;
+            int autoLookupSetting = this.GetArgument<Brivevan.Cs.Plugins.Zydesk.Switch.Config.SwitchConfig>().Behaviour.AutolookupForwardedCalls.Value;
             // Config values outside 0–3 (the four CallAutoLookup members) fall back to off, so
             // that the cast cannot produce an undefined enum value.
-            if (tmp < 0 || tmp > 3) {
-                tmp = 0;   // Default to off
+            if (autoLookupSetting < 0 || autoLookupSetting > 3) {
+                autoLookupSetting = 0;   // Default to off
             }
-            autoLookupForwarded = (CallAutoLookup)tmp;
+            autoLookupForwarded = (CallAutoLookup)autoLookupSetting;
 
-            tmp = this.GetArgument<Brivevan.Cs.Plugins.Zydesk.Switch.Config.SwitchConfig>().Behaviour.AutolookupDirectCalls.Value;
-            if (tmp < 0 || tmp > 3) {
-                tmp = 0;
+            autoLookupSetting = this.GetArgument<Brivevan.Cs.Plugins.Zydesk.Switch.Config.SwitchConfig>().Behaviour.AutolookupDirectCalls.Value;
+            if (autoLookupSetting < 0 || autoLookupSetting > 3) {
+                autoLookupSetting = 0;
             }
-            autoLookupDirect = (CallAutoLookup)tmp;
+            autoLookupDirect = (CallAutoLookup)autoLookupSetting;
 
             switchconfig = this.GetArgument<Brivevan.Cs.Plugins.Zydesk.Switch.Config.SwitchConfig>();            
             switchconfig.QueuesUpdated += new EventHandler(switchconfig_QueuesUpdated);
@@ -1471,10 +1471,10 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
             // 5 lines plus "...and 3" followed by the additional-queues text.
             lastInQueues.Sort();
             string appendix = "";
-            int num = lastInQueues.Count;
+            int lastInQueueCount = lastInQueues.Count;
             int cnt = 5;
-            if (num < cnt) cnt = num;
-            int additional = num - cnt;
+            if (lastInQueueCount < cnt) cnt = lastInQueueCount;
+            int additional = lastInQueueCount - cnt;
             for (int i = 0; i < cnt; ++i)
             {
                 appendix += "\n - " + lastInQueues[i];
@@ -1485,7 +1485,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
             }
             appendix += "\n";
 
-            Brivevan.Cs.Lib.Data.Log.LogOkLowLevel(logId, string.Format("LastUserMonotoringQueues show box, lastinqueue = {0}, privatequeue = {1}, number in queuelist = {2}", lastInQueue, privateCall, num), null);
+            Brivevan.Cs.Lib.Data.Log.LogOkLowLevel(logId, string.Format("LastUserMonotoringQueues show box, lastinqueue = {0}, privatequeue = {1}, number in queuelist = {2}", lastInQueue, privateCall, lastInQueueCount), null);
 
             // Three message variants follow. When there is neither a last-in-queue case nor a
             // private call, no dialog is shown and cancel stays false.
@@ -1510,7 +1510,7 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
                 cancel = !(res == DialogResult.OK || res == DialogResult.Yes);
             }
 
-            Brivevan.Cs.Lib.Data.Log.LogOkLowLevel(logId, string.Format("LastUserMonotoringQueues close box, lastinqueue = {0}, privatequeue = {1}, number in queuelist = {2}", lastInQueue, privateCall, num), null);
+            Brivevan.Cs.Lib.Data.Log.LogOkLowLevel(logId, string.Format("LastUserMonotoringQueues close box, lastinqueue = {0}, privatequeue = {1}, number in queuelist = {2}", lastInQueue, privateCall, lastInQueueCount), null);
 
             // The debounce timestamp is set only when the change is allowed. A cancelled attempt
             // therefore prompts again on the next try.
@@ -1666,9 +1666,9 @@ namespace Brivevan.Cs.Plugins.Zydesk.Switch.Components
         private void systemInfo_InfoRequest(object sender, SystemInfo.SystemInfoEventArgs eventArgs)
         {
             // Assumes TData is a StateMachine instance. Any other IStateMachine gives null here.
-            StateMachine tmp = this.TData as StateMachine;
-            eventArgs.Addframework("Zap Client: " + tmp.ZapVersion);
-            eventArgs.AddInterface("Queue Manager: " + tmp.SwitchProxyVersion);
+            StateMachine zapStateMachine = this.TData as StateMachine;
+            eventArgs.Addframework("Zap Client: " + zapStateMachine.ZapVersion);
+            eventArgs.AddInterface("Queue Manager: " + zapStateMachine.SwitchProxyVersion);
         }
 
         string IStateActionDescString.NotPossibleWithCallOnHold
