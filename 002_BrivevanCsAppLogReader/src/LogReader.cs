@@ -91,26 +91,26 @@ namespace Brivevan.Cs.App.LogReader {
                             string no = listView1.SelectedItems[i].Text;
                             if (first && String.IsNullOrEmpty(no)) {
                                 // need to find previous 
-                                int no1 = listView1.SelectedIndices[0];
+                                int rowIndex = listView1.SelectedIndices[0];
                                 while (String.IsNullOrEmpty(no)) {
-                                    no1--;
-                                    no = listView1.Items[no1].Text;
+                                    rowIndex--;
+                                    no = listView1.Items[rowIndex].Text;
                                 }
                             }
                             first = false;
                             if (!String.IsNullOrEmpty(no)) {
-                                int no2 = int.Parse(no);
-                                LogEntry entry = entries[no2];
+                                int entryIndex = int.Parse(no);
+                                LogEntry entry = entries[entryIndex];
                                 sb.Append(entry.Date);
                                 sb.Append("\t");
                                 sb.Append(entry.Identifier);
                                 sb.Append("\t");
                                 sb.Append(entry.Severity);
                                 sb.Append("\t");
-                                bool first2 = true;
+                                bool firstLine = true;
                                 foreach (string s in entry.MessageLines) {
-                                    if (!first2) sb.Append("[nl]");
-                                    first2 = false;
+                                    if (!firstLine) sb.Append("[nl]");
+                                    firstLine = false;
                                     sb.Append(s);
                                 }
                                 sb.Append("\t");
