@@ -98,17 +98,17 @@ namespace Brivevan.Cs.Lib.DirectSound
 
                     // A timed-out earlier task is not cancelled and may still assign devices
                     // later, so the list returned can come from any of the attempts that finished.
-                    Task task2 = new Task(() => devices = GetDevices());
-                    task2.Start();
-                    if (!task2.Wait(time))
+                    Task secondTask = new Task(() => devices = GetDevices());
+                    secondTask.Start();
+                    if (!secondTask.Wait(time))
                     {
                         Log.LogWarningLowLevel(logId, "Timeout again while loading DirectSound devices trying one more time");
 
-                        Task task3 = new Task(() => devices = GetDevices());
-                        task3.Start();
+                        Task thirdTask = new Task(() => devices = GetDevices());
+                        thirdTask.Start();
                         // After three timeouts the user is told and Application.Exit is requested,
                         // but the getter still returns whatever list it holds, possibly empty.
-                        if (!task3.Wait(time))
+                        if (!thirdTask.Wait(time))
                         {
                             WarningControl ed = new WarningControl("Close ZyDesk", "", "");
                             ed.SetControl(Brivevan.Cs.Lib.WpfControls.WarningControl.MessageBoxType.Standard,
