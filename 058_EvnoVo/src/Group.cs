@@ -114,8 +114,7 @@ namespace EvnoVo
                 try
                 {
                     IUccCategoryInstance objCatInstance = (IUccCategoryInstance) mObjGroup;
-                    IUccCategoryInstance objCatInstance2 = objCatInstance.CreatePublishableCategoryInstance();
-                    return objCatInstance2;
+                    return objCatInstance.CreatePublishableCategoryInstance();
                 }
                 catch 
                 {
