@@ -377,8 +377,7 @@ namespace EvnoVo
             {
                 // No exception handling here, unlike Group.PublishableCategoryInstance, so a
                 // failed cast or call propagates to the caller.
-                IUccCategoryInstance uccPublishCatInstance = ((IUccCategoryInstance)mObjContact).CreatePublishableCategoryInstance();
-                return uccPublishCatInstance;
+                return ((IUccCategoryInstance)mObjContact).CreatePublishableCategoryInstance();
             }
         }
         #region IUccEvent Handlers
