@@ -126,7 +126,7 @@ namespace Brivevan.Cs.Mod.Ocs
         /// </summary>
         public void ResetStatus()
         {
-            if ((object)this.ocs != null)
+            if (this.ocs != null)
                 this.ocs.ResetState();
         }
 
@@ -136,7 +136,7 @@ namespace Brivevan.Cs.Mod.Ocs
         /// <param name="status">The status to be set</param>
         public void SetMyStatus(OcsUserState status)
         {
-            if ((object)this.ocs != null)
+            if (this.ocs != null)
             {
                 // Any value not listed below falls through as None.
                 EvnoVo.ContactState newStatus = EvnoVo.ContactState.None;
