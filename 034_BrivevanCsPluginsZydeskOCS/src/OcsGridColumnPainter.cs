@@ -87,10 +87,10 @@ namespace Brivevan.Cs.Plugins.Zydesk.OCS {
             // Height and size come from onlineIcon, so every state icon is assumed to match its
             // dimensions.
             int iy = (e.ClipRectangle.Height - onlineIcon.Height) / 2;
-            Rectangle irectangle = new Rectangle(e.ClipRectangle.X + ix, e.ClipRectangle.Y + iy, onlineIcon.Width, onlineIcon.Height);
+            Rectangle iconRectangle = new Rectangle(e.ClipRectangle.X + ix, e.ClipRectangle.Y + iy, onlineIcon.Width, onlineIcon.Height);
             // Blends the icon with the row background so it fits selected and alternating rows.
             GScaleIcon fadedIcon = new GScaleIcon(icon).FadeToColor(e.BackColor);
-            e.Graphics.DrawImage(fadedIcon.Bitmap, irectangle);
+            e.Graphics.DrawImage(fadedIcon.Bitmap, iconRectangle);
           }
         }
       }
