@@ -99,9 +99,9 @@ namespace Brivevan.Cs.Plugins.Zydesk.Sametime
                     int y = (e.ClipRectangle.Height - iconToDraw.Height) / 2;
                     Rectangle iconDrawRectangle = new Rectangle(e.ClipRectangle.X + x, e.ClipRectangle.Y + y, iconToDraw.Width, iconToDraw.Height);
                     // The icon is faded toward the row background colour before drawing.
-                    GScaleIcon si = new GScaleIcon(iconToDraw).FadeToColor(e.BackColor);
+                    GScaleIcon fadedIcon = new GScaleIcon(iconToDraw).FadeToColor(e.BackColor);
    
-                    e.Graphics.DrawImage(si.Bitmap, iconDrawRectangle);
+                    e.Graphics.DrawImage(fadedIcon.Bitmap, iconDrawRectangle);
                 }
             }
         }
