@@ -29,14 +29,14 @@ namespace Zydesk.Tests
     /// of the login and the group window (the seed's public groups: Reception with the operator,
     /// Contact Centre with the agent).
     /// </summary>
-    public class ZyDesk2Tests : IClassFixture<SqlServerFixture>
+    public class ZyDeskDirectoryTests : IClassFixture<SqlServerFixture>
     {
         private const string OperatorDn = "CN=Operator,OU=Users,O=ZyDesk";
         private const string OperatorId = "0000000000000000000000000000000a";
         private const string Reception = "CN=Reception,OU=Groups,O=ZyDesk";
         private readonly SqlServerFixture fixture;
 
-        public ZyDesk2Tests(SqlServerFixture fixture)
+        public ZyDeskDirectoryTests(SqlServerFixture fixture)
         {
             this.fixture = fixture;
         }
