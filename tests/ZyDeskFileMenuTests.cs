@@ -10,7 +10,7 @@ namespace Zydesk.Tests
     /// The File menu of ZyDesk.exe (041) through the program's own classes. Print and print preview
     /// need an installed printer, which Mono takes from a CUPS server; there is none here.
     /// </summary>
-    public class ZyDesk5Tests : GateKeeperLoopback
+    public class ZyDeskFileMenuTests : GateKeeperLoopback
     {
         [Fact]
         public void TheConnectionsItemOpensTheWindowListingEachConnectionWithItsState()
