@@ -585,7 +585,7 @@ namespace EvnoVo
                     case "userProperties":
 
                         IUccProvisioningPolicyInstance objProperties;
-                        objProperties = (IUccProvisioningPolicyInstance)(pEventSource as IUccProvisioningPolicyInstance);
+                        objProperties = pEventSource as IUccProvisioningPolicyInstance;
                         if ((objProperties != null) && (string.IsNullOrEmpty(pEventSource.Value) != true))
                         {
                             XmlDocument xmlDoc = new XmlDocument();
@@ -829,7 +829,7 @@ namespace EvnoVo
                         // Each activity is valid for a range of availability.  
                         objAct.GetAvailabilityRange(out int start, out int end);
 
-                        objActivity = (IUccPresenceActivity)objAct;
+                        objActivity = objAct;
                         int selectedLcId = -1;
 
                         // If the availability is 
