@@ -44,7 +44,7 @@ namespace Brivevan.Cs.Mod.Ocs
 
         public bool LoggedIn
         {
-            get { return (Object)this.ocs != null && this.ocs.CanSubscribe; }
+            get { return this.ocs != null && this.ocs.CanSubscribe; }
         }
         private IGridColumn<User.User> column;
         private bool emailForSip;
@@ -57,7 +57,7 @@ namespace Brivevan.Cs.Mod.Ocs
         {
             get
             {
-                if ((Object)ocs == null)
+                if (ocs == null)
                     return ConnectionStatus.Disconnected;
 
                 switch (ocs.ConnectionState)
@@ -243,7 +243,7 @@ namespace Brivevan.Cs.Mod.Ocs
         {
             this.column = column;
 
-            if ((Object)ocs == null)
+            if (ocs == null)
             {
                 Log.LogOkLowLevel("Ocs/Dataprovider", "Init");
                 ocs = new EvnoVo.OcsClient();
@@ -430,7 +430,7 @@ namespace Brivevan.Cs.Mod.Ocs
 
             try
             {
-                if ((Object)this.ocs != null)
+                if (this.ocs != null)
                 {
                     int closeResult = this.ocs.Close();
                     Log.LogOkLowLevel("Ocs/Dataprovider", string.Format("Close, result = {0}, UserName = {1}", closeResult, ocs.Username));
@@ -490,7 +490,7 @@ namespace Brivevan.Cs.Mod.Ocs
 
         public void ClearSubscriptions() 
         {
-            if ((Object)this.ocs != null)
+            if (this.ocs != null)
             {
                 try
                 {
