@@ -715,32 +715,32 @@ namespace Brivevan.Cs.Mod.Ocs
                 // Starts as "remove"; it is cleared when the subscription is the user's own uri or
                 // matches a uri in the new collection, so only subscriptions missing from both are
                 // unsubscribed.
-                bool found = true; //don't remove me!
+                bool unsubscribe = true; //don't remove me!
                 // The own uri is compared after lower-casing and trimming both the subscription
                 // uri and myuri.
                 if (usruri == myuri.ToLower().Trim())
                 {
                     // The signed-in user's own subscription is kept even when absent from the
                     // favorites, because ocs_OnStatusUpdate relies on it to raise MyStatusChanged.
-                    found = false; //i am part of the users in my favorites list
+                    unsubscribe = false; //i am part of the users in my favorites list
                 }
                 else
                 {
                     for (int i = 0; i < users.Count; ++i)
                     {
-                        string furi = "";
-                        if (GetUri(users[i], out furi))
+                        string userUri = "";
+                        if (GetUri(users[i], out userUri))
                         {
-                            if (usruri.Equals(furi.ToLower().Trim()))
+                            if (usruri.Equals(userUri.ToLower().Trim()))
                             {
-                                found = false; //Contained in updated latest collection
+                                unsubscribe = false; //Contained in updated latest collection
                                 break;
                             }
                         }
                     }
                 }
 
-                if (found) //not found in new state of collection
+                if (unsubscribe) //not found in new state of collection
                 {
                     this.ocs.Unsubscribe(subscribedUser.SipUri);
                     Log.LogOkLowLevel("Ocs/Dataprovider", string.Format("SetCollection unsubscribe: {0}", subscribedUser.SipUri));
