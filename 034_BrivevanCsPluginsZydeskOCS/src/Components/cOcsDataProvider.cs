@@ -53,11 +53,11 @@ namespace Brivevan.Cs.Plugins.Zydesk.OCS.Components {
         }
 
         private void Config_Apply(object sender, EventArgs e) {
-            bool ocs = GetArgument<PresenceAggregatorConfig>().UseOCS;
+            bool useOcs = GetArgument<PresenceAggregatorConfig>().UseOCS;
             // Acts only on a change of state. Repeated Apply calls with the same setting do
             // nothing.
-            if (ocs != aggregating) {
-                if (ocs) {
+            if (useOcs != aggregating) {
+                if (useOcs) {
                     aggregating = true;
                     GetArgument<PresenceAggregator>().RegisterProvider(TData);
                 }
