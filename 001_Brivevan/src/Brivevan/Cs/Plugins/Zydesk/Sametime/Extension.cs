@@ -4,8 +4,8 @@ namespace Brivevan.Cs.Plugins.Zydesk.Sametime
 {
     public static class Extension
     {
-        #region Switch config
-        static ConfSection<ConfSametime> switchconfsection;
+        #region Sametime config
+        static ConfSection<ConfSametime> sametimeconfsection;
 
 
         /// <summary>
@@ -14,10 +14,10 @@ namespace Brivevan.Cs.Plugins.Zydesk.Sametime
         /// </summary>
         public static ConfSection<ConfSametime> GetSametimeConfig(this ConfReader reader)
         {
-            if (switchconfsection == null)
-                switchconfsection = reader.Read<ConfSametime>("sametime.presence", true);
+            if (sametimeconfsection == null)
+                sametimeconfsection = reader.Read<ConfSametime>("sametime.presence", true);
 
-            return switchconfsection;
+            return sametimeconfsection;
         }
         #endregion
     }
