@@ -68,9 +68,9 @@ namespace Brivevan.Cs.Plugins.Zydesk.Sametime.Components
             misc = GetArgument<MiscData>();
             // The host comes from the "sametime.presence" section; the account and JVM path come
             // from the settings page.
-            ConfSection<ConfSametime> switchconf = GetArgument<ConfReader>().GetSametimeConfig();
+            ConfSection<ConfSametime> sametimeconf = GetArgument<ConfReader>().GetSametimeConfig();
 
-            provider = new DataProvider(switchconf[ConfSametime.Host], config.Username, config.Password, config.JvmPath, new ConnectionLanguage(langconf));
+            provider = new DataProvider(sametimeconf[ConfSametime.Host], config.Username, config.Password, config.JvmPath, new ConnectionLanguage(langconf));
             SametimeGridColumnPainter painter = new SametimeGridColumnPainter(langconf);
 
             data = new SametimeItemColumn(provider, painter);
