@@ -8,17 +8,17 @@ namespace Brivevan.Cs.Plugins.Zydesk.OCS {
     /// Cached for the process lifetime; the first reader passed in decides which section every
     /// later caller gets.
     /// </summary>
-    private static Lib.Configuration.ConfSection<ConfOcs> switchconfsection;
+    private static Lib.Configuration.ConfSection<ConfOcs> ocsconfsection;
 
     /// <summary>
     /// Returns the ocs configuration section.
     /// </summary>
     public static Lib.Configuration.ConfSection<ConfOcs> GetOcsConfig( this Lib.Configuration.ConfReader reader ) {
       // Only the first call reads "ocs.presence"; later calls ignore their reader argument.
-      if(switchconfsection == null)
-        switchconfsection = reader.Read<ConfOcs>("ocs.presence", true);
+      if(ocsconfsection == null)
+        ocsconfsection = reader.Read<ConfOcs>("ocs.presence", true);
 
-      return switchconfsection;
+      return ocsconfsection;
     }
   }
 }
