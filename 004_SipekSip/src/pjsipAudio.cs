@@ -159,18 +159,18 @@ namespace Sipek.Sip
                     // cut off.
                     pjsipDevName = pjsipDevName.Substring(0, pos-1);
                 }
-                string[] list;
+                string[] words;
                 // These two branches replace the native name with one brand word. The match then
                 // only needs that brand in the driver name. The checks are case-sensitive, unlike
                 // the word match below.
                 if (pjsipDevName.Contains("Black") && deviceName.Contains("Plantronics"))
                 {
-                    list = new string[] {"Plantronics"};
+                    words = new string[] {"Plantronics"};
                     Log.LogOkLowLevel(logId, $"--GetDeviceIx, Plantronics assumed. pjsip DevName = {pjsipDevName}");
                 }
                 else if (pjsipDevName.Contains("Sennheis") && deviceName.Contains("Sennheiser"))
                 {
-                    list = new string[] { "Sennheiser" };
+                    words = new string[] { "Sennheiser" };
                     Log.LogOkLowLevel(logId, $"--GetDeviceIx, Sennheiser assumed. pjsip DevName = {pjsipDevName}");
                 }
                 else
@@ -179,14 +179,14 @@ namespace Sipek.Sip
                     // characters must occur, ignoring case, in deviceName. Short words such as "2"
                     // or "of" are ignored, and extra text in deviceName is allowed. If every word
                     // is two characters or fewer, any name matches.
-                    list = pjsipDevName.Split(new char[] { ' ', '/' });
+                    words = pjsipDevName.Split(new char[] { ' ', '/' });
                     Log.LogOkLowLevel(logId, $"--GetDeviceIx. pjsip DevName = {pjsipDevName}");
                 }
                 bool found = true;
-                for (int j = 0; j < list.Length; j++)
+                for (int j = 0; j < words.Length; j++)
                 {
                     // Case-insensitive contains test, so "usb" also matches inside "usbaudio".
-                    if (list[j].Length > 2 && !devName.Contains(list[j].ToLower()))
+                    if (words[j].Length > 2 && !devName.Contains(words[j].ToLower()))
                     {
                         found = false;
                         Log.LogOkLowLevel(logId, "--GetDeviceIx, Device NOT found. DevName = " + pjsipDevName);
@@ -218,10 +218,10 @@ namespace Sipek.Sip
             }
 
             int index = 0;
-            List<string> list = new List<string>();
-            list.Add(pjsipDevName);
+            List<string> deviceList = new List<string>();
+            deviceList.Add(pjsipDevName);
             // Status 0 means a match was found. The index is not used.
-            return GetDeviceIx(drvDeviceName, list, out index) == 0;
+            return GetDeviceIx(drvDeviceName, deviceList, out index) == 0;
         }
 
         /// <summary>
