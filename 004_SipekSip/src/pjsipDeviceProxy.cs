@@ -147,7 +147,7 @@ namespace Sipek.Sip
         /// </summary>
         private int getDeviceList(int cap, out List<string> deviceInfoList)
         {
-            List<string> list = new List<string>();
+            List<string> deviceNames = new List<string>();
             int status = 0;
 
             int cnt = getNumberOfAudioDevices();
@@ -164,10 +164,10 @@ namespace Sipek.Sip
                 // needs devCap & 21 == 21.
                 if ((devCap & cap) == cap)
                 {
-                    list.Add(devName);
+                    deviceNames.Add(devName);
                 }
             }
-            deviceInfoList = list;
+            deviceInfoList = deviceNames;
             return status;
         }
 
