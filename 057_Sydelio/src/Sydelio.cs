@@ -316,7 +316,7 @@ namespace Sydelio
 			IntPtr strArrPtr;
 			int iArrayLength = InputStrArray.Length;
 
-			IntPtr[] tmpArray = new IntPtr[iArrayLength];
+			IntPtr[] stringPointers = new IntPtr[iArrayLength];
 			int iTotalSize = IntPtr.Size * iArrayLength; 
 			// This block holds only the pointer table, e.g. 3 strings on a 64-bit process need 3 *
 			// 8 = 24 bytes. The caller owns this block and every string it points to.
@@ -328,21 +328,21 @@ namespace Sydelio
 				// BSTR. Any other type leaves that entry as IntPtr.Zero.
 				if (typeof(GenChar) == typeof(char))
 				{
-					tmpArray[i] = Marshal.StringToCoTaskMemUni(InputStrArray[i]);
+					stringPointers[i] = Marshal.StringToCoTaskMemUni(InputStrArray[i]);
 				}
 				else if (typeof(GenChar) == typeof(Byte))
 				{
-					tmpArray[i] = Marshal.StringToCoTaskMemAnsi(InputStrArray[i]);
+					stringPointers[i] = Marshal.StringToCoTaskMemAnsi(InputStrArray[i]);
 				}
 				else if (typeof(GenChar) == typeof(IntPtr))
 				{
-					tmpArray[i] = Marshal.StringToBSTR(InputStrArray[i]);
+					stringPointers[i] = Marshal.StringToBSTR(InputStrArray[i]);
 				}
 			}
 
 			// The table is copied only after every string has been allocated, so native code never
 			// sees a partially filled table.
-			Marshal.Copy(tmpArray, 0, strArrPtr, iArrayLength); 
+			Marshal.Copy(stringPointers, 0, strArrPtr, iArrayLength); 
 			return strArrPtr;
 		}
 
@@ -350,10 +350,10 @@ namespace Sydelio
 			where GenChar : struct
 		{
 			// record retrieval 
-			IntPtr[] arr = new IntPtr[size];
+			IntPtr[] stringPointers = new IntPtr[size];
 			// rRoot must point to at least size pointers, laid out as StringArrayToIntPtr builds
 			// them.
-			Marshal.Copy(rRoot, arr, 0, size); 
+			Marshal.Copy(rRoot, stringPointers, 0, size); 
 			string[] result = new string[size];
 			// Each string is read, then its memory is freed. rRoot itself is freed after the loop,
 			// so neither the table nor any entry may be used after this call.
@@ -361,18 +361,18 @@ namespace Sydelio
 			{
 				if (typeof(GenChar) == typeof(char))
 				{
-					result[i] = Marshal.PtrToStringUni(arr[i]);
+					result[i] = Marshal.PtrToStringUni(stringPointers[i]);
 				}
 				else if (typeof(GenChar) == typeof(Byte))
 				{
-					result[i] = Marshal.PtrToStringAnsi(arr[i]);
+					result[i] = Marshal.PtrToStringAnsi(stringPointers[i]);
 				}
 				else if (typeof(GenChar) == typeof(IntPtr))
 				{
-					result[i] = Marshal.PtrToStringBSTR(arr[i]);
+					result[i] = Marshal.PtrToStringBSTR(stringPointers[i]);
 				}
 				// freeing allocated memory
-				Marshal.FreeCoTaskMem(arr[i]); // records freed...
+				Marshal.FreeCoTaskMem(stringPointers[i]); // records freed...
 			}
 			// record holder freeing
 			Marshal.FreeCoTaskMem(rRoot);
