@@ -44,7 +44,7 @@ namespace Brivevan.Cs.Mod.Ocs
 
         public bool LoggedIn
         {
-            get { return (Object)this.ocs != null && this.ocs.CanSubscribe; }
+            get { return this.ocs != null && this.ocs.CanSubscribe; }
         }
         private IGridColumn<User.User> column;
         private bool emailForSip;
@@ -57,7 +57,7 @@ namespace Brivevan.Cs.Mod.Ocs
         {
             get
             {
-                if ((Object)ocs == null)
+                if (ocs == null)
                     return ConnectionStatus.Disconnected;
 
                 switch (ocs.ConnectionState)
@@ -126,7 +126,7 @@ namespace Brivevan.Cs.Mod.Ocs
         /// </summary>
         public void ResetStatus()
         {
-            if ((object)this.ocs != null)
+            if (this.ocs != null)
                 this.ocs.ResetState();
         }
 
@@ -136,7 +136,7 @@ namespace Brivevan.Cs.Mod.Ocs
         /// <param name="status">The status to be set</param>
         public void SetMyStatus(OcsUserState status)
         {
-            if ((object)this.ocs != null)
+            if (this.ocs != null)
             {
                 // Any value not listed below falls through as None.
                 EvnoVo.ContactState newStatus = EvnoVo.ContactState.None;
@@ -243,7 +243,7 @@ namespace Brivevan.Cs.Mod.Ocs
         {
             this.column = column;
 
-            if ((Object)ocs == null)
+            if (ocs == null)
             {
                 Log.LogOkLowLevel("Ocs/Dataprovider", "Init");
                 ocs = new EvnoVo.OcsClient();
@@ -430,7 +430,7 @@ namespace Brivevan.Cs.Mod.Ocs
 
             try
             {
-                if ((Object)this.ocs != null)
+                if (this.ocs != null)
                 {
                     int closeResult = this.ocs.Close();
                     Log.LogOkLowLevel("Ocs/Dataprovider", string.Format("Close, result = {0}, UserName = {1}", closeResult, ocs.Username));
@@ -490,7 +490,7 @@ namespace Brivevan.Cs.Mod.Ocs
 
         public void ClearSubscriptions() 
         {
-            if ((Object)this.ocs != null)
+            if (this.ocs != null)
             {
                 try
                 {
@@ -715,32 +715,32 @@ namespace Brivevan.Cs.Mod.Ocs
                 // Starts as "remove"; it is cleared when the subscription is the user's own uri or
                 // matches a uri in the new collection, so only subscriptions missing from both are
                 // unsubscribed.
-                bool found = true; //don't remove me!
+                bool unsubscribe = true; //don't remove me!
                 // The own uri is compared after lower-casing and trimming both the subscription
                 // uri and myuri.
                 if (usruri == myuri.ToLower().Trim())
                 {
                     // The signed-in user's own subscription is kept even when absent from the
                     // favorites, because ocs_OnStatusUpdate relies on it to raise MyStatusChanged.
-                    found = false; //i am part of the users in my favorites list
+                    unsubscribe = false; //i am part of the users in my favorites list
                 }
                 else
                 {
                     for (int i = 0; i < users.Count; ++i)
                     {
-                        string furi = "";
-                        if (GetUri(users[i], out furi))
+                        string userUri = "";
+                        if (GetUri(users[i], out userUri))
                         {
-                            if (usruri.Equals(furi.ToLower().Trim()))
+                            if (usruri.Equals(userUri.ToLower().Trim()))
                             {
-                                found = false; //Contained in updated latest collection
+                                unsubscribe = false; //Contained in updated latest collection
                                 break;
                             }
                         }
                     }
                 }
 
-                if (found) //not found in new state of collection
+                if (unsubscribe) //not found in new state of collection
                 {
                     this.ocs.Unsubscribe(subscribedUser.SipUri);
                     Log.LogOkLowLevel("Ocs/Dataprovider", string.Format("SetCollection unsubscribe: {0}", subscribedUser.SipUri));
