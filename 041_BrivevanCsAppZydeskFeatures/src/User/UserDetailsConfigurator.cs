@@ -315,24 +315,24 @@ namespace Brivevan.Cs.App.Zydesk.Features.User
 			profilePictureLabel.Text = langconf.EntryString(LanguageIdentifiers.user_details_profile_picture_largest_side);
 			// These are the right edges of the three AutoSize checkboxes in the left column. They
 			// are read after their Text is set so the width reflects the translated caption.
-			int num = showInToolTipCheckBox.Location.X + showInToolTipCheckBox.Width;
-			int num2 = searchDepartmentOfficeCheckBox.Location.X + searchDepartmentOfficeCheckBox.Width;
-			int num3 = showEmptyCheckBox.Location.X + showEmptyCheckBox.Width;
-			int num4 = 5;
+			int toolTipCheckBoxRight = showInToolTipCheckBox.Location.X + showInToolTipCheckBox.Width;
+			int departmentCheckBoxRight = searchDepartmentOfficeCheckBox.Location.X + searchDepartmentOfficeCheckBox.Width;
+			int showEmptyCheckBoxRight = showEmptyCheckBox.Location.X + showEmptyCheckBox.Width;
+			int gap = 5;
 			// Relocates only when one of those right edges comes within 5 px of the separator
 			// label. Example: with captions ending at 240, 300 and 180 and the label at 361,
 			// nothing moves. If one ends at 370, the column moves to x = 375.
-			if (!(num + num4 < keywordseperatorLabel.Location.X) || !(num2 + num4 < keywordseperatorLabel.Location.X) || !(num3 + num4 < keywordseperatorLabel.Location.X)) {
+			if (!(toolTipCheckBoxRight + gap < keywordseperatorLabel.Location.X) || !(departmentCheckBoxRight + gap < keywordseperatorLabel.Location.X) || !(showEmptyCheckBoxRight + gap < keywordseperatorLabel.Location.X)) {
 				// Takes the largest of the three right edges, then adds the 5 px gap.
-				int num5 = (num <= num2) ? num2 : num;
-				num5 = ((num5 <= num3) ? num3 : num5);
-				num5 += num4;
-				sortkeywordsCheckBox.Location = new System.Drawing.Point(num5, sortkeywordsCheckBox.Location.Y);
-				keywordseperatorLabel.Location = new System.Drawing.Point(num5, keywordseperatorLabel.Location.Y);
-				keywordseperatorTextBox.Location = new System.Drawing.Point(num5, keywordseperatorTextBox.Location.Y);
+				int keywordColumnX = (toolTipCheckBoxRight <= departmentCheckBoxRight) ? departmentCheckBoxRight : toolTipCheckBoxRight;
+				keywordColumnX = ((keywordColumnX <= showEmptyCheckBoxRight) ? showEmptyCheckBoxRight : keywordColumnX);
+				keywordColumnX += gap;
+				sortkeywordsCheckBox.Location = new System.Drawing.Point(keywordColumnX, sortkeywordsCheckBox.Location.Y);
+				keywordseperatorLabel.Location = new System.Drawing.Point(keywordColumnX, keywordseperatorLabel.Location.Y);
+				keywordseperatorTextBox.Location = new System.Drawing.Point(keywordColumnX, keywordseperatorTextBox.Location.Y);
 				// The description label sits one gap to the right of the text box. This keeps the
 				// text box's width plus 5 px between their left edges.
-				keywordseperatordescLabel.Location = new System.Drawing.Point(num5 + keywordseperatorTextBox.Width + num4, keywordseperatordescLabel.Location.Y);
+				keywordseperatordescLabel.Location = new System.Drawing.Point(keywordColumnX + keywordseperatorTextBox.Width + gap, keywordseperatordescLabel.Location.Y);
 			}
 		}
 
@@ -476,15 +476,15 @@ namespace Brivevan.Cs.App.Zydesk.Features.User
 		private void AppendList(CheckedListBox.CheckedItemCollection collection, StringBuilder sb)
 		{
 			// True until the first item is written, so ';' goes only between items.
-			bool flag = true;
+			bool isFirst = true;
 			foreach (object item in collection)
 			{
 				SettingsObject settingsObject = (SettingsObject)item;
-				if (!flag) {
+				if (!isFirst) {
 					sb.Append(";");
 				}
 				sb.Append(settingsObject.Type.ToString());
-				flag = false;
+				isFirst = false;
 			}
 		}
 
@@ -498,63 +498,63 @@ namespace Brivevan.Cs.App.Zydesk.Features.User
 		{
 			StringBuilder stringBuilder = new StringBuilder();
 			// True until the first section is written, so ',' goes only between sections.
-			bool flag = true;
+			bool isFirst = true;
 			if (ActiveCategories.Count > 0) {
 				stringBuilder.Append("Categories{");
 				AppendList(ActiveCategories, stringBuilder);
 				stringBuilder.Append("}");
-				flag = false;
+				isFirst = false;
 			}
 			if (ActivePersonal.Count > 0) {
-				if (!flag) {
+				if (!isFirst) {
 					stringBuilder.Append(",");
 				}
 				stringBuilder.Append("Personal{");
 				AppendList(ActivePersonal, stringBuilder);
 				stringBuilder.Append("}");
-				flag = false;
+				isFirst = false;
 			}
 			if (ActiveWork.Count > 0) {
-				if (!flag) {
+				if (!isFirst) {
 					stringBuilder.Append(",");
 				}
 				stringBuilder.Append("Work{");
 				AppendList(ActiveWork, stringBuilder);
 				stringBuilder.Append("}");
-				flag = false;
+				isFirst = false;
 			}
 			if (ActiveContact.Count > 0) {
-				if (!flag) {
+				if (!isFirst) {
 					stringBuilder.Append(",");
 				}
 				stringBuilder.Append("Contact{");
 				AppendList(ActiveContact, stringBuilder);
 				stringBuilder.Append("}");
-				flag = false;
+				isFirst = false;
 			}
 			if (ActiveSystem.Count > 0) {
-				if (!flag) {
+				if (!isFirst) {
 					stringBuilder.Append(",");
 				}
 				stringBuilder.Append("System{");
 				AppendList(ActiveSystem, stringBuilder);
 				stringBuilder.Append("}");
-				flag = false;
+				isFirst = false;
 			}
 			if (ActiveFavorites.Count > 0) {
-				if (!flag) {
+				if (!isFirst) {
 					stringBuilder.Append(",");
 				}
 				stringBuilder.Append("Favorites{");
 				AppendList(ActiveFavorites, stringBuilder);
 				stringBuilder.Append("}");
-				flag = false;
+				isFirst = false;
 			}
 			// Deserialize splits the whole value on ',' and reads each section up to its first
 			// '}'. Commas and braces in the separator are therefore replaced with marker text.
 			// Example: ", " is stored as "::COMMA:: ".
 			if (KeywordSeparator.Length > 0) {
-				if (!flag) {
+				if (!isFirst) {
 					stringBuilder.Append(",");
 				}
 				// The section name is spelled "Seperator". Deserialize matches this exact
@@ -562,44 +562,44 @@ namespace Brivevan.Cs.App.Zydesk.Features.User
 				stringBuilder.Append("KeywordSeperator{");
 				stringBuilder.Append(KeywordSeparator.Replace(",", "::COMMA::").Replace("{", "::STARTCURLY::").Replace("}", "::ENDCURLY::"));
 				stringBuilder.Append("}");
-				flag = false;
+				isFirst = false;
 			}
 			if (ShowEmpty) {
-				if (!flag) {
+				if (!isFirst) {
 					stringBuilder.Append(",");
 				}
 				stringBuilder.Append("ShowEmpty");
-				flag = false;
+				isFirst = false;
 			}
 			if (showSearchAlwaysCheckBox.Checked) {
-				if (!flag) {
+				if (!isFirst) {
 					stringBuilder.Append(",");
 				}
 				stringBuilder.Append("ShowSearchAlways");
-				flag = false;
+				isFirst = false;
 			}
 			if (showInToolTipCheckBox.Checked) {
-				if (!flag) {
+				if (!isFirst) {
 					stringBuilder.Append(",");
 				}
 				stringBuilder.Append("ShowInToolTip");
-				flag = false;
+				isFirst = false;
 			}
 			if (searchDepartmentOfficeCheckBox.Checked) {
-				if (!flag) {
+				if (!isFirst) {
 					stringBuilder.Append(",");
 				}
 				stringBuilder.Append("SearchDepartmentOffice");
-				flag = false;
+				isFirst = false;
 			}
 			if (SortKeywords) {
-				if (!flag) {
+				if (!isFirst) {
 					stringBuilder.Append(",");
 				}
 				stringBuilder.Append("SortKeywords");
-				flag = false;
+				isFirst = false;
 			}
-			if (!flag) {
+			if (!isFirst) {
 				stringBuilder.Append(",");
 			}
 			stringBuilder.Append("ImageMaxSize{");
@@ -607,7 +607,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.User
 			// int.Parse, which relies on the value having no fraction.
 			stringBuilder.Append(profilePictureSizeUpDown.Value);
 			stringBuilder.Append("}");
-			flag = false;
+			isFirst = false;
 			return stringBuilder.ToString();
 		}
 
@@ -629,26 +629,26 @@ namespace Brivevan.Cs.App.Zydesk.Features.User
 			// The default separator applies when the value has no KeywordSeperator section.
 			// Setting it here also updates keywordseparatorvalue through TextChanged.
 			keywordseperatorTextBox.Text = ", ";
-			List<string> list = new List<string>();
-			List<string> list2 = new List<string>();
-			List<string> list3 = new List<string>();
-			List<string> list4 = new List<string>();
-			List<string> list5 = new List<string>();
-			List<string> list6 = new List<string>();
+			List<string> categoryNames = new List<string>();
+			List<string> personalNames = new List<string>();
+			List<string> workNames = new List<string>();
+			List<string> contactNames = new List<string>();
+			List<string> systemNames = new List<string>();
+			List<string> favoriteNames = new List<string>();
 			// For null or empty data, every list gets its defaults unchecked. The option
 			// checkboxes are not cleared anywhere in this method, so flags left on by an earlier
 			// load or by the user stay on.
 			if (!string.IsNullOrEmpty(data)) {
 				// Top-level split on ','. Serialize must escape commas inside any section, and ';'
 				// inside lists keeps a list within a single piece.
-				string[] array = data.Split(new char[1]{
+				string[] sections = data.Split(new char[1]{
 					','
 				});
-				for (int i = 0; i < array.Length; i++) {
+				for (int i = 0; i < sections.Length; i++) {
 					int startIndex = 0;
-					int num = array[i].IndexOf('{', startIndex);
-					if (num < 0) {
-						string value = array[i];
+					int openBraceIndex = sections[i].IndexOf('{', startIndex);
+					if (openBraceIndex < 0) {
+						string value = sections[i];
 						if (value == "ShowEmpty") {
 							showEmptyCheckBox.Checked = true;
 						} else if (value == "ShowSearchAlways") {
@@ -663,94 +663,94 @@ namespace Brivevan.Cs.App.Zydesk.Features.User
 					} else {
 						// The text before '{' is the section name, and the text up to the first
 						// '}' is its body.
-						string text = array[i].Substring(startIndex, num - startIndex);
-						startIndex = num + 1;
-						int num2 = array[i].IndexOf('}', startIndex);
+						string sectionName = sections[i].Substring(startIndex, openBraceIndex - startIndex);
+						startIndex = openBraceIndex + 1;
+						int closeBraceIndex = sections[i].IndexOf('}', startIndex);
 						// A section without '}' stops the whole parse. Sections after it are
 						// dropped, while lists already gathered are still applied below.
-						if (num2 < 0) {
+						if (closeBraceIndex < 0) {
 							break;
 						}
-						string text2 = array[i].Substring(startIndex, num2 - startIndex);
-						if (!(text == "Categories")) {
-							if (!(text == "Personal")) {
-								if (!(text == "Work")) {
-									if (!(text == "Contact")) {
-										if (!(text == "System")) {
-											if (!(text == "Favorites")) {
-												if (text == "KeywordSeperator") {
-													keywordseperatorTextBox.Text = text2.Replace("::COMMA::", ",").Replace("::STARTCURLY::", "{").Replace("::ENDCURLY::", "}");
-												} else if (text == "ImageMaxSize") {
+						string sectionBody = sections[i].Substring(startIndex, closeBraceIndex - startIndex);
+						if (!(sectionName == "Categories")) {
+							if (!(sectionName == "Personal")) {
+								if (!(sectionName == "Work")) {
+									if (!(sectionName == "Contact")) {
+										if (!(sectionName == "System")) {
+											if (!(sectionName == "Favorites")) {
+												if (sectionName == "KeywordSeperator") {
+													keywordseperatorTextBox.Text = sectionBody.Replace("::COMMA::", ",").Replace("::STARTCURLY::", "{").Replace("::ENDCURLY::", "}");
+												} else if (sectionName == "ImageMaxSize") {
 													// Throws FormatException for a non-numeric size.
 													// Throws ArgumentOutOfRangeException for a value
 													// outside the control's 20 to 500 range.
-													profilePictureSizeUpDown.Value = int.Parse(text2);
+													profilePictureSizeUpDown.Value = int.Parse(sectionBody);
 												}
 											} else {
-												list6.AddRange(text2.Split(new char[1]{
+												favoriteNames.AddRange(sectionBody.Split(new char[1]{
 													';'
 												}));
 											}
 										} else {
-											list5.AddRange(text2.Split(new char[1]{
+											systemNames.AddRange(sectionBody.Split(new char[1]{
 												';'
 											}));
 										}
 									} else {
-										list4.AddRange(text2.Split(new char[1]{
+										contactNames.AddRange(sectionBody.Split(new char[1]{
 											';'
 										}));
 									}
 								} else {
-									list3.AddRange(text2.Split(new char[1]{
+									workNames.AddRange(sectionBody.Split(new char[1]{
 										';'
 									}));
 								}
 							} else {
-								list2.AddRange(text2.Split(new char[1]{
+								personalNames.AddRange(sectionBody.Split(new char[1]{
 									';'
 								}));
 							}
 						} else {
-							list.AddRange(text2.Split(new char[1]{
+							categoryNames.AddRange(sectionBody.Split(new char[1]{
 								';'
 							}));
 						}
 						// Has no effect, because each split piece holds at most one section.
-						startIndex = num2 + 1;
+						startIndex = closeBraceIndex + 1;
 					}
 				}
 			}
 			// Only names found in typeMap are added. A name repeated in the saved text is added
 			// again, so that item appears twice.
-			foreach (string item2 in list) {
-				if (typeMap.ContainsKey(item2)) {
-					categoriesListBox.Items.Add(itemMap[typeMap[item2]]);
+			foreach (string typeName in categoryNames) {
+				if (typeMap.ContainsKey(typeName)) {
+					categoriesListBox.Items.Add(itemMap[typeMap[typeName]]);
 				}
 			}
-			foreach (string item3 in list2) {
-				if (typeMap.ContainsKey(item3)) {
-					personalListBox.Items.Add(itemMap[typeMap[item3]]);
+			foreach (string typeName in personalNames) {
+				if (typeMap.ContainsKey(typeName)) {
+					personalListBox.Items.Add(itemMap[typeMap[typeName]]);
 				}
 			}
-			foreach (string item4 in list3) {
-				if (typeMap.ContainsKey(item4)) {
-					workListBox.Items.Add(itemMap[typeMap[item4]]);
+			foreach (string typeName in workNames) {
+				if (typeMap.ContainsKey(typeName)) {
+					workListBox.Items.Add(itemMap[typeMap[typeName]]);
 				}
 			}
-			foreach (string item5 in list4) {
-				if (typeMap.ContainsKey(item5)) {
-					contactListBox.Items.Add(itemMap[typeMap[item5]]);
+			foreach (string typeName in contactNames) {
+				if (typeMap.ContainsKey(typeName)) {
+					contactListBox.Items.Add(itemMap[typeMap[typeName]]);
 				}
 			}
-			foreach (string item6 in list5) {
-				if (typeMap.ContainsKey(item6)) {
-					systemListBox.Items.Add(itemMap[typeMap[item6]]);
+			foreach (string typeName in systemNames) {
+				if (typeMap.ContainsKey(typeName)) {
+					systemListBox.Items.Add(itemMap[typeMap[typeName]]);
 				}
 			}
-			foreach (string item7 in list6) {
-				if (typeMap.ContainsKey(item7)) {
-					favoritesListBox.Items.Add(itemMap[typeMap[item7]]);
+			foreach (string typeName in favoriteNames) {
+				if (typeMap.ContainsKey(typeName)) {
+					favoritesListBox.Items.Add(itemMap[typeMap[typeName]]);
 				}
 			}
 			// Everything loaded from the saved value is checked. The defaults appended afterwards
@@ -770,8 +770,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.User
 			for (int n = 0; n < favoritesListBox.Items.Count; n++) {
 				favoritesListBox.SetItemChecked(n, true);
 			}
-			for (int num3 = 0; num3 < categoriesListBox.Items.Count; num3++) {
-				categoriesListBox.SetItemChecked(num3, true);
+			for (int categoryIndex = 0; categoryIndex < categoriesListBox.Items.Count; categoryIndex++) {
+				categoriesListBox.SetItemChecked(categoryIndex, true);
 			}
 			// Appends defaults not already present. This relies on itemMap giving the same
 			// instance to both lists; Contains compares object references unless SettingsObject
