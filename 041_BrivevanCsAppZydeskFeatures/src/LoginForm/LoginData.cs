@@ -499,13 +499,13 @@ namespace Brivevan.Cs.App.Zydesk.Features.LoginForm
 				Log.LogOkLowLevel("LoginData", $"UsingTunnelling. Forced using TunnelServer");
 				return true;
 			}
-			string text = iniData.DB_Server;
+			string dbServer = iniData.DB_Server;
 			string serverHostname = "";
 			int serverPort;
-			DataSource dataSource = new DataSource(text);
+			DataSource dataSource = new DataSource(dbServer);
 			if (!dataSource.ConvertToHostAndPort(out serverHostname, out serverPort))
 			{
-				serverHostname = text;
+				serverHostname = dbServer;
 				serverPort = 0;
 			}
 			TunneledDBAdr = serverHostname;
@@ -527,13 +527,13 @@ namespace Brivevan.Cs.App.Zydesk.Features.LoginForm
 		private bool Init(string loginName, string loginPassword)
 		{
 			Log.LogOkLowLevel("LoginData", "Init. Initializing ProdDB connection settings");
-			string text = iniData.DB_Server;
+			string dbServer = iniData.DB_Server;
 			string serverHostname = "";
 			int serverPort;
-			DataSource obj = new DataSource(text);
-			if (!obj.ConvertToHostAndPort(out serverHostname, out serverPort))
+			DataSource dataSource = new DataSource(dbServer);
+			if (!dataSource.ConvertToHostAndPort(out serverHostname, out serverPort))
 			{
-				serverHostname = text;
+				serverHostname = dbServer;
 				serverPort = 0;
 			}
 			TunneledDBAdr = serverHostname;
@@ -629,7 +629,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.LoginForm
 			msg = "";
 			smtpAdr = "";
 			Log.LogOkLowLevel("LoginData", $"LoginUser, begin. loginName = {loginName}");
-			bool flag = false;
+			bool tunnelConnected = false;
 			if (usingTunneling && hasTunnelServer)
 			{
 				if (!Init(loginName, loginPassword))
@@ -640,7 +640,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.LoginForm
 				}
 				TunnelItemConverter instance = TunnelItemConverter.Instance;
 				instance.InitTunnelConnectedDialog(GetLanguageTunnelConnectionDialogHeader, GetLanguageTunnelDisconneced, GetLanguageLoginTunnelRestartZydesk);
-				flag = true;
+				tunnelConnected = true;
 			}
 			Log.LogOkLowLevel("LoginData", $"LoginUser, Verify login credentials. loginName = {loginName}");
 			if (confReader == null)
@@ -653,42 +653,42 @@ namespace Brivevan.Cs.App.Zydesk.Features.LoginForm
 			SmtpAddress smtpAddress = new SmtpAddress(loginName);
 			Brivevan.Cs.Mod.ZydeskUser.InnerTypes.Password password = new Brivevan.Cs.Mod.ZydeskUser.InnerTypes.Password(loginPassword);
 			smtpAdr = smtpAddress.ToString();
-			bool flag2 = false;
-			bool flag3 = false;
+			bool userUnknown = false;
+			bool accountEnabled = false;
 			try
 			{
-				if (flag)
+				if (tunnelConnected)
 				{
 					Log.LogOkLowLevel("LoginData", $"LoginUser, CreateZydeskUser. smtpAddress = {smtpAddress}");
 					zydeskUserIdentifier.CreateZydeskUser(smtpAddress);
 				}
 				else
 				{
-					string text = confReader.GetInterfacesConfig()[ConfInterfaces.identityServerAddress];
-					bool flag4 = (confReader.GetInterfacesConfig()[ConfInterfaces.authProvider]?.Equals("identity", StringComparison.InvariantCultureIgnoreCase)).GetValueOrDefault();
-					if (flag4 && !string.IsNullOrEmpty(text))
+					string identityServerUrl = confReader.GetInterfacesConfig()[ConfInterfaces.identityServerAddress];
+					bool useIdentityServer = (confReader.GetInterfacesConfig()[ConfInterfaces.authProvider]?.Equals("identity", StringComparison.InvariantCultureIgnoreCase)).GetValueOrDefault();
+					if (useIdentityServer && !string.IsNullOrEmpty(identityServerUrl))
 					{
-						zydeskUserIdentifier.AuthenticateLogin(smtpAddress, password, text, true);
-						Log.LogOkLowLevel("LoginData", "LoginUser, AuthenticateLogin begin. loginName = " + loginName + " at Url = " + text);
+						zydeskUserIdentifier.AuthenticateLogin(smtpAddress, password, identityServerUrl, true);
+						Log.LogOkLowLevel("LoginData", "LoginUser, AuthenticateLogin begin. loginName = " + loginName + " at Url = " + identityServerUrl);
 					}
 					if (zydeskUserIdentifier.ZydeskUser == null)
 					{
-						if (flag4)
+						if (useIdentityServer)
 						{
-							Log.LogOkLowLevel("LoginData", "LoginUser, AuthenticateLogin configured to use Identity server but login failed at Url = " + text + " attempting fallback to Authserver.");
+							Log.LogOkLowLevel("LoginData", "LoginUser, AuthenticateLogin configured to use Identity server but login failed at Url = " + identityServerUrl + " attempting fallback to Authserver.");
 						}
-						string text2 = confReader.GetInterfacesConfig()[ConfInterfaces.AuthenticationServerAddress];
-						if (!string.IsNullOrEmpty(text2))
+						string authServerUrl = confReader.GetInterfacesConfig()[ConfInterfaces.AuthenticationServerAddress];
+						if (!string.IsNullOrEmpty(authServerUrl))
 						{
-							zydeskUserIdentifier.AuthenticateLogin(smtpAddress, password, text2, false);
+							zydeskUserIdentifier.AuthenticateLogin(smtpAddress, password, authServerUrl, false);
 						}
-						Log.LogOkLowLevel("LoginData", "LoginUser, AuthenticateLogin begin. loginName = " + loginName + " at Url = " + text2);
+						Log.LogOkLowLevel("LoginData", "LoginUser, AuthenticateLogin begin. loginName = " + loginName + " at Url = " + authServerUrl);
 					}
 				}
-				flag2 = (zydeskUserIdentifier.ZydeskUser == null);
-				if (!flag2)
+				userUnknown = (zydeskUserIdentifier.ZydeskUser == null);
+				if (!userUnknown)
 				{
-					flag3 = zydeskUserIdentifier.ZydeskUser.Enabled.Value;
+					accountEnabled = zydeskUserIdentifier.ZydeskUser.Enabled.Value;
 				}
 				Log.LogOkLowLevel("LoginData", $"LoginUser, AuthenticateLogin done. loginName = {loginName}");
 			}
@@ -698,18 +698,18 @@ namespace Brivevan.Cs.App.Zydesk.Features.LoginForm
 				msg = GetLanguageLoginErrorInvalidURI;
 				return false;
 			}
-			if (flag2)
+			if (userUnknown)
 			{
 				msg = GetLanguageLoginErrorMessage;
 				Log.LogWarningLowLevel("LoginData", $"LoginUser. Could not identify user: {loginName}");
 			}
-			else if (!flag3)
+			else if (!accountEnabled)
 			{
 				msg = GetLanguageAccountDisabled;
 				Log.LogWarningLowLevel("LoginData", $"LoginUser. The account is disabled for user: {loginName}");
 			}
-			bool flag5 = !flag2 && flag3;
-			if (flag5)
+			bool loggedIn = !userUnknown && accountEnabled;
+			if (loggedIn)
 			{
 				zydeskUser = zydeskUserIdentifier.ZydeskUser;
 				Log.LogOkLowLevel("LoginData", $"LoginUser. loginName = {loginName}, User Name = {zydeskUser.Username}");
@@ -728,8 +728,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.LoginForm
 				UnifiedLoginPassword = loginPassword;
 				LoginRemember = saveLogin;
 			}
-			IsLoggedIn = flag5;
-			return flag5;
+			IsLoggedIn = loggedIn;
+			return loggedIn;
 		}
 
 		public bool CtrlPressed => ctrlPressed;
@@ -738,19 +738,19 @@ namespace Brivevan.Cs.App.Zydesk.Features.LoginForm
 
 		private BitmapImage ParseImageFromDB(DbDataReader reader)
 		{
-			byte[] array = new byte[2048];
-			long num;
-			long num2 = 0L;
+			byte[] buffer = new byte[2048];
+			long bytesRead;
+			long offset = 0L;
 			using (MemoryStream memoryStream = new MemoryStream())
 			{
 				if (reader.IsDBNull(reader.GetOrdinal("thumbnailPhoto")))
 				{
 					return null;
 				}
-				while ((num = reader.GetBytes(reader.GetOrdinal("thumbnailPhoto"), num2, array, 0, array.Length)) > 0)
+				while ((bytesRead = reader.GetBytes(reader.GetOrdinal("thumbnailPhoto"), offset, buffer, 0, buffer.Length)) > 0)
 				{
-					memoryStream.Write(array, 0, (int)num);
-					num2 += num;
+					memoryStream.Write(buffer, 0, (int)bytesRead);
+					offset += bytesRead;
 				}
 				BitmapImage bitmapImage = new BitmapImage();
 				memoryStream.Position = 0L;
@@ -767,10 +767,10 @@ namespace Brivevan.Cs.App.Zydesk.Features.LoginForm
 			if (msSqlHandler.IsOpen && UsrId >= 0)
 			{
 				Statement statement = new Statement("SELECT ux.thumbnailPhoto FROM usr_extended ux INNER JOIN usr_workset uw on uw.usrExtendedID = ux.usr_id WHERE uw.usr_id = " + UsrId);
-				BitmapImage[] array = msSqlHandler.Request(statement, ParseImageFromDB);
-				if (array.Length != 0)
+				BitmapImage[] pictures = msSqlHandler.Request(statement, ParseImageFromDB);
+				if (pictures.Length != 0)
 				{
-					return array[0];
+					return pictures[0];
 				}
 				return null;
 			}
@@ -783,12 +783,12 @@ namespace Brivevan.Cs.App.Zydesk.Features.LoginForm
 			{
 				if (miscData.UsingTunnel)
 				{
-					string text = miscData.Tunneled_DBAdr;
+					string dataSourceText = miscData.Tunneled_DBAdr;
 					if (!string.IsNullOrEmpty(miscData.Tunneled_DBPort))
 					{
-						text = text + "," + miscData.Tunneled_DBPort;
+						dataSourceText = dataSourceText + "," + miscData.Tunneled_DBPort;
 					}
-					return new DataSource(text);
+					return new DataSource(dataSourceText);
 				}
 				return new DataSource(iniData.DB_Server);
 			}
