@@ -9,8 +9,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.Search {
     /// <summary>
     /// Owners are ordered by plain string comparison, using the current culture.
     /// </summary>
-    protected override int CompareOwner(string obj1, string obj2) {
-      return obj1.CompareTo(obj2);
+    protected override int CompareOwner(string owner, string otherOwner) {
+      return owner.CompareTo(otherOwner);
     }
 
     /// <summary>
