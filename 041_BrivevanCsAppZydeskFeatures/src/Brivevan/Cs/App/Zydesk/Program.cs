@@ -253,17 +253,17 @@ namespace Brivevan.Cs.App.Zydesk
             // delete-then-append sequence is not raced.
             lock (lockWrite)
             {
-                string text = "";
+                string entry = "";
 
                 if (newStartup)
                 {
-                    text += "\r\n============================================================================================================";
-                    text += "\r\n" + DateTime.Now.ToString();
+                    entry += "\r\n============================================================================================================";
+                    entry += "\r\n" + DateTime.Now.ToString();
                 }
 
                 if (!string.IsNullOrEmpty (str))
                 {
-                    text += "\r\n" + str;
+                    entry += "\r\n" + str;
                 }
 
                 string f = logPath + "\\main_startup.txt";
@@ -287,11 +287,11 @@ namespace Brivevan.Cs.App.Zydesk
                         }
                     }
 
-                    File.AppendAllText (f, text);
+                    File.AppendAllText (f, entry);
                 }
                 catch (IOException ex)
                 {
-                    Log.LogWarningLowLevel (logId, "WriteToStartupLog. " + ex.GetType().Name + " error accessing main_startup.txt, logstr = " + text + ".");
+                    Log.LogWarningLowLevel (logId, "WriteToStartupLog. " + ex.GetType().Name + " error accessing main_startup.txt, logstr = " + entry + ".");
                 }
                 catch (Exception ex)
                 {
@@ -699,13 +699,13 @@ namespace Brivevan.Cs.App.Zydesk
             bool successAll = true;
             try
             {
-                string text = "Lync installed: \r\n" + sysutil.LyncInstalled();
-                Log.LogOkLowLevel (logId, text);
-                WriteToStartupLog (text);
+                string lyncInstalledInfo = "Lync installed: \r\n" + sysutil.LyncInstalled();
+                Log.LogOkLowLevel (logId, lyncInstalledInfo);
+                WriteToStartupLog (lyncInstalledInfo);
 
-                string text2 = "Lync running: \r\n" + sysutil.LyncRunning();
-                Log.LogOkLowLevel (logId, text2);
-                WriteToStartupLog (text2);
+                string lyncRunningInfo = "Lync running: \r\n" + sysutil.LyncRunning();
+                Log.LogOkLowLevel (logId, lyncRunningInfo);
+                WriteToStartupLog (lyncRunningInfo);
 
                 string exeName = Process.GetCurrentProcess().ProcessName;
 
@@ -1306,17 +1306,17 @@ namespace Brivevan.Cs.App.Zydesk
 
         private static void WriteToCrashLog(string str, bool newStartup = false)
         {
-            string text = "";
+            string entry = "";
 
             if (newStartup)
             {
-                text += "\r\n============================================================================================================";
-                text += "\r\n" + DateTime.Now.ToString ("yyyy-MM-dd HH:mm:ss.fff");
+                entry += "\r\n============================================================================================================";
+                entry += "\r\n" + DateTime.Now.ToString ("yyyy-MM-dd HH:mm:ss.fff");
             }
 
             if (!string.IsNullOrEmpty (str))
             {
-                text += "\r\n" + str;
+                entry += "\r\n" + str;
             }
 
             string f = logPath + "\\main_crashlog.txt";
@@ -1337,11 +1337,11 @@ namespace Brivevan.Cs.App.Zydesk
                     }
                 }
 
-                File.AppendAllText (f, text);
+                File.AppendAllText (f, entry);
             }
             catch
             {
-                MessageBox.Show ("Sorry, could not write log to " + f + ". \nPlease copy following error message and report\n" + text);
+                MessageBox.Show ("Sorry, could not write log to " + f + ". \nPlease copy following error message and report\n" + entry);
             }
         }
 
