@@ -165,7 +165,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.EventIntent
 			binderlistBox.Items.Clear();
 			List<IntentManager.TriggerHandlerPair> list = IntentManager.Pairs;
 			// Pairs are ordered by their ToString text, which is the same text the list box shows.
-			list.Sort((IntentManager.TriggerHandlerPair i1, IntentManager.TriggerHandlerPair i2) => ((object)i1).ToString().CompareTo(((object)i2).ToString()));
+			list.Sort((IntentManager.TriggerHandlerPair i1, IntentManager.TriggerHandlerPair i2) => i1.ToString().CompareTo(i2.ToString()));
 			foreach (IntentManager.TriggerHandlerPair item in list)
 			{
 				binderlistBox.Items.Add(item);
