@@ -49,7 +49,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.MailSend
           // Only users with a non-empty Smtp address are listed, because the selected entry is
           // turned into its Smtp value by SelectedTo. A null Smtp would throw here.
           if (userBase.Smtp.Length != 0)
-            this.toComboBox.Items.Add((object)userBase);
+            this.toComboBox.Items.Add(userBase);
         }
         // An empty filtered list leaves nothing selected, so SelectedTo then falls back to
         // whatever text is in the combo box.
@@ -78,7 +78,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.MailSend
     /// </summary>
     public void SetSelected(UserBase user)
     {
-      this.toComboBox.SelectedItem = (object)user;
+      this.toComboBox.SelectedItem = user;
     }
 
     public string ToLabel
