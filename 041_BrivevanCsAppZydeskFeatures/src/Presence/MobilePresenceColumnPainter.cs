@@ -99,9 +99,9 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
                 // The forward icon is faded to the row background and drawn at its own size,
                 // vertically centred but left-aligned to the 16-pixel slot.
                 Bitmap forwardBMP = forwarded.FadeToColor(e.BackColor).Bitmap;
-                int btmPadding = (e.ClipRectangle.Height - (int)forwardBMP.Height) / 2;
+                int btmPadding = (e.ClipRectangle.Height - forwardBMP.Height) / 2;
                 e.Graphics.DrawImage(forwardBMP, new Rectangle(presenceRectangle.X, e.ClipRectangle.Y + btmPadding,
-                    (int)forwardBMP.Width, (int)forwardBMP.Height));
+                    forwardBMP.Width, forwardBMP.Height));
             }
 
             // A roaming country equal to the own country code is treated as home, so the overlay
