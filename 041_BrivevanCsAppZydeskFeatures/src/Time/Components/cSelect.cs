@@ -57,9 +57,9 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
             // menu action.
             refresh.Text = language.EntryString(LanguageIdentifiers.menu_actions_time_refresh);
             // Menu entries are added in this order: refresh, select all, unselect all.
-            main.RegisterToolStripMenuItem((object)MenuStripPath.Actions, refresh.ToToolStripMenuItem());
-            main.RegisterToolStripMenuItem((object)MenuStripPath.Actions, selall.ToToolStripMenuItem());
-            main.RegisterToolStripMenuItem((object)MenuStripPath.Actions, unselall.ToToolStripMenuItem());
+            main.RegisterToolStripMenuItem(MenuStripPath.Actions, refresh.ToToolStripMenuItem());
+            main.RegisterToolStripMenuItem(MenuStripPath.Actions, selall.ToToolStripMenuItem());
+            main.RegisterToolStripMenuItem(MenuStripPath.Actions, unselall.ToToolStripMenuItem());
         }
     }
 }
