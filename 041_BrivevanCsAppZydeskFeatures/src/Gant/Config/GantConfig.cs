@@ -21,9 +21,9 @@ namespace Brivevan.Cs.App.Zydesk.Features.Gant.Config
         /// Registers the column-customization settings node and builds its page against the given
         /// gant, whose GantColumnAdded events fill the column list.
         /// </summary>
-        public GantConfig(ConfiguratorController<ConfigEndpoint, ConfigIDs> configuration, ConfigurationStructure r0, ZydeskUserIdentifier identifier, LanguageConfig langconf, ConfigEndpointHandler<ConfigEndpoint> endpointhandler, IGant<User> gant)
+        public GantConfig(ConfiguratorController<ConfigEndpoint, ConfigIDs> configuration, ConfigurationStructure confStructure, ZydeskUserIdentifier identifier, LanguageConfig langconf, ConfigEndpointHandler<ConfigEndpoint> endpointhandler, IGant<User> gant)
         {
-            this.ConfigureApplication(configuration, r0, langconf, identifier, endpointhandler, gant);
+            this.ConfigureApplication(configuration, confStructure, langconf, identifier, endpointhandler, gant);
         }
 
         private void ConfigureApplication(ConfiguratorController<ConfigEndpoint, ConfigIDs> configuration, ConfigurationStructure confStructure, LanguageConfig langconf, ZydeskUserIdentifier identifier, ConfigEndpointHandler<ConfigEndpoint> endpointhandler, IGant<User> gant)
