@@ -65,11 +65,11 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm.Config
 
         public event EventHandler configChanged;
 
-        public Config(ConfiguratorController<ConfigEndpoint, ConfigIDs> configuration, ConfigurationStructure r0, ZydeskUserIdentifier identifier, LanguageConfig langconf, ConfigEndpointHandler<ConfigEndpoint> endpointhandler)
+        public Config(ConfiguratorController<ConfigEndpoint, ConfigIDs> configuration, ConfigurationStructure confStructure, ZydeskUserIdentifier identifier, LanguageConfig langconf, ConfigEndpointHandler<ConfigEndpoint> endpointhandler)
         {
-            trayiconconf = new TrayIcon(configuration, r0, identifier.ZydeskUser.ActiveAuthLevel, langconf);
+            trayiconconf = new TrayIcon(configuration, confStructure, identifier.ZydeskUser.ActiveAuthLevel, langconf);
 
-            configuration.RegisterEndpointNode(r0.Node_Shortcuts, langconf.EntryString(LanguageIdentifiers.user_settings_shortcuts_application), ConfigEndpoint.app_shortcut);
+            configuration.RegisterEndpointNode(confStructure.Node_Shortcuts, langconf.EntryString(LanguageIdentifiers.user_settings_shortcuts_application), ConfigEndpoint.app_shortcut);
 
             appshortterminal = new FormTerminals<ConfigEndpoint>.ShortcutBox<ConfigIDs>(
                     ConfigEndpoint.app_shortcut, ConfigIDs.window_shortcut, configuration.StringConfigEntryHandler, configuration);
@@ -99,7 +99,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm.Config
             configuration.RegisterTerminal(ConfigEndpoint.app_shortcut, helpShortcutTerminal);
             configuration.RegisterTerminal(ConfigEndpoint.app_shortcut, terminal);
 
-            ConfigureApplication(configuration, r0, langconf, identifier, endpointhandler);
+            ConfigureApplication(configuration, confStructure, langconf, identifier, endpointhandler);
 
             configuration.Apply += new EventHandler(Configuration_Apply);
         }
