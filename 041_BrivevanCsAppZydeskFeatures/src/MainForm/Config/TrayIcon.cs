@@ -17,13 +17,13 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm.Config
 
         private AuthLevel authlevel;
 
-        public TrayIcon(ConfiguratorController<ConfigEndpoint, ConfigIDs> configuration, ConfigurationStructure r0, AuthLevel authlevel, LanguageConfig langconf)
+        public TrayIcon(ConfiguratorController<ConfigEndpoint, ConfigIDs> configuration, ConfigurationStructure confStructure, AuthLevel authlevel, LanguageConfig langconf)
         {
             configcontrol = new TrayIconConfigControl(configuration.StringConfigEntryHandler);
 
             this.authlevel = authlevel;
 
-            TreeNode a = configuration.RegisterEndpointNode(r0.Base_Administration, langconf.EntryString(LanguageIdentifiers.settings_administration_tray_icon), ConfigEndpoint.trayicon);
+            TreeNode a = configuration.RegisterEndpointNode(confStructure.Base_Administration, langconf.EntryString(LanguageIdentifiers.settings_administration_tray_icon), ConfigEndpoint.trayicon);
 
             configuration.RegisterTerminal(ConfigEndpoint.trayicon, configcontrol);
         }
