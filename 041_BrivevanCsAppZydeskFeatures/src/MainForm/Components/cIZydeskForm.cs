@@ -39,7 +39,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm.Components
 		private AppConversation appconversation;
 		
 		private LanguageConfig langconf;
-		private Config.Config r1;
+		private Config.Config config;
 
         /// <summary>
         /// Order should comply with cMainFormLayout.MainFormSuspender/Resumer hide/show
@@ -158,10 +158,10 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm.Components
             exitItem.Click += exitItem_Click;
 			trayIcon.AddItem("exit", exitItem, TrayIcon.Layer.system);
 
-            r1 = GetArgument<Config.Config>();
+            config = GetArgument<Config.Config>();
 
 			// The third argument is true only when the licence lacks the Time feature.
-			form = new ZydeskForm(langconf, title, !licman.HasFeature(FeatureLicense.Time), r1);
+			form = new ZydeskForm(langconf, title, !licman.HasFeature(FeatureLicense.Time), config);
 			form.FormClosing += form_FormClosing;
 			form.UserClosing += form_UserClosing;
 			// The form has to be assigned to data before the handler below is attached, because it
@@ -170,13 +170,13 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm.Components
             data.Form.VisibleChanged += Form_VisibleChanged;
 			trayIcon.Text = form.Text;
 			
-			r1.MenuConfig.registerForm(form);
+			config.MenuConfig.registerForm(form);
 			
 			// The collection is kept so that AppShortcutTerminal_ValueChanged can unregister
 			// exactly what was registered here before it registers the new value.
-			currentcollection = r1.AppShortcutTerminal.Value;
+			currentcollection = config.AppShortcutTerminal.Value;
 			keyactionprovider.RegisterShortCut(currentcollection, Keysdown, langconf.EntryString(LanguageIdentifiers.shortcutgroup_misc), langconf.EntryString(LanguageIdentifiers.user_settings_shortcuts_application));
-            r1.AppShortcutTerminal.ValueChanged += AppShortcutTerminal_ValueChanged;
+            config.AppShortcutTerminal.ValueChanged += AppShortcutTerminal_ValueChanged;
 			
 			GetArgument<SkinProvider>()
 				.Register<MdiMainForm>(form)
@@ -273,7 +273,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm.Components
             {
                 keyactionprovider.UnregisterShortCut(currentcollection, Keysdown, langconf.EntryString(LanguageIdentifiers.shortcutgroup_misc), langconf.EntryString(LanguageIdentifiers.user_settings_shortcuts_application));
             }
-            currentcollection = r1.AppShortcutTerminal.Value;
+            currentcollection = config.AppShortcutTerminal.Value;
             keyactionprovider.RegisterShortCut(currentcollection, Keysdown, langconf.EntryString(LanguageIdentifiers.shortcutgroup_misc), langconf.EntryString(LanguageIdentifiers.user_settings_shortcuts_application));
 		}
 
