@@ -50,7 +50,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm.Components
 				form.RegisterLayoutHandler(layouthandler);
 				// Dock strips are cleared before each layout set loads, so items from the previous
 				// layout do not stay.
-				layouthandler.BeforeLoad += r0_BeforeLoad;
+				layouthandler.BeforeLoad += layouthandler_BeforeLoad;
 				// The suspender (UNIQUE family) hides the form and the resumer (END_UNIQUE) shows
 				// it again. They rely on the family order to bracket the other layout items, so
 				// changes to the layout are not seen while loading.
@@ -66,11 +66,11 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm.Components
         	dimensions.LayoutFinished();
         }
 
-		void r0_BeforeLoad(object sender, LayoutHandler.LayoutSetEventsArgs e)
+		void layouthandler_BeforeLoad(object sender, LayoutHandler.LayoutSetEventsArgs e)
 		{
 			form.ClearDockStrips();
 		}
-        private void r0_BeforeLoadItems(Brivevan.Cs.Lib.Windows.Forms.LayoutHandler sender, TagEventArgs<Layoutset> e)
+        private void layouthandler_BeforeLoadItems(Brivevan.Cs.Lib.Windows.Forms.LayoutHandler sender, TagEventArgs<Layoutset> e)
         {
             if (form != null) {
 
