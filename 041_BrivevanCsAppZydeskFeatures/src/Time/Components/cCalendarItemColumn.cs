@@ -119,7 +119,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
             gantt.RegisterColumn(data);
             // The selected date range flows into the column here; the data provider and the
             // painter subscribe to the same event separately, so all three keep the same Periods.
-            cal.SelectionChanged += new Calendar.CalendarEventHandler(r3_SelectionChanged);
+            cal.SelectionChanged += new Calendar.CalendarEventHandler(cal_SelectionChanged);
             layouthandler.Register(new GridColumnLayoutHandler<User>(data, data.TextId, LayoutFamily.Public));
             GetArgument<SkinProvider>().Register(data);
             gantt.UpdateExpandCollapseColumns("gantcolumncalendaritems");
@@ -418,7 +418,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
         }
 
 
-        private void r3_SelectionChanged(object sender, CalendarEventArgs e)
+        private void cal_SelectionChanged(object sender, CalendarEventArgs e)
         {
             this.TData.Periods = e.Selection;
         }
