@@ -48,7 +48,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
             Language.Config.LanguageConfig lang = GetArgument<Language.Config.LanguageConfig>();
 
             data = new CalendarItemDataProvider(pro, painter, lang.EntryString(LanguageIdentifiers.calendar_menuitem));
-            cal.SelectionChanged += new Calendar.CalendarEventHandler(r1_SelectionChanged);
+            cal.SelectionChanged += new Calendar.CalendarEventHandler(cal_SelectionChanged);
 
             if (GetArgument< PresenceAggregatorConfig>().UseCalendar)
             {
@@ -83,7 +83,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
             }
         }
 
-        private void r1_SelectionChanged(object sender, CalendarEventArgs e)
+        private void cal_SelectionChanged(object sender, CalendarEventArgs e)
         {
             this.TData.Periods = e.Selection;
         }
