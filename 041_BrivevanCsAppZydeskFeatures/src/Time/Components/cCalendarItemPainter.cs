@@ -27,11 +27,11 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
             Features.Skins.SkinProvider provider = GetArgument<Brivevan.Cs.App.Zydesk.Features.Skins.SkinProvider>();
 
             data = new CalendarItemPainter(prov);
-            cal.SelectionChanged += new CalendarEventHandler(r1_SelectionChanged);
+            cal.SelectionChanged += new CalendarEventHandler(cal_SelectionChanged);
             provider.Register(data);
         }
 
-        private void r1_SelectionChanged(object sender, CalendarEventArgs e)
+        private void cal_SelectionChanged(object sender, CalendarEventArgs e)
         {
             this.TData.Periods = e.Selection;
         }
