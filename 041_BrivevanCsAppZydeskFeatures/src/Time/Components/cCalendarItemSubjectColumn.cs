@@ -48,7 +48,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
             data.TextId    = "gantcolumncalendaritemsubject";
             theGant.RegisterColumn(data);
 
-            calendar.SelectionChanged += new CalendarEventHandler(r3_SelectionChanged);
+            calendar.SelectionChanged += new CalendarEventHandler(calendar_SelectionChanged);
 
             layout.Register( new GridColumnLayoutHandler<Mod.User.User>(data, data.TextId, LayoutFamily.General));
         }
@@ -56,7 +56,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
         /// <summary>
         /// Redraws the column, since what it shows depends on the calendar selection.
         /// </summary>
-        void r3_SelectionChanged(object sender, Calendar.CalendarEventArgs e)
+        void calendar_SelectionChanged(object sender, Calendar.CalendarEventArgs e)
         {
             TData.Invalidate();
         }
