@@ -75,7 +75,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
             Controller.Controller controller = GetArgument<Controller.Controller>();
             controller.ApplicationClose += new EventHandler(controller_ApplicationClose);
 
-            re.RefreshPressed += new EventHandler(r6_RefreshPressed);
+            re.RefreshPressed += new EventHandler(re_RefreshPressed);
 
             data = new Replicator(tm, sql, zider, config, p.ActiveProfile, ReplicateHandler, cip);
 
@@ -133,7 +133,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
             this.TData.InsertRequest(new int[] { userid }, new DateTime[] { DateTime.Today }, ReplicateHandler);
         }
 
-        private void r6_RefreshPressed(object sender, EventArgs e)
+        private void re_RefreshPressed(object sender, EventArgs e)
         {
             // Cached item data is dropped first so the columns repaint from freshly loaded data
             // after invalidation.
