@@ -75,8 +75,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
             sourcetimer.Interval = 500;
 
             data = new TimeBusyLinePainter(p, itemPainter, column);
-            Replicator r7 = GetArgument<Replicator>();
-            r7.TaskRan += new EventHandler<Replicator.ReplicatorEventArgs>(r7_TaskRan);
+            Replicator replicator = GetArgument<Replicator>();
+            replicator.TaskRan += new EventHandler<Replicator.ReplicatorEventArgs>(replicator_TaskRan);
 
             invalidateDelegate = new InvalidatePanel(Invalidate);
 
@@ -215,7 +215,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
             BeginSetSource();
         }
 
-        private void r7_TaskRan(object sender, Replicator.ReplicatorEventArgs e)
+        private void replicator_TaskRan(object sender, Replicator.ReplicatorEventArgs e)
         {
             InvokeInvalidate();
         }
