@@ -314,7 +314,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
       showLegends = new ShowLegends("time_show_legends", langconf.EntryString(LanguageIdentifiers.shortcutgroup_time), calendaritemcolumn, painter, form);
       FindAvailableTime findAvailableTime = new FindAvailableTime("time_find_available_time", langconf.EntryString(LanguageIdentifiers.shortcutgroup_calendar), calendaritemcolumn, painter, locateForm, langconf, datepicker, mainForm as ZydeskForm);
       showOnlyIfAppointment.CheckedChanged += showOnlyIfAppointment_CheckedChanged;
-      datepicker.SelectionChanged += r10_SelectionChanged;
+      datepicker.SelectionChanged += datepicker_SelectionChanged;
 
       hidepreviousappointments.Text = langconf.EntryString(LanguageIdentifiers.time_gantt_button_hidepreviousappointment);
       paintSubject.Text = langconf.EntryString(LanguageIdentifiers.time_gantt_button_showsubject);
@@ -655,7 +655,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
     /// Refreshes the source for the new date selection while keeping the grid's selected rows. The
     /// grid's own ClearSelectedOnSourceUpdate value is put back afterwards.
     /// </summary>
-    private void r10_SelectionChanged(object sender, CalendarEventArgs e)
+    private void datepicker_SelectionChanged(object sender, CalendarEventArgs e)
     {
       bool flag = gant.Grid.ClearSelectedOnSourceUpdate;
       gant.Grid.ClearSelectedOnSourceUpdate = false;
@@ -735,7 +735,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
             checkedColors.Add(template);
         }
         // The lookup covers the date range selected in the calendar, so changing the selection
-        // changes which users remain; r10_SelectionChanged invalidates the source for this reason.
+        // changes which users remain; datepicker_SelectionChanged invalidates the source for this reason.
         var include = calendaritemprovider.TryMsRequest(this.datepicker.Selection, checkedColors, e.Collection);
         e.RemoveAll(u => !include.Contains(u.Id));
       }
