@@ -39,7 +39,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.User.Components
 			timer.Elapsed += new ElapsedEventHandler(WorkerWrapper.PrepareTimerElapsed(timer_Elapsed));
 			timer.Interval = 500;
 			userColumn = GetArgument<ZUserColumn>();
-			userColumn.SelectedChanged += new EventHandler(r0_SelectedChanged);
+			userColumn.SelectedChanged += new EventHandler(userColumn_SelectedChanged);
 			userdetails = GetArgument<UserDetails>();
 		}
 
@@ -48,7 +48,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.User.Components
         /// the UI and timer threads without locking.
         /// </summary>
         int updateRequests = 0;
-		void r0_SelectedChanged(object sender, EventArgs e)
+		void userColumn_SelectedChanged(object sender, EventArgs e)
 		{
 			// The argument is ignored; the user is read from LastSelected when the timer fires.
 			RequestBeginShow(null);
