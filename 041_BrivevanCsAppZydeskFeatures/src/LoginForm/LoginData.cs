@@ -582,20 +582,20 @@ namespace Brivevan.Cs.App.Zydesk.Features.LoginForm
 			msSqlHandler.ReadStatDBSettingsFromProdDB();
 			if (usingTunneling && hasTunnelServer)
 			{
-				TunnelItemConverter instance2 = TunnelItemConverter.Instance;
-				System.Net.IPEndPoint sqlZyEndpoint2 = instance2.GetSqlZyStatInstanceEndPoint();
-				string tunneledAdr2 = "";
-				string tunneledPort2 = "";
-				if (instance2.Tunnel(sqlZyEndpoint2.Address.ToString(), sqlZyEndpoint2.Port.ToString(), out tunneledAdr2, out tunneledPort2))
+				TunnelItemConverter instance = TunnelItemConverter.Instance;
+				System.Net.IPEndPoint sqlZyStatEndpoint = instance.GetSqlZyStatInstanceEndPoint();
+				string tunneledStatAdr = "";
+				string tunneledStatPort = "";
+				if (instance.Tunnel(sqlZyStatEndpoint.Address.ToString(), sqlZyStatEndpoint.Port.ToString(), out tunneledStatAdr, out tunneledStatPort))
 				{
-					Log.LogOkLowLevel("LoginData", $"Init. Connection StatDB tunneled: msSqlAdr = {sqlZyEndpoint2.Address.ToString()}, msSqlPort = {sqlZyEndpoint2.Port.ToString()}, tunneledAdr = {tunneledAdr2}, tunneledPort = {tunneledPort2}");
-					TunneledStatDBAdr = tunneledAdr2;
-					TunneledStatDBPort = tunneledPort2;
-					msSqlHandler.UpdateStatDataSource(tunneledAdr2, tunneledPort2);
+					Log.LogOkLowLevel("LoginData", $"Init. Connection StatDB tunneled: msSqlAdr = {sqlZyStatEndpoint.Address.ToString()}, msSqlPort = {sqlZyStatEndpoint.Port.ToString()}, tunneledAdr = {tunneledStatAdr}, tunneledPort = {tunneledStatPort}");
+					TunneledStatDBAdr = tunneledStatAdr;
+					TunneledStatDBPort = tunneledStatPort;
+					msSqlHandler.UpdateStatDataSource(tunneledStatAdr, tunneledStatPort);
 				}
 				else
 				{
-					Log.LogWarningLowLevel("LoginData", $"Init. Tunneling StatDB failed, host = {sqlZyEndpoint2.Address}, port = {sqlZyEndpoint2.Port}");
+					Log.LogWarningLowLevel("LoginData", $"Init. Tunneling StatDB failed, host = {sqlZyStatEndpoint.Address}, port = {sqlZyStatEndpoint.Port}");
 				}
 			}
 			else
