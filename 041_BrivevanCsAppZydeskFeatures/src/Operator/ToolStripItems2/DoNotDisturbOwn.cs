@@ -182,9 +182,9 @@ namespace Brivevan.Cs.App.Zydesk.Features.Operator.ToolStripItems2
             : base(itemid, logicalGroup, callcenter, callsview, operatorcolumn, config, targethandler)
         {
             Text = name;
-            Bitmap img2 = Properties.Resources.phonetransferdirect;
-            img2.MakeTransparent(Color.White);
-            Image = img2;
+            Bitmap img = Properties.Resources.phonetransferdirect;
+            img.MakeTransparent(Color.White);
+            Image = img;
 
             if (setShortcut == true)
             {
@@ -327,9 +327,9 @@ namespace Brivevan.Cs.App.Zydesk.Features.Operator.ToolStripItems2
         {
             Text = name;
             this.targethandler = targethandler;
-            Bitmap img2 = Properties.Resources.phonetransferdirect;
-            img2.MakeTransparent(Color.White);
-            Image = img2;
+            Bitmap img = Properties.Resources.phonetransferdirect;
+            img.MakeTransparent(Color.White);
+            Image = img;
 
             if (setShortcut == true)
             {
