@@ -407,17 +407,17 @@ namespace Brivevan.Cs.App.Zydesk.Features.MailSend.ContactCard
     /// </summary>
     internal class UserComparer : IEqualityComparer<UserBase>
     {
-        public bool Equals(UserBase b1, UserBase b2)
+        public bool Equals(UserBase first, UserBase second)
         {
-            if (b1 == b2) return true;
-            else if(b1 == null || b2 == null) return false;
-            else return b1.DisplayName == b2.DisplayName; 
+            if (first == second) return true;
+            else if(first == null || second == null) return false;
+            else return first.DisplayName == second.DisplayName; 
         }
 
-        public int GetHashCode(UserBase b0)
+        public int GetHashCode(UserBase user)
         {
-            if (b0 == null) return 0;
-            int hCode = b0.DisplayName == null ? 0 : b0.DisplayName.GetHashCode();
+            if (user == null) return 0;
+            int hCode = user.DisplayName == null ? 0 : user.DisplayName.GetHashCode();
             return hCode;
         }
     }
