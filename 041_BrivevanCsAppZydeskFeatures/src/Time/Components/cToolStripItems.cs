@@ -657,10 +657,10 @@ namespace Brivevan.Cs.App.Zydesk.Features.Time.Components
     /// </summary>
     private void datepicker_SelectionChanged(object sender, CalendarEventArgs e)
     {
-      bool flag = gant.Grid.ClearSelectedOnSourceUpdate;
+      bool clearSelected = gant.Grid.ClearSelectedOnSourceUpdate;
       gant.Grid.ClearSelectedOnSourceUpdate = false;
       gant.Source.Invalidate();
-      gant.Grid.ClearSelectedOnSourceUpdate = flag;
+      gant.Grid.ClearSelectedOnSourceUpdate = clearSelected;
     }
     
     private void showOnlyIfAppointment_CheckedChanged(object sender, EventArgs e)
