@@ -392,10 +392,10 @@ namespace Brivevan.Cs.App.Zydesk.Features.Calendar.Config
             SetEnabled();
             // Switching modes copies the selected preset's formula into the text box, so the user
             // starts editing from that preset.
-            object obj = defaultComboBox.SelectedItem;
-            if (obj != null)
+            object selectedItem = defaultComboBox.SelectedItem;
+            if (selectedItem != null)
             {
-                userTextBox.Text = ((DateDisplayItem)obj).formula;
+                userTextBox.Text = ((DateDisplayItem)selectedItem).formula;
             }
         }
 
