@@ -45,13 +45,13 @@ namespace Brivevan.Cs.App.Zydesk.Components
 
         private void Show()
         {
-            string text = handler.State == ConnectionState.Open ? "" :
+            string statusText = handler.State == ConnectionState.Open ? "" :
                 langconf.EntryString(LanguageIdentifiers.connectionstatus_database, "Database") + ": " + langconf.EntryString(LanguageIdentifiers.connectionstatus_disconnected, "Disconnected");
             System.Windows.Forms.Control control = label.Label;
             if (control.InvokeRequired)
-                control.BeginInvoke((Action)(() => label.Text = text));
+                control.BeginInvoke((Action)(() => label.Text = statusText));
             else
-                label.Text = text;
+                label.Text = statusText;
         }
     }
 }
