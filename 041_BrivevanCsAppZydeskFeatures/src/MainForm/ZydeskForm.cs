@@ -929,10 +929,10 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm
 
             switch (position)
             {
-                case MenuStripItemPosition.TOP: return this.toolStripItemLowerPosition[group][0];
-                case MenuStripItemPosition.UPPER: return this.toolStripItemLowerPosition[group][1];
-                case MenuStripItemPosition.MIDDLE: return this.toolStripItemLowerPosition[group][2];
-                case MenuStripItemPosition.LOWER: return this.toolStripItemLowerPosition[group][3];
+                case MenuStripItemPosition.TOP: return this.toolStripItemLowerPosition[group][TOP];
+                case MenuStripItemPosition.UPPER: return this.toolStripItemLowerPosition[group][UPPER];
+                case MenuStripItemPosition.MIDDLE: return this.toolStripItemLowerPosition[group][MIDDLE];
+                case MenuStripItemPosition.LOWER: return this.toolStripItemLowerPosition[group][LOWER];
                 case MenuStripItemPosition.BOTTOM: return -1;
             }
 
@@ -949,11 +949,11 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm
             int level = 0;
             switch (position)
             {
-                case MenuStripItemPosition.TOP: level = 0; break;
-                case MenuStripItemPosition.UPPER: level = 1; break;
-                case MenuStripItemPosition.MIDDLE: level = 2; break;
-                case MenuStripItemPosition.LOWER: level = 3; break;
-                case MenuStripItemPosition.BOTTOM: level = 4; break;
+                case MenuStripItemPosition.TOP: level = TOP; break;
+                case MenuStripItemPosition.UPPER: level = UPPER; break;
+                case MenuStripItemPosition.MIDDLE: level = MIDDLE; break;
+                case MenuStripItemPosition.LOWER: level = LOWER; break;
+                case MenuStripItemPosition.BOTTOM: level = BOTTOM; break;
             }
 
             for (int i = level; i <= BOTTOM; i++)
