@@ -293,8 +293,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.MailSend
 			}
 			else
 			{
-				string s = control.Subject;
-				return s;
+				return control.Subject;
 			}
 		}
 
@@ -334,8 +333,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.MailSend
 			}
 			else
 			{
-				string s = control.Message;
-				return s;
+				return control.Message;
 			}
 		}
 
@@ -381,8 +379,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.MailSend
 			}
 			else
 			{
-				string s = control.To;
-				return s;
+				return control.To;
 			}
 		}
 		private void SetContactInfoLabel(string s)
@@ -431,8 +428,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.MailSend
 			}
 			else
 			{
-				string s = control.Cc;
-				return s;
+				return control.Cc;
 			}
 		}
 
