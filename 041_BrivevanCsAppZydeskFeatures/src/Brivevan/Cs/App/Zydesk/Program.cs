@@ -156,8 +156,8 @@ namespace Brivevan.Cs.App.Zydesk
                 // The query matches the fixed executable name, the updater and the actual
                 // executable name, and excludes this process id. A copy renamed to something else
                 // is found only through the current process name.
-                ObjectQuery sq2 = new ObjectQuery(string.Format("Select * from Win32_Process WHERE (Name = \"{0}\" OR Name = \"{1}\" OR Name = \"{2}\") AND ProcessID != {3}", executableAlternative, updater, executableName, currentProc.Id));
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher (sq2);
+                ObjectQuery processQuery = new ObjectQuery(string.Format("Select * from Win32_Process WHERE (Name = \"{0}\" OR Name = \"{1}\" OR Name = \"{2}\") AND ProcessID != {3}", executableAlternative, updater, executableName, currentProc.Id));
+                ManagementObjectSearcher searcher = new ManagementObjectSearcher (processQuery);
                 foreach (ManagementObject proc in searcher.Get())
                 {
                     string[] argList = new string[2];
@@ -766,10 +766,10 @@ namespace Brivevan.Cs.App.Zydesk
 
                     if (fileVersion != thisVersion)
                     {
-                        string t1 = "   File Version not valid: " + fi.Name + ", version = " + fileVersion + ", expected version = " + thisVersion;
+                        string versionMessage = "   File Version not valid: " + fi.Name + ", version = " + fileVersion + ", expected version = " + thisVersion;
 
-                        Log.LogErrorMiddleLevel (logId, t1);
-                        WriteToStartupLog (t1);
+                        Log.LogErrorMiddleLevel (logId, versionMessage);
+                        WriteToStartupLog (versionMessage);
 
                         // check date
                         TimeSpan diff = exeInfo.CreationTime - fi.CreationTime;
@@ -780,10 +780,10 @@ namespace Brivevan.Cs.App.Zydesk
                         // only the version error logged.
                         if (Math.Abs (diff.TotalMinutes) > 10)
                         {
-                            string t2 = string.Format ("   File creation Time not valid: {0} ({1})", fi.Name, fi.CreationTime);
+                            string creationTimeMessage = string.Format ("   File creation Time not valid: {0} ({1})", fi.Name, fi.CreationTime);
 
-                            Log.LogErrorMiddleLevel (logId, t2);
-                            WriteToStartupLog (t2);
+                            Log.LogErrorMiddleLevel (logId, creationTimeMessage);
+                            WriteToStartupLog (creationTimeMessage);
 
                             successAll = false;
                         }
