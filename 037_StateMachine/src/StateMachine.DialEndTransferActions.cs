@@ -156,7 +156,7 @@ namespace StateMachine
         /// <summary>
         /// Dials a raw number with its own one-second throttle, tracked in lastDialExtension. With
         /// isLync the call goes out as Presence and the info argument is replaced by the agent's
-        /// own short number. An empty or null num cancels and restores the last state.
+        /// own short number. An empty or null extension cancels and restores the last state.
         /// </summary>
         public void DialExtension(string extension, string info, bool isLync = false)
         {
