@@ -176,12 +176,12 @@ namespace Brivevan.Cs.Lib.Net.Sockets
 
             // The new buffer and reader are created before the old buffer is disposed, so
             // SocketReader is replaced before its old buffer goes away.
-            StringConstructor oldmc = messageBuffer;
+            StringConstructor oldMessageBuffer = messageBuffer;
             messageBuffer = CreateStringConstructor(this.encoding);
             this.socketreader = CreateSocketStringReader(messageBuffer, this.socketLineSeperator);
-            if (oldmc != null)
+            if (oldMessageBuffer != null)
             {
-                oldmc.Dispose();
+                oldMessageBuffer.Dispose();
             }
 
             // Connect and Close take the same lock, so a close cannot run in the middle of setting
@@ -208,8 +208,8 @@ namespace Brivevan.Cs.Lib.Net.Sockets
                     }
                     else
                     {
-                        IPAddress[] al = System.Net.Dns.GetHostEntry(hostAddress.Value).AddressList;
-                        this.socket.Connect(al, hostPort.Value);
+                        IPAddress[] addresses = System.Net.Dns.GetHostEntry(hostAddress.Value).AddressList;
+                        this.socket.Connect(addresses, hostPort.Value);
                     }
                     Log.LogOkLowLevel(logId, string.Format("Connected to {0}, {1} ({2})", hostaddress, hostport, ToString()));
                     if (monitorConnection)
@@ -249,21 +249,21 @@ namespace Brivevan.Cs.Lib.Net.Sockets
         /// </summary>
         public int Send(byte[] bytes)
         {
-            int num;
+            int bytesSent;
             try
             {
-                num = this.socket.Send(bytes);
+                bytesSent = this.socket.Send(bytes);
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
                 if (!this.closing)
                 {
                     TraceLogger.LogTrace(ToString(), this.hostaddress.Value);
-                    Log.LogExceptionLowLevel(logId, string.Format("SocketConnection.Send error, Could not send data to {0}, {1} ({2})", hostaddress, hostport, ToString()), exception1);
+                    Log.LogExceptionLowLevel(logId, string.Format("SocketConnection.Send error, Could not send data to {0}, {1} ({2})", hostaddress, hostport, ToString()), exception);
                 }
                 return -1;
             }
-            return num;
+            return bytesSent;
         }
         /// <summary>
         /// Keeps one receive outstanding. HandleReceive calls this again after every non-empty
@@ -294,12 +294,12 @@ namespace Brivevan.Cs.Lib.Net.Sockets
             {
                 try
                 {
-                    int num = this.socket.EndReceive(result);
-                    this.receivedtotal += (long)num;
+                    int bytesReceived = this.socket.EndReceive(result);
+                    this.receivedtotal += bytesReceived;
                     // A read of 0 bytes means the peer has closed its side.
-                    if (num > 0)
+                    if (bytesReceived > 0)
                     {
-                        this.messageBuffer.Append(this.receiveBuffer, 0, num);
+                        this.messageBuffer.Append(this.receiveBuffer, 0, bytesReceived);
                         BeginReceive();
                     }
                     else if (this.socket.Blocking)
@@ -452,7 +452,7 @@ namespace Brivevan.Cs.Lib.Net.Sockets
                 inValue[(i * 4) + 0] = (byte)((param[i] >> 0) & 0xFF);
             }
 
-            socket.IOControl(IOControlCode.KeepAliveValues, inValue, BitConverter.GetBytes((int)1));
+            socket.IOControl(IOControlCode.KeepAliveValues, inValue, BitConverter.GetBytes(1));
         }
 
         /// <summary>
@@ -468,7 +468,7 @@ namespace Brivevan.Cs.Lib.Net.Sockets
             };
             byte[] Buffer = new byte[inOptionValues.Length * 4];
             System.Buffer.BlockCopy(inOptionValues, 0, Buffer, 0, Buffer.Length);
-            byte[] OutBuffer = System.BitConverter.GetBytes((int)0);
+            byte[] OutBuffer = System.BitConverter.GetBytes(0);
             socket.IOControl(IOControlCode.KeepAliveValues, Buffer, OutBuffer);
         }
 

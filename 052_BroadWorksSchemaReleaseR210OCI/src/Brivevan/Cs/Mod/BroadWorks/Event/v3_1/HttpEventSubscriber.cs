@@ -72,20 +72,20 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.v3_1
             {
                 // Placeholder target used only by the warm-up; the result is discarded and never
                 // sent.
-                string targettmp = "grpid";
-                var cUrltmp = new ContactURL {uri = "http://" + _contactUrl};
+                string groupId = "grpid";
+                var contactUrl = new ContactURL {uri = "http://" + _contactUrl};
                 SerializeManager.SerializeObject(
                     new Subscription()
                     {
                         targetIdType = EntityType.Group,
-                        targetId = targettmp,
+                        targetId = groupId,
                         targetIdTypeSpecified = true,
                         applicationId = ApplicationId,
                         @event = EventPackage.AdvancedCall,
                         eventSpecified = true,
                         expires = SubscriptionTimeInSeconds,
                         expiresSpecified = true,
-                        Item = cUrltmp
+                        Item = contactUrl
                     }, typeof (Subscription), new UTF8Encoding(false));
             }
             catch (Exception ex)
@@ -124,7 +124,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.v3_1
             // SendReceive are not caught here and propagate to the caller.
             var resp = (Subscription)new BroadWorksWebRequestR17Sp4(url, ConnectConfig.HttpConnectConfig.User, ConnectConfig.HttpConnectConfig.Password, ZyWebRequest.HttpMethod.POST)
             {
-                Body = (string)SerializeManager.SerializeObject(s, typeof(Subscription), new UTF8Encoding(false))
+                Body = SerializeManager.SerializeObject(s, typeof(Subscription), new UTF8Encoding(false))
             }
             .SendReceive(typeof(Subscription));
 
@@ -175,7 +175,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.v3_1
             var resp = (Subscription) new BroadWorksWebRequestR17Sp4(url, ConnectConfig.HttpConnectConfig.User, ConnectConfig.HttpConnectConfig.Password, ZyWebRequest.HttpMethod.POST)
             {
                 Body =
-                    (string) SerializeManager.SerializeObject(s, typeof(Subscription), new UTF8Encoding(false))
+                    SerializeManager.SerializeObject(s, typeof(Subscription), new UTF8Encoding(false))
             }
             .SendReceive(typeof(Subscription));
 
@@ -218,7 +218,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.v3_1
 
             var resp = (Subscription)new BroadWorksWebRequestR17Sp4(url, ConnectConfig.HttpConnectConfig.User, ConnectConfig.HttpConnectConfig.Password, ZyWebRequest.HttpMethod.POST)
             {
-                Body = (string)SerializeManager.SerializeObject(s, typeof(Subscription), new UTF8Encoding(false))
+                Body = SerializeManager.SerializeObject(s, typeof(Subscription), new UTF8Encoding(false))
             }
             .SendReceive(typeof(Subscription));
 
@@ -251,7 +251,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event.v3_1
                 expires = SubscriptionTimeInSeconds,
                 expiresSpecified = true
             };
-            br.Body = (string) SerializeManager.SerializeObject(s, typeof(Subscription), new UTF8Encoding(false));
+            br.Body = SerializeManager.SerializeObject(s, typeof(Subscription), new UTF8Encoding(false));
             var resp = (Subscription)br.SendReceive(typeof(Subscription));
 
             // The subscription id is taken from the reply. The level, target, event package and
