@@ -334,6 +334,20 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void StandardMessagesOfAnotherProfileAreFetchedForIt()
+        {
+            LogIn();
+            var first = Exchange<List<KnowledgeBaseMessage>>(cb => gk.Config.GetStandardMessages(StandardMessages.Chat, 1, (r, m) => cb(m)),
+                "{\"get\":[{\"knowledge_base\":[{\"message\":\"Hello\",\"position\":0}]}]}", out _);
+            Assert.Equal("Hello", first.Single().Message);
+
+            List<KnowledgeBaseMessage> second = null;
+            gk.Config.GetStandardMessages(StandardMessages.Chat, 2, (r, m) => second = m);
+            Assert.Null(second);
+            Assert.Equal(2, (int)ReadRequest(out _)["get"][0]["profile_id"]);
+        }
+
+        [Fact]
         public void AbsencesReplyWithoutGetReachesTheCallback()
         {
             LogIn();

@@ -11,7 +11,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
 {
     /// <summary>
     /// Reads capability flags and hot-desk seating settings from the gateway config, and caches
-    /// canned reply texts per message kind for the life of this instance.
+    /// canned reply texts per message kind and profile for the life of this instance.
     /// </summary>
     public class Config : Service
     {
@@ -26,9 +26,9 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
         private ConcurrentDictionary<Capability, bool> Capabilities { get; set; }
         /// <summary>
         /// Filled only by successful fetches in GetStandardMessages; nothing here removes entries,
-        /// so a cached list is served for every later profileId.
+        /// so a cached list is served for every later request of the same kind and profileId.
         /// </summary>
-        private ConcurrentDictionary<StandardMessages, List<KnowledgeBaseMessage>> StandardMessagesDict { get; set; }
+        private ConcurrentDictionary<(StandardMessages, int), List<KnowledgeBaseMessage>> StandardMessagesDict { get; set; }
 
         public bool ConfigInitialized { get; set; } = false;
 
@@ -42,7 +42,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
             : base(gateKeeper)
         {
             Capabilities = new ConcurrentDictionary<Capability, bool>();
-            StandardMessagesDict = new ConcurrentDictionary<StandardMessages, List<KnowledgeBaseMessage>>();
+            StandardMessagesDict = new ConcurrentDictionary<(StandardMessages, int), List<KnowledgeBaseMessage>>();
         }
 
         public bool HasCapability(Capability capability)
@@ -55,13 +55,13 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
         }
 
         /// <summary>
-        /// The cache is keyed by message kind alone, not by profileId. On a failed fetch the
+        /// The cache is keyed by message kind and profileId. On a failed fetch the
         /// callback is never invoked, and a StandardMessages value not handled by the switch also
         /// never invokes it.
         /// </summary>
         public void GetStandardMessages(StandardMessages stdMsg, int profileId, KnowledgeBaseMessageDelegate callback)
         {
-            if (StandardMessagesDict.TryGetValue(stdMsg, out List<KnowledgeBaseMessage> knowledgeBaseMessages))
+            if (StandardMessagesDict.TryGetValue((stdMsg, profileId), out List<KnowledgeBaseMessage> knowledgeBaseMessages))
             {
                 // A cache hit calls back synchronously on the caller's thread; a miss calls back
                 // later from the response handler.
@@ -76,9 +76,9 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
                         {
                             if (result.Ok)
                             {
-                                // Two concurrent misses for the same kind both fetch; the later
-                                // response overwrites the earlier one.
-                                StandardMessagesDict.AddOrUpdate(stdMsg, stdMsgMail, (key, value) => stdMsgMail);
+                                // Two concurrent misses for the same kind and profile both
+                                // fetch; the later response overwrites the earlier one.
+                                StandardMessagesDict.AddOrUpdate((stdMsg, profileId), stdMsgMail, (key, value) => stdMsgMail);
                                 callback.Invoke(new GateKeeperResult(Result.Ok), stdMsgMail);
                             }
                         });
@@ -88,7 +88,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
                         {
                             if (result.Ok)
                             {
-                                StandardMessagesDict.AddOrUpdate(stdMsg, stdMsgChat, (key, value) => stdMsgChat);
+                                StandardMessagesDict.AddOrUpdate((stdMsg, profileId), stdMsgChat, (key, value) => stdMsgChat);
                                 callback.Invoke(new GateKeeperResult(Result.Ok), stdMsgChat);
                             }
                         });
@@ -98,7 +98,7 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services
                         {
                             if (result.Ok)
                             {
-                                StandardMessagesDict.AddOrUpdate(stdMsg, stdMsgSocial, (key, value) => stdMsgSocial);
+                                StandardMessagesDict.AddOrUpdate((stdMsg, profileId), stdMsgSocial, (key, value) => stdMsgSocial);
                                 callback.Invoke(new GateKeeperResult(Result.Ok), stdMsgSocial);
                             }
                         });
