@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Brivevan.Cs.Lib.Data;
+using Brivevan.Common.Utilities.Security;
 using Brivevan.Common.Utilities.Threading;
 using Xunit;
 using ZyLock = Brivevan.Cs.Lib.Data.ZyLock;
@@ -94,6 +95,31 @@ namespace Zydesk.Tests
             queue.Queue(false, () => { seenBySequential = parallelDone; done.Set(); });
             Assert.True(done.WaitOne(5000));
             Assert.Equal(4, seenBySequential);
+        }
+
+        [Fact]
+        public void PasswordGrantSendsItsParametersInTheBodyNotTheAddress()
+        {
+            var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            var http = new System.Net.HttpListener();
+            http.Prefixes.Add(url);
+            http.Start();
+            var served = System.Threading.Tasks.Task.Run(() =>
+            {
+                var ctx = http.GetContext();
+                string request = ctx.Request.Url.PathAndQuery + " " + new StreamReader(ctx.Request.InputStream).ReadToEnd();
+                byte[] token = System.Text.Encoding.UTF8.GetBytes("{\"access_token\":\"a1\"}");
+                ctx.Response.OutputStream.Write(token, 0, token.Length);
+                ctx.Response.Close();
+                return request;
+            });
+            var result = new Authenticator(url).Authenticate("zydesk", "", AuthenticationScope.Client, "operator@zydesk.local", "secret").GetAwaiter().GetResult();
+            http.Stop();
+            Assert.Equal("a1", result.AccessToken);
+            Assert.Equal("/token grant_type=password&client_id=zydesk&client_secret=&scope=client&username=operator%40zydesk.local&password=secret", served.Result);
         }
 
         [Fact]

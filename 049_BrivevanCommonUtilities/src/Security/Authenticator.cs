@@ -8,8 +8,8 @@ using Newtonsoft.Json;
 namespace Brivevan.Common.Utilities.Security
 {
     /// <summary>
-    /// Client for the token server; every operation is a POST with its parameters in the query
-    /// string.
+    /// Client for the token server; every operation is a POST with its parameters in a form body,
+    /// so the address that proxies and servers log holds no password, secret or token.
     /// </summary>
     public class Authenticator
     {
@@ -135,7 +135,8 @@ namespace Brivevan.Common.Utilities.Security
         public async Task<BaseResult> RevokeToken(string clientId, string clientSecret, string accessToken)
         {
             BaseResult baseResult;
-            var response = await Post(GetRevokeTokenUri(clientId, clientSecret, accessToken));
+            var uri = GetRevokeTokenUri(clientId, clientSecret, accessToken);
+            var response = await Post(uri.Substring(0, uri.IndexOf('?')), uri.Substring(uri.IndexOf('?') + 1));
             if (response.IsSuccessStatusCode)
             {
                 baseResult = new BaseResult();
@@ -175,7 +176,8 @@ namespace Brivevan.Common.Utilities.Security
         {
             T result = null;
 
-            var response = await Post(uri);
+            // The query of the built address is sent as the form body.
+            var response = await Post(uri.Substring(0, uri.IndexOf('?')), uri.Substring(uri.IndexOf('?') + 1));
 
             if (response.IsSuccessStatusCode)
             {
@@ -200,7 +202,7 @@ namespace Brivevan.Common.Utilities.Security
             var httpClient = _HttpClient;
 
             var postcontent = new StringContent(content);
-            // The body is empty, but the token endpoints get a form content type.
+            // The body holds the parameters, so the token endpoints get a form content type.
             postcontent.Headers.ContentType = new MediaTypeHeaderValue("application/x-www-form-urlencoded");
             return await httpClient.PostAsync(uri, postcontent);
         }
