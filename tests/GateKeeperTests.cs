@@ -262,6 +262,15 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void BreakThroughSystemMessageKeepsItsType()
+        {
+            SystemMessageEventArgs pushed = null;
+            gk.SystemMessages.SystemMessageEvent += (s, e) => pushed = e;
+            gk.SystemMessages.HandleEvent("{\"system_message\":{\"type\":\"breakthrough\",\"message\":\"\"}}");
+            Assert.Equal(SystemMessage.MessageType.BreakThrough, pushed.MessageType);
+        }
+
+        [Fact]
         public void IdLooksUpTheCaller()
         {
             LogIn();
@@ -331,6 +340,20 @@ namespace Zydesk.Tests
             Assert.True(Exchange<GateKeeperResult>(cb => call(r => cb(r)), SetOk, out var request).Ok);
             Assert.Equal(Result.PermissionDenied, Exchange<GateKeeperResult>(cb => call(r => cb(r)), "{\"set\":[{\"result\":{\"error_id\":\"PermissionDenied\"}}]}", out _).Result);
             Assert.Contains("tag_type", request.ToString());
+        }
+
+        [Fact]
+        public void StandardMessagesOfAnotherProfileAreFetchedForIt()
+        {
+            LogIn();
+            var first = Exchange<List<KnowledgeBaseMessage>>(cb => gk.Config.GetStandardMessages(StandardMessages.Chat, 1, (r, m) => cb(m)),
+                "{\"get\":[{\"knowledge_base\":[{\"message\":\"Hello\",\"position\":0}]}]}", out _);
+            Assert.Equal("Hello", first.Single().Message);
+
+            List<KnowledgeBaseMessage> second = null;
+            gk.Config.GetStandardMessages(StandardMessages.Chat, 2, (r, m) => second = m);
+            Assert.Null(second);
+            Assert.Equal(2, (int)ReadRequest(out _)["get"][0]["profile_id"]);
         }
 
         [Fact]
