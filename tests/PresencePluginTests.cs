@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Brivevan.Cs.App.Zydesk;
@@ -155,6 +157,18 @@ namespace Zydesk.Tests
                 IConnection connection = host.Connections.Connections.Single();
                 Assert.Equal("Sametime", connection.ConnectionDescription);
                 Assert.True(column.ColumnDoubleClick(host.Users.LoggedIn, false, 0));
+
+                // The cell's tooltip names the user's status: away reads the away text, idle the idle text.
+                var tips = new List<string>();
+                host.Gant.Grid.ToolTipHandler.ToolTipRegistered += (s, e) => tips.Add(e.Item.Caption);
+                using (var graphics = Graphics.FromImage(new Bitmap(20, 20)))
+                    foreach (var status in new[] { Brivevan.Cs.Mod.Sametime.Status.Away, Brivevan.Cs.Mod.Sametime.Status.Idle })
+                    {
+                        var user = new Brivevan.Cs.Mod.Sametime.SametimeUser("ann");
+                        user.GetType().GetMethod("SetStatus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(user, new object[] { status });
+                        column.Painter.Paint(user, new GridPaintEventArgs<User>(host.Gant.Grid, host.Users.LoggedIn, graphics, new Rectangle(0, 0, 20, 20), column, false, 0, false, Color.White, 0, false, false, false, SystemFonts.DefaultFont));
+                    }
+                Assert.Equal(new[] { "Presence away: ", "Presence idle: " }, tips);
             }
         }
 

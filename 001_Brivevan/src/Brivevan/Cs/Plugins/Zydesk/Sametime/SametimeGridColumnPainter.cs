@@ -149,10 +149,10 @@ namespace Brivevan.Cs.Plugins.Zydesk.Sametime
                     return langconf.EntryString(LanguageIdentifiers.presenceLoggedOut);
 
                 case Status.Idle:
-                    return langconf.EntryString(LanguageIdentifiers.presenceAway);
+                    return langconf.EntryString(LanguageIdentifiers.presenceIdle);
 
                 case Status.Away:
-                    return langconf.EntryString(LanguageIdentifiers.presenceIdle);
+                    return langconf.EntryString(LanguageIdentifiers.presenceAway);
 
                 case Status.DoNotDisturb:
                     return langconf.EntryString(LanguageIdentifiers.presenceDND);
