@@ -11,6 +11,7 @@ using System.Threading.Tasks;
 using System.Xml.Serialization;
 using Brivevan.Common.Base.Sockets;
 using Brivevan.Common.Domain.Model.Business.ContactCenter.Channels;
+using Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Forwarding;
 using Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Queues;
 using Brivevan.Common.Domain.Model.Infrastructure.ServiceManager;
 using Brivevan.Common.MessageBus.Interface;
@@ -90,6 +91,19 @@ namespace Zydesk.Tests
             var copy = (AudioChannel)serializer.ReadObject(stream);
             Assert.Equal("c1", copy.Id);
             Assert.False(copy.IsBeingHandled);
+        }
+
+        [Fact]
+        public void DepartmentSettingsRoundTripThroughDataContract()
+        {
+            var serializer = new DataContractSerializer(typeof(ForwardingDepartmentSettings));
+            var stream = new MemoryStream();
+            serializer.WriteObject(stream, new ForwardingDepartmentSettings { Name = "Sales", DatabaseHost = "db1", DatabasePort = 1433 });
+            stream.Position = 0;
+            var copy = (ForwardingDepartmentSettings)serializer.ReadObject(stream);
+            Assert.Equal("Sales", copy.Name);
+            Assert.Equal("db1", copy.DatabaseHost);
+            Assert.Equal(1433, copy.DatabasePort);
         }
 
         [Fact]

@@ -3,9 +3,9 @@ using System.Runtime.Serialization;
 namespace Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Forwarding
 {
     /// <summary>
-    /// Has no DataContract attribute, so the DataMember marks on this class are not what its own
-    /// serialisation uses.
+    /// The input form of the department settings, without the Name, which the stored form adds.
     /// </summary>
+    [DataContract]
     public class ForwardingDepartmentSettingsParam
     {
         [DataMember]
