@@ -12,6 +12,7 @@ using System.Xml.Serialization;
 using Brivevan.Common.Base.Sockets;
 using Brivevan.Common.Domain.Model.Business.ContactCenter.Channels;
 using Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Forwarding;
+using Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Network;
 using Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Queues;
 using Brivevan.Common.Domain.Model.Infrastructure.ServiceManager;
 using Brivevan.Common.MessageBus.Interface;
@@ -104,6 +105,12 @@ namespace Zydesk.Tests
             Assert.Equal("Sales", copy.Name);
             Assert.Equal("db1", copy.DatabaseHost);
             Assert.Equal(1433, copy.DatabasePort);
+        }
+
+        [Fact]
+        public void CsvImportKnowsTheInfoColumnByItsLowercaseKey()
+        {
+            Assert.True(DirectorySyncCsvField.IsValid("info"));
         }
 
         [Fact]

@@ -114,8 +114,8 @@ namespace Brivevan.Common.Domain.Model.Business.Provisioning.Tenant.Models.Netwo
                     },
                     new DirectorySyncCsvField
                     {
-                        Name = "info",
-                        Key = "Info"
+                        Name = "Info",
+                        Key = "info"
                     },
                     new DirectorySyncCsvField
                     {
