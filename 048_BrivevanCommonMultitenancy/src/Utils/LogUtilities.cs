@@ -63,10 +63,9 @@ namespace Brivevan.Common.Multitenancy.Utils
         /// <param name="exception">Exception object to add</param>
         internal static void LogException(this TenantResourceIdentifier tenantIdentifier, string logIdentifier, string message, Exception exception)
         {
-            // Although this method carries an exception, it writes at MessageNormal severity, the
-            // same level as LogOk, and the exception object goes to Log.Write alongside the text.
-            // logIdentifier is accepted but never written.
-            Log.Write(LogSeverity.Info,
+            // Same prefix rule, written at Error severity like LogError; the exception object goes
+            // to Log.Write alongside the text. logIdentifier is accepted but never written.
+            Log.Write(LogSeverity.Error,
                 (tenantIdentifier != null && tenantIdentifier.Type==TenantDatabaseType.Master ? tenantIdentifier.Identifier : string.Empty) + " " + message, exception);
         }
         
