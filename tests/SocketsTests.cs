@@ -62,6 +62,14 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void WaitForUpdateIsSignalledWhenTheProbeFailsAtOnce()
+        {
+            var connection = new NetworkConnection(new HostAddress(null), new HostPort(1433));
+            Assert.True(connection.WaitForUpdate().WaitOne(5000));
+            Assert.False(connection.Available);
+        }
+
+        [Fact]
         public void XmlSocketConnectionSplitsStreamIntoXmlMessages()
         {
             TcpListener listener = Listen();

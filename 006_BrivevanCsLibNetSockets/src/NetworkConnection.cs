@@ -74,7 +74,16 @@ namespace Brivevan.Cs.Lib.Net.Sockets
                     // Returns without starting a new probe if one is in flight. The new subscriber
                     // then waits on that running probe.
                     BeginUpdateAvailability();
-                    subscribers.Add(sema);
+                    // With no probe running, Final has already run (a probe that fails at once runs
+                    // it inside BeginUpdateAvailability) and none would signal the handle later.
+                    if (socket != null)
+                    {
+                        subscribers.Add(sema);
+                    }
+                    else
+                    {
+                        sema.Release();
+                    }
                 }
                 else
                 {
