@@ -67,7 +67,7 @@ namespace Zydesk.Tests
             Directory.Delete(dbdir, true);
         }
 
-        private class Config : IConfig
+        internal class Config : IConfig
         {
             public Config(int port, string catalog)
             {
@@ -184,6 +184,13 @@ namespace Zydesk.Tests
             var reader = new ConfReader(handler);
             Assert.Equal("5061", reader.Read<string>("OCS.presence")["port"]);
             Assert.Equal(1, reader.Read<string>("ocs").AsInt["enabled"]);
+        }
+
+        [Fact]
+        public void ConnectReportsFailureWhenTheServerRefusesTheLogin()
+        {
+            var handler = new MsSqlHandler(new SqlServerFixture.Config(fixture.Port, "NoSuchDb"));
+            Assert.Equal(MsSqlHandler.ErrorMessage.Generic, handler.Connect(out string error));
         }
 
         [Fact]

@@ -426,7 +426,9 @@ namespace Brivevan.Cs.Lib.Data.Sql {
             sqlconnection = connector.sqlConnection;
             errormsg = connector.errormsg;
 
-            return connectedSuccessfully;
+            // A worker that finished in time but could not open leaves a closed, disposed
+            // connection behind.
+            return connectedSuccessfully && sqlconnection.State == ConnectionState.Open;
         }
 
         private void GetSqlConnectionThisThread(out SqlConnection sqlconnection, MsSqlHandler.Database db, out string errormsg, int threadid) {
