@@ -586,18 +586,18 @@ namespace Brivevan.Cs.Mod.Devices.Sennheiser
         public void StartRinging(int callId, string callInfo)
         {
             Log.LogOkLowLevel(logId, $"StartRinging. callId = {callId}, callInfo = {callInfo}, Status = {Status}, PrevStatus = {PrevStatus}, HasActiveCall = {client.HasActiveCall}");
+            // Unmuting sets Status to Busy via the Muted setter, so it comes before the ring and
+            // the Ringing value set below stands.
+            if (Muted)
+            {
+                Muted = false;
+            }
             // A new ring is prepared only when no call is active. If a call is active, Status
-            // keeps its current value and just the mute is lifted.
+            // keeps the value it has after the unmute above.
             if (!client.HasActiveCall)
             {
                 client.PrepareIncomingCall(callId);
                 Status = DeviceStatusEnum.Ringing;
-            }
-            // Unmuting here also sets Status to Busy via the Muted setter, which overrides the
-            // Ringing value set just above.
-            if (Muted)
-            {
-                Muted = false;
             }
         }
 
