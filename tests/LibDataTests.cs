@@ -83,6 +83,20 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void QueuesTakeTheItemsOfAQuery()
+        {
+            var queue = new SafeQueue<int>();
+            queue.Insert(new[] { 1, 2 }.Select(i => i * 10).GetEnumerator());
+            Assert.Equal(new[] { 10, 20 }, queue.Get(0));
+            var events = new SafeEventQueue<int>();
+            events.Insert(new[] { 1, 2 }.Select(i => i * 10).GetEnumerator());
+            Assert.Equal(new[] { 10, 20 }, events.Get());
+            var common = new Brivevan.Common.Utilities.Collections.SafeEventQueue<int>();
+            common.Insert(new[] { 1, 2 }.Select(i => i * 10).GetEnumerator());
+            Assert.Equal(new[] { 10, 20 }, common.Get());
+        }
+
+        [Fact]
         public void TaskQueueRunsASequentialTaskAfterEarlierOnes()
         {
             TaskQueue queue = new TaskQueue();

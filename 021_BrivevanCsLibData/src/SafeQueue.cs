@@ -57,7 +57,10 @@ namespace Brivevan.Cs.Lib.Data
             try
             {
                 ZyMonitor.Enter(this.queue);
-                data.Reset();
+                // Enumerators of iterator methods and queries cannot be reset; they are read from
+                // where they stand.
+                try { data.Reset(); }
+                catch (NotSupportedException) { }
                 using (ZyLock zl = ZyLock.Lock(this.queue, "SafeQueue.Insert2 (queue)"))
                 {
                     while (data.MoveNext())
@@ -158,7 +161,10 @@ namespace Brivevan.Cs.Lib.Data
 
         public override void Insert(IEnumerator<Type> data) //non-blocking
         {
-            data.Reset();
+            // Enumerators of iterator methods and queries cannot be reset; they are read from
+            // where they stand.
+            try { data.Reset(); }
+            catch (NotSupportedException) { }
             using (ZyLock zl = ZyLock.Lock(this.queue, "SafeQueue.Insert4 (queue)"))
             {
                 while (data.MoveNext()) {

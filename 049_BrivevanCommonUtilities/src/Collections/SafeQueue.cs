@@ -66,9 +66,10 @@ namespace Brivevan.Common.Utilities.Collections
             try
             {
                 ZyMonitor.Enter(queue);
-                // Reset is called first, so the enumerator must support Reset. Enumerators from
-                // iterator methods throw NotSupportedException there.
-                data.Reset();
+                // Enumerators of iterator methods and queries cannot be reset; they are read from
+                // where they stand.
+                try { data.Reset(); }
+                catch (NotSupportedException) { }
                 using (ZyLock.Lock(queue, "-"))
                 {
                     while (data.MoveNext())
@@ -203,7 +204,10 @@ namespace Brivevan.Common.Utilities.Collections
 
         public override void Insert(IEnumerator<Type> data)
         {
-            data.Reset();
+            // Enumerators of iterator methods and queries cannot be reset; they are read from
+            // where they stand.
+            try { data.Reset(); }
+            catch (NotSupportedException) { }
             using (ZyLock.Lock(queue, "-"))
             {
                 while (data.MoveNext())
