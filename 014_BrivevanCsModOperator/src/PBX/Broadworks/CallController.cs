@@ -440,6 +440,9 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Broadworks
                 WebRequestObject = (HttpWebRequest)WebRequest.Create(new Uri(url));
 
                 WebRequestObject.Method = method;
+                WebRequestObject.Headers.Add("Authorization: Basic " + encodetuserpwd);
+                AttachProxy(WebRequestObject);
+
                 // A null parameters value means no body is written at all, so GET and the
                 // body-less PUT/POST/DELETE calls send nothing after the headers.
                 if (parameters != null)
@@ -451,9 +454,6 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Broadworks
                         stream.Write(data, 0, data.Length);
                     }
                 }
-
-                WebRequestObject.Headers.Add("Authorization: Basic " + encodetuserpwd);
-                AttachProxy(WebRequestObject);
 
                 using (response = (HttpWebResponse)WebRequestObject.GetResponse())
                 {
