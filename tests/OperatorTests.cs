@@ -11,6 +11,7 @@ using Brivevan.Cs.Lib.Net.GateKeeper.services.Data;
 using Brivevan.Cs.Mod.Operator;
 using Brivevan.Cs.Mod.Operator.PBX.Unfied;
 using CallControlViaGateKeeper = Brivevan.Cs.Mod.Operator.PBX.Unified.CallControlViaGateKeeper;
+using Cisco = Brivevan.Cs.Mod.Operator.PBX.Cisco;
 using Brivevan.Cs.Mod.User;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -233,6 +234,43 @@ namespace Zydesk.Tests
             PushOwnLine();
             Assert.True(callCenter.DoNotDisturb("col-pbx", true, false));
             Assert.Equal("col", (string)ReadRequest(out var id)["set"][0]["user_id"]);
+        }
+
+        [Fact]
+        public void PickingAColleaguesCallThroughCiscoRedirectsThatCall()
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var queries = new List<string>();
+            using (var http = new System.Net.HttpListener())
+            {
+                http.Prefixes.Add("http://127.0.0.1:" + port + "/");
+                http.Start();
+                var serve = new Thread(() =>
+                {
+                    try
+                    {
+                        for (int i = 0; i < 2; i++)
+                        {
+                            var ctx = http.GetContext();
+                            queries.Add(ctx.Request.Url.Query);
+                            ctx.Response.Close();
+                        }
+                    }
+                    catch (Exception) { }
+                }) { IsBackground = true };
+                serve.Start();
+                var config = new Cisco.CiscoWebConfig();
+                config.SetCiscoWebConfig("http://127.0.0.1:" + port + "/", false);
+                var pick = new Cisco.RequestData { Config = config, User = "op-pbx", OtherUser = "col-pbx", CallId = "c1", Destination = "100" };
+                typeof(Cisco.RequestData).Assembly.GetType("Brivevan.Cs.Mod.Operator.PBX.Cisco.CiscoCallActions").GetMethod("Answer").Invoke(null, new object[] { pick });
+                Assert.True(serve.Join(10000));
+            }
+            Assert.Contains("action=redirect", queries[0]);
+            Assert.Contains("user=col-pbx", queries[0]);
+            Assert.Contains("callId=c1", queries[0]);
         }
     }
 }

@@ -294,12 +294,12 @@ namespace Brivevan.Cs.Mod.Operator.PBX.Cisco
                 // redirect path.
                 if (rd.User != rd.OtherUser)
                 {
-                    // No CallId is copied into the redirect request, so it carries only the other
-                    // user and the destination.
+                    // The redirect carries the other user, the destination and the call to move.
                     RequestData rdOut = new RequestData();
                     rdOut.Config = rd.Config;
                     rdOut.User = rd.OtherUser;
                     rdOut.Destination = rd.Destination;
+                    rdOut.CallId = rd.CallId;
                     
                     // Runs synchronously on the current worker thread. Redirect catches and logs
                     // its own failures, so the answer below is still sent even when the redirect
