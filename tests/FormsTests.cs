@@ -267,7 +267,7 @@ namespace Zydesk.Tests
         /// <summary>
         /// Ctrl+F pressed on the X display while a window has the focus: the key messages reach
         /// the provider, which keeps Ctrl in its held keys only while GetKeyState (user32) reports
-        /// it down, and runs the registered shortcut.
+        /// it down, and runs each handler registered for the shortcut.
         /// </summary>
         [Fact]
         public void ShortcutRunsWhileItsKeysAreHeld()
@@ -281,6 +281,8 @@ namespace Zydesk.Tests
             KeyActionProvider provider = new KeyActionProvider();
             KeyActionCollection find = KeyActionCollection.ParseFromString("find-test", "Find", "ControlKey+F", false);
             ShortcutHandler handler = (s, e) => { fired++; return true; };
+            int firedSecond = 0;
+            ShortcutHandler second = (s, e) => { firedSecond++; return true; };
             using (Form form = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(0, 0), Size = new Size(300, 200) })
             {
                 TextBox box = new TextBox();
@@ -289,6 +291,7 @@ namespace Zydesk.Tests
                 {
                     KeyActionProvider.Enabled = true;
                     provider.RegisterShortCut(find, handler, "test");
+                    provider.RegisterShortCut(find, second, "test");
                     form.Show();
                     Application.DoEvents();
                     // No window manager under Xvfb: the window takes the keyboard focus itself.
@@ -309,10 +312,12 @@ namespace Zydesk.Tests
                     ZyDeskStartTests.XFlush(display);
                     ZyDeskStartTests.XCloseDisplay(display);
                     provider.UnregisterShortCut(find, handler, "test");
+                    provider.UnregisterShortCut(find, second, "test");
                     KeyActionProvider.Enabled = enabled;
                 }
             }
             Assert.Equal(1, fired);
+            Assert.Equal(1, firedSecond);
         }
 
         [DllImport("libX11.so.6")] private static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
