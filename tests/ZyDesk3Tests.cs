@@ -123,6 +123,16 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void TheCalendarSettingsLabelTheDaysSpinnerWithTheDaysCaption()
+        {
+            WithLanguage(fixture, lang =>
+            {
+                using (var control = new Brivevan.Cs.App.Zydesk.Features.Calendar.Config.CalendarConfigControl(lang))
+                    Assert.Equal("Settings calendar days selection", control.Controls["days"].Text);
+            });
+        }
+
+        [Fact]
         public void TheCalendarColumnAsksForItsPeriodsAndShowsAColleagueInAMeetingAsAway()
         {
             // The directory as the program loads it: the seeded operator is user 1.

@@ -17,8 +17,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.Calendar.Config
 
         private void Localize(LanguageConfig langconf)
         {
-            // The label takes its localized text from the vacation selection entry.
-            days.Text = langconf.EntryString(LanguageIdentifiers.user_settings_calendar_vacation_selection);
+            // The label takes its localized text from the days selection entry.
+            days.Text = langconf.EntryString(LanguageIdentifiers.user_settings_calendar_days_selection);
         }
     }
 }
