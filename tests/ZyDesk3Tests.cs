@@ -305,6 +305,41 @@ namespace Zydesk.Tests
             Assert.Equal(new[] { "ZyDesk", "+4790011222,0123", "Call me" }, new[] { sms["from"], sms["to"], sms["body"] });
         }
 
+        [Fact]
+        public void AMailWithAnAttachmentReachesItsCopyRecipientsToo()
+        {
+            string url = "http://127.0.0.1:" + FreePort() + "/";
+            var http = new HttpListener();
+            http.Prefixes.Add(url);
+            http.Start();
+            string file = Path.GetTempFileName();
+            string sent = null;
+            var served = new Thread(() =>
+            {
+                HttpListenerContext ctx = http.GetContext();
+                sent = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                ctx.Response.Close();
+            });
+            served.Start();
+            try
+            {
+                WithLanguage(fixture, lang =>
+                {
+                    var client = new MailClient("operator@zydesk.local", "notes error", MailsClients.builtin);
+                    client.RegisterClient(MailsClients.builtin, () => new InternalMailClient(url, "CN=Operator,OU=Users,O=ZyDesk", "operator@zydesk.local", "Operator"));
+                    new MailTask(client, lang, "Card", "Sending", new[] { "Anna" }, new[] { "anna@zydesk.local" }, new[] { "Bo" }, new[] { "bo@zydesk.local" },
+                        "Contact card", "The card is attached", file).RunTask();
+                });
+                Assert.True(served.Join(10000));
+            }
+            finally
+            {
+                http.Stop();
+                File.Delete(file);
+            }
+            Assert.Contains("&cc=bo%40zydesk.local&", sent);
+        }
+
         private class Shown : ICollectionProvider
         {
             public List<User> Users = new List<User>();

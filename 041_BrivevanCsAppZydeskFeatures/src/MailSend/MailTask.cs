@@ -88,11 +88,11 @@ namespace Brivevan.Cs.App.Zydesk.Features.MailSend
 			// dialog is open.
 			while (mailStatus == null || mailStatus != Error.None)
 			{
-				// With an attachment the overload that takes no copy list is used, so cc
-				// recipients are not sent then.
+				// With an attachment the overload that also takes the file is used; both send the
+				// copy list.
 				mailStatus = string.IsNullOrEmpty(attachment) ?
 					client.Active.SendMemo(mailitemTo, mailitemCc, subject, message) :
-					client.Active.SendMemo(mailitemTo, subject, message, attachment);
+					client.Active.SendMemo(mailitemTo, mailitemCc, subject, message, attachment);
 
 				if (mailStatus != Error.None)
 				{

@@ -149,6 +149,12 @@ namespace Brivevan.Cs.Lib.Net.Mail
       return new Error(Error.Code.NotSupported);
     }
 
+    /// <inheritdoc/>
+    public Error SendMemo(IEnumerable<IMailItem> recipients, IEnumerable<IMailItem> ccrecipients, string subject, string msg, string fileattachment)
+    {
+      return new Error(Error.Code.NotSupported);
+    }
+
     /// <summary>
     /// Not supported in this client.
     /// </summary>

@@ -44,6 +44,7 @@ namespace Brivevan.Cs.Lib.Net.Mail
         /// </summary>
         Error SendMemo(IEnumerable<IMailItem> recipients, IEnumerable<IMailItem> ccrecipients, string subject, string msg);
         Error SendMemo(IEnumerable<IMailItem> recipients, string subject, string msg, string fileattachment);
+        Error SendMemo(IEnumerable<IMailItem> recipients, IEnumerable<IMailItem> ccrecipients, string subject, string msg, string fileattachment);
 
         bool CanCreateAppointment { get; }
         bool CanCreateEntryFor { get; }

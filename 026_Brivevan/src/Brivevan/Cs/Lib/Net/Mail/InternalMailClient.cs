@@ -359,6 +359,11 @@ namespace Brivevan.Cs.Lib.Net.Mail
       return this.SendMemo(recipients, new IMailItem[0], subject, msg, fileattachment);
     }
 
+    Error IMailClient.SendMemo(IEnumerable<IMailItem> recipients, IEnumerable<IMailItem> ccrecipients, string subject, string msg, string fileattachment)
+    {
+      return this.SendMemo(recipients, ccrecipients, subject, msg, fileattachment);
+    }
+
     bool IMailClient.CanOpenClient
     {
       get { return false; }

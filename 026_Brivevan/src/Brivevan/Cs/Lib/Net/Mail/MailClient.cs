@@ -390,6 +390,12 @@ namespace Brivevan.Cs.Lib.Net.Mail
       return new Error(Error.Code.NoClientDefined);
     }
 
+    /// <inheritdoc/>
+    public Error SendMemo(IEnumerable<IMailItem> recipients, IEnumerable<IMailItem> ccrecipients, string subject, string msg, string fileattachment)
+    {
+      return new Error(Error.Code.NoClientDefined);
+    }
+
     /// <inheritDoc/>
     public IPhoneMessage CreatePhoneMessage(IEnumerable<string> send_to)
     {

@@ -86,10 +86,10 @@ namespace Brivevan.Cs.Lib.Net.Mail.Notes
             }
         }
         /// <summary>
-        /// Works like the other send overload, but has no CC list and uses a rich text body that
-        /// carries one embedded file.
+        /// Works like the other send overload, but uses a rich text body that carries one embedded
+        /// file.
         /// </summary>
-        public void CreateNewSend(IEnumerable<IMailItem> recipients, string subject, string msg, string attachment)
+        public void CreateNewSend(IEnumerable<IMailItem> recipients, IEnumerable<IMailItem> ccrecipients, string subject, string msg, string attachment)
         {
             Session ns;
             UIWorkspace ws;
@@ -122,6 +122,8 @@ namespace Brivevan.Cs.Lib.Net.Mail.Notes
                 foreach (IMailItem recipient in recipients)
                     send_to.AppendToTextList(recipient.MailItemString);
                 send_to = doc.ReplaceItemValue("CopyTo", "");
+                foreach (IMailItem recipient in ccrecipients)
+                    send_to.AppendToTextList(recipient.MailItemString);
                 doc.ReplaceItemValue("Subject", subject);
                 // The plain Body item is removed so that the rich text item created below is the
                 // only Body.

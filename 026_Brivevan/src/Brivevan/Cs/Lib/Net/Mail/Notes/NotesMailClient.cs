@@ -155,7 +155,23 @@ namespace Brivevan.Cs.Lib.Net.Mail.Notes
             {
                 // NotesSessionException maps to SendMailFailedStartClient, and any other failure
                 // maps to SendMailFailed.
-                this.memo.CreateNewSend(recipients, subject, msg, fileattachment);
+                this.memo.CreateNewSend(recipients, new IMailItem[0], subject, msg, fileattachment);
+            }
+            catch (NotesSessionException ex)
+            {
+                return new Error(Error.Code.SendMailFailedStartClient, ex);
+            }
+            catch (Exception ex)
+            {
+                return new Error(Error.Code.SendMailFailed, ex);
+            }
+            return Error.None;
+        }
+        public Error SendMemo(IEnumerable<IMailItem> recipients, IEnumerable<IMailItem> ccrecipients, string subject, string msg, string fileattachment)
+        {
+            try
+            {
+                this.memo.CreateNewSend(recipients, ccrecipients, subject, msg, fileattachment);
             }
             catch (NotesSessionException ex)
             {

@@ -315,6 +315,11 @@ namespace Brivevan.Cs.Lib.Net.Mail.Outlook
             return CreateSendMemo(recipients, new IMailItem[] { }, subject, msg, fileattachment);
         }
 
+        public Error SendMemo(IEnumerable<IMailItem> recipients, IEnumerable<IMailItem> ccrecipients, string subject, string msg, string fileattachment)
+        {
+            return CreateSendMemo(recipients, ccrecipients, subject, msg, fileattachment);
+        }
+
         public Error CreateMemo(IEnumerable<IMailItem> recipients, string subject, string msg, string fileattachment)
         {
             try
