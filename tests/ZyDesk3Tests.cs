@@ -340,6 +340,23 @@ namespace Zydesk.Tests
             Assert.Contains("&cc=bo%40zydesk.local&", sent);
         }
 
+        [Fact]
+        public void ACustomStatusIsPaintedWithTheIconConfiguredForIt()
+        {
+            var lunch = new System.Drawing.Bitmap(12, 12);
+            using (var g = System.Drawing.Graphics.FromImage(lunch))
+                g.Clear(System.Drawing.Color.Red);
+            var painter = new CustomPresenceColumnPainter(new Dictionary<string, System.Drawing.Image> { { "Lunch", lunch } });
+            using (var grid = new Grid<User>(new GridSource<User>()))
+            using (var cell = new System.Drawing.Bitmap(20, 20))
+            using (var g = System.Drawing.Graphics.FromImage(cell))
+            {
+                painter.Paint(new Custom { Text = "Lunch" }, new GridPaintEventArgs<User>(grid, null, g, new System.Drawing.Rectangle(0, 0, 20, 20),
+                    null, false, 0, false, System.Drawing.Color.White, 0, false, true, false, grid.Font));
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), cell.GetPixel(10, 10).ToArgb());
+            }
+        }
+
         private class Shown : ICollectionProvider
         {
             public List<User> Users = new List<User>();

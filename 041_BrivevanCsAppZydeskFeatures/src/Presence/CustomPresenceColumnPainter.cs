@@ -22,8 +22,11 @@ namespace Brivevan.Cs.App.Zydesk.Features.Presence
 
         public void Paint(Custom u, IGridPaintEventArgs e)
         {
-            // Always draws the unknown icon; the stateIcons map is kept but not looked up here.
-            Image customIcon = noIcon;
+            // The icon is looked up by the custom status text; a text without one draws the
+            // unknown icon.
+            Image customIcon;
+            if (!stateIcons.TryGetValue(u.Text ?? "", out customIcon))
+                customIcon = noIcon;
             Graphics g = e.Graphics;
             int xpos = e.ClipRectangle.Left + (e.ClipRectangle.Width - IconSize) / 2;
             int ypos = e.ClipRectangle.Top + (e.ClipRectangle.Height - IconSize) / 2;
