@@ -188,7 +188,8 @@ namespace Zydesk.Tests
                     var controller = new Brivevan.Cs.Lib.Controller.Controller();
                     foreach (RootComponent part in new RootComponent[] { new Given<IZydeskForm>(form), new Given<LayoutHandler>(layouts),
                         new Given<LanguageConfig>(lang), new Given<SkinProvider>(ZyDeskTests.Skins.Value),
-                        (RootComponent)Activator.CreateInstance(typeof(cMdiViews).Assembly.GetType(typeof(cMdiViews).Namespace + ".cMainFormLayout")), new cMdiViews() })
+                        (RootComponent)Activator.CreateInstance(typeof(cMdiViews).Assembly.GetType(typeof(cMdiViews).Namespace + ".cMainFormLayout")),
+                        (RootComponent)Activator.CreateInstance(typeof(cMdiViews).Assembly.GetType(typeof(cMdiViews).Namespace + ".cWindowsToolStrip")), new cMdiViews() })
                         controller.AddComponent(part);
                     ControllerTests.Load(controller);
                     Assert.True(controller.AllInitialized, controller.ErrorMsg);
@@ -211,6 +212,7 @@ namespace Zydesk.Tests
                     r => r.GetString(0));
                 Assert.Contains("mdimainformview", stored);
                 Assert.Contains("mdiview1", stored);
+                Assert.Contains("toolstripwindows", stored);
 
                 // Loading it (Layouts -> its name) gives the window its size back.
                 Layoutset listed = layouts.GetSetsMS(1, OperatorId, Layoutset.LayoutsetType.LAYOUT, AuthLevel.User).Single(s => s.LayoutID == set.LayoutID);

@@ -28,9 +28,8 @@ namespace Brivevan.Cs.App.Zydesk.Features.MainForm.Components
 
         protected override bool AbortInit
         {
-        	// This returns true, so initialization of this component is aborted and the windows
-        	// toolstrip below is not set up.
-        	get { return true; }
+        	// Nothing aborts this component, so the windows toolstrip below is always set up.
+        	get { return false; }
         }
 
 		/// <summary>
