@@ -69,6 +69,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.LinkCollection.Views
             DataContext = this;
             Localize(langconf);
             LinkDescriptionList = new ObservableCollection<LinkDescription>();
+            OnPropertyChanged("LinkDescriptionList");
         }
 
         public void Localize(ILinkCollectionLanguage lang)
