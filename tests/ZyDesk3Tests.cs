@@ -123,6 +123,16 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void TheCalendarSettingsLabelTheDaysSpinnerWithTheDaysCaption()
+        {
+            WithLanguage(fixture, lang =>
+            {
+                using (var control = new Brivevan.Cs.App.Zydesk.Features.Calendar.Config.CalendarConfigControl(lang))
+                    Assert.Equal("Settings calendar days selection", control.Controls["days"].Text);
+            });
+        }
+
+        [Fact]
         public void TheCalendarColumnAsksForItsPeriodsAndShowsAColleagueInAMeetingAsAway()
         {
             // The directory as the program loads it: the seeded operator is user 1.
@@ -293,6 +303,58 @@ namespace Zydesk.Tests
             Assert.Equal(new[] { "operator@zydesk.local", "anna@zydesk.local", "Caller", "Call back" }, new[] { mail["from"], mail["to"], mail["subject"], mail["body"] });
             Dictionary<string, string> sms = received["/sms"];
             Assert.Equal(new[] { "ZyDesk", "+4790011222,0123", "Call me" }, new[] { sms["from"], sms["to"], sms["body"] });
+        }
+
+        [Fact]
+        public void AMailWithAnAttachmentReachesItsCopyRecipientsToo()
+        {
+            string url = "http://127.0.0.1:" + FreePort() + "/";
+            var http = new HttpListener();
+            http.Prefixes.Add(url);
+            http.Start();
+            string file = Path.GetTempFileName();
+            string sent = null;
+            var served = new Thread(() =>
+            {
+                HttpListenerContext ctx = http.GetContext();
+                sent = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                ctx.Response.Close();
+            });
+            served.Start();
+            try
+            {
+                WithLanguage(fixture, lang =>
+                {
+                    var client = new MailClient("operator@zydesk.local", "notes error", MailsClients.builtin);
+                    client.RegisterClient(MailsClients.builtin, () => new InternalMailClient(url, "CN=Operator,OU=Users,O=ZyDesk", "operator@zydesk.local", "Operator"));
+                    new MailTask(client, lang, "Card", "Sending", new[] { "Anna" }, new[] { "anna@zydesk.local" }, new[] { "Bo" }, new[] { "bo@zydesk.local" },
+                        "Contact card", "The card is attached", file).RunTask();
+                });
+                Assert.True(served.Join(10000));
+            }
+            finally
+            {
+                http.Stop();
+                File.Delete(file);
+            }
+            Assert.Contains("&cc=bo%40zydesk.local&", sent);
+        }
+
+        [Fact]
+        public void ACustomStatusIsPaintedWithTheIconConfiguredForIt()
+        {
+            var lunch = new System.Drawing.Bitmap(12, 12);
+            using (var g = System.Drawing.Graphics.FromImage(lunch))
+                g.Clear(System.Drawing.Color.Red);
+            var painter = new CustomPresenceColumnPainter(new Dictionary<string, System.Drawing.Image> { { "Lunch", lunch } });
+            using (var grid = new Grid<User>(new GridSource<User>()))
+            using (var cell = new System.Drawing.Bitmap(20, 20))
+            using (var g = System.Drawing.Graphics.FromImage(cell))
+            {
+                painter.Paint(new Custom { Text = "Lunch" }, new GridPaintEventArgs<User>(grid, null, g, new System.Drawing.Rectangle(0, 0, 20, 20),
+                    null, false, 0, false, System.Drawing.Color.White, 0, false, true, false, grid.Font));
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), cell.GetPixel(10, 10).ToArgb());
+            }
         }
 
         private class Shown : ICollectionProvider
