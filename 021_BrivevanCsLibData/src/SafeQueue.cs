@@ -61,6 +61,7 @@ namespace Brivevan.Cs.Lib.Data
                 // where they stand.
                 try { data.Reset(); }
                 catch (NotSupportedException) { }
+                catch (NotImplementedException) { }
                 using (ZyLock zl = ZyLock.Lock(this.queue, "SafeQueue.Insert2 (queue)"))
                 {
                     while (data.MoveNext())
@@ -165,6 +166,7 @@ namespace Brivevan.Cs.Lib.Data
             // where they stand.
             try { data.Reset(); }
             catch (NotSupportedException) { }
+            catch (NotImplementedException) { }
             using (ZyLock zl = ZyLock.Lock(this.queue, "SafeQueue.Insert4 (queue)"))
             {
                 while (data.MoveNext()) {

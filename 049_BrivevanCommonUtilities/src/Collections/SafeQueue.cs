@@ -70,6 +70,7 @@ namespace Brivevan.Common.Utilities.Collections
                 // where they stand.
                 try { data.Reset(); }
                 catch (NotSupportedException) { }
+                catch (NotImplementedException) { }
                 using (ZyLock.Lock(queue, "-"))
                 {
                     while (data.MoveNext())
@@ -208,6 +209,7 @@ namespace Brivevan.Common.Utilities.Collections
             // where they stand.
             try { data.Reset(); }
             catch (NotSupportedException) { }
+            catch (NotImplementedException) { }
             using (ZyLock.Lock(queue, "-"))
             {
                 while (data.MoveNext())
