@@ -151,26 +151,14 @@ namespace Brivevan.Cs.Lib.Net.Mail.Notes
         }
         public Error SendMemo(IEnumerable<IMailItem> recipients, string subject, string msg, string fileattachment)
         {
-            try
-            {
-                // NotesSessionException maps to SendMailFailedStartClient, and any other failure
-                // maps to SendMailFailed.
-                this.memo.CreateNewSend(recipients, new IMailItem[0], subject, msg, fileattachment);
-            }
-            catch (NotesSessionException ex)
-            {
-                return new Error(Error.Code.SendMailFailedStartClient, ex);
-            }
-            catch (Exception ex)
-            {
-                return new Error(Error.Code.SendMailFailed, ex);
-            }
-            return Error.None;
+            return SendMemo(recipients, new IMailItem[0], subject, msg, fileattachment);
         }
         public Error SendMemo(IEnumerable<IMailItem> recipients, IEnumerable<IMailItem> ccrecipients, string subject, string msg, string fileattachment)
         {
             try
             {
+                // NotesSessionException maps to SendMailFailedStartClient, and any other failure
+                // maps to SendMailFailed.
                 this.memo.CreateNewSend(recipients, ccrecipients, subject, msg, fileattachment);
             }
             catch (NotesSessionException ex)
