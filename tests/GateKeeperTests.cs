@@ -262,15 +262,6 @@ namespace Zydesk.Tests
         }
 
         [Fact]
-        public void BreakThroughSystemMessageKeepsItsType()
-        {
-            SystemMessageEventArgs pushed = null;
-            gk.SystemMessages.SystemMessageEvent += (s, e) => pushed = e;
-            gk.SystemMessages.HandleEvent("{\"system_message\":{\"type\":\"breakthrough\",\"message\":\"\"}}");
-            Assert.Equal(SystemMessage.MessageType.BreakThrough, pushed.MessageType);
-        }
-
-        [Fact]
         public void IdLooksUpTheCaller()
         {
             LogIn();

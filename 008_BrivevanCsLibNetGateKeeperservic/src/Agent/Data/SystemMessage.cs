@@ -96,8 +96,6 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data
                             return SystemMessage.MessageType.DialFailed;
                         case "invalidate":
                             return SystemMessage.MessageType.Invalidate;
-                        case "breakthrough":
-                            return SystemMessage.MessageType.BreakThrough;
                         case "accept_request":
                             return SystemMessage.MessageType.AcceptRequest;
                         default:
