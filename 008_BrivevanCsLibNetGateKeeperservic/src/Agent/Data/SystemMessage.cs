@@ -39,8 +39,8 @@ namespace Brivevan.Cs.Lib.Net.GateKeeper.services.Agent.Data
             SUPERVISORLOGOUT = SupervisorLogout,
             DIALFAILED = DialFailed,
             BREAKTHROUGH = BreakThrough,
-            ERROR = Error,
-            WARNING = Warning
+            ERROR = Invalidate,
+            WARNING = UnmonitoredWarning
         }
 
         [JsonProperty("type")]
