@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Brivevan.Cs.Lib.Data;
+using Brivevan.Common.Utilities.Security;
 using Brivevan.Common.Utilities.Threading;
 using Xunit;
 using ZyLock = Brivevan.Cs.Lib.Data.ZyLock;
@@ -83,6 +84,20 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void QueuesTakeTheItemsOfAQuery()
+        {
+            var queue = new SafeQueue<int>();
+            queue.Insert(new[] { 1, 2 }.Select(i => i * 10).GetEnumerator());
+            Assert.Equal(new[] { 10, 20 }, queue.Get(0));
+            var events = new SafeEventQueue<int>();
+            events.Insert(new[] { 1, 2 }.Select(i => i * 10).GetEnumerator());
+            Assert.Equal(new[] { 10, 20 }, events.Get());
+            var common = new Brivevan.Common.Utilities.Collections.SafeEventQueue<int>();
+            common.Insert(new[] { 1, 2 }.Select(i => i * 10).GetEnumerator());
+            Assert.Equal(new[] { 10, 20 }, common.Get());
+        }
+
+        [Fact]
         public void TaskQueueRunsASequentialTaskAfterEarlierOnes()
         {
             TaskQueue queue = new TaskQueue();
@@ -94,6 +109,31 @@ namespace Zydesk.Tests
             queue.Queue(false, () => { seenBySequential = parallelDone; done.Set(); });
             Assert.True(done.WaitOne(5000));
             Assert.Equal(4, seenBySequential);
+        }
+
+        [Fact]
+        public void PasswordGrantSendsItsParametersInTheBodyNotTheAddress()
+        {
+            var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            var http = new System.Net.HttpListener();
+            http.Prefixes.Add(url);
+            http.Start();
+            var served = System.Threading.Tasks.Task.Run(() =>
+            {
+                var ctx = http.GetContext();
+                string request = ctx.Request.Url.PathAndQuery + " " + new StreamReader(ctx.Request.InputStream).ReadToEnd();
+                byte[] token = System.Text.Encoding.UTF8.GetBytes("{\"access_token\":\"a1\"}");
+                ctx.Response.OutputStream.Write(token, 0, token.Length);
+                ctx.Response.Close();
+                return request;
+            });
+            var result = new Authenticator(url).Authenticate("zydesk", "", AuthenticationScope.Client, "operator@zydesk.local", "secret").GetAwaiter().GetResult();
+            http.Stop();
+            Assert.Equal("a1", result.AccessToken);
+            Assert.Equal("/token grant_type=password&client_id=zydesk&client_secret=&scope=client&username=operator%40zydesk.local&password=secret", served.Result);
         }
 
         [Fact]

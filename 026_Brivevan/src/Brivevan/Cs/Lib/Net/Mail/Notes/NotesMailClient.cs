@@ -151,11 +151,15 @@ namespace Brivevan.Cs.Lib.Net.Mail.Notes
         }
         public Error SendMemo(IEnumerable<IMailItem> recipients, string subject, string msg, string fileattachment)
         {
+            return SendMemo(recipients, new IMailItem[0], subject, msg, fileattachment);
+        }
+        public Error SendMemo(IEnumerable<IMailItem> recipients, IEnumerable<IMailItem> ccrecipients, string subject, string msg, string fileattachment)
+        {
             try
             {
                 // NotesSessionException maps to SendMailFailedStartClient, and any other failure
                 // maps to SendMailFailed.
-                this.memo.CreateNewSend(recipients, subject, msg, fileattachment);
+                this.memo.CreateNewSend(recipients, ccrecipients, subject, msg, fileattachment);
             }
             catch (NotesSessionException ex)
             {
