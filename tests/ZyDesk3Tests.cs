@@ -268,13 +268,15 @@ namespace Zydesk.Tests
             var http = new HttpListener();
             http.Prefixes.Add(url);
             http.Start();
+            string file = Path.GetTempFileName();
             var received = new Dictionary<string, Dictionary<string, string>>();
             var served = new Thread(() =>
             {
-                for (int i = 0; i < 2; i++)
+                for (int i = 0; i < 3; i++)
                 {
                     HttpListenerContext ctx = http.GetContext();
-                    received[ctx.Request.Url.AbsolutePath] = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd().Split('&')
+                    // A second mail, the one with an attachment, is kept under "/email2".
+                    received[ctx.Request.Url.AbsolutePath + (received.ContainsKey(ctx.Request.Url.AbsolutePath) ? "2" : "")] = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd().Split('&')
                         .Select(f => f.Split('=')).ToDictionary(f => f[0], f => Uri.UnescapeDataString(f[1].Replace('+', ' ')));
                     ctx.Response.Close();
                 }
@@ -290,45 +292,9 @@ namespace Zydesk.Tests
 
                     new MailTask(client, lang, "Call back", "Sending", new[] { "Anna" }, new[] { "anna@zydesk.local" }, new[] { "Bo" }, new[] { "bo@zydesk.local" },
                         "Caller", "Call back", null).RunTask();
-                    new SmsTask(lang, "sms_to_+47 900-11 222", "SMS", null, "Call me", "+47 900-11 222,(0)123", url, null, SmsSendAs.Company, true, "ZyDesk").RunTask();
-                });
-                Assert.True(served.Join(10000));
-            }
-            finally
-            {
-                http.Stop();
-            }
-
-            Dictionary<string, string> mail = received["/email"];
-            Assert.Equal(new[] { "operator@zydesk.local", "anna@zydesk.local", "Caller", "Call back" }, new[] { mail["from"], mail["to"], mail["subject"], mail["body"] });
-            Dictionary<string, string> sms = received["/sms"];
-            Assert.Equal(new[] { "ZyDesk", "+4790011222,0123", "Call me" }, new[] { sms["from"], sms["to"], sms["body"] });
-        }
-
-        [Fact]
-        public void AMailWithAnAttachmentReachesItsCopyRecipientsToo()
-        {
-            string url = "http://127.0.0.1:" + FreePort() + "/";
-            var http = new HttpListener();
-            http.Prefixes.Add(url);
-            http.Start();
-            string file = Path.GetTempFileName();
-            string sent = null;
-            var served = new Thread(() =>
-            {
-                HttpListenerContext ctx = http.GetContext();
-                sent = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                ctx.Response.Close();
-            });
-            served.Start();
-            try
-            {
-                WithLanguage(fixture, lang =>
-                {
-                    var client = new MailClient("operator@zydesk.local", "notes error", MailsClients.builtin);
-                    client.RegisterClient(MailsClients.builtin, () => new InternalMailClient(url, "CN=Operator,OU=Users,O=ZyDesk", "operator@zydesk.local", "Operator"));
                     new MailTask(client, lang, "Card", "Sending", new[] { "Anna" }, new[] { "anna@zydesk.local" }, new[] { "Bo" }, new[] { "bo@zydesk.local" },
                         "Contact card", "The card is attached", file).RunTask();
+                    new SmsTask(lang, "sms_to_+47 900-11 222", "SMS", null, "Call me", "+47 900-11 222,(0)123", url, null, SmsSendAs.Company, true, "ZyDesk").RunTask();
                 });
                 Assert.True(served.Join(10000));
             }
@@ -337,7 +303,13 @@ namespace Zydesk.Tests
                 http.Stop();
                 File.Delete(file);
             }
-            Assert.Contains("&cc=bo%40zydesk.local&", sent);
+
+            Dictionary<string, string> mail = received["/email"];
+            Assert.Equal(new[] { "operator@zydesk.local", "anna@zydesk.local", "Caller", "Call back" }, new[] { mail["from"], mail["to"], mail["subject"], mail["body"] });
+            Dictionary<string, string> sms = received["/sms"];
+            Assert.Equal(new[] { "ZyDesk", "+4790011222,0123", "Call me" }, new[] { sms["from"], sms["to"], sms["body"] });
+            // With an attachment the copy recipients are sent too.
+            Assert.Equal("bo@zydesk.local", received["/email2"]["cc"]);
         }
 
         [Fact]
