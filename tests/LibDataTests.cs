@@ -98,6 +98,15 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void CommonSerializeManagerReadsEachRootOverrideWithItsOwnSerializer()
+        {
+            System.Xml.Serialization.XmlAttributeOverrides first = XmlTests.RootOverrides("First"), second = XmlTests.RootOverrides("Second");
+            Assert.Equal("a", ((XmlTests.Item)Brivevan.Common.Utilities.Xml.SerializeManager.DeserializeObject("<First><Name>a</Name></First>", typeof(XmlTests.Item), System.Text.Encoding.UTF8, first))?.Name);
+            Assert.Equal("b", ((XmlTests.Item)Brivevan.Common.Utilities.Xml.SerializeManager.DeserializeObject("<Second><Name>b</Name></Second>", typeof(XmlTests.Item), System.Text.Encoding.UTF8, second))?.Name);
+            Assert.Equal("c", ((XmlTests.Item)Brivevan.Common.Utilities.Xml.SerializeManager.DeserializeObject("<First><Name>c</Name></First>", typeof(XmlTests.Item), System.Text.Encoding.UTF8, first))?.Name);
+        }
+
+        [Fact]
         public void TaskQueueRunsASequentialTaskAfterEarlierOnes()
         {
             TaskQueue queue = new TaskQueue();

@@ -6,6 +6,7 @@ namespace Brivevan.Cs.Lib.Xml
     using System.IO;
     using System.Linq;
     using System.Reflection;
+    using System.Runtime.CompilerServices;
     using System.Text;
     using System.Xml;
     using System.Xml.Serialization;
@@ -18,6 +19,8 @@ namespace Brivevan.Cs.Lib.Xml
         /// each time, so reusing serializers avoids that repeated cost.
         /// </summary>
         private static readonly Dictionary<string, XmlSerializer> XmlSerializerCache = new Dictionary<string, XmlSerializer>();
+
+        private static readonly ConditionalWeakTable<XmlAttributeOverrides, string> OverridesKeys = new ConditionalWeakTable<XmlAttributeOverrides, string>();
 
         private static XmlSerializer GetSerializer(Type objType, Type[] additionalTypes = null, XmlAttributeOverrides overrides = null)
         {
@@ -87,16 +90,18 @@ namespace Brivevan.Cs.Lib.Xml
                     var types = field.GetValue(overrides) as Hashtable;
                     if (types != null)
                     {
-                        // Type keys are sorted by assembly-qualified name, so two override sets
-                        // that cover the same types produce the same key whatever order they were
-                        // added in. Only the overridden types go into the key, not which
-                        // attributes were overridden.
+                        // Type keys are sorted by assembly-qualified name, so the order they were
+                        // added in does not change the key. Which attributes were overridden
+                        // cannot be told from the types, so an id of the overrides instance
+                        // follows: the same instance reuses its serializer, another gets its own.
                         foreach (var type in types.Keys.Cast<Type>().OrderBy(x => x.AssemblyQualifiedName))
                         {
                             sb.Append(type.AssemblyQualifiedName);
                         }
                     }
                 }
+
+                sb.Append(OverridesKeys.GetValue(overrides, x => Guid.NewGuid().ToString("N")));
             }
 
             sb.Append("??");

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
@@ -21,6 +22,8 @@ namespace Brivevan.Common.Utilities.Xml
         /// Every read and write of this dictionary happens inside lock on the dictionary itself.
         /// </summary>
         private static readonly Dictionary<string, XmlSerializer> XmlSerializerCache = new Dictionary<string, XmlSerializer>();
+
+        private static readonly ConditionalWeakTable<XmlAttributeOverrides, string> OverridesKeys = new ConditionalWeakTable<XmlAttributeOverrides, string>();
 
         private static XmlSerializer GetSerializer(Type objType, Type[] additionalTypes = null, XmlAttributeOverrides overrides = null)
         {
@@ -63,8 +66,9 @@ namespace Brivevan.Common.Utilities.Xml
         }
 
         /// <summary>
-        /// Key layout: type full name, "??", overridden types, "??", extra type names joined by
-        /// ":". Example: type N.Foo with one extra N.Bar and no overrides gives "N.Foo????N.Bar".
+        /// Key layout: type full name, "??", overridden types and the overrides instance's own id,
+        /// "??", extra type names joined by ":". Example: type N.Foo with one extra N.Bar and no
+        /// overrides gives "N.Foo????N.Bar".
         /// </summary>
         private static string GetSerializerKey(Type objType, Type[] additionalTypes, XmlAttributeOverrides overrides)
         {
@@ -74,9 +78,11 @@ namespace Brivevan.Common.Utilities.Xml
             key.Append("??");
             if (overrides != null)
             {
-                // Reads the non-public "types" field by reflection. Only the set of overridden
-                // types enters the key, ordered so that Hashtable enumeration order cannot change
-                // it.
+                // Reads the non-public "types" field by reflection. The set of overridden types
+                // enters the key, ordered so that Hashtable enumeration order cannot change it,
+                // and then an id of this overrides instance, since two instances may override the
+                // same types differently: the same instance reuses its serializer, another gets
+                // its own.
                 var fi = typeof(XmlAttributeOverrides).GetField("types", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.GetField);
                 if (fi != null)
                 {
@@ -86,6 +92,7 @@ namespace Brivevan.Common.Utilities.Xml
                         key.Append(type.AssemblyQualifiedName);
                     }
                 }
+                key.Append(OverridesKeys.GetValue(overrides, x => Guid.NewGuid().ToString("N")));
             }
 
             key.Append("??");
