@@ -70,6 +70,18 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void WaitForUpdateHandleCanStillBeWaitedOnAfterTheProbeEnds()
+        {
+            TcpListener listener = Listen();
+            var connection = new NetworkConnection(new HostAddress("127.0.0.1"), new HostPort(PortOf(listener)));
+            WaitHandle update = connection.WaitForUpdate(true);
+            Thread.Sleep(1000);
+            Assert.True(update.WaitOne(5000));
+            Assert.True(connection.Available);
+            listener.Stop();
+        }
+
+        [Fact]
         public void XmlSocketConnectionSplitsStreamIntoXmlMessages()
         {
             TcpListener listener = Listen();

@@ -154,10 +154,10 @@ namespace Brivevan.Cs.Lib.Net.Sockets
                 {
                     try
                     {
-                        // Each semaphore is released once and then closed, and the list is
-                        // emptied, so each waiter is signalled exactly once.
+                        // Each semaphore is released once and the list is emptied, so each
+                        // waiter is signalled exactly once; it stays open for a caller that
+                        // waits on it only after this.
                         subscribers[i].Release();
-                        subscribers[i].Close();
                     }
                     catch (Exception ex)
                     {
