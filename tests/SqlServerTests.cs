@@ -194,6 +194,24 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void AStatisticsServerThatCannotBeReachedLeavesTheMainConnectionOpen()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int deadport = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var handler = new MsSqlHandler(new SqlServerFixture.Config(fixture.Port, "ZYDB"));
+            Assert.Equal(MsSqlHandler.ErrorMessage.None, handler.Connect(out string error));
+            handler.ReadStatDBSettingsFromProdDB();
+            handler.UpdateStatDataSource("127.0.0.1", deadport.ToString());
+
+            Assert.Empty(handler.RequestStat(new Statement("SELECT major FROM database_info"), r => r.GetInt32(0)));
+
+            Assert.True(handler.IsOpen);
+            handler.Dispose();
+        }
+
+        [Fact]
         public void FailingStatementGivesNoRowsAndLeavesTheHandlerUsable()
         {
             MsSqlHandler handler = fixture.Handler();

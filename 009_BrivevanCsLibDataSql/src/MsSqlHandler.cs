@@ -472,12 +472,11 @@ namespace Brivevan.Cs.Lib.Data.Sql {
 
                 this.OnError(new SqlErrorEventArgs(0, dbloginerror, ex));
                 errormsg = ex.Message;
-                // Besides closing this connection, Dispose() closes the handler's own main and
-                // statistics connections and ClearAllPools empties every pool in the process, so
-                // one failed open affects every user of SqlClient.
+                // Only this connection is closed; the handler's own main and statistics
+                // connections stay open. ClearAllPools empties every pool in the process, so
+                // the next connections are opened anew.
                 CloseConnectionn(sqlconnection);
                 sqlconnection.Dispose();
-                Dispose();
 
                 SqlConnection.ClearAllPools();
             }
