@@ -113,6 +113,22 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void IntegerComboBoxStillTakesAChoiceAfterItsSelectedItemIsRemoved()
+        {
+            var controller = NewController();
+            var delay = new FormTerminals<Ep>.ComboBox.Int<Id>(Ep.Phone, Id.Volume, controller.StringConfigEntryHandler);
+            controller.RegisterTerminal(Ep.Phone, delay);
+            delay.SetItems(new[] { 1, 2, 3 });
+            var combo = (ComboBox)delay.Control;
+
+            combo.SelectedItem = 2;
+            combo.Items.Remove(2);
+            combo.SelectedItem = 3;
+
+            Assert.Equal(3, delay.Value);
+        }
+
+        [Fact]
         public void OwnerDecidesWhereSettingIsReadAndWhetherUserMaySaveIt()
         {
             owners.Map[Ep.Mail] = new Endpoint<Ep>(Ep.Mail, -1, AuthLevel.User);

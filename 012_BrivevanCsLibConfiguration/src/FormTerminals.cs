@@ -731,11 +731,14 @@ namespace Brivevan.Cs.Lib.Configuration
                     {
                         issetting = true;
                         Value = control.Value;
-                        issetting = false;
                     }
                     catch (Exception ex)
                     {
                         Log.LogExceptionLowLevel(logId, "control_ValueChanged error: ", ex);
+                    }
+                    finally
+                    {
+                        issetting = false;
                     }
                 }
             }
