@@ -1,16 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using Brivevan.Common.Multitenancy;
 using Brivevan.Common.Multitenancy.Db;
 using Xunit;
 
 namespace Zydesk.Tests
 {
-    public class MultitenancyTests
+    public class MultitenancyTests : IClassFixture<SqlServerFixture>
     {
+        private readonly SqlServerFixture sql;
+
+        public MultitenancyTests(SqlServerFixture sql)
+        {
+            this.sql = sql;
+        }
+
+        private class Controller : ITenantResourceController
+        {
+            public bool Running { get; private set; }
+            public event EventHandler<EventArgs> RunningChanged;
+            public void Start() => Running = true;
+            public void Stop() => Running = false;
+            public void RefreshResources() { }
+        }
+
         [Fact]
         public void ConnectionStringCarriesTheSqlLoginPassword()
         {
             string connectionString = SqlConfig.Create("127.0.0.1,1433", "zydesk", "secret", "ZYDB").GetConnectionString();
 
             Assert.Contains("Password=secret", connectionString);
+        }
+
+        [Fact]
+        public void ControllersLeftStoppedAtStartRunOnceStarted()
+        {
+            MasterResource master = null;
+            string folder = Path.Combine(Path.GetTempPath(), "zymaster" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                Directory.CreateDirectory(folder);
+                File.WriteAllText(Path.Combine(folder, "config.xml"), $"<config><SqlServerAddress>127.0.0.1,{sql.Port}</SqlServerAddress><SqlUserName>zydesk</SqlUserName>" +
+                    $"<SqlPassword>{Convert.ToBase64String(Encoding.UTF8.GetBytes("zydesk"))}</SqlPassword><SqlDatabase>ZYDB</SqlDatabase></config>");
+                var controllers = new List<Controller>();
+                master = new MasterResource(folder, "ZyChat");
+                master.SetControllerConstructor(tenant => { var controller = new Controller(); lock (controllers) controllers.Add(controller); return controller; }, false);
+                master.Start();
+                Assert.NotEmpty(controllers);
+                Assert.All(controllers, controller => Assert.False(controller.Running));
+
+                master.StartTenantResourceControllers();
+                Assert.All(controllers, controller => Assert.True(controller.Running));
+                Assert.Equal(MasterState.Established, master.State);
+            }
+            finally
+            {
+                master?.Stop();
+                Directory.Delete(folder, true);
+            }
         }
     }
 }

@@ -647,7 +647,7 @@ namespace Brivevan.Common.Multitenancy
 
             lock (this._syncRoot)
             {
-                if (this.State != MasterState.Established)
+                if (this.State != MasterState.Established && this.State != MasterState.Establishing)
                 {
                     throw new InvalidOperationException("Library has not started");
                 }
