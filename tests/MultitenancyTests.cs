@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Text;
 using Brivevan.Common.Multitenancy;
 using Brivevan.Common.Multitenancy.Db;
@@ -59,6 +61,30 @@ namespace Zydesk.Tests
             {
                 master?.Stop();
                 Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void TenantReleaseKeepsZygoConnectionOfUntrackedCaller()
+        {
+            // The master's own client acquires without a tenant; a tenant on the same bus shares it.
+            Type poolType = typeof(MasterResource).Assembly.GetType("Brivevan.Common.Multitenancy.Zygo.ZygoConnectionPool");
+            object pool = Activator.CreateInstance(poolType, Encoding.UTF8, false, "test");
+            MethodInfo acquire = poolType.GetMethod("Acquire", new[] { typeof(string), typeof(int) });
+            MethodInfo acquireForTenant = poolType.GetMethod("Acquire", new[] { typeof(TenantResource), typeof(string), typeof(int) });
+            var tenant = (TenantResource)FormatterServices.GetUninitializedObject(typeof(TenantResource));
+
+            object master = acquire.Invoke(pool, new object[] { "127.0.0.1", 9 });
+            try
+            {
+                Assert.Same(master, acquireForTenant.Invoke(pool, new object[] { tenant, "127.0.0.1", 9 }));
+                poolType.GetMethod("Release", new[] { typeof(TenantResource) }).Invoke(pool, new object[] { tenant });
+
+                Assert.Same(master, acquire.Invoke(pool, new object[] { "127.0.0.1", 9 }));
+            }
+            finally
+            {
+                poolType.GetMethod("Release", new[] { master.GetType() }).Invoke(pool, new[] { master });
             }
         }
     }

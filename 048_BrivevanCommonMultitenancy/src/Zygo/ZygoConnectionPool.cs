@@ -9,7 +9,7 @@ namespace Brivevan.Common.Multitenancy.Zygo
 {
     /// <summary>
     /// Shares one ZygoConnection per address and port among tenants, and closes it once its last
-    /// tenant releases it. All three maps change only under _lock.
+    /// tenant releases it and no untracked caller holds it. All maps change only under _lock.
     /// </summary>
     internal class ZygoConnectionPool
     {
@@ -27,6 +27,10 @@ namespace Brivevan.Common.Multitenancy.Zygo
         /// </summary>
         private readonly Dictionary<ZygoConnection, HashSet<TenantResource>> _zygoConnectionTenants = new Dictionary<ZygoConnection, HashSet<TenantResource>>();
         private readonly Dictionary<TenantResource, ZygoConnection> _tenantZygoConnections = new Dictionary<TenantResource, ZygoConnection>();
+        /// <summary>
+        /// Connections acquired without a tenant; only Release(ZygoConnection) closes them.
+        /// </summary>
+        private readonly HashSet<ZygoConnection> _untrackedZygoConnections = new HashSet<ZygoConnection>();
         private Encoding _encoder;
         private bool _preferV2;
         private string _serviceName;
@@ -68,7 +72,8 @@ namespace Brivevan.Common.Multitenancy.Zygo
 
         /// <summary>
         /// A null tenant closes the connection at once. With a tenant, the connection closes when
-        /// its tenant set becomes empty or was never registered.
+        /// its tenant set becomes empty or was never registered, unless an untracked caller holds
+        /// it.
         /// </summary>
         private void Release(TenantResource tenant, ZygoConnection zygoConnection)
         {
@@ -95,9 +100,16 @@ namespace Brivevan.Common.Multitenancy.Zygo
                             return;
                         }
                     }
+
+                    // An untracked caller still uses the connection, so it stays open.
+                    if (_untrackedZygoConnections.Contains(zygoConnection))
+                    {
+                        return;
+                    }
                 }
                 else
                 {
+                    _untrackedZygoConnections.Remove(zygoConnection);
                     HashSet<TenantResource> zygoTenants;
                     if (_zygoConnectionTenants.TryGetValue(zygoConnection, out zygoTenants))
                     {
@@ -178,6 +190,10 @@ namespace Brivevan.Common.Multitenancy.Zygo
                         _zygoConnectionTenants.Add(zygoConnection, zygoConnectionTenants);
                     }
                     zygoConnectionTenants.Add(tenant);
+                }
+                else
+                {
+                    _untrackedZygoConnections.Add(zygoConnection);
                 }
 
                 return zygoConnection;
