@@ -134,6 +134,13 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void TenantNotFoundErrorIsParsedByName()
+        {
+            Assert.Equal(ChatError.TenantNotFound, EnumParser.ConvertToChatError("TenantNotFound"));
+            Assert.Equal(Brivevan.Cs.Lib.ChatClient.Message.ChatError.TenantNotFound, Brivevan.Cs.Lib.ChatClient.Message.EnumParser.ConvertToChatError("TenantNotFound"));
+        }
+
+        [Fact]
         public void ServerHalfAnswersPingAfterBodyThatIsNoChatRequest()
         {
             var handler = new ConnectionHandler(null, null);

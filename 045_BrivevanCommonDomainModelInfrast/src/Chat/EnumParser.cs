@@ -28,6 +28,7 @@ namespace Brivevan.Common.Domain.Model.Infrastructure.Chat
                 case "userdidnotacceptchat": return ChatError.UserDidNotAcceptChat;
                 case "usernotfound": return ChatError.UserNotFound;
                 case "methodnotsupported": return ChatError.MethodNotSupported;
+                case "tenantnotfound": return ChatError.TenantNotFound;
                 default: return ChatError.Unknown;
             }
         }

@@ -37,6 +37,8 @@ namespace Brivevan.Cs.Lib.ChatClient.Message
                     return ChatError.UserNotFound;
                 case "methodnotsupported":
                     return ChatError.MethodNotSupported;
+                case "tenantnotfound":
+                    return ChatError.TenantNotFound;
                 default:
                     return ChatError.Unknown;
             }
