@@ -179,6 +179,16 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void TheQueueOverviewsHeaderIsItsOwnTextWhereTheAgentOverviewHasOne()
+        {
+            fixture.Handler().Request(new Brivevan.Cs.Lib.Data.Sql.Statement(
+                "DELETE FROM zydesk_language_items WHERE language_identifier IN ('AgentOverview_Header', 'QueueOverview_Header')\n" +
+                "INSERT INTO zydesk_language_items (language_id, language_identifier, language_value) VALUES ('en', 'AgentOverview_Header', N'Agent overview')\n" +
+                "INSERT INTO zydesk_language_items (language_id, language_identifier, language_value) VALUES ('en', 'QueueOverview_Header', N'Queue overview')"));
+            ZyDesk3Tests.WithLanguage(fixture, texts => Assert.Equal("Queue overview", new QueueOverviewLanguage(texts).Header));
+        }
+
+        [Fact]
         public void ExtensionsAreStrippedByTheStoredScriptWithTheSwitchsCurrentPrefix()
         {
             var entries = new Entries();

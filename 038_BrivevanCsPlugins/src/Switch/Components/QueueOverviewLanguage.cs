@@ -13,10 +13,10 @@ namespace Brivevan.Cs.Plugins.Switch.Components
         }
 
         /// <summary>
-        /// The header uses the AgentOverview identifier, so it shares its translation with the
-        /// agent overview header.
+        /// The header uses the QueueOverview identifier, so it shares its translation with the
+        /// queue overview window's title.
         /// </summary>
-        public string Header => languageConfig.EntryString(LanguageIdentifiers.AgentOverview_Header, "Queues");
+        public string Header => languageConfig.EntryString(LanguageIdentifiers.QueueOverview_Header, "Queues");
         public string Disconnected => languageConfig.EntryString(LanguageIdentifiers.QueueOverview_Disconnected, "Disconnected from ClientManager");
         public string NotLoggedIn => languageConfig.EntryString(LanguageIdentifiers.QueueOverview_NotLoggedIn, "Not logged in");
         public string NoQueues => languageConfig.EntryString(LanguageIdentifiers.QueueOverview_NoQueues, "No queues");
