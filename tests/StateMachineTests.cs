@@ -100,8 +100,13 @@ namespace Zydesk.Tests
             Write(id, SetOk, true);
             Assert.True(loggedIn.Wait(10000));
             Assert.True(login.Ok);
+            // The login fetches agents and queues in the scopes it subscribed.
+            var agents = ReadRequest(out _);
+            Assert.Equal("users", (string)agents["get"][0]["request_type"]);
+            Assert.Equal("all", (string)agents["get"][0]["scope"]);
+            Assert.Equal("all", (string)ReadRequest(out _)["get"][0]["scope"]);
 
-            Write("997", "stream-agent {\"agent\":{\"status\":{\"user_id\":\"u1\",\"logged_in\":true,\"state\":\"WrapUp\",\"work_state\":\"Active\"}}}", false);
+            Write("997", "stream-agent {\"agent\":{\"status\":{\"user_id\":\"u1\",\"logged_in\":true,\"state\":\"WrapUp\",\"work_state\":\"Active\",\"agent_scope\":\"All\",\"queue_scope\":\"All\"}}}", false);
             State pushed = states.Take(s => s.LoggedIn);
             Assert.Equal(Agent.AgentState.WrapUp, pushed.AgentState);
             Assert.True(extended.LoggedIn);
@@ -109,6 +114,28 @@ namespace Zydesk.Tests
             Write("996", "stream-agent {\"agent\":{\"channels\":{\"new\":[{\"zytag\":\"z1\",\"state\":\"ringing\",\"type\":\"Asterisk\",\"remote_extension\":\"4711\"}]}}}", false);
             Assert.True(SpinWait.SpinUntil(() => channels.Any(), 10000));
             Assert.Equal("z1", atlas.GetOfferedChannel().ZyTag);
+
+            // A scope change the server accepts refetches agents and queues in the new scope
+            // (the other requests, left unanswered, are passed over).
+            JObject Next(string path, string value, out string rid)
+            {
+                JObject r;
+                while ((string)(r = ReadRequest(out rid)).SelectToken(path) != value) { }
+                return r;
+            }
+            manager.ChangeAgentScope(Agent.AgentScope.LoggedIn);
+            Next("set[0].tag_type", "persistentconnectionsubscription", out id);
+            Write(id, SetOk, true);
+            Assert.Equal("logged_in", (string)Next("get[0].request_type", "users", out _)["get"][0]["scope"]);
+            manager.ChangeQueueScope(Agent.QueueScope.MyQueues);
+            Next("set[0].tag_type", "persistentconnectionsubscription", out id);
+            Write(id, SetOk, true);
+            Assert.Equal("my_queues", (string)Next("get[0].request_type", "queues", out _)["get"][0]["scope"]);
+            manager.SetSubscriptions(Agent.AgentScope.SameQueues, Agent.QueueScope.MyCurrentQueues);
+            Next("set[0].tag_type", "persistentconnectionsubscription", out id);
+            Write(id, SetOk, true);
+            Assert.Equal("same_queues", (string)Next("get[0].request_type", "users", out _)["get"][0]["scope"]);
+            Assert.Equal("my_current_queues", (string)Next("get[0].request_type", "queues", out _)["get"][0]["scope"]);
 
             // A logged-out state empties the channels it held.
             Write("995", "stream-agent {\"agent\":{\"status\":{\"user_id\":\"u1\",\"logged_in\":false}}}", false);

@@ -243,6 +243,8 @@ namespace StateMachine
                         {
                             SetSpyAgentSubscriptions();
                         }
+                        ExtendedState.PendingAgentScope = agentScope;
+                        ExtendedState.PendingQueueScope = queueScope;
                         // GetAgents and GetQueues do nothing unless the login result is Ok.
                         GetAgents(loginResult);
                         GetQueues(loginResult);
@@ -1240,6 +1242,8 @@ namespace StateMachine
                 AddLog(logMsg, LogType.result, requestId, result);
                 if (result.Ok)
                 {
+                    ExtendedState.PendingAgentScope = agentScope;
+                    ExtendedState.PendingQueueScope = queueScope;
                     SetSubscriptionsCallback(result);
                 }
                 else
@@ -1296,6 +1300,7 @@ namespace StateMachine
                 AddLog(logMsg, LogType.result, requestId, result);
                 if (result.Ok)
                 {
+                    ExtendedState.PendingAgentScope = agentScope;
                     GetState(ExtendedState.CurrentState.Dn);
                     GetAgents(result);
                 }
@@ -1339,6 +1344,7 @@ namespace StateMachine
                 AddLog(logMsg, LogType.result, requestId, result);
                 if (result.Ok)
                 {
+                    ExtendedState.PendingQueueScope = queueScope;
                     GetState(ExtendedState.CurrentState.Dn);
                     GetQueues(result);
                 }
