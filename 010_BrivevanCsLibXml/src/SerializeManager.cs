@@ -6,7 +6,6 @@ namespace Brivevan.Cs.Lib.Xml
     using System.IO;
     using System.Linq;
     using System.Reflection;
-    using System.Runtime.CompilerServices;
     using System.Text;
     using System.Xml;
     using System.Xml.Serialization;
@@ -19,8 +18,6 @@ namespace Brivevan.Cs.Lib.Xml
         /// each time, so reusing serializers avoids that repeated cost.
         /// </summary>
         private static readonly Dictionary<string, XmlSerializer> XmlSerializerCache = new Dictionary<string, XmlSerializer>();
-
-        private static readonly ConditionalWeakTable<XmlAttributeOverrides, string> OverridesKeys = new ConditionalWeakTable<XmlAttributeOverrides, string>();
 
         private static XmlSerializer GetSerializer(Type objType, Type[] additionalTypes = null, XmlAttributeOverrides overrides = null)
         {
@@ -91,17 +88,19 @@ namespace Brivevan.Cs.Lib.Xml
                     if (types != null)
                     {
                         // Type keys are sorted by assembly-qualified name, so the order they were
-                        // added in does not change the key. Which attributes were overridden
-                        // cannot be told from the types, so an id of the overrides instance
-                        // follows: the same instance reuses its serializer, another gets its own.
+                        // added in does not change the key. Each type is followed by its members
+                        // and the attributes set for them, so overrides that differ only in, say,
+                        // the root name get keys of their own.
                         foreach (var type in types.Keys.Cast<Type>().OrderBy(x => x.AssemblyQualifiedName))
                         {
                             sb.Append(type.AssemblyQualifiedName);
+                            foreach (var member in ((Hashtable)types[type]).Cast<DictionaryEntry>().OrderBy(x => (string)x.Key))
+                            {
+                                sb.Append(member.Key).Append(DescribeOverride(member.Value));
+                            }
                         }
                     }
                 }
-
-                sb.Append(OverridesKeys.GetValue(overrides, x => Guid.NewGuid().ToString("N")));
             }
 
             sb.Append("??");
@@ -126,6 +125,23 @@ namespace Brivevan.Cs.Lib.Xml
             }
 
             return sb.ToString();
+        }
+
+        /// <summary>
+        /// Writes out an XmlAttributes with every attribute and item it holds, so that two override
+        /// sets with the same attributes give the same text.
+        /// </summary>
+        private static string DescribeOverride(object value)
+        {
+            if (value is IEnumerable items && !(value is string))
+            {
+                return "[" + string.Join(",", items.Cast<object>().Select(DescribeOverride)) + "]";
+            }
+            if (value is XmlAttributes || value is Attribute)
+            {
+                return "{" + string.Join(",", value.GetType().GetProperties().OrderBy(x => x.Name).Select(x => x.Name + "=" + DescribeOverride(x.GetValue(value)))) + "}";
+            }
+            return Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static void SerializeObjectToFileWithThrow(string path, object obj, Type objType, Encoding encoding, bool omitXmlDeclaration, XmlSerializerNamespaces ns, Type[] additionalTypes)

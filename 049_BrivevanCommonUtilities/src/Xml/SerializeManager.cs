@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
@@ -22,8 +21,6 @@ namespace Brivevan.Common.Utilities.Xml
         /// Every read and write of this dictionary happens inside lock on the dictionary itself.
         /// </summary>
         private static readonly Dictionary<string, XmlSerializer> XmlSerializerCache = new Dictionary<string, XmlSerializer>();
-
-        private static readonly ConditionalWeakTable<XmlAttributeOverrides, string> OverridesKeys = new ConditionalWeakTable<XmlAttributeOverrides, string>();
 
         private static XmlSerializer GetSerializer(Type objType, Type[] additionalTypes = null, XmlAttributeOverrides overrides = null)
         {
@@ -66,9 +63,9 @@ namespace Brivevan.Common.Utilities.Xml
         }
 
         /// <summary>
-        /// Key layout: type full name, "??", overridden types and the overrides instance's own id,
-        /// "??", extra type names joined by ":". Example: type N.Foo with one extra N.Bar and no
-        /// overrides gives "N.Foo????N.Bar".
+        /// Key layout: type full name, "??", overridden types each with its overridden members and
+        /// their attributes, "??", extra type names joined by ":". Example: type N.Foo with one
+        /// extra N.Bar and no overrides gives "N.Foo????N.Bar".
         /// </summary>
         private static string GetSerializerKey(Type objType, Type[] additionalTypes, XmlAttributeOverrides overrides)
         {
@@ -78,11 +75,10 @@ namespace Brivevan.Common.Utilities.Xml
             key.Append("??");
             if (overrides != null)
             {
-                // Reads the non-public "types" field by reflection. The set of overridden types
-                // enters the key, ordered so that Hashtable enumeration order cannot change it,
-                // and then an id of this overrides instance, since two instances may override the
-                // same types differently: the same instance reuses its serializer, another gets
-                // its own.
+                // Reads the non-public "types" field by reflection. Each overridden type enters the
+                // key with its members and the attributes set for them, ordered so that Hashtable
+                // enumeration order cannot change it; overrides that differ only in, say, the root
+                // name thus get keys of their own.
                 var fi = typeof(XmlAttributeOverrides).GetField("types", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.GetField);
                 if (fi != null)
                 {
@@ -90,9 +86,12 @@ namespace Brivevan.Common.Utilities.Xml
                     foreach (var type in hashtable.Keys.Cast<Type>().OrderBy(x => x.AssemblyQualifiedName))
                     {
                         key.Append(type.AssemblyQualifiedName);
+                        foreach (var member in ((Hashtable)hashtable[type]).Cast<DictionaryEntry>().OrderBy(x => (string)x.Key))
+                        {
+                            key.Append(member.Key).Append(DescribeOverride(member.Value));
+                        }
                     }
                 }
-                key.Append(OverridesKeys.GetValue(overrides, x => Guid.NewGuid().ToString("N")));
             }
 
             key.Append("??");
@@ -120,6 +119,23 @@ namespace Brivevan.Common.Utilities.Xml
             }
 
             return key.ToString();
+        }
+
+        /// <summary>
+        /// Writes out an XmlAttributes with every attribute and item it holds, so that two override
+        /// sets with the same attributes give the same text.
+        /// </summary>
+        private static string DescribeOverride(object value)
+        {
+            if (value is IEnumerable items && !(value is string))
+            {
+                return "[" + string.Join(",", items.Cast<object>().Select(DescribeOverride)) + "]";
+            }
+            if (value is XmlAttributes || value is Attribute)
+            {
+                return "{" + string.Join(",", value.GetType().GetProperties().OrderBy(x => x.Name).Select(x => x.Name + "=" + DescribeOverride(x.GetValue(value)))) + "}";
+            }
+            return Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
