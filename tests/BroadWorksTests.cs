@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Xml.Linq;
 using System.Xml.Serialization;
 using Brivevan.Cs.Mod.BroadWorks.Com;
 using Brivevan.Cs.Mod.BroadWorks.Zy;
@@ -12,6 +13,7 @@ using Brivevan.Cs.Mod.BroadWorks.Zy.Requests.DoNotDisturbRequests;
 using Brivevan.Cs.Mod.Presence.BroadWorksPresence;
 using Xunit;
 using DoNotDisturb = Brivevan.Cs.Mod.BroadWorks.Zy.DoNotDisturb;
+using Oci = BroadWorksSchema.Release.R21_0.OCI;
 
 namespace Zydesk.Tests
 {
@@ -122,6 +124,19 @@ namespace Zydesk.Tests
             }
             using (var proxy = new Proxy(404, reply))
                 Assert.Null(CallControl.GetCalls(proxy.Config, "user1"));
+        }
+
+        [Fact]
+        public void GroupUserListRequestCarriesServiceProviderAndGroup()
+        {
+            var message = new Brivevan.Cs.Mod.BroadWorks.Oci.R21_sp1.UserDataOciMessages(Encoding.UTF8)
+                .GetGroupUsers("user1", "sp1", "group1");
+
+            var writer = new StringWriter();
+            new XmlSerializer(typeof(Oci.UserGetListInGroupRequest)).Serialize(writer, message.command[0]);
+            var sent = XElement.Parse(writer.ToString());
+            Assert.Equal("sp1", (string)sent.Element("serviceProviderId"));
+            Assert.Equal("group1", (string)sent.Element("groupId"));
         }
     }
 }

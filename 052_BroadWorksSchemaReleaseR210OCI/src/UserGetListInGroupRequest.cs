@@ -51,7 +51,7 @@ namespace BroadWorksSchema.Release.R21_0.OCI
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
-        public string GroupId
+        public string groupId
         {
             get
             {

@@ -23,6 +23,6 @@ namespace Brivevan.Cs.Mod.BroadWorks.Oci
     /// serviceProviderId and groupId go into the command; userId tags the message envelope.
     /// </summary>
     public abstract TOCIMessage GetGroupDepapartments(string userId, string serviceProviderId, string groupId);
-    public abstract TOCIMessage GetGroupUsers(string userId);
+    public abstract TOCIMessage GetGroupUsers(string userId, string serviceProviderId, string groupId);
   }
 }

@@ -53,9 +53,14 @@ namespace Brivevan.Cs.Mod.BroadWorks.Oci.R21_sp1
       return CreateUserOCIMessage(groupDepListGet, userId);
     }
 
-    public override OCIMessage GetGroupUsers(string userId)
+    public override OCIMessage GetGroupUsers(string userId, string serviceProviderId, string groupId)
     {
-      return CreateUserOCIMessage(new UserGetListInGroupRequest(), userId);
+      var groupUserListGet = new UserGetListInGroupRequest
+      {
+        serviceProviderId = serviceProviderId,
+        groupId = groupId
+      };
+      return CreateUserOCIMessage(groupUserListGet, userId);
     }
 
     /// <summary>
