@@ -138,5 +138,18 @@ namespace Zydesk.Tests
             Assert.Equal("sp1", (string)sent.Element("serviceProviderId"));
             Assert.Equal("group1", (string)sent.Element("groupId"));
         }
+
+        [Fact]
+        public void RefreshRequestNamesItsKindInThePath()
+        {
+            using (var proxy = new Proxy(200))
+            {
+                var refresh = new Brivevan.Cs.Mod.BroadWorks.Zy.Requests.RefreshStateRequests(
+                    Brivevan.Cs.Mod.BroadWorks.Zy.Requests.RefreshStateRequests.RefreshStateType.RefreshDNDState);
+                refresh.SendReceive(proxy.Config).Close();
+
+                Assert.Equal("/RefreshState/DND", proxy.Path);
+            }
+        }
     }
 }

@@ -31,6 +31,26 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy.Requests
         /// read/write members, so the refresh kind does not appear in the posted XML.
         /// </summary>
         private RefreshStateType _refreshStateType;
+
+        /// <summary>
+        /// The name of each refresh kind, as the path names it.
+        /// </summary>
+        private static readonly Dictionary<RefreshStateType, string> RefreshStateNames = new Dictionary<RefreshStateType, string>
+        {
+            { RefreshStateType.RefreshCallState, RefreshCallStateRequestName },
+            { RefreshStateType.RefreshDNDState, RefreshDNDStateRequestName },
+            { RefreshStateType.RefreshCFAState, RefreshCFAStateRequestName },
+            { RefreshStateType.RefreshCCAgentState, RefreshCCAgentStateRequestName },
+            { RefreshStateType.RefreshCFBState, RefreshCFBStateRequestName },
+            { RefreshStateType.RefreshCFNAState, RefreshCFNAStateRequestName },
+            { RefreshStateType.RefreshRemoteOfficeState, RefreshRemoteOfficeStateRequestName },
+            { RefreshStateType.RefreshSimultaneousRingingState, RefreshSimultaneousRingingStateRequestName },
+            { RefreshStateType.RefreshVoiceMailMessageState, RefreshVoiceMailMessageStateRequestName },
+            { RefreshStateType.RefreshHotelingGuestState, RefreshHotelingGuestStateRequestName },
+            { RefreshStateType.RefreshVoiceMessagingState, RefreshVoiceMessagingStateRequestName },
+            { RefreshStateType.RefreshHotelingHostState, RefreshHotelingHostStateRequestName },
+            { RefreshStateType.RefreshAllStates, RefreshAllStatesRequestName }
+        };
         
         /// <summary>
         /// Users whose state should be refreshed. It starts out null.
@@ -52,11 +72,11 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy.Requests
         }
 
         /// <summary>
-        /// Every refresh kind posts to this same path.
+        /// The refresh kind is the last part of the path, e.g. "/RefreshState/DND".
         /// </summary>
         public override string BaseUrl
         {
-            get { return "/RefreshState/"; }
+            get { return "/RefreshState/" + RefreshStateNames[_refreshStateType]; }
         }
     }
 }
