@@ -747,10 +747,12 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
                 foreach (var channel in _connectionList)
                 {
                     RemoveChannel(channel.Value);
+                    channel.Value.StopListen();
                 }
                 _responseHandlers.Clear();
                 // Cleared right after the delete requests go out, so late delete responses find no
-                // handlers and the channels are not stopped through ProcessDeleteChannelResponse.
+                // handlers; each channel was stopped above instead of through
+                // ProcessDeleteChannelResponse.
                 _connectionList.Clear();
                 lock (_activeChannels)
                 {
@@ -776,16 +778,17 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
         private void RemoveChannel(BaseBwCtiEventListner<TBwRequest> channel)
         {
 
-            channel.NewData -= listner_NewData;
             channel.ConnectionChanged -= channel_ConnectionChanged;
 
             if (channel.IsConnected)
             {
+                // NewData stays hooked: the delete response arrives through it.
                 var request = ChannelRequestManager.DeleteChannelRequest(channel.ChannelId);
                 SendRequest(request, channel, (resp, req) => ProcessDeleteChannelResponse(resp, req, channel));
             }
             else
             {
+                channel.NewData -= listner_NewData;
                 channel.StopListen();
                 using (ZyLock.Lock(_reconnectChannelList))
                 {
@@ -918,6 +921,7 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
         private void ProcessDeleteChannelResponse(TBwResponse response, TBwRequest request, BaseBwCtiEventListner<TBwRequest> channel)
         {
             ProcessDeleteChannelResponse(response, request);
+            channel.NewData -= listner_NewData;
             channel.StopListen();
             lock (_activeChannels)
             {
