@@ -151,5 +151,31 @@ namespace Zydesk.Tests
                 Assert.Equal("/RefreshState/DND", proxy.Path);
             }
         }
+
+        /// <summary>Reads a schema document into its class and writes it out again.</summary>
+        static XElement RoundTrip<T>(string xml)
+        {
+            var serializer = new XmlSerializer(typeof(T));
+            var writer = new StringWriter();
+            serializer.Serialize(writer, serializer.Deserialize(new StringReader(xml)));
+            return XElement.Parse(writer.ToString());
+        }
+
+        [Fact]
+        public void DepartmentPinholePermissionsKeepTheirDigitPatternList()
+        {
+            const string permissions = "<digitPatternPermissions><digitPatternPermissions><digitPatternName>night</digitPatternName>" +
+                                       "</digitPatternPermissions></digitPatternPermissions>";
+            foreach (var read in new[]
+            {
+                RoundTrip<Oci.OutgoingPinholeDigitPlanDigitPatternCallMeNowDepartmentPermissions>(
+                    "<OutgoingPinholeDigitPlanDigitPatternCallMeNowDepartmentPermissions>" + permissions +
+                    "</OutgoingPinholeDigitPlanDigitPatternCallMeNowDepartmentPermissions>"),
+                RoundTrip<Oci.OutgoingPinholeDigitPlanDigitPatternRedirectingDepartmentPermissions>(
+                    "<OutgoingPinholeDigitPlanDigitPatternRedirectingDepartmentPermissions>" + permissions +
+                    "</OutgoingPinholeDigitPlanDigitPatternRedirectingDepartmentPermissions>")
+            })
+                Assert.Equal("night", (string)read.Element("digitPatternPermissions")?.Element("digitPatternPermissions")?.Element("digitPatternName"));
+        }
     }
 }

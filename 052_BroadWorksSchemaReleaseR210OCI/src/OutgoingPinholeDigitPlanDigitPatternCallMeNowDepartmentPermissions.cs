@@ -36,7 +36,7 @@ namespace BroadWorksSchema.Release.R21_0.OCI
        
        /// <remarks/>
        [System.Xml.Serialization.XmlArrayItemAttribute("digitPatternPermissions", IsNullable=false)]
-       public OutgoingPinholeDigitPlanDigitPatternCallMeNowPermission[] permissions {
+       public OutgoingPinholeDigitPlanDigitPatternCallMeNowPermission[] digitPatternPermissions {
            get {
                return this.permissionsField;
            }

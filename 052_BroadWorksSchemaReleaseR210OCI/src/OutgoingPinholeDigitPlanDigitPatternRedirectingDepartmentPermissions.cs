@@ -36,7 +36,7 @@ namespace BroadWorksSchema.Release.R21_0.OCI
        
        /// <remarks/>
        [System.Xml.Serialization.XmlArrayItemAttribute("digitPatternPermissions", IsNullable=false)]
-       public OutgoingPinholeDigitPlanDigitPatternRedirectingPermission[] permissions {
+       public OutgoingPinholeDigitPlanDigitPatternRedirectingPermission[] digitPatternPermissions {
            get {
                return this.permissionsField;
            }
