@@ -177,5 +177,19 @@ namespace Zydesk.Tests
             })
                 Assert.Equal("night", (string)read.Element("digitPatternPermissions")?.Element("digitPatternPermissions")?.Element("digitPatternName"));
         }
+
+        [Fact]
+        public void ReadMenuKeepsTheKeysAnnouncementDescription()
+        {
+            var read = RoundTrip<Oci.AutoAttendantReadMenu16>(
+                "<AutoAttendantReadMenu16><keyConfiguration><entry><audioFileDescription>welcome.wav</audioFileDescription>" +
+                "</entry></keyConfiguration></AutoAttendantReadMenu16>");
+
+            Assert.Equal("welcome.wav", (string)read.Element("keyConfiguration")?.Element("entry")?.Element("audioFileDescription"));
+            read = RoundTrip<Oci.AutoAttendantReadMenu>(
+                "<AutoAttendantReadMenu><keyConfiguration><entry><audioFileDescription>welcome.wav</audioFileDescription>" +
+                "</entry></keyConfiguration></AutoAttendantReadMenu>");
+            Assert.Equal("welcome.wav", (string)read.Element("keyConfiguration")?.Element("entry")?.Element("audioFileDescription"));
+        }
     }
 }

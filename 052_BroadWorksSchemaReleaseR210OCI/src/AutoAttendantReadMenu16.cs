@@ -22,7 +22,7 @@ namespace BroadWorksSchema.Release.R21_0.OCI {
         
         private bool enableFirstMenuLevelExtensionDialingField;
         
-        private AutoAttendantKeyConfiguration[] keyConfigurationField;
+        private AutoAttendantKeyReadConfiguration[] keyConfigurationField;
         
         /// <remarks/>
         public AnnouncementSelection announcementSelection {
@@ -110,7 +110,7 @@ namespace BroadWorksSchema.Release.R21_0.OCI {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("keyConfiguration")]
-        public AutoAttendantKeyConfiguration[] keyConfiguration {
+        public AutoAttendantKeyReadConfiguration[] keyConfiguration {
             get {
                 return this.keyConfigurationField;
             }
