@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Xml.Linq;
 using System.Xml.Serialization;
 using Brivevan.Cs.Mod.BroadWorks.Com;
 using Brivevan.Cs.Mod.BroadWorks.Zy;
@@ -12,6 +13,7 @@ using Brivevan.Cs.Mod.BroadWorks.Zy.Requests.DoNotDisturbRequests;
 using Brivevan.Cs.Mod.Presence.BroadWorksPresence;
 using Xunit;
 using DoNotDisturb = Brivevan.Cs.Mod.BroadWorks.Zy.DoNotDisturb;
+using Oci = BroadWorksSchema.Release.R21_0.OCI;
 
 namespace Zydesk.Tests
 {
@@ -122,6 +124,72 @@ namespace Zydesk.Tests
             }
             using (var proxy = new Proxy(404, reply))
                 Assert.Null(CallControl.GetCalls(proxy.Config, "user1"));
+        }
+
+        [Fact]
+        public void GroupUserListRequestCarriesServiceProviderAndGroup()
+        {
+            var message = new Brivevan.Cs.Mod.BroadWorks.Oci.R21_sp1.UserDataOciMessages(Encoding.UTF8)
+                .GetGroupUsers("user1", "sp1", "group1");
+
+            var writer = new StringWriter();
+            new XmlSerializer(typeof(Oci.UserGetListInGroupRequest)).Serialize(writer, message.command[0]);
+            var sent = XElement.Parse(writer.ToString());
+            Assert.Equal("sp1", (string)sent.Element("serviceProviderId"));
+            Assert.Equal("group1", (string)sent.Element("groupId"));
+        }
+
+        [Fact]
+        public void RefreshRequestNamesItsKindInThePath()
+        {
+            using (var proxy = new Proxy(200))
+            {
+                var refresh = new Brivevan.Cs.Mod.BroadWorks.Zy.Requests.RefreshStateRequests(
+                    Brivevan.Cs.Mod.BroadWorks.Zy.Requests.RefreshStateRequests.RefreshStateType.RefreshDNDState);
+                refresh.SendReceive(proxy.Config).Close();
+
+                Assert.Equal("/RefreshState/DND", proxy.Path);
+            }
+        }
+
+        /// <summary>Reads a schema document into its class and writes it out again.</summary>
+        static XElement RoundTrip<T>(string xml)
+        {
+            var serializer = new XmlSerializer(typeof(T));
+            var writer = new StringWriter();
+            serializer.Serialize(writer, serializer.Deserialize(new StringReader(xml)));
+            return XElement.Parse(writer.ToString());
+        }
+
+        [Fact]
+        public void DepartmentPinholePermissionsKeepTheirDigitPatternList()
+        {
+            const string permissions = "<digitPatternPermissions><digitPatternPermissions><digitPatternName>night</digitPatternName>" +
+                                       "</digitPatternPermissions></digitPatternPermissions>";
+            foreach (var read in new[]
+            {
+                RoundTrip<Oci.OutgoingPinholeDigitPlanDigitPatternCallMeNowDepartmentPermissions>(
+                    "<OutgoingPinholeDigitPlanDigitPatternCallMeNowDepartmentPermissions>" + permissions +
+                    "</OutgoingPinholeDigitPlanDigitPatternCallMeNowDepartmentPermissions>"),
+                RoundTrip<Oci.OutgoingPinholeDigitPlanDigitPatternRedirectingDepartmentPermissions>(
+                    "<OutgoingPinholeDigitPlanDigitPatternRedirectingDepartmentPermissions>" + permissions +
+                    "</OutgoingPinholeDigitPlanDigitPatternRedirectingDepartmentPermissions>")
+            })
+                Assert.Equal("night", (string)read.Element("digitPatternPermissions")?.Element("digitPatternPermissions")?.Element("digitPatternName"));
+        }
+
+        [Fact]
+        public void ReadMenuKeepsTheKeysAnnouncementDescription()
+        {
+            var read = RoundTrip<Oci.AutoAttendantReadMenu16>(
+                "<AutoAttendantReadMenu16><keyConfiguration><entry><audioFileDescription>welcome.wav</audioFileDescription>" +
+                "</entry></keyConfiguration></AutoAttendantReadMenu16>");
+
+            Assert.Equal("welcome.wav", (string)read.Element("keyConfiguration")?.Element("entry")?.Element("audioFileDescription"));
+            read = RoundTrip<Oci.AutoAttendantReadMenu>(
+                "<AutoAttendantReadMenu><keyConfiguration><entry><audioFileDescription>welcome.wav</audioFileDescription>" +
+                "</entry></keyConfiguration></AutoAttendantReadMenu>");
+            Assert.Equal("welcome.wav", (string)read.Element("keyConfiguration")?.Element("entry")?.Element("audioFileDescription"));
         }
     }
 }
