@@ -145,10 +145,12 @@ namespace Zydesk.Tests
             using (var proxy = new Proxy(200))
             {
                 var refresh = new Brivevan.Cs.Mod.BroadWorks.Zy.Requests.RefreshStateRequests(
-                    Brivevan.Cs.Mod.BroadWorks.Zy.Requests.RefreshStateRequests.RefreshStateType.RefreshDNDState);
+                    Brivevan.Cs.Mod.BroadWorks.Zy.Requests.RefreshStateRequests.RefreshStateType.RefreshDNDState)
+                { UserIds = new System.Collections.Generic.List<string> { "user1" } };
                 refresh.SendReceive(proxy.Config).Close();
 
                 Assert.Equal("/RefreshState/DND", proxy.Path);
+                Assert.Equal("user1", (string)XElement.Parse(proxy.Body).Element("UserIds").Element("string"));
             }
         }
 

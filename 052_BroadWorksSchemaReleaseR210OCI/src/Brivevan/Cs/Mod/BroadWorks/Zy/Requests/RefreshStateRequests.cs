@@ -72,6 +72,13 @@ namespace Brivevan.Cs.Mod.BroadWorks.Zy.Requests
         }
 
         /// <summary>
+        /// XmlSerializer needs a constructor without arguments to write the request's body.
+        /// </summary>
+        private RefreshStateRequests() : base(ZyBWRequestType.RefreshState)
+        {
+        }
+
+        /// <summary>
         /// The refresh kind is the last part of the path, e.g. "/RefreshState/DND".
         /// </summary>
         public override string BaseUrl
