@@ -106,7 +106,7 @@ namespace Zydesk.Tests
             Assert.Equal("all", (string)agents["get"][0]["scope"]);
             Assert.Equal("all", (string)ReadRequest(out _)["get"][0]["scope"]);
 
-            Write("997", "stream-agent {\"agent\":{\"status\":{\"user_id\":\"u1\",\"logged_in\":true,\"state\":\"WrapUp\",\"work_state\":\"Active\",\"agent_scope\":\"All\",\"queue_scope\":\"All\"}}}", false);
+            Write("997", "stream-agent {\"agent\":{\"status\":{\"user_id\":\"u1\",\"logged_in\":true,\"state\":\"WrapUp\",\"work_state\":\"Active\"}}}", false);
             State pushed = states.Take(s => s.LoggedIn);
             Assert.Equal(Agent.AgentState.WrapUp, pushed.AgentState);
             Assert.True(extended.LoggedIn);
