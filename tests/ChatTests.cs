@@ -74,20 +74,25 @@ namespace Zydesk.Tests
             public override void SetStatus(string user, string availability, string message) => throw new NotSupportedException();
         }
 
+        /// <summary>A service folder whose config.xml names the database; the password is Base64 as in the environment variables.</summary>
+        internal static string ServiceFolder(int sqlPort)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "zychat" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "config.xml"), $"<config><SqlServerAddress>127.0.0.1,{sqlPort}</SqlServerAddress><SqlUserName>zydesk</SqlUserName>" +
+                $"<SqlPassword>{Convert.ToBase64String(Encoding.UTF8.GetBytes("zydesk"))}</SqlPassword><SqlDatabase>ZYDB</SqlDatabase></config>");
+            return folder;
+        }
+
         [Fact]
         public void ProxyLogsInAndExchangesMessagesWithServerHalf()
         {
             MasterResource master = null;
             SocketServer server = null;
             ConnectionHandler handler = null;
-            string folder = Path.Combine(Path.GetTempPath(), "zychat" + Guid.NewGuid().ToString("N"));
+            string folder = ServiceFolder(sql.Port);
             try
             {
-                // The service's config.xml names the database; the password is Base64 as in the
-                // environment variables.
-                Directory.CreateDirectory(folder);
-                File.WriteAllText(Path.Combine(folder, "config.xml"), $"<config><SqlServerAddress>127.0.0.1,{sql.Port}</SqlServerAddress><SqlUserName>zydesk</SqlUserName>" +
-                    $"<SqlPassword>{Convert.ToBase64String(Encoding.UTF8.GetBytes("zydesk"))}</SqlPassword><SqlDatabase>ZYDB</SqlDatabase></config>");
                 master = new MasterResource(folder, "ZyChat");
                 master.SetControllerConstructor(tenant => new ChatController(new EchoChatManager()));
                 master.Start();

@@ -40,12 +40,9 @@ namespace Zydesk.Tests
         public void ControllersLeftStoppedAtStartRunOnceStarted()
         {
             MasterResource master = null;
-            string folder = Path.Combine(Path.GetTempPath(), "zymaster" + Guid.NewGuid().ToString("N"));
+            string folder = ChatTests.ServiceFolder(sql.Port);
             try
             {
-                Directory.CreateDirectory(folder);
-                File.WriteAllText(Path.Combine(folder, "config.xml"), $"<config><SqlServerAddress>127.0.0.1,{sql.Port}</SqlServerAddress><SqlUserName>zydesk</SqlUserName>" +
-                    $"<SqlPassword>{Convert.ToBase64String(Encoding.UTF8.GetBytes("zydesk"))}</SqlPassword><SqlDatabase>ZYDB</SqlDatabase></config>");
                 var controllers = new List<Controller>();
                 master = new MasterResource(folder, "ZyChat");
                 master.SetControllerConstructor(tenant => { var controller = new Controller(); lock (controllers) controllers.Add(controller); return controller; }, false);
