@@ -196,10 +196,7 @@ namespace Zydesk.Tests
         [Fact]
         public void AStatisticsServerThatCannotBeReachedLeavesTheMainConnectionOpen()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int deadport = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int deadport = ZyDesk3Tests.FreePort();
             var handler = new MsSqlHandler(new SqlServerFixture.Config(fixture.Port, "ZYDB"));
             Assert.Equal(MsSqlHandler.ErrorMessage.None, handler.Connect(out string error));
             handler.ReadStatDBSettingsFromProdDB();

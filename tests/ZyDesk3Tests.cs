@@ -252,7 +252,7 @@ namespace Zydesk.Tests
             });
         }
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
