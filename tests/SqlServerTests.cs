@@ -194,6 +194,21 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void AStatisticsServerThatCannotBeReachedLeavesTheMainConnectionOpen()
+        {
+            int deadport = ZyDesk3Tests.FreePort();
+            var handler = new MsSqlHandler(new SqlServerFixture.Config(fixture.Port, "ZYDB"));
+            Assert.Equal(MsSqlHandler.ErrorMessage.None, handler.Connect(out string error));
+            handler.ReadStatDBSettingsFromProdDB();
+            handler.UpdateStatDataSource("127.0.0.1", deadport.ToString());
+
+            Assert.Empty(handler.RequestStat(new Statement("SELECT major FROM database_info"), r => r.GetInt32(0)));
+
+            Assert.True(handler.IsOpen);
+            handler.Dispose();
+        }
+
+        [Fact]
         public void FailingStatementGivesNoRowsAndLeavesTheHandlerUsable()
         {
             MsSqlHandler handler = fixture.Handler();

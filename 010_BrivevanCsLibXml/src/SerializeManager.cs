@@ -87,13 +87,17 @@ namespace Brivevan.Cs.Lib.Xml
                     var types = field.GetValue(overrides) as Hashtable;
                     if (types != null)
                     {
-                        // Type keys are sorted by assembly-qualified name, so two override sets
-                        // that cover the same types produce the same key whatever order they were
-                        // added in. Only the overridden types go into the key, not which
-                        // attributes were overridden.
+                        // Type keys are sorted by assembly-qualified name, so the order they were
+                        // added in does not change the key. Each type is followed by its members
+                        // and the attributes set for them, so overrides that differ only in, say,
+                        // the root name get keys of their own.
                         foreach (var type in types.Keys.Cast<Type>().OrderBy(x => x.AssemblyQualifiedName))
                         {
                             sb.Append(type.AssemblyQualifiedName);
+                            foreach (var member in ((Hashtable)types[type]).Cast<DictionaryEntry>().OrderBy(x => (string)x.Key))
+                            {
+                                sb.Append(member.Key).Append(DescribeOverride(member.Value));
+                            }
                         }
                     }
                 }
@@ -121,6 +125,23 @@ namespace Brivevan.Cs.Lib.Xml
             }
 
             return sb.ToString();
+        }
+
+        /// <summary>
+        /// Writes out an XmlAttributes with every attribute and item it holds, so that two override
+        /// sets with the same attributes give the same text.
+        /// </summary>
+        private static string DescribeOverride(object value)
+        {
+            if (value is IEnumerable items && !(value is string))
+            {
+                return "[" + string.Join(",", items.Cast<object>().Select(DescribeOverride)) + "]";
+            }
+            if (value is XmlAttributes || value is Attribute)
+            {
+                return "{" + string.Join(",", value.GetType().GetProperties().OrderBy(x => x.Name).Select(x => x.Name + "=" + DescribeOverride(x.GetValue(value)))) + "}";
+            }
+            return Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static void SerializeObjectToFileWithThrow(string path, object obj, Type objType, Encoding encoding, bool omitXmlDeclaration, XmlSerializerNamespaces ns, Type[] additionalTypes)

@@ -63,8 +63,9 @@ namespace Brivevan.Common.Utilities.Xml
         }
 
         /// <summary>
-        /// Key layout: type full name, "??", overridden types, "??", extra type names joined by
-        /// ":". Example: type N.Foo with one extra N.Bar and no overrides gives "N.Foo????N.Bar".
+        /// Key layout: type full name, "??", overridden types each with its overridden members and
+        /// their attributes, "??", extra type names joined by ":". Example: type N.Foo with one
+        /// extra N.Bar and no overrides gives "N.Foo????N.Bar".
         /// </summary>
         private static string GetSerializerKey(Type objType, Type[] additionalTypes, XmlAttributeOverrides overrides)
         {
@@ -74,9 +75,10 @@ namespace Brivevan.Common.Utilities.Xml
             key.Append("??");
             if (overrides != null)
             {
-                // Reads the non-public "types" field by reflection. Only the set of overridden
-                // types enters the key, ordered so that Hashtable enumeration order cannot change
-                // it.
+                // Reads the non-public "types" field by reflection. Each overridden type enters the
+                // key with its members and the attributes set for them, ordered so that Hashtable
+                // enumeration order cannot change it; overrides that differ only in, say, the root
+                // name thus get keys of their own.
                 var fi = typeof(XmlAttributeOverrides).GetField("types", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.GetField);
                 if (fi != null)
                 {
@@ -84,6 +86,10 @@ namespace Brivevan.Common.Utilities.Xml
                     foreach (var type in hashtable.Keys.Cast<Type>().OrderBy(x => x.AssemblyQualifiedName))
                     {
                         key.Append(type.AssemblyQualifiedName);
+                        foreach (var member in ((Hashtable)hashtable[type]).Cast<DictionaryEntry>().OrderBy(x => (string)x.Key))
+                        {
+                            key.Append(member.Key).Append(DescribeOverride(member.Value));
+                        }
                     }
                 }
             }
@@ -113,6 +119,23 @@ namespace Brivevan.Common.Utilities.Xml
             }
 
             return key.ToString();
+        }
+
+        /// <summary>
+        /// Writes out an XmlAttributes with every attribute and item it holds, so that two override
+        /// sets with the same attributes give the same text.
+        /// </summary>
+        private static string DescribeOverride(object value)
+        {
+            if (value is IEnumerable items && !(value is string))
+            {
+                return "[" + string.Join(",", items.Cast<object>().Select(DescribeOverride)) + "]";
+            }
+            if (value is XmlAttributes || value is Attribute)
+            {
+                return "{" + string.Join(",", value.GetType().GetProperties().OrderBy(x => x.Name).Select(x => x.Name + "=" + DescribeOverride(x.GetValue(value)))) + "}";
+            }
+            return Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
