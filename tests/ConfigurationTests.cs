@@ -129,6 +129,17 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void NumericUpDownShowsAStoredValueBelowZeroThatItsMinimumAllows()
+        {
+            entries.Store[Entries.Key("u1", 1, Id.Volume)] = "-5";
+            var controller = NewController();
+            var offset = new FormTerminals<Ep>.NumericUpDown<Id>(Ep.Phone, Id.Volume, controller.StringConfigEntryHandler) { Min = -10 };
+            controller.RegisterTerminal(Ep.Phone, offset);
+
+            Assert.Equal(-5m, ((NumericUpDown)offset.Control).Value);
+        }
+
+        [Fact]
         public void OwnerDecidesWhereSettingIsReadAndWhetherUserMaySaveIt()
         {
             owners.Map[Ep.Mail] = new Endpoint<Ep>(Ep.Mail, -1, AuthLevel.User);

@@ -329,10 +329,10 @@ namespace Brivevan.Cs.Lib.Configuration
             protected override void ControlInit(ConfigNumericUpDown control)
             {
                 control.Maximum = Max;
-                base.ControlInit(control);
+                control.Minimum = Min;
                 if (this.Value < Min)
                     this.Value = Min;
-                control.Minimum = Min;
+                base.ControlInit(control);
             }
             protected override Decimal FromString(String s)
             {
