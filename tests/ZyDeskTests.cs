@@ -252,5 +252,22 @@ namespace Zydesk.Tests
             using (var control = new BehaviourControl { SelectedButton = "hideallways;True" })
                 Assert.Equal("hideallways;True", control.SelectedButton);
         }
+
+        [Fact]
+        public void TheFocusBoxOfTheMinimizedBehaviourIsShownBesideTheModesAndSaved()
+        {
+            using (var form = new Form())
+            using (var control = new BehaviourControl())
+            {
+                form.Controls.Add(control);
+                form.Show();
+                var focus = (CheckBox)Assert.Single(control.Controls.Find("focusCheckBox", true));
+                Assert.True(focus.Visible && control.ClientRectangle.Contains(focus.Bounds));
+                Assert.False(focus.Bounds.IntersectsWith(control.Controls.Find("minimizedGroupBox", true)[0].Bounds));
+
+                focus.Checked = true;
+                Assert.Equal("showenqueued;True", control.SelectedButton);
+            }
+        }
     }
 }

@@ -82,7 +82,7 @@ namespace Brivevan.Cs.App.Zydesk.Features.Configuration
       // 
       this.focusCheckBox.AutoSize = true;
       this.focusCheckBox.ForeColor = System.Drawing.Color.Black;
-      this.focusCheckBox.Location = new System.Drawing.Point(6, 19);
+      this.focusCheckBox.Location = new System.Drawing.Point(9, 96);
       this.focusCheckBox.Name = "focusCheckBox";
       this.focusCheckBox.Size = new System.Drawing.Size(134, 17);
       this.focusCheckBox.TabIndex = 0;
@@ -93,8 +93,9 @@ namespace Brivevan.Cs.App.Zydesk.Features.Configuration
       // 
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
       this.Controls.Add(this.minimizedGroupBox);
+      this.Controls.Add(this.focusCheckBox);
       this.Name = "BehaviourControl";
-      this.Size = new System.Drawing.Size(352, 105);
+      this.Size = new System.Drawing.Size(352, 120);
       this.minimizedGroupBox.ResumeLayout(false);
       this.minimizedGroupBox.PerformLayout();
       this.ResumeLayout(false);
