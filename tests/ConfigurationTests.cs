@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Brivevan.Cs.Lib.Configuration;
+using Brivevan.Cs.Lib.Windows.Forms;
 using Xunit;
 
 namespace Zydesk.Tests
@@ -126,6 +127,30 @@ namespace Zydesk.Tests
             combo.SelectedItem = 3;
 
             Assert.Equal(3, delay.Value);
+        }
+
+        [Fact]
+        public void ComboBoxShowsOnlyTheLatestItemsAlsoWhenItsControlExists()
+        {
+            var mode = new FormTerminals<Ep>.ComboBox.Type<string, Id>(Ep.Mail, Id.Signature, entries);
+            var level = new Levels(entries);
+            mode.SetItems(new[] { "plain", "html" });
+            mode.SetItems(new[] { "plain", "html" });
+            level.SetItems(new[] { new ListItem<int>(1, "User") });
+            var modes = (ComboBox)mode.Control;
+            var levels = (ComboBox)level.Control;
+            Assert.Equal(new[] { "plain", "html" }, modes.Items.Cast<string>());
+
+            mode.SetItems(new[] { "rich" });
+            level.SetItems(new[] { new ListItem<int>(100, "Administrator") });
+            Assert.Equal(new[] { "rich" }, modes.Items.Cast<string>());
+            Assert.Equal(new[] { "Administrator" }, levels.Items.Cast<object>().Select(i => i.ToString()));
+        }
+
+        private class Levels : FormTerminals<Ep>.ComboBox.ListItem<int, Id>
+        {
+            public Levels(Entries entries) : base(Ep.Phone, ConfigurationTests.Id.Volume, entries) { }
+            protected override ListItem<int> FromString(string s) => null;
         }
 
         [Fact]

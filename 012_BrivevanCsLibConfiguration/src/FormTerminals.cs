@@ -933,6 +933,12 @@ namespace Brivevan.Cs.Lib.Configuration
                 {
                     initialvalues.Clear();
                     initialvalues.AddRange(items);
+                    if (HasControl)
+                    {
+                        TControl.Items.Clear();
+                        foreach (var t in items)
+                            TControl.Items.Add(t);
+                    }
                 }
 
                 public void AddItem(Brivevan.Cs.Lib.Windows.Forms.ListItem<T> item)
@@ -995,7 +1001,14 @@ namespace Brivevan.Cs.Lib.Configuration
                 }
                 public void SetItems(IEnumerable<T> items)
                 {
+                    initialvalues.Clear();
                     initialvalues.AddRange(items);
+                    if (HasControl)
+                    {
+                        TControl.Items.Clear();
+                        foreach (T t in items)
+                            TControl.Items.Add(t);
+                    }
                 }
             }
 
