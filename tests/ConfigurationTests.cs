@@ -165,6 +165,20 @@ namespace Zydesk.Tests
         }
 
         [Fact]
+        public void NumericUpDownStillTakesAChoiceAfterCancelReloadsAValueBelowItsMinimum()
+        {
+            var controller = NewController();
+            var scale = new FormTerminals<Ep>.NumericUpDown<Id>(Ep.Phone, Id.Volume, controller.StringConfigEntryHandler) { Min = 100, Max = 1000 };
+            controller.RegisterTerminal(Ep.Phone, scale);
+            var control = (NumericUpDown)scale.Control;
+
+            controller.OnCancel(EventArgs.Empty);
+            control.Value = 150;
+
+            Assert.Equal(150m, scale.Value);
+        }
+
+        [Fact]
         public void OwnerDecidesWhereSettingIsReadAndWhetherUserMaySaveIt()
         {
             owners.Map[Ep.Mail] = new Endpoint<Ep>(Ep.Mail, -1, AuthLevel.User);

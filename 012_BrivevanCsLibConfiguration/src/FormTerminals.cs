@@ -714,11 +714,14 @@ namespace Brivevan.Cs.Lib.Configuration
                     {
                         issetting = true;
                         control.Value = Value;
-                        issetting = false;
                     }
                     catch(Exception ex)
                     {
                         Log.LogExceptionLowLevel(logId,"StringControl_ValueChanged error: ",ex);
+                    }
+                    finally
+                    {
+                        issetting = false;
                     }
                 }
             }
