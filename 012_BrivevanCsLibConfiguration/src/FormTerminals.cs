@@ -329,10 +329,10 @@ namespace Brivevan.Cs.Lib.Configuration
             protected override void ControlInit(ConfigNumericUpDown control)
             {
                 control.Maximum = Max;
-                base.ControlInit(control);
+                control.Minimum = Min;
                 if (this.Value < Min)
                     this.Value = Min;
-                control.Minimum = Min;
+                base.ControlInit(control);
             }
             protected override Decimal FromString(String s)
             {
@@ -714,11 +714,14 @@ namespace Brivevan.Cs.Lib.Configuration
                     {
                         issetting = true;
                         control.Value = Value;
-                        issetting = false;
                     }
                     catch(Exception ex)
                     {
                         Log.LogExceptionLowLevel(logId,"StringControl_ValueChanged error: ",ex);
+                    }
+                    finally
+                    {
+                        issetting = false;
                     }
                 }
             }
@@ -933,6 +936,12 @@ namespace Brivevan.Cs.Lib.Configuration
                 {
                     initialvalues.Clear();
                     initialvalues.AddRange(items);
+                    if (HasControl)
+                    {
+                        TControl.Items.Clear();
+                        foreach (var t in items)
+                            TControl.Items.Add(t);
+                    }
                 }
 
                 public void AddItem(Brivevan.Cs.Lib.Windows.Forms.ListItem<T> item)
@@ -995,7 +1004,14 @@ namespace Brivevan.Cs.Lib.Configuration
                 }
                 public void SetItems(IEnumerable<T> items)
                 {
+                    initialvalues.Clear();
                     initialvalues.AddRange(items);
+                    if (HasControl)
+                    {
+                        TControl.Items.Clear();
+                        foreach (T t in items)
+                            TControl.Items.Add(t);
+                    }
                 }
             }
 
