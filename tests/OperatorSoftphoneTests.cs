@@ -218,6 +218,15 @@ namespace Zydesk.Tests
                 Assert.Equal("F10", clear.Collection.ToString());
                 Assert.False(clear.Handler(null, EventArgs.Empty));
                 Assert.Equal("100", dialpad.GetTextBoxTextBoxDial());
+
+                // A call-state change from the phone refreshes the shown panel on the UI thread.
+                var refreshed = new ManualResetEventSlim();
+                Thread refresher = null;
+                centre.GetType().GetEvent("softphoneRingingStopped").AddEventHandler(centre, (EventHandler)((s, e) => { refresher = Thread.CurrentThread; refreshed.Set(); }));
+                pump.Invoke((MethodInvoker)(() => view.Show()));
+                centre.GetType().GetMethod("softphoneController_callStateChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(centre, new object[] { null, EventArgs.Empty });
+                Assert.True(refreshed.Wait(5000));
+                Assert.Same(ui, refresher);
             }
             finally
             {

@@ -229,8 +229,9 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
             }
 
             // The timer is one-shot (AutoReset false), so each call-state burst refreshes the
-            // panel exactly once; Elapsed runs on a thread-pool thread, not the UI thread.
+            // panel exactly once; Elapsed runs on the panel's UI thread once its handle exists.
             stateChangeTimer = new System.Timers.Timer();
+            stateChangeTimer.SynchronizingObject = softphoneCenter;
             stateChangeTimer.AutoReset = false;
             stateChangeTimer.Interval = 100;
             stateChangeTimer.Elapsed += stateChangeTimer_Elapsed;
@@ -1017,9 +1018,8 @@ namespace Brivevan.Cs.Plugins.OperatorSoftphone.Components {
             bool allowed = softphoneController.CanResume && softphoneController.CanHold;
 
             string phonenumber = "";
-            // Can be reached from timer threads through SetCallStateChanged, so it re-enters
-            // itself on the UI thread before touching any control. The two flags computed above
-            // are recomputed by that second call.
+            // Called from another thread, it re-enters itself on the UI thread before touching
+            // any control. The two flags computed above are recomputed by that second call.
             if (softphoneCenter.InvokeRequired) {
                 softphoneCenter.Invoke(new System.Windows.Forms.MethodInvoker(SetDialInformation));
                 return;
