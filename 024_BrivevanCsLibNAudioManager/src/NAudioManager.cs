@@ -193,6 +193,7 @@ namespace Brivevan.Cs.Lib.NAudioManager
         {
             if (audioFileReader != null)
             {
+                playinterval = -1;
                 // Playback runs on a thread-pool thread so the caller is not blocked by the loop
                 // or its sleeps.
                 ThreadPool.QueueUserWorkItem(WorkerWrapper.PrepareWaitCallBack(Start));
