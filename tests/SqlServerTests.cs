@@ -69,15 +69,16 @@ namespace Zydesk.Tests
 
         internal class Config : IConfig
         {
-            public Config(int port, string catalog)
+            public Config(int port, string catalog, string password = "zydesk")
             {
                 DataSource = new DataSource("127.0.0.1," + port);
                 InitialCatalog = new InitialCatalog(catalog);
+                Password = new Password(password);
             }
 
             public DataSource DataSource { get; }
             public UserID UserId => new UserID("zydesk");
-            public Password Password => new Password("zydesk");
+            public Password Password { get; }
             public InitialCatalog InitialCatalog { get; }
         }
     }
@@ -191,6 +192,19 @@ namespace Zydesk.Tests
         {
             var handler = new MsSqlHandler(new SqlServerFixture.Config(fixture.Port, "NoSuchDb"));
             Assert.Equal(MsSqlHandler.ErrorMessage.Generic, handler.Connect(out string error));
+        }
+
+        [Fact]
+        public void APasswordWithAQuoteReachesTheLoginAsConfigured()
+        {
+            var handler = new MsSqlHandler(new SqlServerFixture.Config(fixture.Port, "ZYDB", "it's"));
+            Assert.Equal(MsSqlHandler.ErrorMessage.None, handler.Connect(out string error));
+
+            // The stand-in takes any password, so the one SqlClient logs in with is read from its options.
+            var connection = (SqlConnection)typeof(MsSqlHandler).GetField("sqlmetaConnection", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(handler);
+            object options = typeof(SqlConnection).GetProperty("ConnectionOptions", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(connection);
+            Assert.Equal("it's", options.GetType().GetProperty("Password", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(options));
+            handler.Dispose();
         }
 
         [Fact]

@@ -443,9 +443,11 @@ namespace Brivevan.Cs.Lib.Data.Sql {
 
             // Set connectionstring
             try {
-                // Single quotes are removed from the whole connection string, password included,
-                // so a password that contains a quote will not match the server's.
-                string set = RemoveSingleQuotes(connectionStr.ConnectionString);
+                // Single quotes are removed from every value but the password, which is set
+                // again after the removal so that one containing a quote still matches the server's.
+                string password = connectionStr.Password;
+                connectionStr.Password = "";
+                string set = new SqlConnectionStringBuilder(RemoveSingleQuotes(connectionStr.ConnectionString)) { Password = password }.ConnectionString;
                 // A failed assignment is only logged; Open below then fails and that error is what
                 // gets reported.
                 if (sqlconnection.ConnectionString != set) {
@@ -679,7 +681,9 @@ namespace Brivevan.Cs.Lib.Data.Sql {
 
             // Set connectionstring
             try {
-                string set = RemoveSingleQuotes(connectionStr.ConnectionString);
+                string password = connectionStr.Password;
+                connectionStr.Password = "";
+                string set = new SqlConnectionStringBuilder(RemoveSingleQuotes(connectionStr.ConnectionString)) { Password = password }.ConnectionString;
                 if (sqlconnection.ConnectionString != set) {
                     sqlconnection.ConnectionString = set;
                 }
