@@ -50,8 +50,8 @@ namespace Brivevan.Cs.Mod.User
 		}
 
 		/// <summary>
-		/// The search for "O=" is case-sensitive and takes the first hit, which can sit inside a
-		/// longer key such as "OU=". For "CN=Joe/OU=Sales/O=Acme" it returns "Sales", not "Acme".
+		/// The search for "O=" is case-sensitive and takes the first hit. "OU=" does not contain it,
+		/// so for "CN=Joe/OU=Sales/O=Acme" it returns "Acme".
 		/// </summary>
 		public static string DnOFromDN(string dnstr)
 		{
