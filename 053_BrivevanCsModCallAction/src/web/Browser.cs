@@ -559,9 +559,9 @@ namespace Brivevan.Cs.Mod.CallAction.web
                 else 
                 {
                     // Browsers created without reuse are never stored in the map, so this thread
-                    // navigates its own browser.
+                    // navigates its own browser. A hidden one closes once its page has loaded.
                     browser = new Browser();
-                    browser.Start(new Uri(browserReq.EncodedUrl), browserReq.HideBrowser, false);
+                    browser.Start(new Uri(browserReq.EncodedUrl), browserReq.HideBrowser, true);
                     return;
                 }
                 // Blocks this thread in the browser's message loop until the browser closes.
