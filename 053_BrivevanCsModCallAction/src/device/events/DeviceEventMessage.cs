@@ -23,7 +23,7 @@ namespace Brivevan.Cs.Mod.CallAction.device.events {
                               Ending = ENDING,
         };
 
-        public EventID ID { get; } // This is readonly for outside. Only within constructor it can be set.
+        public virtual EventID ID { get; } // This is readonly for outside. Only within constructor it can be set.
         public String CallID { get; protected set; }
         public Boolean IsIncoming { get; set; }
 
