@@ -43,6 +43,7 @@ using ZyCalendar = Brivevan.Cs.App.Zydesk.Features.Calendar.Calendar;
 using Replicator = Brivevan.Cs.App.Zydesk.Features.Time.Replicator;
 using User = Brivevan.Cs.Mod.User.User;
 using Mobile = Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Mobile;
+using Call = Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Call;
 
 namespace Zydesk.Tests
 {

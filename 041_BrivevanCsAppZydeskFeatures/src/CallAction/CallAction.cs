@@ -1,5 +1,6 @@
 using Brivevan.Cs.Lib.Net.GateKeeper.services.Data;
 using Brivevan.Cs.Mod.CallAction.device.events;
+using Call = Brivevan.Cs.Lib.Net.GateKeeper.services.Data.Call;
 using Brivevan.Cs.Mod.CallAction.device;
 using System.Collections.Concurrent;
 using Brivevan.Cs.Mod.Operator;
