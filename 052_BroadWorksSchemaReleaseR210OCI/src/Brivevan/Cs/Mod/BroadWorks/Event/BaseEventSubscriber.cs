@@ -312,8 +312,8 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
         /// <summary>
         /// Syncs user subscriptions for one event package with the given list. Listed users not yet
         /// subscribed are subscribed, and already subscribed users who are not listed are
-        /// unsubscribed. Returns true if at least one subscribe failed with a non-web exception, so
-        /// that the caller can retry.
+        /// unsubscribed. Returns true if at least one subscribe failed with a non-web exception or a
+        /// web error without a server error code, so that the caller can retry.
         /// </summary>
         public virtual bool SubscribeUsers(System.Collections.Generic.List<string> broadWorksUserIDs, TBwEventPackage eventPackage)
         {
@@ -350,9 +350,9 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
                         }
                         catch (ZyWebException e)
                         {
-                            // Web errors never set retry, and a ZyWebException with error code 0
-                            // is dropped without a log line. Only other exceptions ask the caller
-                            // to retry.
+                            // A web error with a server error code is logged and not retried. One
+                            // without a code, such as a timeout or gateway error, asks the caller
+                            // to retry, as other exceptions do.
                             ErrorInfo error = GetErrorInfo(e.Response.Body);
                             if (error.ErrorCode != 0)
                             {
@@ -365,6 +365,11 @@ namespace Brivevan.Cs.Mod.BroadWorks.Event
                                 {
                                     errorString += $"\n\tError subscribing status for User: {broadWorksUserID}, EventType: {eventPackage}, Error: {error.DescriptionEnglish}. Data: {e.Message}.No new subscription will be created";
                                 }
+                            }
+                            else
+                            {
+                                errorString += $"\n\tError subscribing status for User: {broadWorksUserID}, EventType: {eventPackage}, Error: {e.Message}";
+                                retry = true;
                             }
                         }
                         catch (Exception e)
