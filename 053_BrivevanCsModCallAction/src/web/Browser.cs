@@ -564,8 +564,13 @@ namespace Brivevan.Cs.Mod.CallAction.web
                     browser.Start(new Uri(browserReq.EncodedUrl), browserReq.HideBrowser, true);
                     return;
                 }
-                // Blocks this thread in the browser's message loop until the browser closes.
+                // Blocks this thread in the browser's message loop until the browser closes. A closed
+                // browser leaves the map, so the call's next request opens a new one.
                 browser.Start(browserReq.HideBrowser);
+                lock (ccmCallIDToBrowserMap)
+                {
+                    ccmCallIDToBrowserMap.Remove(browserReq.CallID);
+                }
             }
             catch (Exception error)
             {
