@@ -559,13 +559,18 @@ namespace Brivevan.Cs.Mod.CallAction.web
                 else 
                 {
                     // Browsers created without reuse are never stored in the map, so this thread
-                    // navigates its own browser.
+                    // navigates its own browser. A hidden one closes once its page has loaded.
                     browser = new Browser();
-                    browser.Start(new Uri(browserReq.EncodedUrl), browserReq.HideBrowser, false);
+                    browser.Start(new Uri(browserReq.EncodedUrl), browserReq.HideBrowser, true);
                     return;
                 }
-                // Blocks this thread in the browser's message loop until the browser closes.
+                // Blocks this thread in the browser's message loop until the browser closes. A closed
+                // browser leaves the map, so the call's next request opens a new one.
                 browser.Start(browserReq.HideBrowser);
+                lock (ccmCallIDToBrowserMap)
+                {
+                    ccmCallIDToBrowserMap.Remove(browserReq.CallID);
+                }
             }
             catch (Exception error)
             {
